@@ -1,0 +1,9 @@
+namespace Ellatix.ImGuiApi;
+
+public enum ImGuiDockRequestType
+{
+    None = 0,
+    Dock,
+    Undock,
+    Split,
+}

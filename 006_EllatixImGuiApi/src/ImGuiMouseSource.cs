@@ -1,0 +1,9 @@
+namespace Ellatix.ImGuiApi;
+
+public enum ImGuiMouseSource
+{
+    Mouse = 0,
+    TouchScreen,
+    Pen,
+    COUNT
+}

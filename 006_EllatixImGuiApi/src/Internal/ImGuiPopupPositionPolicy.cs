@@ -1,0 +1,8 @@
+namespace Ellatix.ImGuiApi.Internal;
+
+public enum ImGuiPopupPositionPolicy
+{
+    Default,
+    ComboBox,
+    Tooltip
+}

@@ -1,0 +1,33 @@
+using System;
+using System.Runtime.CompilerServices;
+using Ellatix.Interop;
+
+namespace Ellatix.JoltApi;
+
+[InteropHandle]
+public readonly unsafe partial struct EPAPenetrationDepth : IDisposable
+{
+    /// <summary>
+    /// Owns a native instance that must be freed with Dispose exactly once, because Destroy is
+    /// called without a null check.
+    /// </summary>
+    public static EPAPenetrationDepth Create()
+    {
+        return Jolt.PInvoke.EPAPenetrationDepth_Create();
+    }
+
+    public void Dispose()
+    {
+        Jolt.PInvoke.EPAPenetrationDepth_Destroy(this);
+    }
+
+    /// <summary>
+    /// Indeterminate means neither answer could be established reliably.
+    /// </summary>
+    public enum Status : int
+    {
+        NotColliding,
+        Colliding,
+        Indeterminate
+    }
+}

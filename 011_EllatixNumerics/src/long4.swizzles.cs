@@ -1,0 +1,6 @@
+namespace Ellatix.Numerics;
+
+public partial struct long4
+{
+
+}

@@ -1,0 +1,27 @@
+namespace Ellatix.VulkanApi;
+
+using Ellatix.Memory;
+using Ellatix.Numerics;
+using Ellatix.VulkanApi.Extensions;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+[StructLayout(LayoutKind.Explicit, Size = 24)]
+public struct VkPhysicalDeviceScalarBlockLayoutFeatures
+{
+    [FieldOffset(0)]
+    internal readonly VkStructureType sType;
+
+    [FieldOffset(8)]
+    public unsafe void* Next;
+
+    [FieldOffset(16)]
+    public Bool32 ScalarBlockLayout;
+
+    public unsafe VkPhysicalDeviceScalarBlockLayoutFeatures()
+    {
+        this.Next = default;
+        this.ScalarBlockLayout = default;
+        this.sType = VkStructureType.PhysicalDeviceScalarBlockLayoutFeatures;
+    }
+}

@@ -1,0 +1,38 @@
+using Ellatix.Numerics;
+using Ellatix.VulkanApi.Interop;
+using System.Runtime.CompilerServices;
+using Ellatix.Dev.StrongPaths;
+using Ellatix.VulkanApi.Abstractions;
+using Ellatix.VulkanApi.Enums;
+using Ellatix.VulkanApi.Structs;
+using Ellatix.VulkanApi.Funcptrs;
+
+namespace Ellatix.VulkanApi;
+
+#pragma warning disable 1591
+/// <summary>
+/// See https://www.khronos.org/registry/vulkan/specs/1.0-wsi_extensions/xml/vkspec.xml#VkCmdSetLogicOpEnableEXT for API reference.
+/// </summary>
+public readonly struct VkCmdSetLogicOpEnableEXT
+{
+    /// <summary>
+    /// This shares its signature with the other enable setters, so converting the wrong address
+    /// here compiles and misbehaves silently.
+    /// </summary>
+    public readonly unsafe delegate* unmanaged[Cdecl]<VkCommandBuffer, Bool32, void> Invoke;
+
+    public unsafe VkCmdSetLogicOpEnableEXT(delegate* unmanaged[Cdecl]<VkCommandBuffer, Bool32, void> handle)
+    {
+        Invoke = handle;
+    }
+
+    /// <summary>
+    /// Only reinterprets the looked-up pointer.
+    /// </summary>
+    public static unsafe explicit operator VkCmdSetLogicOpEnableEXT(PfnVkVoidFunction func)
+    {
+        return new VkCmdSetLogicOpEnableEXT((delegate* unmanaged[Cdecl]<VkCommandBuffer, Bool32, void>)func.Invoke);
+    }
+}
+
+#pragma warning restore 1591

@@ -1,0 +1,34 @@
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+namespace Ellatix.VulkanApi;
+
+/// <remarks>
+/// <para>
+/// Unresolved directive in <code><a href="https://github.com/KhronosGroup/Vulkan-Docs/blob/main/chapters/VkPhysicalDevicePipelineOpacityMicromapFeaturesARM.adoc">VkPhysicalDevicePipelineOpacityMicromapFeaturesARM.adoc</a></code> - include::{generated}/api/structs/VkPhysicalDevicePipelineOpacityMicromapFeaturesARM.adoc[]
+/// </para>
+/// </remarks>
+[StructLayout(LayoutKind.Explicit, Size = 24)]
+public unsafe struct VkPhysicalDevicePipelineOpacityMicromapFeaturesARM
+{
+    /// <summary>
+    /// The tag at offset 0 and the size of 24 must match the native layout; only the constructor
+    /// writes it.
+    /// </summary>
+    [FieldOffset(0)] internal readonly VkStructureType sType;
+    [FieldOffset(8)] public void* Next;
+    /// <summary>
+    /// A single flag at 16, followed by padding.
+    /// </summary>
+    [FieldOffset(16)] public Bool32 PipelineOpacityMicromap;
+
+    /// <summary>
+    /// The tag is only preset through new(); default(T) leaves it zero.
+    /// </summary>
+    public VkPhysicalDevicePipelineOpacityMicromapFeaturesARM()
+    {
+        Next = null;
+        PipelineOpacityMicromap = default;
+        sType = VkStructureType.PhysicalDevicePipelineOpacityMicromapFeaturesARM;
+    }
+}

@@ -1,0 +1,38 @@
+using System.Runtime.InteropServices;
+
+namespace Ellatix.VulkanApi;
+
+/// <remarks>
+/// <para>Members</para>
+/// 
+/// <list type="bullet">
+/// <item><description><c>sType</c> is the type of this structure.</description></item>
+/// <item><description><c>pNext</c> is <see langword="null"/> or a pointer to an extension-specific structure.</description></item>
+/// <item><description><c>shaderSubgroupPartitioned</c> indciates whether the device supports OpGroupNonUniformPartitionNV SPIR-V instruction</description></item>
+/// </list>
+/// 
+/// <para>If the <see href="VkPhysicalDeviceShaderSubgroupPartitionedFeaturesEXT.html"><c>VkPhysicalDeviceShaderSubgroupPartitionedFeaturesEXT</c></see> structure is included in the <c>pNext</c> chain of the <see href="VkPhysicalDeviceFeatures2.html"><c>VkPhysicalDeviceFeatures2</c></see> structure passed to <see href="vkGetPhysicalDeviceFeatures2.html"><c>vkGetPhysicalDeviceFeatures2</c></see>, it is filled in to indicate whether each corresponding feature is supported. <see href="VkPhysicalDeviceShaderSubgroupPartitionedFeaturesEXT.html"><c>VkPhysicalDeviceShaderSubgroupPartitionedFeaturesEXT</c></see> can also be used in the <c>pNext</c> chain of <see href="VkDeviceCreateInfo.html"><c>VkDeviceCreateInfo</c></see> to selectively enable these features.</para>
+/// </remarks>
+[StructLayout(LayoutKind.Explicit, Size = 24)]
+public struct VkPhysicalDeviceShaderSubgroupPartitionedFeaturesEXT
+{
+    /// <summary>
+    /// sType is readonly, so it is fixed by the constructor and kept for the life of the value.
+    /// </summary>
+    [FieldOffset(0)]
+    internal readonly VkStructureType sType;
+    /// <remarks><para>Default Value: <see langword="null"/></para></remarks>
+    [FieldOffset(8)]
+    public unsafe void* Next;
+    [FieldOffset(16)]
+    public Bool32 ShaderSubgroupPartitioned;
+    /// <summary>
+    /// ShaderSubgroupPartitioned starts out false. Set it only when the query reported support.
+    /// </summary>
+    public unsafe VkPhysicalDeviceShaderSubgroupPartitionedFeaturesEXT()
+    {
+        Next = default;
+        ShaderSubgroupPartitioned = default;
+        sType = VkStructureType.PhysicalDeviceShaderSubgroupPartitionedFeaturesEXT;
+    }
+}

@@ -1,0 +1,13 @@
+namespace Ellatix.VulkanApi;
+
+public readonly unsafe struct VkWaitSemaphoresKHR
+{
+    public readonly delegate* unmanaged[Cdecl]<VkDevice, VkSemaphoreWaitInfo*, nint, VkResult> Invoke;
+
+    public VkWaitSemaphoresKHR(delegate* unmanaged[Cdecl]<VkDevice, VkSemaphoreWaitInfo*, nint, VkResult> handle)
+    {
+        Invoke = handle;
+    }
+
+    public static explicit operator VkWaitSemaphoresKHR(PfnVkVoidFunction func) => new((delegate* unmanaged[Cdecl]<VkDevice, VkSemaphoreWaitInfo*, nint, VkResult>)func.Invoke);
+}

@@ -1,0 +1,58 @@
+using Ellatix;
+using Ellatix.VulkanApi.Abstractions;
+
+namespace Valdetor;
+
+/// <summary>
+/// A view over either a partition of someone else's buffer or a whole buffer it owns; only the
+/// owned case is freed.
+/// </summary>
+public readonly struct BufferView : IDisposable, IMappable, IBindBuffer, INullable
+{
+    public readonly BufferAllocationInfo baInfo;
+    readonly BufferEx? _owner;
+
+    public BufferView(BufferAllocationInfo allocInfo)
+    {
+        baInfo = allocInfo;
+        _owner = null;
+    }
+
+    public BufferView(BufferEx ownedBuffer)
+    {
+        _owner = ownedBuffer;
+        baInfo = ownedBuffer.BufferAllocationInfo;
+    }
+
+    /// <summary>
+    /// True when built from an allocation info, meaning Dispose does nothing.
+    /// </summary>
+    public bool IsPartition => _owner == null;
+    public ByteSize MapSize => baInfo.MapSize;
+    public ByteSize MapOffset => baInfo.MapOffset;
+
+    /// <summary>
+    /// Copies of the struct share the owner, so disposing more than one copy disposes the same
+    /// buffer again.
+    /// </summary>
+    public void Dispose() => _owner?.Dispose();
+
+    public static explicit operator BufferView(BufferAllocationInfo alloc)
+        => new(alloc);
+    public static explicit operator BufferView(BufferEx ownBuffer)
+        => new(ownBuffer);
+}
+
+public static class BufferViewExtensions
+{
+    public static BufferView AsBufferView(this BufferEx buffer)
+        => new(buffer);
+
+    public static BufferView AsBufferView(this BufferAllocationInfo alloc)
+        => new(alloc);
+
+    public static BufferView CreateBufferView(
+        this DeviceEx device,
+        BufferEx.CreateInfo createinfo)
+            => device.CreateBuffer(createinfo).AsBufferView();
+}

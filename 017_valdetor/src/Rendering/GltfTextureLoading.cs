@@ -1,0 +1,87 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using glTFLoader;
+using glTFLoader.Schema;
+using Ellatix.Pointers;
+using Ellatix.VulkanApi;
+using Ellatix.Logging;
+
+namespace Valdetor.Rendering;
+
+/// <summary>
+/// Builds one TextureAsset per glTF image, resolving each from a file next to the model or from an
+/// embedded buffer view.
+/// </summary>
+public class GltfTextureLoading
+{
+	readonly GltfLoader loader;
+
+	public GltfTextureLoading(GltfLoader _loader)
+	{
+		loader = _loader;
+	}
+	
+	public unsafe TextureAsset[] LoadTextures()
+	{
+		List<TextureAsset> textures = new();
+
+		string dir = Path.GetDirectoryName(loader.GetFilePath())!;
+		
+		if (loader.modelGltf.Images == null || loader.modelGltf.Images.Length == 0)
+			return Array.Empty<TextureAsset>();
+		
+		for (int nImage = 0; nImage < loader.modelGltf.Images.Length; nImage++)
+		{
+			var image = loader.modelGltf.Images[nImage];
+			
+			string name = string.IsNullOrWhiteSpace(image.Name) ? $"Image_{nImage}" : image.Name;
+
+			if (!string.IsNullOrWhiteSpace(image.Uri))
+			{
+				// Relative URIs are resolved against the model file's directory, so "tex/a.png"
+				// beside "/m/model.gltf" becomes "/m/tex/a.png".
+				string uri = Path.IsPathRooted(image.Uri) ? image.Uri : Path.Combine(dir, image.Uri);
+				if (!File.Exists(uri))
+					throw new FileNotFoundException($"Texture file '{uri}' not found");
+				
+				textures.Add(new TextureAsset(name).LoadFromFile(uri));
+			} 
+			else if (image.BufferView != null)
+			{
+				var view = loader.modelGltf.BufferViews![image.BufferView.Value];
+				byte[] imageData = glTFLoader.Interface.LoadBinaryBuffer(loader.modelGltf, view.Buffer, loader.GetFilePath());
+				// Casting to long keeps offset plus length from wrapping before the bounds check,
+				// so a range past the buffer is rejected instead of read.
+				if (view.ByteOffset < 0 || view.ByteLength < 0 || (long)view.ByteOffset + view.ByteLength > imageData.Length)
+					throw new InvalidDataException($"Buffer view {image.BufferView.Value} of image '{name}' lies outside its buffer ({imageData.Length} bytes)");
+				// Pinning the first byte of the view lets the decoder read the slice in place
+				// without copying it out of the buffer.
+				fixed (byte* imageDataPtr = &imageData[view.ByteOffset])
+				{
+					try
+					{
+						var ext = image.MimeType switch
+						{
+							Image.MimeTypeEnum.image_jpeg => ".jpg",
+							Image.MimeTypeEnum.image_png => ".png",
+							_ => throw new NotSupportedException($"Unsupported image MIME type: {image.MimeType}")
+						};
+
+						TextureAsset tex = new TextureAsset(name).LoadFromMemory((Ptr)imageDataPtr, view.ByteLength, ext);
+
+						textures.Add(tex);
+					}
+					catch (NotSupportedException ex)
+					{
+						App.Log.Error($"Image '{name}' in {loader.GetFilePath()} is not supported: {ex.Message}");
+					}
+				}
+			}
+			else
+				throw new NotSupportedException("Unsupported glTF image source");
+		}
+
+		return textures.ToArray();
+	}
+}

@@ -1,0 +1,11 @@
+namespace Valdetor.Rendering.MBuffer;
+
+/// <summary>
+/// Bit flags, so further channels must take new single bits.
+/// </summary>
+[Flags]
+public enum MBufferChannels
+{
+    None = 0,
+    Section = 1 << 0
+}

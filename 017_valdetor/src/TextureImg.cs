@@ -1,0 +1,110 @@
+using System;
+using Ellatix.Buffers;
+using Ellatix.Collections;
+using Ellatix.ImGui;
+using Ellatix.IO;
+using Ellatix.Memory;
+using Ellatix.Numerics;
+using Ellatix.VulkanApi;
+using Ellatix.VulkanApi.Abstractions;
+using static Ellatix.Buffers.BinaryWriterExtensions;
+using static Ellatix.Numerics.MathUtils;
+using static Ellatix.VulkanApi.Vk;
+using Quaternion = Ellatix.Numerics.Quaternion;
+
+
+namespace Valdetor;
+
+public partial class TextureImg : IDisposable
+{
+    public readonly string name;
+    public ImageEx Image;
+    public VkSamplerCreateInfo DefaultSamplerInfo { get; private set; }
+
+    public TextureImg(string name)
+    {
+        this.name = name;
+    }
+
+    public VkExtent3D Extent => Image.Extent;
+    public VkFormat Format => Image.Format;
+    public int MipLevels => Image.MipLevels;
+    public int ArrayLayers => Image.ArrayLayers;
+    public int Width => Extent.Width;
+    public int Height => Extent.Height;
+    public int Depth => Extent.Depth;
+
+    public ImageViewEx DefaultImageView;
+    public VkSampler DefaultSampler;
+
+
+    /// <summary>
+    /// Derives the layer count, create flags, image type and view type for this image. A depth
+    /// above 1 selects 3D types, and a cube map multiplies the layer count by six, so 2 array
+    /// layers become 12.
+    /// </summary>
+    public void GetImageAndViewTypes(bool isCubeMap, out int layerNum, out VkImageCreateFlags createFlags,
+                                     out VkImageType imageType, out VkImageViewType imageViewType)
+    {
+        layerNum = ArrayLayers;
+        imageType = VkImageType._2d;
+        imageViewType = ArrayLayers > 1 ? VkImageViewType._2dArray : VkImageViewType._2d;
+        if (Depth > 1)
+        {
+            imageViewType = VkImageViewType._3d;
+            imageType = VkImageType._3d;
+        }
+        createFlags = VkImageCreateFlags.None;
+
+        if (isCubeMap)
+        {
+            createFlags |= VkImageCreateFlags.CubeCompatible;
+            // Each cube takes six faces, so the layer count is counted in faces rather than cubes.
+            layerNum *= 6;
+            // The cube choice replaces any earlier 2D or 3D view type, and more than one array
+            // layer selects a cube array.
+            imageViewType = ArrayLayers > 1 ? VkImageViewType.CubeArray : VkImageViewType.Cube;
+        }
+    }
+
+    public TextureAsset Readback()
+    {
+        var ta = new TextureAsset(name);
+
+        return ReadbackInto(ta);
+    }
+
+    public TextureImg WithDefaultImageView(VkImageViewType imageViewType, VkImageAspectFlags imgAspectFlags)
+    {
+        VkAllocator Allocator = null;
+        // Covers every mip level and array layer of the image for the given aspect.
+        DefaultImageView = Image.CreateImageView(imageViewType, Image.GetFullRange(imgAspectFlags), Allocator);
+        return this;
+    }
+
+    /// <summary>
+    /// Keeps the create info so DefaultSamplerInfo matches the sampler that was built.
+    /// </summary>
+    public TextureImg WithDefaultSampler(VkSamplerCreateInfo createInfo)
+    {
+        VkAllocator allocator = null;
+        DefaultSampler = BVR.Device.CreateSampler(ref createInfo, allocator);
+        DefaultSamplerInfo = createInfo;
+        return this;
+    }
+
+    /// <summary>
+    /// Views and samplers that were never created stay null and are skipped, and the image is
+    /// disposed last.
+    /// </summary>
+    public void Dispose()
+    {
+        if (!DefaultImageView.IsNull())
+            DefaultImageView.Dispose();
+
+        if (!DefaultSampler.IsNull())
+            BVR.Device.DestroySampler(DefaultSampler, VkAllocator.Null);
+
+        Image.Dispose();
+    }
+}

@@ -1,0 +1,11 @@
+using Ellatix.Logging;
+
+namespace ModLibrary;
+
+/// <summary>
+/// Links assets to each other once they have loaded.
+/// </summary>
+public interface IModAssetLinker
+{
+    void Link();
+}
