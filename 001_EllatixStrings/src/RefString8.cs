@@ -4,6 +4,7 @@ using CommunityToolkit.HighPerformance;
 using CommunityToolkit.HighPerformance.Buffers;
 using System.Diagnostics;
 using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
 using System.Runtime.InteropServices.Marshalling;
 
 namespace Ellatix.Strings;
@@ -92,6 +93,40 @@ public ref partial struct RefString8Array : IDisposable
 
     public static implicit operator RefString8Array(String8[] strings) => new((ReadOnlySpan<String8>)strings);
     public static implicit operator RefString8Array(string[] strings) => new((ReadOnlySpan<string>)strings);
+
+    /// <summary>
+    /// The start of the whole buffer, for pinning before CommitFixedRegion.
+    /// </summary>
+    public ref byte GetPinnableReference() => ref _owner.Span.GetPinnableReference();
+
+    /// <summary>
+    /// Fills the pointer slots with pinnedBase plus each string's offset and returns the first
+    /// slot, a native char** over the strings. pinnedBase must be the pinned GetPinnableReference,
+    /// and the table is valid only while that pin holds.
+    /// </summary>
+    public unsafe byte** CommitFixedRegion(byte* pinnedBase)
+    {
+        var offsets = _owner.Span[(int)NumBytes..].Cast<byte, int>();
+        var slots = (byte**)(pinnedBase + NumBytes + ByteSize.Of<int>(Length));
+        for (var i = 0; i < Length; i++)
+        {
+            slots[i] = pinnedBase + offsets[i];
+        }
+
+        return slots;
+    }
+
+    /// <summary>
+    /// Returns the buffer to the pool. A second call does nothing.
+    /// </summary>
+    public void Dispose()
+    {
+        if (_disposed)
+            return;
+
+        _disposed = true;
+        _owner.Dispose();
+    }
 }
 
 
@@ -100,7 +135,38 @@ public ref partial struct RefString8Array : IDisposable
 public readonly ref partial struct RefString8 : IString8, IString<byte>
 {
     private readonly ref byte _firstChar;
+    private readonly int _length;
+    /// <summary>
+    /// One zero byte that an empty string pins to, so it reaches native code as "" and not as a
+    /// null pointer. It must never be written to.
+    /// </summary>
+    private static readonly byte[] EmptyChars = new byte[1];
     public static RefString8 Empty => (RefString8)ReadOnlySpan<byte>.Empty;
+
+    /// <summary>
+    /// A view with no copy. Native callers expect a zero byte right after the view, as u8 literals
+    /// and String8 have.
+    /// </summary>
+    public RefString8(ReadOnlySpan<byte> bytes)
+    {
+        _firstChar = ref MemoryMarshal.GetReference(bytes);
+        _length = bytes.Length;
+    }
+
+    /// <summary>
+    /// A view over a zero-terminated C string, measured up to its terminator. A null pointer gives
+    /// an empty string.
+    /// </summary>
+    public unsafe RefString8(Ptr<byte> cString)
+        : this(MemoryMarshal.CreateReadOnlySpanFromNullTerminated(cString.Pointer))
+    {
+    }
+
+    public readonly ReadOnlySpan<byte> Chars => MemoryMarshal.CreateReadOnlySpan(ref _firstChar, _length);
+    public readonly bool IsEmpty => _length == 0;
+
+    public readonly ref byte GetPinnableReference()
+        => ref _length != 0 ? ref _firstChar : ref MemoryMarshal.GetArrayDataReference(EmptyChars);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public static implicit operator RefString8([Fixed] Ptr<byte> cString) => new(cString);

@@ -142,6 +142,22 @@ public partial class StringBuilder<TChar> : IUtf8SpanFormattable, ISpanFormattab
         return false;
     }
 
+    /// <summary>
+    /// For a failed write that never advanced: the position stays, and the terminator that the
+    /// write may have overwritten is put back.
+    /// </summary>
+    private bool Fail() => Fail(_position);
+
+    /// <summary>
+    /// Sets the position and writes a zero there, in the reserved slot when the builder is full,
+    /// so the content is always zero-terminated.
+    /// </summary>
+    private void MoveTo(int position)
+    {
+        _position = position;
+        _storage[position] = TChar.Zero;
+    }
+
     public void Advance(int count)
     {
         // Moving forward is limited to the free space, so the position can never pass Capacity.

@@ -4,6 +4,7 @@ using System.Globalization;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using Ellatix.Enums;
+using Ellatix.Extensions;
 using Ellatix.Pointers;
 
 namespace Ellatix.Strings;
@@ -64,7 +65,7 @@ public static class Utf16
     if (typeof(T) == typeof(string))
       return TryAppend(Unsafe.As<T, string>(ref value), destination, out elementsWritten);
     else if (typeof(T).IsEnum)
-      return EnumUtf8Ex.TryFormatUnconstrained(value, destination, ref elementsWritten, format);
+      return EnumUtf8Ex.TryFormatUnconstrained(value, destination, out elementsWritten, format);
     else if (typeof(T) == typeof(bool))
       return TryFormat(Unsafe.As<T, bool>(ref value), destination, out elementsWritten, format, provider);
     else if (typeof(T) == typeof(char))
@@ -114,9 +115,9 @@ public static class Utf16
     else if (typeof(T) == typeof(Guid))
       return Unsafe.As<T, Guid>(ref value).TryFormat(destination, out elementsWritten, format);
     else if (typeof(T) == typeof(Bool8))
-      return Unsafe.As<T, Bool8>(ref value).TryFormat(destination, ref elementsWritten, format, provider);
+      return Unsafe.As<T, Bool8>(ref value).TryFormat(destination, out elementsWritten, format, provider);
     else if (typeof(T) == typeof(Bool32))
-      return Unsafe.As<T, Bool32>(ref value).TryFormat(destination, ref elementsWritten, format, provider);
+      return Unsafe.As<T, Bool32>(ref value).TryFormat(destination, out elementsWritten, format, provider);
 
     // The type-specific branches above avoid boxing. Here value is boxed and may allocate through
     // ToString.

@@ -273,7 +273,7 @@ public static partial class Utf8
             return TryAppend(Unsafe.As<T, string>(ref value).AsSpan(), destination, out elementsWritten);
 
         if (typeof(T).IsEnum)
-            return EnumUtf8Ex.TryFormatUnconstrained(value, destination, ref elementsWritten, format);
+            return EnumUtf8Ex.TryFormatUnconstrained(value, destination, out elementsWritten, format);
 
         if (typeof(T) == typeof(bool))
             return Unsafe.As<T, bool>(ref value).TryFormat(destination, out elementsWritten, format, provider);
@@ -348,10 +348,10 @@ public static partial class Utf8
             return Unsafe.As<T, Guid>(ref value).TryFormat(destination, out elementsWritten, format);
 
         if (typeof(T) == typeof(Bool8))
-            return Unsafe.As<T, Bool8>(ref value).TryFormat(destination, ref elementsWritten, format, provider);
+            return Unsafe.As<T, Bool8>(ref value).TryFormat(destination, out elementsWritten, format, provider);
 
         if (typeof(T) == typeof(Bool32))
-            return Unsafe.As<T, Bool32>(ref value).TryFormat(destination, ref elementsWritten, format, provider);
+            return Unsafe.As<T, Bool32>(ref value).TryFormat(destination, out elementsWritten, format, provider);
 
         // Checked before ISpanFormattable so that types able to write UTF-8 directly skip the
         // UTF-16 detour.
@@ -608,6 +608,24 @@ public static partial class Utf8
         }
 
         /// <summary>
+        /// Gets the file name and extension, the part after the last directory separator.
+        /// </summary>
+        /// <param name="path">The path to get the file name from.</param>
+        /// <returns>The file name; empty when the path ends in a separator.</returns>
+        public static ReadOnlySpan<byte> GetFileName(ReadOnlySpan<byte> path)
+        {
+            for (var i = path.Length - 1; i >= 0; i--)
+            {
+                if (IsDirectorySeparator(path[i]))
+                {
+                    return path[(i + 1)..];
+                }
+            }
+
+            return path;
+        }
+
+        /// <summary>
         ///     Gets the file name, without the extension, from the specified path.
         /// </summary>
         /// <param name="path">The path to get the file name from.</param>
@@ -676,6 +694,60 @@ public static partial class Utf8
             }
 
             return false;
+        }
+
+        /// <summary>
+        /// Tries to join two paths.
+        /// </summary>
+        /// <param name="path1">Path 1.</param>
+        /// <param name="path2">Path 2.</param>
+        /// <param name="destination">The destination span.</param>
+        /// <param name="charsWritten">The amount of characters written.</param>
+        /// <returns>True if the join was successful; otherwise, false.</returns>
+        public static bool TryJoin(
+            ReadOnlySpan<byte> path1,
+            ReadOnlySpan<byte> path2,
+            Span<byte> destination,
+            out int charsWritten)
+        {
+            charsWritten = 0;
+
+            // An empty part adds no separator, so "a" + "" gives "a" and "" + "" gives "".
+            if (path1.IsEmpty && path2.IsEmpty)
+            {
+                return true;
+            }
+
+            if (path1.IsEmpty || path2.IsEmpty)
+            {
+                var path = path1.IsEmpty ? path2 : path1;
+                if (!path.TryCopyTo(destination))
+                {
+                    return false;
+                }
+
+                charsWritten = path.Length;
+                return true;
+            }
+
+            // A separator is inserted only when neither side has one at the junction, so "a/" + "b"
+            // and "a" + "/b" both give "a/b".
+            var needsSeparator = !EndsInDirectorySeparator(path1) && !StartsWithDirectorySeparator(path2);
+            var length = path1.Length + path2.Length + (needsSeparator ? 1 : 0);
+            if (destination.Length < length)
+            {
+                return false;
+            }
+
+            path1.CopyTo(destination);
+            if (needsSeparator)
+            {
+                destination[path1.Length] = DirectorySeparatorChar;
+            }
+
+            path2.CopyTo(destination[(length - path2.Length)..]);
+            charsWritten = length;
+            return true;
         }
 
         /// <summary>

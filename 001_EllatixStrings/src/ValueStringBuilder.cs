@@ -20,6 +20,20 @@ public ref partial struct ValueStringBuilder<TChar> where TChar : unmanaged, IBi
 
     #endregion
 
+    #region Constructor
+
+    /// <summary>
+    /// Writes go into the caller's span, which never grows.
+    /// </summary>
+    public ValueStringBuilder(Span<TChar> storage)
+    {
+        _storage = storage;
+        _position = 0;
+        NewLine = Environment.NewLine;
+    }
+
+    #endregion
+
     #region Methods
 
     public int Capacity => _storage.Length - 1;
@@ -59,6 +73,22 @@ public ref partial struct ValueStringBuilder<TChar> where TChar : unmanaged, IBi
     {
         MoveTo(checkpoint);
         return false;
+    }
+
+    /// <summary>
+    /// For a failed write that never advanced: the position stays, and the terminator that the
+    /// write may have overwritten is put back.
+    /// </summary>
+    private bool Fail() => Fail(_position);
+
+    /// <summary>
+    /// Sets the position and writes a zero there, in the reserved slot when the builder is full,
+    /// so the content is always zero-terminated.
+    /// </summary>
+    private void MoveTo(int position)
+    {
+        _position = position;
+        _storage[position] = TChar.Zero;
     }
 
     public void Advance(int count)

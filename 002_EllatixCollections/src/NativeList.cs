@@ -205,6 +205,46 @@ public sealed unsafe partial class NativeList : INativeList
         Add<byte>(item);
     }
 
+    /// <summary>
+    /// Appends the bytes of item at the end, growing like AddRange. The write is unaligned, since
+    /// the end of a byte list has no alignment.
+    /// </summary>
+    public void Add<T>(T item) where T : unmanaged
+    {
+        var itemSize = ByteSize.Of<T>();
+        var newSize = Size + itemSize;
+
+        if ((ulong)Capacity < (ulong)newSize)
+            GrowInternal(newSize);
+
+        Unsafe.WriteUnaligned(Ptr.Offset(Size).Pointer, item);
+        _byteSize = newSize;
+    }
+
+    /// <summary>
+    /// Writes the bytes of item at byteOffset and shifts the tail right to make room. An offset
+    /// equal to Size appends. Example: size 6, inserting 4 bytes at 2 moves bytes 2..5 up to 6.
+    /// </summary>
+    public void Insert<T>(ByteSize byteOffset, T item) where T : unmanaged
+    {
+        if ((ulong)byteOffset > (ulong)Size)
+            throw new IndexOutOfRangeException();
+
+        var itemSize = ByteSize.Of<T>();
+        var newSize = Size + itemSize;
+
+        if ((ulong)Capacity < (ulong)newSize)
+            GrowInternal(newSize);
+
+        if ((ulong)byteOffset < (ulong)Size)
+        {
+            Mem.Copy(Ptr.Offset(byteOffset), Ptr.Offset(byteOffset + itemSize), Size - byteOffset);
+        }
+
+        Unsafe.WriteUnaligned(Ptr.Offset(byteOffset).Pointer, item);
+        _byteSize = newSize;
+    }
+
     public void RemoveAt(ByteSize index)
     {
         RemoveAt(index, ByteSize.One);

@@ -18,6 +18,9 @@ public struct Bool32 : IUtf8SpanFormattable, ISpanFormattable
     /// </summary>
     public Bool32(bool value) => _value = value ? 1 : 0;
 
+    public static Bool32 True => new(true);
+    public static Bool32 False => new(false);
+
     public static implicit operator bool(Bool32 b) => b._value != 0;
     public static implicit operator Bool32(bool b) => new(b);
 

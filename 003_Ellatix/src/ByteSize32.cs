@@ -42,6 +42,24 @@ public readonly record struct ByteSize32(uint Value) :
     public static ByteSize32 operator *(uint left, ByteSize32 right) => (ByteSize32)(left * right.Value);
     public static ByteSize32 operator /(uint left, ByteSize32 right) => (ByteSize32)(left / right.Value);
 
+    public static ByteSize32 operator +(ByteSize32 left, ByteSize32 right) => (ByteSize32)(left.Value + right.Value);
+    public static ByteSize32 operator -(ByteSize32 left, ByteSize32 right) => (ByteSize32)(left.Value - right.Value);
+    public static ByteSize32 operator *(ByteSize32 left, ByteSize32 right) => (ByteSize32)(left.Value * right.Value);
+    public static ByteSize32 operator /(ByteSize32 left, ByteSize32 right) => (ByteSize32)(left.Value / right.Value);
+
+    public static ByteSize32 operator +(ByteSize32 left, int right) => left + (uint)right;
+    public static ByteSize32 operator -(ByteSize32 left, int right) => left - (uint)right;
+    public static ByteSize32 operator *(ByteSize32 left, int right) => left * (uint)right;
+    public static ByteSize32 operator /(ByteSize32 left, int right) => left / (uint)right;
+
+    public static ByteSize32 operator +(int left, ByteSize32 right) => (uint)left + right;
+    public static ByteSize32 operator -(int left, ByteSize32 right) => (uint)left - right;
+    public static ByteSize32 operator *(int left, ByteSize32 right) => (uint)left * right;
+    public static ByteSize32 operator /(int left, ByteSize32 right) => (uint)left / right;
+
+    public static ByteSize32 operator *(ByteSize32 left, ElementCount right) => left * (uint)right;
+    public static ByteSize32 operator *(ElementCount left, ByteSize32 right) => (uint)left * right;
+
     [EditorBrowsable(EditorBrowsableState.Never)]
     public override string ToString() => ((ByteSize)this).ToString();
 

@@ -38,6 +38,24 @@ public readonly record struct ByteSize64(ulong Value) :
     public static ByteSize64 operator *(ulong left, ByteSize64 right) => (ByteSize64)(left * right.Value);
     public static ByteSize64 operator /(ulong left, ByteSize64 right) => (ByteSize64)(left / right.Value);
 
+    public static ByteSize64 operator +(ByteSize64 left, ByteSize64 right) => (ByteSize64)(left.Value + right.Value);
+    public static ByteSize64 operator -(ByteSize64 left, ByteSize64 right) => (ByteSize64)(left.Value - right.Value);
+    public static ByteSize64 operator *(ByteSize64 left, ByteSize64 right) => (ByteSize64)(left.Value * right.Value);
+    public static ByteSize64 operator /(ByteSize64 left, ByteSize64 right) => (ByteSize64)(left.Value / right.Value);
+
+    public static ByteSize64 operator +(ByteSize64 left, int right) => left + (ulong)right;
+    public static ByteSize64 operator -(ByteSize64 left, int right) => left - (ulong)right;
+    public static ByteSize64 operator *(ByteSize64 left, int right) => left * (ulong)right;
+    public static ByteSize64 operator /(ByteSize64 left, int right) => left / (ulong)right;
+
+    public static ByteSize64 operator +(int left, ByteSize64 right) => (ulong)left + right;
+    public static ByteSize64 operator -(int left, ByteSize64 right) => (ulong)left - right;
+    public static ByteSize64 operator *(int left, ByteSize64 right) => (ulong)left * right;
+    public static ByteSize64 operator /(int left, ByteSize64 right) => (ulong)left / right;
+
+    public static ByteSize64 operator *(ByteSize64 left, ElementCount right) => left * (ulong)right;
+    public static ByteSize64 operator *(ElementCount left, ByteSize64 right) => (ulong)left * right;
+
     [EditorBrowsable(EditorBrowsableState.Never)]
     public override string ToString() => ((ByteSize)this).ToString();
 

@@ -23,7 +23,8 @@ public static class Platform
     {
         Windows,
         Linux,
-        MacOS
+        MacOS,
+        Apple = MacOS
     }
 }
 

@@ -25,5 +25,5 @@ public static partial class DefaultOptions
     ///     the buffer which can introduce a small performance penalty.
     ///     </para>
     /// </summary>
-    public static readonly ElementCount FormatInitialSpanLength = ElementCount.From(256);
+    public static readonly ElementCount FormatInitialSpanLength = ElementCount.Of(256);
 }

@@ -253,7 +253,7 @@ public partial class LString
     /// <returns>A slice that contains the written content.</returns>
 #pragma warning disable S4136
     public Span<char> Format<TWriter>(TWriter spanWriter)
-        where TWriter : allows ref struct, IFixedBufferWriter<char>
+        where TWriter : IFixedBufferWriter<char>, allows ref struct
     {
         ValidateReplacementCount(0);
 

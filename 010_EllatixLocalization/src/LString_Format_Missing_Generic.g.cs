@@ -12,7 +12,7 @@ public partial class LString
         ValidateReplacementCount(1);
 
         Span<char> buffer = stackalloc char[LStringGlobalOptions.FormatInitialSpanLength];
-        var h = new DefaultInterpolatedStringHandler(_literalCharCount, _replacements.Count, formatProvider: null, buffer);
+        var h = new DefaultInterpolatedStringHandler(_literalCharCount, _replacements.Count, provider: null, buffer);
         FormatReplacement1(0, replacement1, ref h);
         if (_endLiteralStart < _localizedString.Length)
         {
@@ -24,7 +24,7 @@ public partial class LString
 
 #pragma warning disable S4136
     public Span<char> Format<TWriter, T0>(TWriter spanWriter, in T0 replacement1)
-        where TWriter : allows ref struct, IFixedBufferWriter<char>
+        where TWriter : IFixedBufferWriter<char>, allows ref struct
     {
         ValidateReplacementCount(1);
 
@@ -107,7 +107,7 @@ public partial class LString
         ValidateReplacementCount(2);
 
         Span<char> buffer = stackalloc char[LStringGlobalOptions.FormatInitialSpanLength];
-        var h = new DefaultInterpolatedStringHandler(_literalCharCount, _replacements.Count, formatProvider: null, buffer);
+        var h = new DefaultInterpolatedStringHandler(_literalCharCount, _replacements.Count, provider: null, buffer);
         FormatReplacement2(0, replacement1, replacement2, ref h);
         FormatReplacement2(1, replacement1, replacement2, ref h);
         if (_endLiteralStart < _localizedString.Length)
@@ -120,7 +120,7 @@ public partial class LString
 
 #pragma warning disable S4136
     public Span<char> Format<TWriter, T0, T1>(TWriter spanWriter, in T0 replacement1, in T1 replacement2)
-        where TWriter : allows ref struct, IFixedBufferWriter<char>
+        where TWriter : IFixedBufferWriter<char>, allows ref struct
     {
         ValidateReplacementCount(2);
 
@@ -208,7 +208,7 @@ public partial class LString
         ValidateReplacementCount(3);
 
         Span<char> buffer = stackalloc char[LStringGlobalOptions.FormatInitialSpanLength];
-        var h = new DefaultInterpolatedStringHandler(_literalCharCount, _replacements.Count, formatProvider: null, buffer);
+        var h = new DefaultInterpolatedStringHandler(_literalCharCount, _replacements.Count, provider: null, buffer);
         FormatReplacement3(0, replacement1, replacement2, replacement3, ref h);
         FormatReplacement3(1, replacement1, replacement2, replacement3, ref h);
         FormatReplacement3(2, replacement1, replacement2, replacement3, ref h);
@@ -222,7 +222,7 @@ public partial class LString
 
 #pragma warning disable S4136
     public Span<char> Format<TWriter, T0, T1, T2>(TWriter spanWriter, in T0 replacement1, in T1 replacement2, in T2 replacement3)
-        where TWriter : allows ref struct, IFixedBufferWriter<char>
+        where TWriter : IFixedBufferWriter<char>, allows ref struct
     {
         ValidateReplacementCount(3);
 
@@ -315,7 +315,7 @@ public partial class LString
         ValidateReplacementCount(4);
 
         Span<char> buffer = stackalloc char[LStringGlobalOptions.FormatInitialSpanLength];
-        var h = new DefaultInterpolatedStringHandler(_literalCharCount, _replacements.Count, formatProvider: null, buffer);
+        var h = new DefaultInterpolatedStringHandler(_literalCharCount, _replacements.Count, provider: null, buffer);
         FormatReplacement4(0, replacement1, replacement2, replacement3, replacement4, ref h);
         FormatReplacement4(1, replacement1, replacement2, replacement3, replacement4, ref h);
         FormatReplacement4(2, replacement1, replacement2, replacement3, replacement4, ref h);
@@ -330,7 +330,7 @@ public partial class LString
 
 #pragma warning disable S4136
     public Span<char> Format<TWriter, T0, T1, T2, T3>(TWriter spanWriter, in T0 replacement1, in T1 replacement2, in T2 replacement3, in T3 replacement4)
-        where TWriter : allows ref struct, IFixedBufferWriter<char>
+        where TWriter : IFixedBufferWriter<char>, allows ref struct
     {
         ValidateReplacementCount(4);
 
@@ -428,7 +428,7 @@ public partial class LString
         ValidateReplacementCount(5);
 
         Span<char> buffer = stackalloc char[LStringGlobalOptions.FormatInitialSpanLength];
-        var h = new DefaultInterpolatedStringHandler(_literalCharCount, _replacements.Count, formatProvider: null, buffer);
+        var h = new DefaultInterpolatedStringHandler(_literalCharCount, _replacements.Count, provider: null, buffer);
         FormatReplacement5(0, replacement1, replacement2, replacement3, replacement4, replacement5, ref h);
         FormatReplacement5(1, replacement1, replacement2, replacement3, replacement4, replacement5, ref h);
         FormatReplacement5(2, replacement1, replacement2, replacement3, replacement4, replacement5, ref h);
@@ -444,7 +444,7 @@ public partial class LString
 
 #pragma warning disable S4136
     public Span<char> Format<TWriter, T0, T1, T2, T3, T4>(TWriter spanWriter, in T0 replacement1, in T1 replacement2, in T2 replacement3, in T3 replacement4, in T4 replacement5)
-        where TWriter : allows ref struct, IFixedBufferWriter<char>
+        where TWriter : IFixedBufferWriter<char>, allows ref struct
     {
         ValidateReplacementCount(5);
 
@@ -547,7 +547,7 @@ public partial class LString
         ValidateReplacementCount(6);
 
         Span<char> buffer = stackalloc char[LStringGlobalOptions.FormatInitialSpanLength];
-        var h = new DefaultInterpolatedStringHandler(_literalCharCount, _replacements.Count, formatProvider: null, buffer);
+        var h = new DefaultInterpolatedStringHandler(_literalCharCount, _replacements.Count, provider: null, buffer);
         FormatReplacement6(0, replacement1, replacement2, replacement3, replacement4, replacement5, replacement6, ref h);
         FormatReplacement6(1, replacement1, replacement2, replacement3, replacement4, replacement5, replacement6, ref h);
         FormatReplacement6(2, replacement1, replacement2, replacement3, replacement4, replacement5, replacement6, ref h);
@@ -564,7 +564,7 @@ public partial class LString
 
 #pragma warning disable S4136
     public Span<char> Format<TWriter, T0, T1, T2, T3, T4, T5>(TWriter spanWriter, in T0 replacement1, in T1 replacement2, in T2 replacement3, in T3 replacement4, in T4 replacement5, in T5 replacement6)
-        where TWriter : allows ref struct, IFixedBufferWriter<char>
+        where TWriter : IFixedBufferWriter<char>, allows ref struct
     {
         ValidateReplacementCount(6);
 
@@ -672,7 +672,7 @@ public partial class LString
         ValidateReplacementCount(7);
 
         Span<char> buffer = stackalloc char[LStringGlobalOptions.FormatInitialSpanLength];
-        var h = new DefaultInterpolatedStringHandler(_literalCharCount, _replacements.Count, formatProvider: null, buffer);
+        var h = new DefaultInterpolatedStringHandler(_literalCharCount, _replacements.Count, provider: null, buffer);
         FormatReplacement7(0, replacement1, replacement2, replacement3, replacement4, replacement5, replacement6, replacement7, ref h);
         FormatReplacement7(1, replacement1, replacement2, replacement3, replacement4, replacement5, replacement6, replacement7, ref h);
         FormatReplacement7(2, replacement1, replacement2, replacement3, replacement4, replacement5, replacement6, replacement7, ref h);
@@ -690,7 +690,7 @@ public partial class LString
 
 #pragma warning disable S4136
     public Span<char> Format<TWriter, T0, T1, T2, T3, T4, T5, T6>(TWriter spanWriter, in T0 replacement1, in T1 replacement2, in T2 replacement3, in T3 replacement4, in T4 replacement5, in T5 replacement6, in T6 replacement7)
-        where TWriter : allows ref struct, IFixedBufferWriter<char>
+        where TWriter : IFixedBufferWriter<char>, allows ref struct
     {
         ValidateReplacementCount(7);
 

@@ -12,7 +12,7 @@ public partial class LString
         ValidateReplacementCount(8);
 
         Span<char> buffer = stackalloc char[LStringGlobalOptions.FormatInitialSpanLength];
-        var h = new DefaultInterpolatedStringHandler(_literalCharCount, _replacements.Count, formatProvider: null, buffer);
+        var h = new DefaultInterpolatedStringHandler(_literalCharCount, _replacements.Count, provider: null, buffer);
         FormatReplacement8(0, replacement1, replacement2, replacement3, replacement4, replacement5, replacement6, replacement7, replacement8, ref h);
         FormatReplacement8(1, replacement1, replacement2, replacement3, replacement4, replacement5, replacement6, replacement7, replacement8, ref h);
         FormatReplacement8(2, replacement1, replacement2, replacement3, replacement4, replacement5, replacement6, replacement7, replacement8, ref h);
@@ -31,7 +31,7 @@ public partial class LString
 
 #pragma warning disable S4136
     public Span<char> Format<TWriter, T0, T1, T2, T3, T4, T5, T6, T7>(TWriter spanWriter, in T0 replacement1, in T1 replacement2, in T2 replacement3, in T3 replacement4, in T4 replacement5, in T5 replacement6, in T6 replacement7, in T7 replacement8)
-        where TWriter : allows ref struct, IFixedBufferWriter<char>
+        where TWriter : IFixedBufferWriter<char>, allows ref struct
     {
         ValidateReplacementCount(8);
 
@@ -149,7 +149,7 @@ public partial class LString
         ValidateReplacementCount(9);
 
         Span<char> buffer = stackalloc char[LStringGlobalOptions.FormatInitialSpanLength];
-        var h = new DefaultInterpolatedStringHandler(_literalCharCount, _replacements.Count, formatProvider: null, buffer);
+        var h = new DefaultInterpolatedStringHandler(_literalCharCount, _replacements.Count, provider: null, buffer);
         FormatReplacement9(0, replacement1, replacement2, replacement3, replacement4, replacement5, replacement6, replacement7, replacement8, replacement9, ref h);
         FormatReplacement9(1, replacement1, replacement2, replacement3, replacement4, replacement5, replacement6, replacement7, replacement8, replacement9, ref h);
         FormatReplacement9(2, replacement1, replacement2, replacement3, replacement4, replacement5, replacement6, replacement7, replacement8, replacement9, ref h);
@@ -169,7 +169,7 @@ public partial class LString
 
 #pragma warning disable S4136
     public Span<char> Format<TWriter, T0, T1, T2, T3, T4, T5, T6, T7, T8>(TWriter spanWriter, in T0 replacement1, in T1 replacement2, in T2 replacement3, in T3 replacement4, in T4 replacement5, in T5 replacement6, in T6 replacement7, in T7 replacement8, in T8 replacement9)
-        where TWriter : allows ref struct, IFixedBufferWriter<char>
+        where TWriter : IFixedBufferWriter<char>, allows ref struct
     {
         ValidateReplacementCount(9);
 
@@ -292,7 +292,7 @@ public partial class LString
         ValidateReplacementCount(MaxReplacementCount);
 
         Span<char> buffer = stackalloc char[LStringGlobalOptions.FormatInitialSpanLength];
-        var h = new DefaultInterpolatedStringHandler(_literalCharCount, _replacements.Count, formatProvider: null, buffer);
+        var h = new DefaultInterpolatedStringHandler(_literalCharCount, _replacements.Count, provider: null, buffer);
         FormatReplacement10(0, replacement1, replacement2, replacement3, replacement4, replacement5, replacement6, replacement7, replacement8, replacement9, replacement10, ref h);
         FormatReplacement10(1, replacement1, replacement2, replacement3, replacement4, replacement5, replacement6, replacement7, replacement8, replacement9, replacement10, ref h);
         FormatReplacement10(2, replacement1, replacement2, replacement3, replacement4, replacement5, replacement6, replacement7, replacement8, replacement9, replacement10, ref h);
@@ -313,7 +313,7 @@ public partial class LString
 
 #pragma warning disable S4136
     public Span<char> Format<TWriter, T0, T1, T2, T3, T4, T5, T6, T7, T8, T9>(TWriter spanWriter, in T0 replacement1, in T1 replacement2, in T2 replacement3, in T3 replacement4, in T4 replacement5, in T5 replacement6, in T6 replacement7, in T7 replacement8, in T8 replacement9, in T9 replacement10)
-        where TWriter : allows ref struct, IFixedBufferWriter<char>
+        where TWriter : IFixedBufferWriter<char>, allows ref struct
     {
         ValidateReplacementCount(MaxReplacementCount);
 

@@ -95,6 +95,9 @@ public partial struct ushort4
     public static bool operator ==(ushort4 a, ushort4 b)
         => a.X == b.X && a.Y == b.Y && a.Z == b.Z && a.W == b.W;
 
+    [MethodImpl(MethodImplOptions.AggressiveInlining)]
+    public static bool operator !=(ushort4 a, ushort4 b) => !(a == b);
+
     #endregion
 
     #region String
@@ -847,6 +850,21 @@ public partial struct ushort4
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public static bool4 IsZero(ushort4 value)
         => new(value.X == 0, value.Y == 0, value.Z == 0, value.W == 0);
+
+    /// <summary>
+    /// Through INumberBase a vector is zero only when every component is.
+    /// </summary>
+    static bool INumberBase<ushort4>.IsZero(ushort4 value) => IsZero(value).All;
+
+    /// <summary>
+    /// Adds one to every component.
+    /// </summary>
+    public static ushort4 operator ++(ushort4 value) => value + One;
+
+    /// <summary>
+    /// Subtracts one from every component.
+    /// </summary>
+    public static ushort4 operator --(ushort4 value) => value - One;
 
     #endregion
 

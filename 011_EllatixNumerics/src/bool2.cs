@@ -66,6 +66,9 @@ public partial struct bool2 : ISpanFormattable, IUtf8SpanFormattable, IEquatable
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public static bool operator ==(bool2 a, bool2 b) => a.Equals(b);
 
+    [MethodImpl(MethodImplOptions.AggressiveInlining)]
+    public static bool operator !=(bool2 a, bool2 b) => !(a == b);
+
     public override readonly string ToString() => ToString("G", CultureInfo.CurrentCulture);
 
     public readonly string ToString(string format) => ToString(format, CultureInfo.CurrentCulture);

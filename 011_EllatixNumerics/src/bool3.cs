@@ -66,6 +66,9 @@ public partial struct bool3 : ISpanFormattable, IUtf8SpanFormattable, IEquatable
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public static bool operator ==(bool3 a, bool3 b) => a.Equals(b);
 
+    [MethodImpl(MethodImplOptions.AggressiveInlining)]
+    public static bool operator !=(bool3 a, bool3 b) => !(a == b);
+
     public override readonly string ToString() => ToString("G", CultureInfo.CurrentCulture);
 
     public readonly string ToString(string format) => ToString(format, CultureInfo.CurrentCulture);

@@ -6,7 +6,6 @@ using System.Xml.Serialization;
 using System.Runtime.Intrinsics;
 using System.Runtime.Intrinsics.X86;
 using System.Numerics;
-using static Ellatix.Numerics.MathHelpers;
 
 namespace Ellatix.Numerics;
 
@@ -767,6 +766,9 @@ public partial struct bool4
   [MethodImpl(MethodImplOptions.AggressiveInlining)]
   public static bool operator ==(bool4 a, bool4 b) => a.Equals(b);
 
+  [MethodImpl(MethodImplOptions.AggressiveInlining)]
+  public static bool operator !=(bool4 a, bool4 b) => !(a == b);
+
   #endregion
 
   #region Formatting and Parsing
@@ -803,11 +805,11 @@ public partial struct bool4
 
   /// <inheritdoc cref="ISpanFormattable.TryFormat(Span{char}, out int, ReadOnlySpan{char}, IFormatProvider?)"/>
   public readonly bool TryFormat(Span<char> destination, out int charsWritten, [StringSyntax("NumericFormat")] ReadOnlySpan<char> format, IFormatProvider? provider)
-    => StringHelpers.TryFormat(this, destination, out charsWritten, format, provider);
+    => StringHelpers.TryFormat<bool4, bool>(this, destination, out charsWritten, format, provider);
 
   /// <inheritdoc cref="IUtf8SpanFormattable.TryFormat(Span{byte}, out int, ReadOnlySpan{char}, IFormatProvider?)"/>
   public readonly bool TryFormat(Span<byte> destination, out int bytesWritten, [StringSyntax("NumericFormat")] ReadOnlySpan<char> format, IFormatProvider? provider)
-    => StringHelpers.TryFormat(this, destination, out bytesWritten, format, provider);
+    => StringHelpers.TryFormat<bool4, bool>(this, destination, out bytesWritten, format, provider);
 
   #endregion
 }

@@ -5,7 +5,6 @@ using System.Numerics;
 using System.Runtime.CompilerServices;
 using System.Xml.Serialization;
 using Ellatix.Numerics.CodeGen;
-using Ellatix.Numerics.CodeGen.Vectors;
 
 namespace Ellatix.Numerics;
 
@@ -41,6 +40,24 @@ public partial struct byte2
     [MethodImpl( MethodImplOptions.AggressiveInlining )]
     public static bool operator ==( byte2 a, byte2 b )
         => a.X == b.X && a.Y == b.Y;
+
+    [MethodImpl( MethodImplOptions.AggressiveInlining )]
+    public static bool operator !=(byte2 a, byte2 b) => !(a == b);
+
+    /// <summary>
+    /// Through IEqualityOperators with a bool2 result, each component is compared on its own.
+    /// </summary>
+    static bool2 IEqualityOperators<byte2, byte2, bool2>.operator ==( byte2 a, byte2 b )
+        => new( a.X == b.X, a.Y == b.Y );
+
+    static bool2 IEqualityOperators<byte2, byte2, bool2>.operator !=( byte2 a, byte2 b )
+        => new( a.X != b.X, a.Y != b.Y );
+
+    /// <summary>Every component at <see cref="byte.MinValue"/>.</summary>
+    public static byte2 MinValue => new( byte.MinValue );
+
+    /// <summary>Every component at <see cref="byte.MaxValue"/>.</summary>
+    public static byte2 MaxValue => new( byte.MaxValue );
 
     /// <inheritdoc />
     public override readonly string ToString()
@@ -473,6 +490,21 @@ public partial struct byte2
     [MethodImpl( MethodImplOptions.AggressiveInlining )]
     public static bool2 IsZero( byte2 value )
         => new( value.X == 0, value.Y == 0 );
+
+    /// <summary>
+    /// Through INumberBase a vector is zero only when every component is.
+    /// </summary>
+    static bool INumberBase<byte2>.IsZero(byte2 value) => IsZero(value).All;
+
+    /// <summary>
+    /// Adds one to every component.
+    /// </summary>
+    public static byte2 operator ++(byte2 value) => value + One;
+
+    /// <summary>
+    /// Subtracts one from every component.
+    /// </summary>
+    public static byte2 operator --(byte2 value) => value - One;
 
     /// <summary>Performs element-wise check for even integer values.</summary>
     [MethodImpl( MethodImplOptions.AggressiveInlining )]

@@ -158,6 +158,9 @@ public partial struct byte3 : ISpanFormattable, IUtf8SpanFormattable, IVector3<b
         && a.Y == b.Y
         && a.Z == b.Z;
 
+    [MethodImpl(MethodImplOptions.AggressiveInlining)]
+    public static bool operator !=(byte3 a, byte3 b) => !(a == b);
+
     #endregion
 
     #region formatting
@@ -996,6 +999,21 @@ public partial struct byte3 : ISpanFormattable, IUtf8SpanFormattable, IVector3<b
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public static bool3 IsZero(byte3 value)
         => new bool3(value.X == 0, value.Y == 0, value.Z == 0);
+
+    /// <summary>
+    /// Through INumberBase a vector is zero only when every component is.
+    /// </summary>
+    static bool INumberBase<byte3>.IsZero(byte3 value) => IsZero(value).All;
+
+    /// <summary>
+    /// Adds one to every component.
+    /// </summary>
+    public static byte3 operator ++(byte3 value) => value + One;
+
+    /// <summary>
+    /// Subtracts one from every component.
+    /// </summary>
+    public static byte3 operator --(byte3 value) => value - One;
 
     /// <summary>
     /// Component-wise even-integer test — X % 2 == 0 per axis.

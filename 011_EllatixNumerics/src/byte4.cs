@@ -120,6 +120,9 @@ public partial struct byte4
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public static bool operator ==(byte4 a, byte4 b) => a.X == b.X && a.Y == b.Y && a.Z == b.Z && a.W == b.W;
 
+    [MethodImpl(MethodImplOptions.AggressiveInlining)]
+    public static bool operator !=(byte4 a, byte4 b) => !(a == b);
+
     /// <summary>
     /// Output follows the current culture, so text written on one machine can differ from another.
     /// Pass CultureInfo.InvariantCulture for stable text.
@@ -138,9 +141,9 @@ public partial struct byte4
     }
 
     public readonly bool TryFormat(Span<char> destination, out int charsWritten, ReadOnlySpan<char> format, IFormatProvider? provider)
-        => StringHelpers.TryFormat(this, destination, out charsWritten, format, provider);
+        => StringHelpers.TryFormat<byte4, byte>(this, destination, out charsWritten, format, provider);
     public readonly bool TryFormat(Span<byte> destination, out int bytesWritten, ReadOnlySpan<char> format, IFormatProvider? provider)
-        => StringHelpers.TryFormat(this, destination, out bytesWritten, format, provider);
+        => StringHelpers.TryFormat<byte4, byte>(this, destination, out bytesWritten, format, provider);
 
     /// <summary>
     /// Without this check, a null string would become an empty span and surface as a
@@ -179,7 +182,7 @@ public partial struct byte4
     public static bool TryParse(ReadOnlySpan<char> s, IFormatProvider? provider, out byte4 result) => TryParse(s, NumberStyles.Integer, provider, out result);
     public static bool TryParse([NotNullWhen(true)] string? s, NumberStyles style, IFormatProvider? provider, out byte4 result) => TryParse(s.AsSpan(), style, provider, out result);
     public static bool TryParse(ReadOnlySpan<char> s, NumberStyles style, IFormatProvider? provider, out byte4 result)
-        => StringHelpers.TryParse(s, style, provider, out result);
+        => StringHelpers.TryParse<byte4, byte>(s, style, provider, out result);
 
     public static int ComponentSize => Unsafe.SizeOf<byte>();
     /// <summary>
@@ -539,6 +542,21 @@ public partial struct byte4
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public static bool4 IsZero(byte4 value) => new(value.X == 0, value.Y == 0, value.Z == 0, value.W == 0);
+
+    /// <summary>
+    /// Through INumberBase a vector is zero only when every component is.
+    /// </summary>
+    static bool INumberBase<byte4>.IsZero(byte4 value) => IsZero(value).All;
+
+    /// <summary>
+    /// Adds one to every component.
+    /// </summary>
+    public static byte4 operator ++(byte4 value) => value + One;
+
+    /// <summary>
+    /// Subtracts one from every component.
+    /// </summary>
+    public static byte4 operator --(byte4 value) => value - One;
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public static bool4 IsEvenInteger(byte4 value) => new(byte.IsEvenInteger(value.X), byte.IsEvenInteger(value.Y), byte.IsEvenInteger(value.Z), byte.IsEvenInteger(value.W));
     [MethodImpl(MethodImplOptions.AggressiveInlining)]

@@ -342,6 +342,29 @@ public partial struct double3 : ISpanFormattable, IFormattable, IUtf8SpanFormatt
     [Pure]
     public static double Distance(double3 a, double3 b) => double.Sqrt(DistanceSquared(a, b));
 
+    [MethodImpl(MethodImplOptions.AggressiveInlining)]
+    public static double DistanceSquared(double3 a, double3 b) => (a - b).LengthSquared();
+
+    /// <summary>
+    /// Divides by the length, so a zero vector gives NaN components; see NormalizeOrZero.
+    /// </summary>
+    [MethodImpl(MethodImplOptions.AggressiveInlining)]
+    public static double3 Normalize(double3 value) => value / value.Length();
+
+    /// <summary>
+    /// A zero length returns Zero instead of NaN components.
+    /// </summary>
+    [MethodImpl(MethodImplOptions.AggressiveInlining)]
+    public static double3 NormalizeOrZero(double3 value)
+    {
+        var length = value.Length();
+
+        if (length == 0)
+            return Zero;
+
+        return value / length;
+    }
+
     /// <inheritdoc cref="VectorMath.Dot{TQuantity, TUnit, TConfig}"/>
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     [Pure]
@@ -494,7 +517,7 @@ public partial struct double3 : ISpanFormattable, IFormattable, IUtf8SpanFormatt
     /// <inheritdoc cref="ITrigonometricFunctions{TSelf}.SinCos(TSelf)"/>
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     [Pure]
-    public static (double3 SinResult, double3 CosResult) SinCos(double3 value)
+    public static (double3 Sin, double3 Cos) SinCos(double3 value)
     {
         // `double.SinCos` returns sine and cosine of one angle from a single call. Each
         // component's angle is handled independently, so a NaN or infinite X yields NaN sine and
@@ -1053,6 +1076,21 @@ public partial struct double3 : ISpanFormattable, IFormattable, IUtf8SpanFormatt
     [Pure]
     public static bool3 IsZero(double3 value) => new bool3(value.X == 0d, value.Y == 0d, value.Z == 0d);
 
+    /// <summary>
+    /// Through INumberBase a vector is zero only when every component is.
+    /// </summary>
+    static bool INumberBase<double3>.IsZero(double3 value) => IsZero(value).All;
+
+    /// <summary>
+    /// Adds one to every component.
+    /// </summary>
+    public static double3 operator ++(double3 value) => value + One;
+
+    /// <summary>
+    /// Subtracts one from every component.
+    /// </summary>
+    public static double3 operator --(double3 value) => value - One;
+
     /// <inheritdoc cref="INumberBase{TSelf}.IsEvenInteger(TSelf)"/>
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     [Pure]
@@ -1463,12 +1501,12 @@ public partial struct double3 : ISpanFormattable, IFormattable, IUtf8SpanFormatt
     /// <inheritdoc cref="ISpanFormattable.TryFormat(Span{char}, out int, ReadOnlySpan{char}, IFormatProvider?)"/>
     [Pure]
     public readonly bool TryFormat(Span<char> destination, out int charsWritten, ReadOnlySpan<char> format, IFormatProvider? provider)
-        => StringHelpers.TryFormat(this, destination, out charsWritten, format, provider);
+        => StringHelpers.TryFormat<double3, double>(this, destination, out charsWritten, format, provider);
 
     /// <inheritdoc cref="ISpanFormattable.TryFormat(Span{byte}, out int, ReadOnlySpan{char}, IFormatProvider?)"/>
     [Pure]
     public readonly bool TryFormat(Span<byte> destination, out int bytesWritten, ReadOnlySpan<char> format, IFormatProvider? provider)
-        => StringHelpers.TryFormat(this, destination, out bytesWritten, format, provider);
+        => StringHelpers.TryFormat<double3, double>(this, destination, out bytesWritten, format, provider);
 
     /// <inheritdoc cref="IParsable{TSelf}.Parse(string, IFormatProvider?)"/>
     public static double3 Parse(string s, IFormatProvider? provider)
@@ -1524,7 +1562,7 @@ public partial struct double3 : ISpanFormattable, IFormattable, IUtf8SpanFormatt
 
     /// <inheritdoc cref="INumberBase{TSelf}.TryParse(ReadOnlySpan{char}, NumberStyles, IFormatProvider?, out TSelf)"/>
     public static bool TryParse(ReadOnlySpan<char> s, NumberStyles style, IFormatProvider? provider, out double3 result)
-        => StringHelpers.TryParse(s, style, provider, out result);
+        => StringHelpers.TryParse<double3, double>(s, style, provider, out result);
 
     #endregion
 }

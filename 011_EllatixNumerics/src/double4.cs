@@ -393,6 +393,29 @@ public partial struct double4
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public static double Distance(double4 a, double4 b) => double.Sqrt(DistanceSquared(a, b));
 
+    [MethodImpl(MethodImplOptions.AggressiveInlining)]
+    public static double DistanceSquared(double4 a, double4 b) => (a - b).LengthSquared();
+
+    /// <summary>
+    /// Divides by the length, so a zero vector gives NaN components; see NormalizeOrZero.
+    /// </summary>
+    [MethodImpl(MethodImplOptions.AggressiveInlining)]
+    public static double4 Normalize(double4 value) => value / value.Length();
+
+    /// <summary>
+    /// A zero length returns Zero instead of NaN components.
+    /// </summary>
+    [MethodImpl(MethodImplOptions.AggressiveInlining)]
+    public static double4 NormalizeOrZero(double4 value)
+    {
+        var length = value.Length();
+
+        if (length == 0)
+            return Zero;
+
+        return value / length;
+    }
+
     /// <summary>
     /// Returns the dot product of two vectors.
     /// </summary>
@@ -410,6 +433,19 @@ public partial struct double4
     /// </summary>
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public static double4 operator *(double4 vector, double4x4 matrix) => Multiply(vector, matrix);
+
+    /// <summary>
+    /// Multiplies a row vector by a matrix: the sum of the matrix rows weighted by the components.
+    /// </summary>
+    [MethodImpl(MethodImplOptions.AggressiveInlining)]
+    public static double4 Multiply(double4 vector, double4x4 matrix)
+        => matrix.X * vector.X + matrix.Y * vector.Y + matrix.Z * vector.Z + matrix.W * vector.W;
+
+    /// <summary>
+    /// Transforms a position, extended with <c>z = 0</c> and <c>w = 1</c>, by a matrix.
+    /// </summary>
+    [MethodImpl(MethodImplOptions.AggressiveInlining)]
+    public static double4 Transform(double2 position, double4x4 matrix) => Multiply(new double4(position, 0, 1), matrix);
 
     /// <summary>
     /// Rotates a two-component vector, extended with <c>z = 0</c> and <c>w = 1</c>, by a quaternion.

@@ -74,6 +74,9 @@ public partial struct doublePlane : IPlane<doublePlane, double3, double>, IForma
     }
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
+    public static bool operator ==(doublePlane a, doublePlane b) => a.Normal == b.Normal && a.D == b.D;
+
+    [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public static bool operator !=(doublePlane a, doublePlane b) => !(a == b);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]

@@ -1584,7 +1584,7 @@ public partial struct float4x4
     /// determinant that is zero or subnormal counts as singular. Near-singular matrices still
     /// invert, to very large values.
     /// </summary>
-    internal static bool Invert(in float4x4 matrix, out float4x4 result)
+    public static bool Invert(in float4x4 matrix, out float4x4 result)
     {
         var m00 = matrix.X.X;
         var m01 = matrix.X.Y;

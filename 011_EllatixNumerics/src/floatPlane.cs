@@ -74,6 +74,9 @@ public partial struct floatPlane : IPlane<floatPlane, float3, float>, IFormattab
     }
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
+    public static bool operator ==(floatPlane a, floatPlane b) => a.Normal == b.Normal && a.D == b.D;
+
+    [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public static bool operator !=(floatPlane a, floatPlane b) => !(a == b);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]

@@ -99,6 +99,9 @@ public partial struct int4 :
     public static bool operator ==(int4 a, int4 b)
         => a.X == b.X && a.Y == b.Y && a.Z == b.Z && a.W == b.W;
 
+    [MethodImpl(MethodImplOptions.AggressiveInlining)]
+    public static bool operator !=(int4 a, int4 b) => !(a == b);
+
     /// <summary>
     /// "G" with the current culture, so the text varies with the machine's culture settings. Pass
     /// CultureInfo.InvariantCulture for text that is stored or exchanged.
@@ -650,6 +653,21 @@ public partial struct int4 :
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public static bool4 IsZero(int4 value)
         => new bool4(value.X == 0, value.Y == 0, value.Z == 0, value.W == 0);
+
+    /// <summary>
+    /// Through INumberBase a vector is zero only when every component is.
+    /// </summary>
+    static bool INumberBase<int4>.IsZero(int4 value) => IsZero(value).All;
+
+    /// <summary>
+    /// Adds one to every component.
+    /// </summary>
+    public static int4 operator ++(int4 value) => value + One;
+
+    /// <summary>
+    /// Subtracts one from every component.
+    /// </summary>
+    public static int4 operator --(int4 value) => value - One;
 
     /// <summary>Indicates whether each of a vector's components evaluates to an even value.</summary>
     [MethodImpl(MethodImplOptions.AggressiveInlining)]

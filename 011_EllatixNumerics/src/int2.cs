@@ -673,6 +673,21 @@ public partial struct int2 :
     /// <inheritdoc cref="IComposableVector{TSelf,TBoolSelf,T}.IsZero(TSelf)" />
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public static bool2 IsZero(int2 value) => new(value.X == 0, value.Y == 0);
+
+    /// <summary>
+    /// Through INumberBase a vector is zero only when every component is.
+    /// </summary>
+    static bool INumberBase<int2>.IsZero(int2 value) => IsZero(value).All;
+
+    /// <summary>
+    /// Adds one to every component.
+    /// </summary>
+    public static int2 operator ++(int2 value) => value + One;
+
+    /// <summary>
+    /// Subtracts one from every component.
+    /// </summary>
+    public static int2 operator --(int2 value) => value - One;
     #endregion
 
 

@@ -66,6 +66,9 @@ public partial struct long2
         return a.X == b.X && a.Y == b.Y;
     }
 
+    [MethodImpl(MethodImplOptions.AggressiveInlining)]
+    public static bool operator !=(long2 a, long2 b) => !(a == b);
+
     public override readonly string ToString()
     {
         return ToString("G", CultureInfo.CurrentCulture);
@@ -86,12 +89,12 @@ public partial struct long2
 
     public readonly bool TryFormat(Span<char> destination, out int charsWritten, ReadOnlySpan<char> format, IFormatProvider? provider)
     {
-        return StringHelpers.TryFormat(this, destination, out charsWritten, format, provider);
+        return StringHelpers.TryFormat<long2, long>(this, destination, out charsWritten, format, provider);
     }
 
     public readonly bool TryFormat(Span<byte> destination, out int bytesWritten, ReadOnlySpan<char> format, IFormatProvider? provider)
     {
-        return StringHelpers.TryFormat(this, destination, out bytesWritten, format, provider);
+        return StringHelpers.TryFormat<long2, long>(this, destination, out bytesWritten, format, provider);
     }
 
     public static long2 Parse(string s, IFormatProvider? provider)
@@ -141,7 +144,7 @@ public partial struct long2
 
     public static bool TryParse(ReadOnlySpan<char> s, NumberStyles style, IFormatProvider? provider, out long2 result)
     {
-        return StringHelpers.TryParse(s, style, provider, out result);
+        return StringHelpers.TryParse<long2, long>(s, style, provider, out result);
     }
 
 
@@ -728,6 +731,21 @@ public partial struct long2
     {
         return new bool2(value.X == 0, value.Y == 0);
     }
+
+    /// <summary>
+    /// Through INumberBase a vector is zero only when every component is.
+    /// </summary>
+    static bool INumberBase<long2>.IsZero(long2 value) => IsZero(value).All;
+
+    /// <summary>
+    /// Adds one to every component.
+    /// </summary>
+    public static long2 operator ++(long2 value) => value + One;
+
+    /// <summary>
+    /// Subtracts one from every component.
+    /// </summary>
+    public static long2 operator --(long2 value) => value - One;
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public static bool2 IsEvenInteger(long2 value)

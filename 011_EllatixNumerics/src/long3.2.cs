@@ -293,6 +293,21 @@ public partial struct long3 : IAdditiveIdentity<long3, long3>, IMultiplicativeId
     public static bool3 IsZero(long3 value) => new(value.X == 0, value.Y == 0, value.Z == 0);
 
     /// <summary>
+    /// Through INumberBase a vector is zero only when every component is.
+    /// </summary>
+    static bool INumberBase<long3>.IsZero(long3 value) => IsZero(value).All;
+
+    /// <summary>
+    /// Adds one to every component.
+    /// </summary>
+    public static long3 operator ++(long3 value) => value + One;
+
+    /// <summary>
+    /// Subtracts one from every component.
+    /// </summary>
+    public static long3 operator --(long3 value) => value - One;
+
+    /// <summary>
     /// Gives a component-wise comparison of <see cref="long.IsEvenInteger"/>.
     /// </summary>
     /// <param name="value">The vector to compare to.</param>

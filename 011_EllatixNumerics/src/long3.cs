@@ -70,6 +70,9 @@ public partial struct long3 : IVector3<long3, long>, IComponentTuple<long3, long
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public static bool operator ==(long3 a, long3 b) => a.X == b.X && a.Y == b.Y && a.Z == b.Z;
 
+    [MethodImpl(MethodImplOptions.AggressiveInlining)]
+    public static bool operator !=(long3 a, long3 b) => !(a == b);
+
     /// <inheritdoc />
     public override readonly string ToString() => ToString("G", CultureInfo.CurrentCulture);
 

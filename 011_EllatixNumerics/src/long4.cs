@@ -76,6 +76,9 @@ public partial struct long4 :
     public static bool operator ==(long4 a, long4 b)
         => a.X == b.X && a.Y == b.Y && a.Z == b.Z && a.W == b.W;
 
+    [MethodImpl(MethodImplOptions.AggressiveInlining)]
+    public static bool operator !=(long4 a, long4 b) => !(a == b);
+
     /// <summary>
     /// Uses the current culture, so the separator and digits in the output can differ between
     /// machines. Parse with the same culture to read it back.
@@ -643,6 +646,21 @@ public partial struct long4 :
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public static bool4 IsZero(long4 value) => new(value.X == 0L, value.Y == 0L, value.Z == 0L, value.W == 0L);
+
+    /// <summary>
+    /// Through INumberBase a vector is zero only when every component is.
+    /// </summary>
+    static bool INumberBase<long4>.IsZero(long4 value) => IsZero(value).All;
+
+    /// <summary>
+    /// Adds one to every component.
+    /// </summary>
+    public static long4 operator ++(long4 value) => value + One;
+
+    /// <summary>
+    /// Subtracts one from every component.
+    /// </summary>
+    public static long4 operator --(long4 value) => value - One;
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public static bool4 IsEvenInteger(long4 value)

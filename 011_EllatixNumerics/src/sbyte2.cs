@@ -9,7 +9,7 @@ public partial struct sbyte2 :
 	IVector2<sbyte2, sbyte>,
 	IGraphicsVector<sbyte2>,
 	IGraphicsNumber<sbyte>,
-	IBinaryInteger<sbyte2>,
+	IBinaryNumber<sbyte2>,
 	ISignedNumber<sbyte2>,
 	IMinMaxValue<sbyte2>,
 	IPackedVector<byte2, byte, sbyte2, sbyte>,
@@ -66,6 +66,9 @@ public partial struct sbyte2 :
 	public static bool operator ==(sbyte2 a, sbyte2 b) {
 		return a.X == b.X && a.Y == b.Y;
 	}
+
+	[MethodImpl(MethodImplOptions.AggressiveInlining)]
+	public static bool operator !=(sbyte2 a, sbyte2 b) => !(a == b);
 
 	public override readonly string ToString() {
 		return ToString("G", System.Globalization.CultureInfo.CurrentCulture);
@@ -160,6 +163,12 @@ public partial struct sbyte2 :
 
 	[MethodImpl(MethodImplOptions.AggressiveInlining)]
 	public sbyte2(sbyte xy) : this(xy, xy) { }
+
+	/// <summary>Every component at <see cref="sbyte.MinValue"/>.</summary>
+	public static sbyte2 MinValue => new(sbyte.MinValue);
+
+	/// <summary>Every component at <see cref="sbyte.MaxValue"/>.</summary>
+	public static sbyte2 MaxValue => new(sbyte.MaxValue);
 
 	[MethodImpl(MethodImplOptions.AggressiveInlining)]
 	public sbyte2(ReadOnlySpan<sbyte> span) {
@@ -599,6 +608,21 @@ public partial struct sbyte2 :
 	public static bool2 IsZero(sbyte2 value) {
 		return new bool2(value.X == 0, value.Y == 0);
 	}
+
+	/// <summary>
+	/// Through INumberBase a vector is zero only when every component is.
+	/// </summary>
+	static bool INumberBase<sbyte2>.IsZero(sbyte2 value) => IsZero(value).All;
+
+	/// <summary>
+	/// Adds one to every component.
+	/// </summary>
+	public static sbyte2 operator ++(sbyte2 value) => value + One;
+
+	/// <summary>
+	/// Subtracts one from every component.
+	/// </summary>
+	public static sbyte2 operator --(sbyte2 value) => value - One;
 
 	[MethodImpl(MethodImplOptions.AggressiveInlining)]
 	public static bool2 IsEvenInteger(sbyte2 value) {

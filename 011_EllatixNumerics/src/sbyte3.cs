@@ -51,6 +51,9 @@ public partial struct sbyte3 : ISpanFormattable, IFormattable,
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public static bool operator ==(sbyte3 a, sbyte3 b) => a.X == b.X && a.Y == b.Y && a.Z == b.Z;
 
+    [MethodImpl(MethodImplOptions.AggressiveInlining)]
+    public static bool operator !=(sbyte3 a, sbyte3 b) => !(a == b);
+
     /// <inheritdoc cref="object.ToString()"/>
     public override readonly string ToString() => ToString(format: "G", CultureInfo.CurrentCulture);
 

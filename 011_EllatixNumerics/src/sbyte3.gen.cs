@@ -483,6 +483,21 @@ public partial struct sbyte3 :
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public static bool3 IsZero(sbyte3 value) => new (value.X == 0, value.Y == 0, value.Z == 0);
 
+    /// <summary>
+    /// Through INumberBase a vector is zero only when every component is.
+    /// </summary>
+    static bool INumberBase<sbyte3>.IsZero(sbyte3 value) => IsZero(value).All;
+
+    /// <summary>
+    /// Adds one to every component.
+    /// </summary>
+    public static sbyte3 operator ++(sbyte3 value) => value + One;
+
+    /// <summary>
+    /// Subtracts one from every component.
+    /// </summary>
+    public static sbyte3 operator --(sbyte3 value) => value - One;
+
     /// <summary>Test if any value is an even integer.</summary>
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public static bool3 IsEvenInteger(sbyte3 value) => new (sbyte.IsEvenInteger(value.X), sbyte.IsEvenInteger(value.Y), sbyte.IsEvenInteger(value.Z));

@@ -8,7 +8,7 @@ using System.Xml.Serialization;
 namespace Ellatix.Numerics;
 
 public partial struct sbyte4
-    : IVector4<sbyte4, sbyte>
+    : IVector4<sbyte4, sbyte>, IBinaryNumber<sbyte4>
 {
     //
     // Non-generic static API
@@ -1030,6 +1030,21 @@ public partial struct sbyte4
             value.Z == 0,
             value.W == 0);
     }
+
+    /// <summary>
+    /// Through INumberBase a vector is zero only when every component is.
+    /// </summary>
+    static bool INumberBase<sbyte4>.IsZero(sbyte4 value) => IsZero(value).All;
+
+    /// <summary>
+    /// Adds one to every component.
+    /// </summary>
+    public static sbyte4 operator ++(sbyte4 value) => value + One;
+
+    /// <summary>
+    /// Subtracts one from every component.
+    /// </summary>
+    public static sbyte4 operator --(sbyte4 value) => value - One;
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public static bool4 IsEvenInteger(sbyte4 value)

@@ -234,6 +234,9 @@ public partial struct short2 : IVector2<short2, short>
   [MethodImpl(MethodImplOptions.AggressiveInlining)]
   public static bool operator ==(short2 a, short2 b) => a.X == b.X && a.Y == b.Y;
 
+  [MethodImpl(MethodImplOptions.AggressiveInlining)]
+  public static bool operator !=(short2 a, short2 b) => !(a == b);
+
   /// <summary>Returns a value that indicates whether this instance is equal to a specified object.</summary>
   /// <inheritdoc cref="object.Equals(object?)" />
   [MethodImpl(MethodImplOptions.AggressiveInlining)]
@@ -861,6 +864,21 @@ public partial struct short2 : IVector2<short2, short>
   /// <returns>The element-wise comparison.</returns>
   [MethodImpl(MethodImplOptions.AggressiveInlining)]
   public static bool2 IsZero(short2 value) => new(value.X == 0, value.Y == 0);
+
+  /// <summary>
+  /// Through INumberBase a vector is zero only when every component is.
+  /// </summary>
+  static bool INumberBase<short2>.IsZero(short2 value) => IsZero(value).All;
+
+  /// <summary>
+  /// Adds one to every component.
+  /// </summary>
+  public static short2 operator ++(short2 value) => value + One;
+
+  /// <summary>
+  /// Subtracts one from every component.
+  /// </summary>
+  public static short2 operator --(short2 value) => value - One;
 
   /// <summary>Returns a vector whose elements are the result of whether the corresponding elements in a specified vector are [even integer value](https://en.wikipedia.org/wiki/Integer).</summary>
   /// <param name="value">The vector to compare.</param>

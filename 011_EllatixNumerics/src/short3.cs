@@ -86,6 +86,9 @@ public partial struct short3 : IVector3<short3, short>
         && a.Y == b.Y
         && a.Z == b.Z;
 
+    [MethodImpl(MethodImplOptions.AggressiveInlining)]
+    public static bool operator !=(short3 a, short3 b) => !(a == b);
+
     /// <see cref="object.ToString()"/>
     public override readonly string ToString()
         => ToString(format: "G", formatProvider: CultureInfo.CurrentCulture);
@@ -109,11 +112,11 @@ public partial struct short3 : IVector3<short3, short>
 
     /// <see cref="ISpanFormattable.TryFormat"/>
     public readonly bool TryFormat(Span<char> destination, out int charsWritten, ReadOnlySpan<char> format, IFormatProvider? provider)
-        => StringHelpers.TryFormat(this, destination, out charsWritten, format, provider);
+        => StringHelpers.TryFormat<short3, short>(this, destination, out charsWritten, format, provider);
 
     /// <see cref="IUtf8SpanFormattable.TryFormat"/>
     public readonly bool TryFormat(Span<byte> destination, out int bytesWritten, ReadOnlySpan<char> format, IFormatProvider? provider)
-        => StringHelpers.TryFormat(this, destination, out bytesWritten, format, provider);
+        => StringHelpers.TryFormat<short3, short>(this, destination, out bytesWritten, format, provider);
 
     /// <see cref="IParsable{TSelf}.Parse(string, IFormatProvider?)"/>
     public static short3 Parse(string s, IFormatProvider? provider)
@@ -167,7 +170,7 @@ public partial struct short3 : IVector3<short3, short>
 
     /// <see cref="INumberBase{TSelf}.TryParse(ReadOnlySpan{char}, NumberStyles, IFormatProvider?, out TSelf)"/>
     public static bool TryParse(ReadOnlySpan<char> s, NumberStyles style, IFormatProvider? provider, out short3 result)
-        => StringHelpers.TryParse(s, style, provider, out result);
+        => StringHelpers.TryParse<short3, short>(s, style, provider, out result);
 
     /// <see cref="IVectorBase{TVector}.ComponentSize"/>
     public static int ComponentSize
@@ -786,6 +789,21 @@ public partial struct short3 : IVector3<short3, short>
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public static bool3 IsZero(short3 value)
         => new bool3(value.X == 0, value.Y == 0, value.Z == 0);
+
+    /// <summary>
+    /// Through INumberBase a vector is zero only when every component is.
+    /// </summary>
+    static bool INumberBase<short3>.IsZero(short3 value) => IsZero(value).All;
+
+    /// <summary>
+    /// Adds one to every component.
+    /// </summary>
+    public static short3 operator ++(short3 value) => value + One;
+
+    /// <summary>
+    /// Subtracts one from every component.
+    /// </summary>
+    public static short3 operator --(short3 value) => value - One;
 
     /// <summary>
     /// Tests each component for being even.

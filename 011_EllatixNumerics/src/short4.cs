@@ -75,6 +75,9 @@ public partial struct short4 : IVector4<short4, short>
     public static bool operator ==(short4 a, short4 b)
         => a.X == b.X && a.Y == b.Y && a.Z == b.Z && a.W == b.W;
 
+    [MethodImpl(MethodImplOptions.AggressiveInlining)]
+    public static bool operator !=(short4 a, short4 b) => !(a == b);
+
     /// <inheritdoc />
     public override readonly string ToString()
         => ToString("G", CultureInfo.CurrentCulture);
@@ -795,6 +798,21 @@ public partial struct short4 : IVector4<short4, short>
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public static bool4 IsZero(short4 value)
         => new (value.X == 0, value.Y == 0, value.Z == 0, value.W == 0);
+
+    /// <summary>
+    /// Through INumberBase a vector is zero only when every component is.
+    /// </summary>
+    static bool INumberBase<short4>.IsZero(short4 value) => IsZero(value).All;
+
+    /// <summary>
+    /// Adds one to every component.
+    /// </summary>
+    public static short4 operator ++(short4 value) => value + One;
+
+    /// <summary>
+    /// Subtracts one from every component.
+    /// </summary>
+    public static short4 operator --(short4 value) => value - One;
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public static bool4 IsEvenInteger(short4 value)

@@ -459,6 +459,21 @@ public partial struct uint2
 	/// </summary>
 	[MethodImpl(MethodImplOptions.AggressiveInlining)]
 	public static bool2 IsZero(uint2 value) => new(value.X == 0, value.Y == 0);
+
+	/// <summary>
+	/// Through INumberBase a vector is zero only when every component is.
+	/// </summary>
+	static bool INumberBase<uint2>.IsZero(uint2 value) => IsZero(value).All;
+
+	/// <summary>
+	/// Adds one to every component.
+	/// </summary>
+	public static uint2 operator ++(uint2 value) => value + One;
+
+	/// <summary>
+	/// Subtracts one from every component.
+	/// </summary>
+	public static uint2 operator --(uint2 value) => value - One;
 	
 	/// <summary>
 	/// Indicates, per component, whether the component is an even integer value.

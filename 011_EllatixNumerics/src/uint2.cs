@@ -72,6 +72,9 @@ public partial struct uint2 : ISpanFormattable, IUtf8SpanFormattable, IComparabl
         a.X == b.X &&
         a.Y == b.Y;
 
+    [MethodImpl(MethodImplOptions.AggressiveInlining)]
+    public static bool operator !=(uint2 a, uint2 b) => !(a == b);
+
     /// <inheritdoc />
     public override readonly string ToString() => ToString("G", CultureInfo.CurrentCulture);
 
@@ -92,11 +95,11 @@ public partial struct uint2 : ISpanFormattable, IUtf8SpanFormattable, IComparabl
 
     /// <inheritdoc />
     public readonly bool TryFormat(Span<char> destination, out int charsWritten, [StringSyntax(StringSyntaxAttribute.NumericFormat)] ReadOnlySpan<char> format, IFormatProvider? provider) =>
-        StringHelpers.TryFormat(in this, destination, out charsWritten, format, provider);
+        StringHelpers.TryFormat<uint2, uint>(in this, destination, out charsWritten, format, provider);
 
     /// <inheritdoc />
     public readonly bool TryFormat(Span<byte> destination, out int bytesWritten, [StringSyntax(StringSyntaxAttribute.NumericFormat)] ReadOnlySpan<char> format, IFormatProvider? provider) =>
-        StringHelpers.TryFormat(in this, destination, out bytesWritten, format, provider);
+        StringHelpers.TryFormat<uint2, uint>(in this, destination, out bytesWritten, format, provider);
 
     /// <summary>
     /// Parses the specified <paramref name="s"/> string.
@@ -179,7 +182,7 @@ public partial struct uint2 : ISpanFormattable, IUtf8SpanFormattable, IComparabl
     {
         // Every Parse and TryParse overload ends here, so the accepted text syntax is decided only
         // by StringHelpers.TryParse. The string overloads pass null as an empty span.
-        return StringHelpers.TryParse(s, style, provider, out result);
+        return StringHelpers.TryParse<uint2, uint>(s, style, provider, out result);
     }
 
     /// <summary>

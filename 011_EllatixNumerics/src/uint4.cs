@@ -100,6 +100,9 @@ public partial struct uint4 :
                                                             && a.Z == b.Z
                                                             && a.W == b.W;
 
+    [MethodImpl(MethodImplOptions.AggressiveInlining)]
+    public static bool operator !=(uint4 a, uint4 b) => !(a == b);
+
     /// <inheritdoc />
     public override readonly string ToString() => ToString("G", CultureInfo.CurrentCulture);
 
@@ -258,6 +261,12 @@ public partial struct uint4 :
     public uint4(uint xyzw) : this(xyzw, xyzw, xyzw, xyzw)
     {
     }
+
+    /// <summary>Every component at <see cref="uint.MinValue"/>.</summary>
+    public static uint4 MinValue => new(uint.MinValue);
+
+    /// <summary>Every component at <see cref="uint.MaxValue"/>.</summary>
+    public static uint4 MaxValue => new(uint.MaxValue);
 
     /// <summary>
     /// Initializes a new instance of the <see cref="uint4"/> struct.
@@ -847,6 +856,21 @@ public partial struct uint4
     /// </summary>
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public static bool4 IsZero(uint4 value) => new(value.X == 0u, value.Y == 0u, value.Z == 0u, value.W == 0u);
+
+    /// <summary>
+    /// Through INumberBase a vector is zero only when every component is.
+    /// </summary>
+    static bool INumberBase<uint4>.IsZero(uint4 value) => IsZero(value).All;
+
+    /// <summary>
+    /// Adds one to every component.
+    /// </summary>
+    public static uint4 operator ++(uint4 value) => value + One;
+
+    /// <summary>
+    /// Subtracts one from every component.
+    /// </summary>
+    public static uint4 operator --(uint4 value) => value - One;
 
     /// <summary>
     /// This gives one answer per component. The explicit INumberBase form instead needs all four

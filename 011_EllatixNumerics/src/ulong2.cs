@@ -54,6 +54,9 @@ public partial struct ulong2 : IVector2<ulong2, ulong>
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public static bool operator ==(ulong2 a, ulong2 b) => a.X == b.X && a.Y == b.Y;
 
+    [MethodImpl(MethodImplOptions.AggressiveInlining)]
+    public static bool operator !=(ulong2 a, ulong2 b) => !(a == b);
+
     public readonly override string ToString() => ToString("G", CultureInfo.CurrentCulture);
 
     public readonly string ToString(string? format) => ToString(format, CultureInfo.CurrentCulture);
@@ -69,13 +72,13 @@ public partial struct ulong2 : IVector2<ulong2, ulong>
     public readonly bool TryFormat(Span<char> destination, out int charsWritten,
                                    ReadOnlySpan<char> format, IFormatProvider? provider)
     {
-        return StringHelpers.TryFormat(this, destination, out charsWritten, format, provider);
+        return StringHelpers.TryFormat<ulong2, ulong>(this, destination, out charsWritten, format, provider);
     }
 
     public readonly bool TryFormat(Span<byte> destination, out int bytesWritten,
                                    ReadOnlySpan<char> format, IFormatProvider? provider)
     {
-        return StringHelpers.TryFormat(this, destination, out bytesWritten, format, provider);
+        return StringHelpers.TryFormat<ulong2, ulong>(this, destination, out bytesWritten, format, provider);
     }
 
     public static ulong2 Parse(string s, IFormatProvider? provider)
@@ -130,7 +133,7 @@ public partial struct ulong2 : IVector2<ulong2, ulong>
     public static bool TryParse(ReadOnlySpan<char> s, NumberStyles style,
                                 IFormatProvider? provider, out ulong2 result)
     {
-        return StringHelpers.TryParse(s, style, provider, out result);
+        return StringHelpers.TryParse<ulong2, ulong>(s, style, provider, out result);
     }
 
     public static int ComponentSize => sizeof(ulong);
@@ -505,6 +508,21 @@ public partial struct ulong2 : IVector2<ulong2, ulong>
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public static bool2 IsZero(ulong2 value) => new(value.X == 0, value.Y == 0);
+
+    /// <summary>
+    /// Through INumberBase a vector is zero only when every component is.
+    /// </summary>
+    static bool INumberBase<ulong2>.IsZero(ulong2 value) => IsZero(value).All;
+
+    /// <summary>
+    /// Adds one to every component.
+    /// </summary>
+    public static ulong2 operator ++(ulong2 value) => value + One;
+
+    /// <summary>
+    /// Subtracts one from every component.
+    /// </summary>
+    public static ulong2 operator --(ulong2 value) => value - One;
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public static bool2 IsEvenInteger(ulong2 value) => new(ulong.IsEvenInteger(value.X),

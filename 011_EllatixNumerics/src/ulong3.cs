@@ -61,6 +61,9 @@ public partial struct ulong3 : IEllatixFormattable<ulong3, ulong>
         return a.X == b.X && a.Y == b.Y && a.Z == b.Z;
     }
 
+    [MethodImpl(MethodImplOptions.AggressiveInlining)]
+    public static bool operator !=(ulong3 a, ulong3 b) => !(a == b);
+
     /// <inheritdoc />
     public readonly override string ToString()
     {
@@ -83,13 +86,13 @@ public partial struct ulong3 : IEllatixFormattable<ulong3, ulong>
     /// <inheritdoc />
     public readonly bool TryFormat(Span<char> destination, out int charsWritten, ReadOnlySpan<char> format, IFormatProvider? provider)
     {
-        return StringHelpers.TryFormat(this, destination, out charsWritten, format, provider);
+        return StringHelpers.TryFormat<ulong3, ulong>(this, destination, out charsWritten, format, provider);
     }
 
     /// <inheritdoc />
     public readonly bool TryFormat(Span<byte> destination, out int bytesWritten, ReadOnlySpan<char> format, IFormatProvider? provider)
     {
-        return StringHelpers.TryFormat(this, destination, out bytesWritten, format, provider);
+        return StringHelpers.TryFormat<ulong3, ulong>(this, destination, out bytesWritten, format, provider);
     }
 
     /// <inheritdoc />
@@ -141,7 +144,7 @@ public partial struct ulong3 : IEllatixFormattable<ulong3, ulong>
     /// <inheritdoc />
     public static bool TryParse(ReadOnlySpan<char> s, NumberStyles style, IFormatProvider? provider, out ulong3 result)
     {
-        return StringHelpers.TryParse(s, style, provider, out result);
+        return StringHelpers.TryParse<ulong3, ulong>(s, style, provider, out result);
     }
 
     /// <inheritdoc />
@@ -600,6 +603,21 @@ public partial struct ulong3 : IEllatixFormattable<ulong3, ulong>
     /// <inheritdoc />
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public static bool3 IsZero(ulong3 value) => new(value.X == 0, value.Y == 0, value.Z == 0);
+
+    /// <summary>
+    /// Through INumberBase a vector is zero only when every component is.
+    /// </summary>
+    static bool INumberBase<ulong3>.IsZero(ulong3 value) => IsZero(value).All;
+
+    /// <summary>
+    /// Adds one to every component.
+    /// </summary>
+    public static ulong3 operator ++(ulong3 value) => value + One;
+
+    /// <summary>
+    /// Subtracts one from every component.
+    /// </summary>
+    public static ulong3 operator --(ulong3 value) => value - One;
 
     /// <inheritdoc />
     [MethodImpl(MethodImplOptions.AggressiveInlining)]

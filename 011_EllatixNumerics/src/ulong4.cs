@@ -85,6 +85,9 @@ public partial struct ulong4 : ISpanFormattable, IFormattable, IUtf8SpanFormatta
             a.W == b.W;
     }
 
+    [MethodImpl(MethodImplOptions.AggressiveInlining)]
+    public static bool operator !=(ulong4 a, ulong4 b) => !(a == b);
+
     public override readonly string ToString()
     {
         return ToString("G", CultureInfo.CurrentCulture);
@@ -1112,6 +1115,21 @@ public partial struct ulong4
             value.Z == 0,
             value.W == 0);
     }
+
+    /// <summary>
+    /// Through INumberBase a vector is zero only when every component is.
+    /// </summary>
+    static bool INumberBase<ulong4>.IsZero(ulong4 value) => IsZero(value).All;
+
+    /// <summary>
+    /// Adds one to every component.
+    /// </summary>
+    public static ulong4 operator ++(ulong4 value) => value + One;
+
+    /// <summary>
+    /// Subtracts one from every component.
+    /// </summary>
+    public static ulong4 operator --(ulong4 value) => value - One;
 }
 
 // VectorInteger<>

@@ -82,6 +82,9 @@ public partial struct ushort2
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public static bool operator ==(ushort2 a, ushort2 b) => a.X == b.X && a.Y == b.Y;
 
+    [MethodImpl(MethodImplOptions.AggressiveInlining)]
+    public static bool operator !=(ushort2 a, ushort2 b) => !(a == b);
+
     #endregion
 
     #region Formatting
@@ -818,6 +821,21 @@ public partial struct ushort2
     /// <inheritdoc />
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public static bool2 IsZero(ushort2 value) => new(value.X == 0, value.Y == 0);
+
+    /// <summary>
+    /// Through INumberBase a vector is zero only when every component is.
+    /// </summary>
+    static bool INumberBase<ushort2>.IsZero(ushort2 value) => IsZero(value).All;
+
+    /// <summary>
+    /// Adds one to every component.
+    /// </summary>
+    public static ushort2 operator ++(ushort2 value) => value + One;
+
+    /// <summary>
+    /// Subtracts one from every component.
+    /// </summary>
+    public static ushort2 operator --(ushort2 value) => value - One;
 
     /// <inheritdoc />
     [MethodImpl(MethodImplOptions.AggressiveInlining)]

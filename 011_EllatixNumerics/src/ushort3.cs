@@ -62,6 +62,9 @@ public partial struct ushort3 : IVector3<ushort3, ushort>, IComponentTuple<ushor
     [SpecialName, MethodImpl(MethodImplOptions.AggressiveInlining)]
     public static bool operator ==(ushort3 a, ushort3 b) => a.X == b.X && a.Y == b.Y && a.Z == b.Z;
 
+    [MethodImpl(MethodImplOptions.AggressiveInlining)]
+    public static bool operator !=(ushort3 a, ushort3 b) => !(a == b);
+
     /// <summary>
     /// The current culture is used here, so the separator can change with the thread's culture.
     /// Pass a provider for text that must be parsed back elsewhere.
@@ -748,6 +751,21 @@ public partial struct ushort3 : IVector3<ushort3, ushort>, IComponentTuple<ushor
             value.Z == 0u
         );
     }
+
+    /// <summary>
+    /// Through INumberBase a vector is zero only when every component is.
+    /// </summary>
+    static bool INumberBase<ushort3>.IsZero(ushort3 value) => IsZero(value).All;
+
+    /// <summary>
+    /// Adds one to every component.
+    /// </summary>
+    public static ushort3 operator ++(ushort3 value) => value + One;
+
+    /// <summary>
+    /// Subtracts one from every component.
+    /// </summary>
+    public static ushort3 operator --(ushort3 value) => value - One;
 
     /// <summary>Compares a specified vector to determine whether each value is an even number.</summary>
     [MethodImpl(MethodImplOptions.AggressiveInlining)]

@@ -73,6 +73,9 @@ public partial struct double2 :
 	public static bool operator ==(double2 a, double2 b) =>
 		a.X == b.X && a.Y == b.Y;
 
+	[MethodImpl(MethodImplOptions.AggressiveInlining)]
+	public static bool operator !=(double2 a, double2 b) => !(a == b);
+
 
 	/// <summary>
 	/// The current culture is used, so the text differs between machines. Pass a fixed culture when
@@ -94,10 +97,10 @@ public partial struct double2 :
 	}
 
 	public readonly bool TryFormat(Span<char> destination, out int charsWritten, ReadOnlySpan<char> format, IFormatProvider? provider) =>
-		StringHelpers.TryFormat(in this, destination, out charsWritten, format, provider);
+		StringHelpers.TryFormat<double2, double>(in this, destination, out charsWritten, format, provider);
 
 	public readonly bool TryFormat(Span<byte> destination, out int bytesWritten, ReadOnlySpan<char> format, IFormatProvider? provider) =>
-		StringHelpers.TryFormat(in this, destination, out bytesWritten, format, provider);
+		StringHelpers.TryFormat<double2, double>(in this, destination, out bytesWritten, format, provider);
 
 	public static double2 Parse(string s, IFormatProvider? provider)
 	{
@@ -141,7 +144,7 @@ public partial struct double2 :
 		TryParse(s.AsSpan(), style, provider, out result);
 
 	public static bool TryParse(ReadOnlySpan<char> s, NumberStyles style, IFormatProvider? provider, out double2 result) =>
-		StringHelpers.TryParse(s, style, provider, out result);
+		StringHelpers.TryParse<double2, double>(s, style, provider, out result);
 
 
 	/// <summary>
@@ -220,6 +223,29 @@ public partial struct double2 :
 
 	[MethodImpl(MethodImplOptions.AggressiveInlining)]
 	public static double Distance(double2 a, double2 b) => double.Sqrt(DistanceSquared(a, b));
+
+	[MethodImpl(MethodImplOptions.AggressiveInlining)]
+	public static double DistanceSquared(double2 a, double2 b) => (a - b).LengthSquared();
+
+	/// <summary>
+	/// Divides by the length, so a zero vector gives NaN components; see NormalizeOrZero.
+	/// </summary>
+	[MethodImpl(MethodImplOptions.AggressiveInlining)]
+	public static double2 Normalize(double2 value) => value / value.Length();
+
+	/// <summary>
+	/// A zero length returns Zero instead of NaN components.
+	/// </summary>
+	[MethodImpl(MethodImplOptions.AggressiveInlining)]
+	public static double2 NormalizeOrZero(double2 value)
+	{
+		var length = value.Length();
+
+		if (length == 0)
+			return Zero;
+
+		return value / length;
+	}
 
 	[MethodImpl(MethodImplOptions.AggressiveInlining)]
 	public static double Dot(double2 a, double2 b) => a.X * b.X + a.Y * b.Y;
@@ -530,6 +556,21 @@ public partial struct double2 :
 		value.X == 0d,
 		value.Y == 0d
 	);
+
+	/// <summary>
+	/// Through INumberBase a vector is zero only when every component is.
+	/// </summary>
+	static bool INumberBase<double2>.IsZero(double2 value) => IsZero(value).All;
+
+	/// <summary>
+	/// Adds one to every component.
+	/// </summary>
+	public static double2 operator ++(double2 value) => value + One;
+
+	/// <summary>
+	/// Subtracts one from every component.
+	/// </summary>
+	public static double2 operator --(double2 value) => value - One;
 
 	[MethodImpl(MethodImplOptions.AggressiveInlining)] public static bool2 IsEvenInteger(double2 value) => new
 	(

@@ -14,6 +14,9 @@ public partial struct double4
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public static bool operator ==(double4 a, double4 b) => a.X == b.X && a.Y == b.Y && a.Z == b.Z && a.W == b.W;
 
+    [MethodImpl(MethodImplOptions.AggressiveInlining)]
+    public static bool operator !=(double4 a, double4 b) => !(a == b);
+
     // Vectors have no total order, so the scalar comparison interfaces are unsupported.
     int IComparable.CompareTo(object? obj) => throw new NotSupportedException("double4 has no total order.");
     int IComparable<double4>.CompareTo(double4 other) => throw new NotSupportedException("double4 has no total order.");
@@ -65,6 +68,21 @@ public partial struct double4
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public static bool4 IsZero(double4 value)
         => new(value.X == 0d, value.Y == 0d, value.Z == 0d, value.W == 0d);
+
+    /// <summary>
+    /// Through INumberBase a vector is zero only when every component is.
+    /// </summary>
+    static bool INumberBase<double4>.IsZero(double4 value) => IsZero(value).All;
+
+    /// <summary>
+    /// Adds one to every component.
+    /// </summary>
+    public static double4 operator ++(double4 value) => value + One;
+
+    /// <summary>
+    /// Subtracts one from every component.
+    /// </summary>
+    public static double4 operator --(double4 value) => value - One;
 
     /// <summary>Returns a value that indicates whether each component of a specified vector is even.</summary>
     /// <param name="value">The vector.</param>

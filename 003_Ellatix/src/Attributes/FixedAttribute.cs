@@ -6,6 +6,16 @@ namespace Ellatix.Attributes;
 [AttributeUsage(AttributeTargets.Class | AttributeTargets.Struct | AttributeTargets.Property | AttributeTargets.Field | AttributeTargets.Interface | AttributeTargets.Parameter | AttributeTargets.ReturnValue)]
 public sealed class FixedAttribute : Attribute
 {
+        public FixedAttribute()
+        {
+        }
+
+        /// <summary>
+        /// The number notes the size of the fixed memory for the reader; nothing reads it.
+        /// </summary>
+        public FixedAttribute(int size)
+        {
+        }
 }
 
 /// <summary>

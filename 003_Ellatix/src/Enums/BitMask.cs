@@ -109,6 +109,32 @@ public partial struct BitMask<T> : IEquatable<BitMask<T>>,
         return Add(other);
     }
 
+    [MethodImpl(MethodImplOptions.AggressiveInlining)]
+    public bool ContainsAny(BitMask<T> other) => (_value & other._value) != T.Zero;
+
+    /// <summary>
+    /// An empty other always gives true.
+    /// </summary>
+    [MethodImpl(MethodImplOptions.AggressiveInlining)]
+    public bool ContainsAll(BitMask<T> other) => (_value & other._value) == other._value;
+
+    [MethodImpl(MethodImplOptions.AggressiveInlining)]
+    public BitMask<T> Add(BitMask<T> other)
+    {
+        _value |= other._value;
+        return this;
+    }
+
+    [MethodImpl(MethodImplOptions.AggressiveInlining)]
+    public BitMask<T> Remove(BitMask<T> other)
+    {
+        _value &= ~other._value;
+        return this;
+    }
+
+    public bool IsEmpty => _value == T.Zero;
+    public bool IsFull => _value == T.AllBitsSet;
+
     /// <summary>
     /// Tries to get the index of the single bit set in the bit mask.
     /// </summary>
@@ -178,6 +204,11 @@ public partial struct BitMask<T> : IEquatable<BitMask<T>>,
     public bool Equals(BitMask<T> other) => _value.Equals(other._value);
     public override bool Equals(object? obj) => obj is BitMask<T> other && Equals(other);
     public override int GetHashCode() => _value.GetHashCode();
+
+    public static BitMask<T> operator |(BitMask<T> left, BitMask<T> right) => FromMask(left._value | right._value);
+    public static BitMask<T> operator &(BitMask<T> left, BitMask<T> right) => FromMask(left._value & right._value);
+    public static BitMask<T> operator ^(BitMask<T> left, BitMask<T> right) => FromMask(left._value ^ right._value);
+    public static BitMask<T> operator ~(BitMask<T> value) => FromMask(~value._value);
 
     public static bool operator ==(BitMask<T> left, BitMask<T> right) => left.Equals(right);
     public static bool operator !=(BitMask<T> left, BitMask<T> right) => !left.Equals(right);

@@ -56,6 +56,16 @@ public static class EnumExtensions
         return EnumOperators.op_Inequality(EnumOperators.op_BitwiseAnd(@this, other), default(T));
     }
 
+    /// <summary>
+    /// Same as ContainsAny: a flag with several bits matches if any one of them is set, and a zero
+    /// flag never matches.
+    /// </summary>
+    [MethodImpl(MethodImplOptions.AggressiveInlining)]
+    public static bool Contains<T>(this T @this, T flag) where T : unmanaged, Enum
+    {
+        return @this.ContainsAny(flag);
+    }
+
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public static EnumMask<T> ToMask<T>(this T @this) where T : unmanaged, Enum
     {

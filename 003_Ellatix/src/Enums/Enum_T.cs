@@ -74,4 +74,28 @@ public static partial class Enum<T>
 
         return mask;
     }
+
+    /// <summary>
+    /// With singleBit the members that have exactly one bit set, otherwise the non-zero members
+    /// made of several bits. Both keep the order of Values.
+    /// </summary>
+    private static T[] ComputeBitValues(bool singleBit)
+    {
+        var result = new List<T>();
+
+        foreach (var value in Values)
+        {
+            if (value == default(T))
+            {
+                continue;
+            }
+
+            if (value.IsPow2 == singleBit)
+            {
+                result.Add(value);
+            }
+        }
+
+        return result.ToArray();
+    }
 }

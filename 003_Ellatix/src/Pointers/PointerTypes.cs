@@ -97,6 +97,12 @@ namespace Ellatix.Pointers
             => pointer;
 
         /// <summary>
+        /// The pointed-to value, read and written in place. A null pointer faults on use.
+        /// </summary>
+        public ref TValueType Value
+            => ref *Pointer;
+
+        /// <summary>
         /// Pointer arithmetic scales by sizeof(TValueType), so an offset of 3 on an int pointer
         /// moves 12 bytes.
         /// </summary>
@@ -261,6 +267,13 @@ namespace Ellatix.Pointers.Extensions
         public static unsafe T* AsPointer<T>(this Span<T> span)
             where T : unmanaged
             => (T*)Unsafe.AsPointer(ref MemoryMarshal.GetReference(span));
+
+        /// <summary>
+        /// Address of the element at index, without a bounds check.
+        /// </summary>
+        public static unsafe T* AsPointer<T>(this Span<T> span, int index)
+            where T : unmanaged
+            => (T*)Unsafe.AsPointer(ref Unsafe.Add(ref MemoryMarshal.GetReference(span), index));
 
         public static unsafe T* AsPointer<T>(this ReadOnlySpan<T> span)
             where T : unmanaged

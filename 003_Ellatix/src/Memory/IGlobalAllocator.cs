@@ -1,0 +1,8 @@
+namespace Ellatix.Memory;
+
+/// <summary>
+/// Marks a type that serves allocations for the whole process.
+/// </summary>
+public interface IGlobalAllocator
+{
+}

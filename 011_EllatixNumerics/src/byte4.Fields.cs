@@ -1,0 +1,16 @@
+using System.Numerics;
+
+namespace Ellatix.Numerics;
+
+public partial struct byte4 :
+    IBinaryNumber<byte4>
+{
+    /// <summary>
+    /// The components, back to back with no padding, in this order. The span views, CopyTo and
+    /// the indexer rely on it.
+    /// </summary>
+    public byte X;
+    public byte Y;
+    public byte Z;
+    public byte W;
+}

@@ -1,0 +1,11 @@
+namespace Ellatix.Numerics;
+
+public partial struct double3x4
+{
+    /// <summary>
+    /// The rows, back to back with no padding, in this order.
+    /// </summary>
+    public double4 X;
+    public double4 Y;
+    public double4 Z;
+}

@@ -1,0 +1,10 @@
+namespace Ellatix.Numerics;
+
+public partial struct float2x2
+{
+    /// <summary>
+    /// The rows, back to back with no padding, in this order.
+    /// </summary>
+    public float2 X;
+    public float2 Y;
+}

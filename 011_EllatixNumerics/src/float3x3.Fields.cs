@@ -1,0 +1,11 @@
+namespace Ellatix.Numerics;
+
+public partial struct float3x3
+{
+    /// <summary>
+    /// The rows, back to back with no padding, in this order.
+    /// </summary>
+    public float3 X;
+    public float3 Y;
+    public float3 Z;
+}

@@ -1,0 +1,11 @@
+namespace Ellatix.Numerics;
+
+public partial struct float3x4
+{
+    /// <summary>
+    /// The rows, back to back with no padding, in this order.
+    /// </summary>
+    public float4 X;
+    public float4 Y;
+    public float4 Z;
+}

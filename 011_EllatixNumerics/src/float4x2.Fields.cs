@@ -1,0 +1,12 @@
+namespace Ellatix.Numerics;
+
+public partial struct float4x2
+{
+    /// <summary>
+    /// The rows, back to back with no padding, in this order.
+    /// </summary>
+    public float2 X;
+    public float2 Y;
+    public float2 Z;
+    public float2 W;
+}

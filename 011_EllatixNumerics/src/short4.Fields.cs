@@ -1,0 +1,16 @@
+using System.Numerics;
+
+namespace Ellatix.Numerics;
+
+public partial struct short4 :
+    IBinaryNumber<short4>
+{
+    /// <summary>
+    /// The components, back to back with no padding, in this order. The span views, CopyTo and
+    /// the indexer rely on it.
+    /// </summary>
+    public short X;
+    public short Y;
+    public short Z;
+    public short W;
+}

@@ -1,0 +1,15 @@
+using System.Numerics;
+
+namespace Ellatix.Numerics;
+
+public partial struct uint4
+{
+    /// <summary>
+    /// The components, back to back with no padding, in this order. The span views, CopyTo and
+    /// the indexer rely on it.
+    /// </summary>
+    public uint X;
+    public uint Y;
+    public uint Z;
+    public uint W;
+}
