@@ -426,7 +426,8 @@ public enum VkPolygonMode
     Line = 1,
     Point = 2,
     FillRectangleNV = 1000153000,
-    MaxEnum = 0x7FFFFFFF
+    MaxEnum = 0x7FFFFFFF,
+    LINE = 1,
 }
 
 [Flags]
@@ -479,7 +480,8 @@ public enum VkProvokingVertexModeEXT
 {
     FirstVertexEXT = 0,
     LastVertexEXT = 1,
-    MaxEnumEXT = 0x7FFFFFFF
+    MaxEnumEXT = 0x7FFFFFFF,
+    FirstVertex = 0,
 }
 
 [Flags]
@@ -679,7 +681,8 @@ public enum VkResolveModeFlags
     /// Same bit 4 as ExternalFormatDownsampleBitANDROID, under the name without "Bit".
     /// </summary>
     ExternalFormatDownsampleANDROID = 1 << 4,
-    FlagBitsMaxEnum = 0x7FFFFFFF
+    FlagBitsMaxEnum = 0x7FFFFFFF,
+    Max = 8,
 }
 
 public enum VkSamplerAddressMode
@@ -690,7 +693,9 @@ public enum VkSamplerAddressMode
     ClampToBorder = 3,
     MirrorClampToEdge = 4,
     MirrorClampToEdgeKHR = 4,
-    MaxEnum = 0x7FFFFFFF
+    MaxEnum = 0x7FFFFFFF,
+    CLAMP_TO_EDGE = 2,
+    REPEAT = 0,
 }
 
 [Flags]
@@ -712,7 +717,9 @@ public enum VkSamplerMipmapMode
 {
     Nearest = 0,
     Linear = 1,
-    MaxEnum = 0x7FFFFFFF
+    MaxEnum = 0x7FFFFFFF,
+    LINEAR = 1,
+    NEAREST = 0,
 }
 
 public enum VkSamplerReductionMode

@@ -158,6 +158,20 @@ public enum VkShaderStageFlags
     TaskBitNV = 64,
     MeshBitNV = 128,
     FlagBitsMaxEnum = int.MaxValue,
+    AnyHitBitKhr = 512,
+    COMPUTE_BIT = 32,
+    ClosestHitBitKhr = 1024,
+    Compute = 32,
+    FRAGMENT_BIT = 16,
+    Fragment = 16,
+    GEOMETRY_BIT = 8,
+    IntersectionBitKhr = 4096,
+    MissBitKhr = 2048,
+    RaygenBitKhr = 256,
+    TESSELLATION_CONTROL_BIT = 2,
+    TESSELLATION_EVALUATION_BIT = 4,
+    VERTEX_BIT = 1,
+    Vertex = 1,
 }
 
 public enum VkShadingRatePaletteEntryNV

@@ -7,6 +7,11 @@ public class VkAllocator : IDisposable
     private PtrOwner<VkAllocationCallbacks> ptr;
 
     /// <summary>
+    /// No allocator: Vulkan uses its own allocation callbacks.
+    /// </summary>
+    public static readonly VkAllocator? Null = null;
+
+    /// <summary>
     /// The callbacks are copied into memory owned by this object; the pointer stays valid only
     /// until Dispose.
     /// </summary>

@@ -14,5 +14,8 @@ public enum VkAttachmentLoadOp
   None = 1000400000,
   NoneEXT = None,
   NoneKHR = None,
-  MaxEnum = 0x7FFFFFFF
+  MaxEnum = 0x7FFFFFFF,
+    ClsClear = 1,
+    ClsDontCare = 2,
+    ClsLoad = 0,
 }

@@ -13,5 +13,6 @@ public enum VkAttachmentStoreOp
   NoneKHR = None,
   NoneQCOM = None,
   NoneEXT = None,
-  MaxEnum = 0x7FFFFFFF
+  MaxEnum = 0x7FFFFFFF,
+    ClsStore = 0,
 }

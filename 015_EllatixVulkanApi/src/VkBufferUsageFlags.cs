@@ -49,5 +49,15 @@ public enum VkBufferUsageFlags
   /// <summary>
   /// FlagBitsMaxEnum is all 31 low bits, not a real usage bit; do not OR it into a mask.
   /// </summary>
-  FlagBitsMaxEnum = 0x7FFFFFFF
+  FlagBitsMaxEnum = 0x7FFFFFFF,
+    INDEX_BUFFER = 64,
+    IndexBuffer = 64,
+    IndirectBuffer = 256,
+    STORAGE_BUFFER = 32,
+    StorageBuffer = 32,
+    TransferDst = 2,
+    TransferSource = 1,
+    UniformBuffer = 16,
+    VERTEX_BUFFER = 128,
+    VertexBuffer = 128,
 }

@@ -14,5 +14,15 @@ public enum VkColorComponentFlags
   GBit = 0x2,
   BBit = 0x4,
   ABit = 0x8,
-  FlagBitsMaxEnum = 0x7FFFFFFF
+  FlagBitsMaxEnum = 0x7FFFFFFF,
+    A = 8,
+    A_BIT = 8,
+    B = 4,
+    B_BIT = 4,
+    G = 2,
+    G_BIT = 2,
+    R = 1,
+    R_BIT = 1,
+    All = 15,
+    RGBA = 15,
 }

@@ -13,5 +13,6 @@ public enum VkCommandBufferUsageFlags
   OneTimeSubmitBit = 0x1,
   RenderPassContinueBit = 0x2,
   SimultaneousUseBit = 0x4,
-  FlagBitsMaxEnum = 0x7FFFFFFF
+  FlagBitsMaxEnum = 0x7FFFFFFF,
+    OneTimeSubmit = 1,
 }

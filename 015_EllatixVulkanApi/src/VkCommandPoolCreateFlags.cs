@@ -13,5 +13,7 @@ public enum VkCommandPoolCreateFlags
   TransientBit = 0x1,
   ResetCommandBufferBit = 0x2,
   ProtectedBit = 0x4,
-  FlagBitsMaxEnum = 0x7FFFFFFF
+  FlagBitsMaxEnum = 0x7FFFFFFF,
+    ResetCommandBuffer = 2,
+    ResettableCommandBuffer = 2,
 }

@@ -13,5 +13,9 @@ public enum VkCullModeFlags
   /// FrontAndBack is FrontBit|BackBit (0x1|0x2 = 0x3), not a separate bit.
   /// </summary>
   FrontAndBack = 0x3,
-  FlagBitsMaxEnum = 0x7FFFFFFF
+  FlagBitsMaxEnum = 0x7FFFFFFF,
+    BACK_BIT = 2,
+    Back = 2,
+    FRONT_BIT = 1,
+    NONE = 0,
 }

@@ -15,5 +15,9 @@ public enum VkDebugUtilsMessageSeverityFlagsEXT
   InfoBitEXT = 0x10,
   WarningBitEXT = 0x100,
   ErrorBitEXT = 0x1000,
-  FlagBitsMaxEnumEXT = 0x7FFFFFFF
+  FlagBitsMaxEnumEXT = 0x7FFFFFFF,
+    ERROR_BIT_EXT = 4096,
+    INFO_BIT_EXT = 16,
+    VERBOSE_BIT_EXT = 1,
+    WARNING_BIT_EXT = 256,
 }

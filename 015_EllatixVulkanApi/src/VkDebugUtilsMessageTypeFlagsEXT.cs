@@ -14,5 +14,8 @@ public enum VkDebugUtilsMessageTypeFlagsEXT
   ValidationBitEXT = 0x2,
   PerformanceBitEXT = 0x4,
   DeviceAddressBindingBitEXT = 0x8,
-  FlagBitsMaxEnumEXT = 0x7FFFFFFF
+  FlagBitsMaxEnumEXT = 0x7FFFFFFF,
+    GENERAL_BIT_EXT = 1,
+    PERFORMANCE_BIT_EXT = 4,
+    VALIDATION_BIT_EXT = 2,
 }

@@ -21,5 +21,7 @@ public enum VkDescriptorBindingFlags
   UpdateUnusedWhilePendingBitEXT = UpdateUnusedWhilePendingBit,
   PartiallyBoundBitEXT = PartiallyBoundBit,
   VariableDescriptorCountBitEXT = VariableDescriptorCountBit,
-  FlagBitsMaxEnum = 0x7FFFFFFF
+  FlagBitsMaxEnum = 0x7FFFFFFF,
+    PartiallyBound = 4,
+    UpdateAfterBind = 1,
 }

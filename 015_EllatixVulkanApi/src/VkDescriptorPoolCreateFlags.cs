@@ -18,5 +18,7 @@ public enum VkDescriptorPoolCreateFlags
   AllowOverallocationPoolsBitNV = 0x10,
   UpdateAfterBindBitEXT = UpdateAfterBindBit,
   HostOnlyBitVALVE = HostOnlyBitEXT,
-  FlagBitsMaxEnum = 0x7FFFFFFF
+  FlagBitsMaxEnum = 0x7FFFFFFF,
+    FreeDescriptorSet = 1,
+    UpdateAfterBind = 2,
 }

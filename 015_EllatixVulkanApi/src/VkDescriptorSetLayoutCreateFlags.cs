@@ -21,5 +21,7 @@ public enum VkDescriptorSetLayoutCreateFlags
   PushDescriptorBitKHR = PushDescriptorBit,
   UpdateAfterBindPoolBitEXT = UpdateAfterBindPoolBit,
   HostOnlyPoolBitVALVE = HostOnlyPoolBitEXT,
-  FlagBitsMaxEnum = 0x7FFFFFFF
+  FlagBitsMaxEnum = 0x7FFFFFFF,
+    PushDescriptor = 1,
+    UpdateAfterBindPool = 2,
 }

@@ -8,7 +8,7 @@ namespace Ellatix.VulkanApi;
 /// _Count and _Write pair. The caller calls _Count, allocates that many elements (or bytes, where
 /// the count is a nuint), then passes that buffer to _Write.
 /// </summary>
-public static class VkDeviceExtensions
+public static partial class VkDeviceExtensions
 {
     extension(VulkanHandleWrapper<VkDevice, VkDevice.FunctionTable> handle)
     {

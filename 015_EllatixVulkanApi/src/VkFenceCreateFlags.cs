@@ -9,4 +9,5 @@ public enum VkFenceCreateFlags : int
     None = 0,
     SignaledBit = 1,
     FlagBitsMaxEnum = 2147483647,
+    Signaled = 1,
 }

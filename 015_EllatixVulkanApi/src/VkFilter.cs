@@ -11,4 +11,6 @@ public enum VkFilter : int
     CubicEXT = 1000015000,
     CubicIMG = 1000015000,
     MaxEnum = 2147483647,
+    LINEAR = 1,
+    NEAREST = 0,
 }

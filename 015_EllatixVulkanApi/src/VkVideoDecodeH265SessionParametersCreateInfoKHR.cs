@@ -5,6 +5,8 @@ namespace Ellatix.VulkanApi;
 [StructLayout(LayoutKind.Sequential)]
 public unsafe partial struct VkVideoDecodeH265SessionParametersCreateInfoKHR
 {
+    public VkVideoDecodeH265SessionParametersCreateInfoKHR() { }
+
     /// <summary>
     /// The sType initializer means these structs need a constructor call (new or default-ctor) to
     /// get the tag; default(T) leaves it zero.

@@ -5,6 +5,8 @@ namespace Ellatix.VulkanApi;
 [StructLayout(LayoutKind.Sequential)]
 public unsafe partial struct VkVideoDecodeInfoKHR
 {
+    public VkVideoDecodeInfoKHR() { }
+
     /// <summary>
     /// Field order and types must match the native struct exactly, since the runtime lays this out
     /// sequentially for the driver.

@@ -5,6 +5,8 @@ namespace Ellatix.VulkanApi;
 [StructLayout(LayoutKind.Sequential)]
 public unsafe partial struct VkVideoDecodeUsageInfoKHR
 {
+    public VkVideoDecodeUsageInfoKHR() { }
+
     /// <summary>
     /// Chained through Next of another structure rather than passed on its own.
     /// </summary>

@@ -5,6 +5,8 @@ namespace Ellatix.VulkanApi;
 [StructLayout(LayoutKind.Sequential)]
 public unsafe partial struct VkVideoDecodeVP9CapabilitiesKHR
 {
+    public VkVideoDecodeVP9CapabilitiesKHR() { }
+
     /// <summary>
     /// Filled in by the driver on a capabilities query; values set here are overwritten.
     /// </summary>

@@ -6,6 +6,8 @@ namespace Ellatix.VulkanApi;
 [StructLayout(LayoutKind.Sequential)]
 public unsafe partial struct VkVideoDecodeVP9PictureInfoKHR
 {
+    public VkVideoDecodeVP9PictureInfoKHR() { }
+
     /// <summary>
     /// Keep this tag: the driver identifies the chained struct by it, not by its C# type.
     /// </summary>

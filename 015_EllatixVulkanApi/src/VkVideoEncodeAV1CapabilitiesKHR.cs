@@ -5,6 +5,8 @@ namespace Ellatix.VulkanApi;
 [StructLayout(LayoutKind.Sequential)]
 public unsafe partial struct VkVideoEncodeAV1CapabilitiesKHR
 {
+    public VkVideoEncodeAV1CapabilitiesKHR() { }
+
     /// <summary>
     /// Output-only struct filled by the driver; sequential layout must mirror the native field
     /// order.

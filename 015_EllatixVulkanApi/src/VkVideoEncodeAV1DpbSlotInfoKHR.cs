@@ -5,6 +5,8 @@ namespace Ellatix.VulkanApi;
 [StructLayout(LayoutKind.Sequential)]
 public unsafe partial struct VkVideoEncodeAV1DpbSlotInfoKHR
 {
+    public VkVideoEncodeAV1DpbSlotInfoKHR() { }
+
     /// <summary>
     /// Chained per reference slot to carry the AV1 reference info for that slot.
     /// </summary>

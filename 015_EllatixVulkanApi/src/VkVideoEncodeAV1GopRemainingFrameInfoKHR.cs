@@ -5,6 +5,8 @@ namespace Ellatix.VulkanApi;
 [StructLayout(LayoutKind.Sequential)]
 public unsafe partial struct VkVideoEncodeAV1GopRemainingFrameInfoKHR
 {
+    public VkVideoEncodeAV1GopRemainingFrameInfoKHR() { }
+
     internal readonly VkStructureType sType = VkStructureType.VideoEncodeAV1GopRemainingFrameInfoKHR;
     public void* Next;
     /// <summary>

@@ -5,6 +5,8 @@ namespace Ellatix.VulkanApi;
 [StructLayout(LayoutKind.Sequential)]
 public unsafe partial struct VkVideoEncodeAV1PictureInfoKHR
 {
+    public VkVideoEncodeAV1PictureInfoKHR() { }
+
     /// <summary>
     /// Chained onto the generic encode info for each AV1 picture.
     /// </summary>

@@ -5,6 +5,8 @@ namespace Ellatix.VulkanApi;
 [StructLayout(LayoutKind.Sequential)]
 public unsafe partial struct VkVideoEncodeAV1ProfileInfoKHR
 {
+    public VkVideoEncodeAV1ProfileInfoKHR() { }
+
     /// <summary>
     /// Must match the profile used elsewhere in the same video profile chain.
     /// </summary>

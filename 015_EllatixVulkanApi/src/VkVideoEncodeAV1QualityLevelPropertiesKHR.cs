@@ -5,6 +5,8 @@ namespace Ellatix.VulkanApi;
 [StructLayout(LayoutKind.Sequential)]
 public unsafe partial struct VkVideoEncodeAV1QualityLevelPropertiesKHR
 {
+    public VkVideoEncodeAV1QualityLevelPropertiesKHR() { }
+
     /// <summary>
     /// Returned by the driver for a given quality level; these are suggestions, not limits.
     /// </summary>

@@ -5,6 +5,8 @@ namespace Ellatix.VulkanApi;
 [StructLayout(LayoutKind.Sequential)]
 public unsafe partial struct VkVideoEncodeAV1QuantizationMapCapabilitiesKHR
 {
+    public VkVideoEncodeAV1QuantizationMapCapabilitiesKHR() { }
+
     /// <summary>
     /// Bounds for per-region QIndex deltas in a quantization map.
     /// </summary>

@@ -5,6 +5,8 @@ namespace Ellatix.VulkanApi;
 [StructLayout(LayoutKind.Sequential)]
 public unsafe partial struct VkVideoEncodeAV1RateControlInfoKHR
 {
+    public VkVideoEncodeAV1RateControlInfoKHR() { }
+
     /// <summary>
     /// Chained to the generic rate control info; applies to the whole stream, not one layer.
     /// </summary>

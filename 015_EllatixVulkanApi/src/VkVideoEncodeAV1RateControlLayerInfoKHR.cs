@@ -5,6 +5,8 @@ namespace Ellatix.VulkanApi;
 [StructLayout(LayoutKind.Sequential)]
 public unsafe partial struct VkVideoEncodeAV1RateControlLayerInfoKHR
 {
+    public VkVideoEncodeAV1RateControlLayerInfoKHR() { }
+
     internal readonly VkStructureType sType = VkStructureType.VideoEncodeAV1RateControlLayerInfoKHR;
     public void* Next;
     /// <summary>

@@ -5,6 +5,8 @@ namespace Ellatix.VulkanApi;
 [StructLayout(LayoutKind.Sequential)]
 public unsafe partial struct VkVideoEncodeAV1SessionCreateInfoKHR
 {
+    public VkVideoEncodeAV1SessionCreateInfoKHR() { }
+
     internal readonly VkStructureType sType = VkStructureType.VideoEncodeAV1SessionCreateInfoKHR;
     public void* Next;
     /// <summary>

@@ -5,6 +5,8 @@ namespace Ellatix.VulkanApi;
 [StructLayout(LayoutKind.Sequential)]
 public unsafe partial struct VkVideoEncodeAV1SessionParametersCreateInfoKHR
 {
+    public VkVideoEncodeAV1SessionParametersCreateInfoKHR() { }
+
     internal readonly VkStructureType sType = VkStructureType.VideoEncodeAV1SessionParametersCreateInfoKHR;
     public void* Next;
     /// <summary>

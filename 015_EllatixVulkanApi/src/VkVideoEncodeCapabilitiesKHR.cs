@@ -5,6 +5,8 @@ namespace Ellatix.VulkanApi;
 [StructLayout(LayoutKind.Sequential)]
 public unsafe partial struct VkVideoEncodeCapabilitiesKHR
 {
+    public VkVideoEncodeCapabilitiesKHR() { }
+
     internal readonly VkStructureType sType = VkStructureType.VideoEncodeCapabilitiesKHR;
     public void* Next;
     public VkVideoEncodeCapabilityFlagsKHR Flags;

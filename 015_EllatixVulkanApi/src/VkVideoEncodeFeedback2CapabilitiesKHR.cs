@@ -5,6 +5,8 @@ namespace Ellatix.VulkanApi;
 [StructLayout(LayoutKind.Sequential)]
 public unsafe partial struct VkVideoEncodeFeedback2CapabilitiesKHR
 {
+    public VkVideoEncodeFeedback2CapabilitiesKHR() { }
+
     internal readonly VkStructureType sType = VkStructureType.VideoEncodeFeedback2CapabilitiesKHR;
     public void* Next;
     /// <summary>

@@ -25,5 +25,8 @@ public enum VkImageAspectFlags
     Plane1BitKHR = Plane1Bit,
     Plane2BitKHR = Plane2Bit,
     NoneKHR = None,
-    FlagBitsMaxEnum = 2147483647
+    FlagBitsMaxEnum = 2147483647,
+    Color = 1,
+    Depth = 2,
+    Stencil = 4,
 }

@@ -41,5 +41,7 @@ public enum VkImageCreateFlags
     /// </summary>
     DescriptorBufferCaptureReplayBitEXT = DescriptorHeapCaptureReplayBitEXT,
     FragmentDensityMapOffsetBitQCOM = FragmentDensityMapOffsetBitEXT,
-    FlagBitsMaxEnum = 2147483647
+    FlagBitsMaxEnum = 2147483647,
+    CubeCompatible = 16,
+    View2DCompatible = 131072,
 }

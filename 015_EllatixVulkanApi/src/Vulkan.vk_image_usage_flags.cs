@@ -38,5 +38,12 @@ public enum VkImageUsageFlags
     /// </summary>
     ShadingRateImageBitNV = FragmentShadingRateAttachmentBitKHR,
     HostTransferBitEXT = HostTransferBit,
-    FlagBitsMaxEnum = 2147483647
+    FlagBitsMaxEnum = 2147483647,
+    ColorAttachment = 16,
+    DepthStencilAttachment = 32,
+    InputAttachment = 128,
+    Sampled = 4,
+    Storage = 8,
+    TransferDst = 2,
+    TransferSrc = 1,
 }

@@ -16,5 +16,7 @@ public enum VkIndexType
     NoneNV = NoneKHR,
     UInt8EXT = UInt8,
     UInt8KHR = UInt8,
-    MaxEnum = 2147483647
+    MaxEnum = 2147483647,
+    Uint16 = 0,
+    Uint32 = 1,
 }

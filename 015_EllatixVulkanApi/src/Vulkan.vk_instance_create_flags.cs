@@ -8,5 +8,6 @@ public enum VkInstanceCreateFlags
 {
     None = 0,
     EnumeratePortabilityBitKHR = 1,
-    FlagBitsMaxEnum = 2147483647
+    FlagBitsMaxEnum = 2147483647,
+    ENUMERATE_PORTABILITY_BIT_KHR = 1,
 }

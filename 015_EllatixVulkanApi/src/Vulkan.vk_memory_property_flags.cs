@@ -16,5 +16,12 @@ public enum VkMemoryPropertyFlags
     DeviceCoherentBitAMD = 64,
     DeviceUncachedBitAMD = 128,
     RdmaCapableBitNV = 256,
-    FlagBitsMaxEnum = 2147483647
+    FlagBitsMaxEnum = 2147483647,
+    Coherent = 4,
+    DEVICE_LOCAL = 1,
+    DeviceLocal = 1,
+    HOST_COHERENT = 4,
+    HOST_VISIBLE = 2,
+    HostCoherent = 4,
+    HostVisible = 2,
 }

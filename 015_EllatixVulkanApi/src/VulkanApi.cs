@@ -16,7 +16,7 @@ public interface VulkanHandleWrapper<THandleType, TFunctionTable> : IVulkanHandl
     /// The handle is internal, so it can only be read or set from this assembly. With init, it can
     /// only be set while the wrapper is being created.
     /// </summary>
-    internal THandleType Handle { get; init; }
+    public THandleType Handle { get; init; }
 
     /// <summary>
     /// This returns a ref, so callers reach the function table without copying it. Because it is

@@ -62,14 +62,14 @@ public struct StdVideoVP9ColorConfigFlags
 
     public bool ColorRange
     {
-        get => BitFields.HasFlag(_colorRange, bitIndex: 0);
-        set => BitFields.SetFlag(ref _colorRange, bitIndex: 0, value: value);
+        get => BitFields.HasFlag(_colorRange, 0);
+        set => BitFields.SetFlag(ref _colorRange, 0, value);
     }
 
     public int Reserved
     {
-        get => BitFields.ExtractRange(_reserved, offset: 1, count: 31);
-        set => BitFields.SetRange(ref _reserved, offset: 1, count: 31, value: value);
+        get => BitFields.ExtractRange(_reserved, 1, 31);
+        set => BitFields.SetRange(ref _reserved, 1, 31, value);
     }
 }
 
@@ -127,20 +127,20 @@ public struct StdVideoVP9LoopFilterFlags
 
     public bool LoopFilterDeltaEnabled
     {
-        get => BitFields.HasFlag(_loopFilterDeltaEnabled, bitIndex: 0);
-        set => BitFields.SetFlag(ref _loopFilterDeltaEnabled, bitIndex: 0, value: value);
+        get => BitFields.HasFlag(_loopFilterDeltaEnabled, 0);
+        set => BitFields.SetFlag(ref _loopFilterDeltaEnabled, 0, value);
     }
 
     public bool LoopFilterDeltaUpdate
     {
-        get => BitFields.HasFlag(_loopFilterDeltaUpdate, bitIndex: 1);
-        set => BitFields.SetFlag(ref _loopFilterDeltaUpdate, bitIndex: 1, value: value);
+        get => BitFields.HasFlag(_loopFilterDeltaUpdate, 1);
+        set => BitFields.SetFlag(ref _loopFilterDeltaUpdate, 1, value);
     }
 
     public int Reserved
     {
-        get => BitFields.ExtractRange(_reserved, offset: 2, count: 30);
-        set => BitFields.SetRange(ref _reserved, offset: 2, count: 30, value: value);
+        get => BitFields.ExtractRange(_reserved, 2, 30);
+        set => BitFields.SetRange(ref _reserved, 2, 30, value);
     }
 }
 
@@ -201,32 +201,32 @@ public struct StdVideoVP9SegmentationFlags
 
     public bool SegmentationUpdateMap
     {
-        get => BitFields.HasFlag(_segmentationUpdateMap, bitIndex: 0);
-        set => BitFields.SetFlag(ref _segmentationUpdateMap, bitIndex: 0, value: value);
+        get => BitFields.HasFlag(_segmentationUpdateMap, 0);
+        set => BitFields.SetFlag(ref _segmentationUpdateMap, 0, value);
     }
 
     public bool SegmentationTemporalUpdate
     {
-        get => BitFields.HasFlag(_segmentationTemporalUpdate, bitIndex: 1);
-        set => BitFields.SetFlag(ref _segmentationTemporalUpdate, bitIndex: 1, value: value);
+        get => BitFields.HasFlag(_segmentationTemporalUpdate, 1);
+        set => BitFields.SetFlag(ref _segmentationTemporalUpdate, 1, value);
     }
 
     public bool SegmentationUpdateData
     {
-        get => BitFields.HasFlag(_segmentationUpdateData, bitIndex: 2);
-        set => BitFields.SetFlag(ref _segmentationUpdateData, bitIndex: 2, value: value);
+        get => BitFields.HasFlag(_segmentationUpdateData, 2);
+        set => BitFields.SetFlag(ref _segmentationUpdateData, 2, value);
     }
 
     public bool SegmentationAbsOrDeltaUpdate
     {
-        get => BitFields.HasFlag(_segmentationAbsOrDeltaUpdate, bitIndex: 3);
-        set => BitFields.SetFlag(ref _segmentationAbsOrDeltaUpdate, bitIndex: 3, value: value);
+        get => BitFields.HasFlag(_segmentationAbsOrDeltaUpdate, 3);
+        set => BitFields.SetFlag(ref _segmentationAbsOrDeltaUpdate, 3, value);
     }
 
     public int Reserved
     {
-        get => BitFields.ExtractRange(_reserved, offset: 4, count: 28);
-        set => BitFields.SetRange(ref _reserved, offset: 4, count: 28, value: value);
+        get => BitFields.ExtractRange(_reserved, 4, 28);
+        set => BitFields.SetRange(ref _reserved, 4, 28, value);
     }
 }
 

@@ -26,7 +26,7 @@ namespace Ellatix.VulkanApi.Abstractions;
 ///
 /// Initialization and <see cref="Reset" /> walk all element slots, and <see cref="Cleanup" /> walks the visible tree.
 /// </remarks>
-public class BinaryTreeBufferPartitioner : IRecycleBufferPartitioner
+public class BinaryTreeBufferPartitioner : IRecycleBufferPartitioner, ISize
 {
     /// <summary>
     /// Ids pack a slot index into the low 20 bits and a generation into the next 11, so ids stay

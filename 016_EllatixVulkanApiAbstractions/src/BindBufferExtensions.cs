@@ -28,7 +28,7 @@ public static class BindBufferExtensions
             offsets[i] = inBuffers[i].BindOffset;
         }
         
-        inCommandBuffer.BindVertexBuffers<CommandBuffer>(inFirstBinding, buffers, offsets);
+        inCommandBuffer.BindVertexBuffers(inFirstBinding, buffers, offsets);
     }
 
     /// <summary>
@@ -50,7 +50,7 @@ public static class BindBufferExtensions
             offsets[i] = inBuffers[i].BindOffset + inAdditionalOffsets[i];
         }
         
-        inCommandBuffer.BindVertexBuffers<CommandBuffer>(inFirstBinding, buffers, offsets);
+        inCommandBuffer.BindVertexBuffers(inFirstBinding, buffers, offsets);
     }
 
     public static void BindIndexBuffer<T>(this CommandBuffer inCommandBuffer, T inBuffer, VkIndexType inIndexType) where T : IBindBuffer

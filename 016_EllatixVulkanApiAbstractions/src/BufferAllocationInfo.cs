@@ -1,5 +1,4 @@
 using Ellatix.Pointers;
-using Ellatix.VulkanApi.Abstractions.Mapping;
 
 namespace Ellatix.VulkanApi.Abstractions;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.CompilerServices;
 using Ellatix.Pointers;
-using Ellatix.VulkanApi.Abstractions.Mapping;
 
 namespace Ellatix.VulkanApi.Abstractions;
 

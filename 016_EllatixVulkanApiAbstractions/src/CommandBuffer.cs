@@ -23,21 +23,21 @@ namespace Ellatix.VulkanApi.Abstractions
         /// </summary>
         const int MAX_DEBUG_LABEL_LENGTH = 256;
         
-        public static void Reset(this Ellatix.VulkanApi.Abstractions.CommandBuffer inCommandBuffer)
+        public static void Reset(this CommandBuffer inCommandBuffer)
         {
-            inCommandBuffer.Reset(Ellatix.VulkanApi.Abstractions.VkCommandBufferResetFlags.None);
+            inCommandBuffer.Reset(VkCommandBufferResetFlags.None);
         }
 
-        public static void Begin(this Ellatix.VulkanApi.Abstractions.CommandBuffer inCommandBuffer)
+        public static void Begin(this CommandBuffer inCommandBuffer)
         {
-            inCommandBuffer.Begin(new Ellatix.VulkanApi.Abstractions.VkCommandBufferBeginInfo() { Flags = Ellatix.VulkanApi.Abstractions.VkCommandBufferUsageFlags.None });
+            inCommandBuffer.Begin(new VkCommandBufferBeginInfo() { Flags = VkCommandBufferUsageFlags.None });
         }
 
-        public static unsafe void BeginDebugLabel(this Ellatix.VulkanApi.Abstractions.CommandBuffer inCommandBuffer, in ReadOnlySpan<byte> label, in float4 color)
+        public static unsafe void BeginDebugLabel(this CommandBuffer inCommandBuffer, in ReadOnlySpan<byte> label, in float4 color)
         {
             // The span has to include its zero terminator, because Vulkan reads LabelName as a C
             // string.
-            Ellatix.VulkanApi.Abstractions.VkDebugUtilsLabelEXT debugLabel = new VkDebugUtilsLabelEXT
+            VkDebugUtilsLabelEXT debugLabel = new VkDebugUtilsLabelEXT
             {
                 LabelName = label.AsPointer()
             };
@@ -45,7 +45,7 @@ namespace Ellatix.VulkanApi.Abstractions
             debugLabel.Color[1] = color.G;
             debugLabel.Color[2] = color.B;
             debugLabel.Color[3] = color.A;
-            Ellatix.VulkanApi.Abstractions.VkDeviceExtensions.BeginDebugUtilsLabelEXT(inCommandBuffer, ref debugLabel);
+            VkDeviceExtensions.BeginDebugUtilsLabelEXT(inCommandBuffer, ref debugLabel);
         }
 
         public static void BeginDebugLabel(this CommandBuffer inCommandBuffer, string inLabel, in float4 inColor= default)
@@ -80,34 +80,34 @@ namespace Ellatix.VulkanApi.Abstractions
             inCommandBuffer.EndDebugUtilsLabelEXT();
         }
         
-        public static void Begin(this Ellatix.VulkanApi.Abstractions.CommandBuffer inCommandBuffer, Ellatix.VulkanApi.Abstractions.VkCommandBufferUsageFlags usage)
+        public static void Begin(this CommandBuffer inCommandBuffer, VkCommandBufferUsageFlags usage)
         {
-            inCommandBuffer.Begin(new Ellatix.VulkanApi.Abstractions.VkCommandBufferBeginInfo { Flags = usage });
+            inCommandBuffer.Begin(new VkCommandBufferBeginInfo { Flags = usage });
         }
 
-        public static unsafe void Begin(this Ellatix.VulkanApi.Abstractions.CommandBuffer inCommandBuffer, Ellatix.VulkanApi.Abstractions.VkCommandBufferUsageFlags usage, Ellatix.VulkanApi.Abstractions.VkCommandBufferInheritanceInfo inheritanceInfo)
+        public static unsafe void Begin(this CommandBuffer inCommandBuffer, VkCommandBufferUsageFlags usage, VkCommandBufferInheritanceInfo inheritanceInfo)
         {
             // The pointer refers to the by-value parameter, which stays valid only for the
             // duration of this call.
-            inCommandBuffer.Begin(new Ellatix.VulkanApi.Abstractions.VkCommandBufferBeginInfo { Flags = usage, InheritanceInfo = &inheritanceInfo });
+            inCommandBuffer.Begin(new VkCommandBufferBeginInfo { Flags = usage, InheritanceInfo = &inheritanceInfo });
         }
 
-        public static void CopyBuffer(this Ellatix.VulkanApi.Abstractions.CommandBuffer inCommandBuffer, Ellatix.VulkanApi.Abstractions.VkBuffer inSrcBuffer, Ellatix.VulkanApi.Abstractions.VkBuffer inDstBuffer, Ellatix.VulkanApi.Abstractions.VkBufferCopy inRegion)
+        public static void CopyBuffer(this CommandBuffer inCommandBuffer, VkBuffer inSrcBuffer, VkBuffer inDstBuffer, VkBufferCopy inRegion)
         {
             inCommandBuffer.CopyBuffer(inSrcBuffer, inDstBuffer, [inRegion]);
         }
 
-        public static void CopyBuffer(this Ellatix.VulkanApi.Abstractions.CommandBuffer inCommandBuffer, Ellatix.VulkanApi.Abstractions.VkBuffer inSrcBuffer, Ellatix.VulkanApi.Abstractions.VkBuffer inDstBuffer, Ellatix.ByteSize inSize)
+        public static void CopyBuffer(this CommandBuffer inCommandBuffer, VkBuffer inSrcBuffer, VkBuffer inDstBuffer, Ellatix.ByteSize inSize)
         {
-            CopyBuffer(inCommandBuffer, inSrcBuffer, inDstBuffer, new Ellatix.VulkanApi.Abstractions.VkBufferCopy { Size = inSize, DstOffset = ByteSize.Zero, SrcOffset = ByteSize.Zero });
+            CopyBuffer(inCommandBuffer, inSrcBuffer, inDstBuffer, new VkBufferCopy { Size = inSize, DstOffset = ByteSize.Zero, SrcOffset = ByteSize.Zero });
         }
 
-        public static void BindVertexBuffer(this Ellatix.VulkanApi.Abstractions.CommandBuffer inCommandBuffer, int inBinding, Ellatix.VulkanApi.Abstractions.VkBuffer inBuffer, Ellatix.ByteSize inOffset = default)
+        public static void BindVertexBuffer(this CommandBuffer inCommandBuffer, int inBinding, VkBuffer inBuffer, Ellatix.ByteSize inOffset = default)
         {
             inCommandBuffer.BindVertexBuffers(inBinding, [inBuffer], [inOffset]);
         }
 
-        public static void PushConstants<T>(this Ellatix.VulkanApi.Abstractions.CommandBuffer inCommandBuffer, Ellatix.VulkanApi.Abstractions.VkPipelineLayout inLayout, Ellatix.VulkanApi.Abstractions.VkShaderStageFlags inStageFlags, Ellatix.ByteSize inOffset, T inData)
+        public static void PushConstants<T>(this CommandBuffer inCommandBuffer, VkPipelineLayout inLayout, VkShaderStageFlags inStageFlags, Ellatix.ByteSize inOffset, T inData)
             where T : unmanaged
         {
             inCommandBuffer.PushConstants<T>(inLayout, inStageFlags, inOffset, [inData]);

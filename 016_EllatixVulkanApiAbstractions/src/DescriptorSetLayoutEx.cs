@@ -9,25 +9,28 @@ namespace Ellatix.VulkanApi.Abstractions
     /// Wraps a descriptor set layout and keeps a per-type count of its descriptors, summed across
     /// all bindings.
     /// </summary>
-    public class DescriptorSetLayoutEx : Ellatix.VulkanApi.Abstractions.VulkanHandleWrapper<Ellatix.VulkanApi.Abstractions.VkDescriptorSetLayout, Ellatix.VulkanApi.Abstractions.VkEmptyTable>, IVulkanHandle, Ellatix.INullable, IDisposable, IDescriptorSetLayoutWrapper
+    public class DescriptorSetLayoutEx : VulkanHandleWrapper<VkDescriptorSetLayout, VkEmptyTable>, IVulkanHandle, Ellatix.INullable, IDisposable, IDescriptorSetLayoutWrapper
     {
-        private readonly Ellatix.VulkanApi.Abstractions.VkAllocator _allocator;
+        private readonly VkAllocator _allocator;
+        private VkEmptyTable _pInvoke;
 
-        Ellatix.VulkanApi.Abstractions.VkDescriptorSetLayout Ellatix.VulkanApi.Abstractions.IDescriptorSetLayoutWrapper.DescriptorSetLayout => this.Handle;
+        public ref VkEmptyTable PInvoke => ref _pInvoke;
 
-        public Ellatix.VulkanApi.Abstractions.Device Device { get; }
+        VkDescriptorSetLayout Ellatix.VulkanApi.Abstractions.IDescriptorSetLayoutWrapper.DescriptorSetLayout => this.Handle;
 
-        public System.Collections.Generic.Dictionary<Ellatix.VulkanApi.Abstractions.VkDescriptorType, int> Descriptors { get; } = [];
+        public Device Device { get; }
 
-        public Ellatix.VulkanApi.Abstractions.VkDescriptorSetLayout Handle { get; init; }
+        public System.Collections.Generic.Dictionary<VkDescriptorType, int> Descriptors { get; } = [];
+
+        public VkDescriptorSetLayout Handle { get; init; }
 
         public bool IsNull() => Handle.IsNull();
 
-        public Ellatix.VulkanApi.Abstractions.VkObjectType VkObjectType => Handle.VkObjectType;
+        public VkObjectType VkObjectType => Handle.VkObjectType;
 
         public nint VkHandle => Handle.VkHandle;
 
-        public static implicit operator Ellatix.VulkanApi.Abstractions.VkDescriptorSetLayout(DescriptorSetLayoutEx descriptorSetLayout) => descriptorSetLayout.Handle;
+        public static implicit operator VkDescriptorSetLayout(DescriptorSetLayoutEx descriptorSetLayout) => descriptorSetLayout.Handle;
 
         /// <summary>
         /// A ref struct because it holds a Span; the resulting create info points into that span's
@@ -36,10 +39,10 @@ namespace Ellatix.VulkanApi.Abstractions
         public ref struct CreateInfo
         {
             public unsafe void* Next;
-            public Ellatix.VulkanApi.Abstractions.VkDescriptorSetLayoutCreateFlags Flags;
-            public System.Span<Ellatix.VulkanApi.Abstractions.VkDescriptorSetLayoutBinding> Bindings;
+            public VkDescriptorSetLayoutCreateFlags Flags;
+            public System.Span<VkDescriptorSetLayoutBinding> Bindings;
 
-            public Ellatix.VulkanApi.Abstractions.VkDescriptorSetLayoutCreateInfo DescriptorSetLayoutCreateInfo
+            public VkDescriptorSetLayoutCreateInfo DescriptorSetLayoutCreateInfo
             {
                 get
                 {
@@ -63,13 +66,13 @@ namespace Ellatix.VulkanApi.Abstractions
                         Flags = value.Flags;
                         // The setter builds a span over the native binding array, which must stay
                         // alive for as long as this value is in use.
-                        Bindings = new Span<Ellatix.VulkanApi.Abstractions.VkDescriptorSetLayoutBinding>(value.Bindings, value.BindingCount);
+                        Bindings = new Span<VkDescriptorSetLayoutBinding>(value.Bindings, value.BindingCount);
                     }
                 }
             }
         }
 
-        internal unsafe DescriptorSetLayoutEx(Ellatix.VulkanApi.Abstractions.Device device, DescriptorSetLayoutEx.CreateInfo createInfo, VkAllocator allocator)
+        internal unsafe DescriptorSetLayoutEx(Device device, DescriptorSetLayoutEx.CreateInfo createInfo, VkAllocator allocator)
         {
             Device = device;
             Handle = device.CreateDescriptorSetLayout(createInfo.DescriptorSetLayoutCreateInfo, allocator);
@@ -101,7 +104,7 @@ namespace Ellatix.VulkanApi.Abstractions
 
     public static class DescriptorSetLayoutExExtensions
     {
-        public static Ellatix.VulkanApi.Abstractions.DescriptorSetLayoutEx CreateDescriptorSetLayout(this Ellatix.VulkanApi.Abstractions.Device device, Ellatix.VulkanApi.Abstractions.DescriptorSetLayoutEx.CreateInfo createInfo, Ellatix.VulkanApi.Abstractions.VkAllocator allocator)
+        public static Ellatix.VulkanApi.Abstractions.DescriptorSetLayoutEx CreateDescriptorSetLayout(this Device device, Ellatix.VulkanApi.Abstractions.DescriptorSetLayoutEx.CreateInfo createInfo, VkAllocator allocator)
         {
             return new Ellatix.VulkanApi.Abstractions.DescriptorSetLayoutEx(device, createInfo, allocator);
         }

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Ellatix.Pointers.Extensions;
-using Ellatix.Vulkan;
 
 namespace Ellatix.VulkanApi.Abstractions;
 
@@ -192,7 +191,7 @@ public partial class DescriptorPoolEx : VulkanHandleWrapper<VkDescriptorPool, Vk
 
 public static class DescriptorPoolExExtensions
 {
-    public static DescriptorPoolEx CreateDescriptorPool(this Device device, DescriptorPoolEx.CreateInfo createInfo, VkAllocator allocator) 
+    public static DescriptorPoolEx CreateDescriptorPool(this Device device, DescriptorPoolEx.CreateInfo createInfo, VkAllocator allocator = null) 
         => new(device, createInfo, allocator);
 
     public static VkDescriptorSet AllocateDescriptorSet(this Device inDevice, DescriptorPoolEx inDescriptorPool, DescriptorSetLayoutEx inDescriptorSetLayout)

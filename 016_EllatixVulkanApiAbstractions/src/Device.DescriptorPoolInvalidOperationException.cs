@@ -1,5 +1,4 @@
 using System;
-using Ellatix.Vulkan;
 
 namespace Ellatix.VulkanApi.Abstractions;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Text;
-using Ellatix.Vulkan;
 
 namespace Ellatix.VulkanApi.Abstractions;
 

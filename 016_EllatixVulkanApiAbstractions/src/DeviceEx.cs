@@ -9,8 +9,6 @@ using Ellatix.Memory;
 using Ellatix.Numerics;
 using Ellatix.Pointers;
 using Ellatix.Pointers.Extensions;
-using Ellatix.Vulkan;
-using Ellatix.VulkanApi.Abstractions.Models;
 using CommunityToolkit.HighPerformance;
 
 
@@ -40,6 +38,8 @@ public class DeviceEx : Device, IGlobalAllocator, IBufferAllocator, IAllocator, 
     /// </summary>
     public ref struct CreateInfo
     {
+        public CreateInfo() { }
+
         /// <summary>
         /// Extension names to use for this device. If not specified, no extensions will be enabled.
         /// </summary>
@@ -219,7 +219,7 @@ public class DeviceEx : Device, IGlobalAllocator, IBufferAllocator, IAllocator, 
     /// mappable. The buffer size recorded is the requested size, not the possibly larger memory
     /// size.
     /// </summary>
-    public BufferAllocationInfo AllocateBuffer(in string name, in VkBufferCreateInfo bufferCreateInfo, in AllocationInfo.CreateInfo allocateCreateInfo)
+    public unsafe BufferAllocationInfo AllocateBuffer(in string name, in VkBufferCreateInfo bufferCreateInfo, in AllocationInfo.CreateInfo allocateCreateInfo)
     {
         var buffer = this.CreateBuffer(bufferCreateInfo, VkAllocator);
         var memoryRequirements = this.GetBufferMemoryRequirements(buffer);
@@ -286,6 +286,25 @@ public class DeviceEx : Device, IGlobalAllocator, IBufferAllocator, IAllocator, 
     Device IAllocator.GetDevice()
     {
         return this;
+    }
+
+    /// <summary>
+    /// Releases one map request; the memory is unmapped when the last one is released.
+    /// </summary>
+    unsafe void IAllocator.UnmapMemory(in AllocationMapInfo allocationMapInfo)
+    {
+        var handle = (BufferAllocationHandle*)allocationMapInfo.AllocationInfo.AllocHandle;
+        if (handle == null)
+            throw new InvalidOperationException("Allocation has no map-tracking handle; only buffer allocations made by this allocator can be mapped.");
+        if (handle->RefCount == 0)
+            throw new InvalidOperationException("Memory is not mapped.");
+
+        handle->RefCount--;
+        if (handle->RefCount == 0)
+        {
+            this.UnmapMemory(allocationMapInfo.AllocationInfo.Memory);
+            handle->Key = default;
+        }
     }
 
     public VkAllocator VkAllocator => _vkAllocator;

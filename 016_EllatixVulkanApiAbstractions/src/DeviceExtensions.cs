@@ -11,49 +11,49 @@ namespace Ellatix.VulkanApi.Abstractions
         /// follow insertion order, so with color and depth but no multisampling the color
         /// attachment is 0 and depth is 1.
         /// </summary>
-        public static unsafe Ellatix.VulkanApi.Abstractions.VkRenderPass CreateDefaultRenderPass(this Ellatix.VulkanApi.Abstractions.Device inDevice, bool sampleColor, bool sampleDepth, Ellatix.VulkanApi.Abstractions.VkSampleCountFlags sampleCount, Ellatix.VulkanApi.Abstractions.VkFormat colorFormat, Ellatix.VulkanApi.Abstractions.VkFormat depthFormat, Ellatix.VulkanApi.Abstractions.VkFormat resolvedFormat, Ellatix.VulkanApi.Abstractions.VkAllocator allocator)
+        public static unsafe VkRenderPass CreateDefaultRenderPass(this Device inDevice, bool sampleColor, bool sampleDepth, VkSampleCountFlags sampleCount, VkFormat colorFormat, VkFormat depthFormat, VkFormat resolvedFormat, VkAllocator allocator)
         {
             // Any sample count other than one turns on resolve behaviour: the multisampled color
             // contents are discarded and the resolve attachment carries the result.
-            bool useResolve = sampleCount != Ellatix.VulkanApi.Abstractions.VkSampleCountFlags.Sample1BIT;
-            Ellatix.VulkanApi.Abstractions.VkAttachmentDescription? colorAttachment = null;
-            Ellatix.VulkanApi.Abstractions.VkAttachmentDescription? depthAttachment = null;
-            Ellatix.VulkanApi.Abstractions.VkAttachmentDescription? resolvedAttachment = null;
+            bool useResolve = sampleCount != VkSampleCountFlags.Sample1BIT;
+            VkAttachmentDescription? colorAttachment = null;
+            VkAttachmentDescription? depthAttachment = null;
+            VkAttachmentDescription? resolvedAttachment = null;
             if (sampleColor)
             {
-                Ellatix.VulkanApi.Abstractions.VkAttachmentStoreOp colorStoreOp = Ellatix.VulkanApi.Abstractions.VkAttachmentStoreOp.Store;
-                Ellatix.VulkanApi.Abstractions.VkImageLayout colorFinalLayout = Ellatix.VulkanApi.Abstractions.VkImageLayout.ShaderReadOnlyOptimal;
+                VkAttachmentStoreOp colorStoreOp = VkAttachmentStoreOp.Store;
+                VkImageLayout colorFinalLayout = VkImageLayout.ShaderReadOnlyOptimal;
                 // With multisampling the resolve attachment is the one read by shaders, so the
                 // multisampled color is not stored and stays in attachment layout.
                 if (useResolve)
                 {
-                    colorStoreOp = Ellatix.VulkanApi.Abstractions.VkAttachmentStoreOp.DontCare;
-                    colorFinalLayout = Ellatix.VulkanApi.Abstractions.VkImageLayout.ColorAttachmentOptimal;
+                    colorStoreOp = VkAttachmentStoreOp.DontCare;
+                    colorFinalLayout = VkImageLayout.ColorAttachmentOptimal;
                 }
-                colorAttachment = new Ellatix.VulkanApi.Abstractions.VkAttachmentDescription
+                colorAttachment = new VkAttachmentDescription
                 {
                     Format = colorFormat,
                     Samples = sampleCount,
-                    LoadOp = Ellatix.VulkanApi.Abstractions.VkAttachmentLoadOp.Clear,
+                    LoadOp = VkAttachmentLoadOp.Clear,
                     StoreOp = colorStoreOp,
-                    StencilLoadOp = Ellatix.VulkanApi.Abstractions.VkAttachmentLoadOp.DontCare,
-                    StencilStoreOp = Ellatix.VulkanApi.Abstractions.VkAttachmentStoreOp.DontCare,
-                    InitialLayout = Ellatix.VulkanApi.Abstractions.VkImageLayout.Undefined,
+                    StencilLoadOp = VkAttachmentLoadOp.DontCare,
+                    StencilStoreOp = VkAttachmentStoreOp.DontCare,
+                    InitialLayout = VkImageLayout.Undefined,
                     FinalLayout = colorFinalLayout
                 };
             }
             if (sampleDepth)
             {
-                depthAttachment = new Ellatix.VulkanApi.Abstractions.VkAttachmentDescription
+                depthAttachment = new VkAttachmentDescription
                 {
                     Format = depthFormat,
                     Samples = sampleCount,
-                    LoadOp = Ellatix.VulkanApi.Abstractions.VkAttachmentLoadOp.Clear,
-                    StoreOp = Ellatix.VulkanApi.Abstractions.VkAttachmentStoreOp.Store,
-                    StencilLoadOp = Ellatix.VulkanApi.Abstractions.VkAttachmentLoadOp.DontCare,
-                    StencilStoreOp = Ellatix.VulkanApi.Abstractions.VkAttachmentStoreOp.DontCare,
-                    InitialLayout = Ellatix.VulkanApi.Abstractions.VkImageLayout.Undefined,
-                    FinalLayout = Ellatix.VulkanApi.Abstractions.VkImageLayout.DepthStencilReadOnlyOptimal
+                    LoadOp = VkAttachmentLoadOp.Clear,
+                    StoreOp = VkAttachmentStoreOp.Store,
+                    StencilLoadOp = VkAttachmentLoadOp.DontCare,
+                    StencilStoreOp = VkAttachmentStoreOp.DontCare,
+                    InitialLayout = VkImageLayout.Undefined,
+                    FinalLayout = VkImageLayout.DepthStencilReadOnlyOptimal
                 };
             }
             // A resolve attachment exists only when both multisampling and color are requested;
@@ -62,16 +62,16 @@ namespace Ellatix.VulkanApi.Abstractions
             {
                 if (sampleColor)
                 {
-                    resolvedAttachment = new Ellatix.VulkanApi.Abstractions.VkAttachmentDescription
+                    resolvedAttachment = new VkAttachmentDescription
                     {
                         Format = resolvedFormat,
-                        Samples = Ellatix.VulkanApi.Abstractions.VkSampleCountFlags.Sample1BIT,
-                        LoadOp = Ellatix.VulkanApi.Abstractions.VkAttachmentLoadOp.DontCare,
-                        StoreOp = Ellatix.VulkanApi.Abstractions.VkAttachmentStoreOp.Store,
-                        StencilLoadOp = Ellatix.VulkanApi.Abstractions.VkAttachmentLoadOp.DontCare,
-                        StencilStoreOp = Ellatix.VulkanApi.Abstractions.VkAttachmentStoreOp.DontCare,
-                        InitialLayout = Ellatix.VulkanApi.Abstractions.VkImageLayout.Undefined,
-                        FinalLayout = Ellatix.VulkanApi.Abstractions.VkImageLayout.ShaderReadOnlyOptimal
+                        Samples = VkSampleCountFlags.Sample1BIT,
+                        LoadOp = VkAttachmentLoadOp.DontCare,
+                        StoreOp = VkAttachmentStoreOp.Store,
+                        StencilLoadOp = VkAttachmentLoadOp.DontCare,
+                        StencilStoreOp = VkAttachmentStoreOp.DontCare,
+                        InitialLayout = VkImageLayout.Undefined,
+                        FinalLayout = VkImageLayout.ShaderReadOnlyOptimal
                     };
                 }
             }
@@ -87,29 +87,29 @@ namespace Ellatix.VulkanApi.Abstractions
 
             // Attachment references
             VkAttachmentReference* refs = stackalloc VkAttachmentReference[3] {
-                new Ellatix.VulkanApi.Abstractions.VkAttachmentReference
+                new VkAttachmentReference
                 {
                     // The reference array has fixed slots: color at 0, depth at 1, resolve at 2.
                     // The subpass points at these slots, so they must not be reordered.
                     Attachment = colorIndex,
-                    Layout = Ellatix.VulkanApi.Abstractions.VkImageLayout.ColorAttachmentOptimal
+                    Layout = VkImageLayout.ColorAttachmentOptimal
                 },
-                new Ellatix.VulkanApi.Abstractions.VkAttachmentReference
+                new VkAttachmentReference
                 {
                     Attachment = depthIndex,
-                    Layout = Ellatix.VulkanApi.Abstractions.VkImageLayout.DepthStencilAttachmentOptimal
+                    Layout = VkImageLayout.DepthStencilAttachmentOptimal
                 },
-                new Ellatix.VulkanApi.Abstractions.VkAttachmentReference
+                new VkAttachmentReference
                 {
                     Attachment = resolvedIndex,
-                    Layout = Ellatix.VulkanApi.Abstractions.VkImageLayout.ColorAttachmentOptimal
+                    Layout = VkImageLayout.ColorAttachmentOptimal
                 }
             };
 
             // Subpass description
-            var subpass = new Ellatix.VulkanApi.Abstractions.VkSubpassDescription
+            var subpass = new VkSubpassDescription
             {
-                PipelineBindPoint = Ellatix.VulkanApi.Abstractions.VkPipelineBindPoint.Graphics
+                PipelineBindPoint = VkPipelineBindPoint.Graphics
             };
             // Only references whose attachment exists are attached to the subpass. Unused slots
             // keep index -1 but are never pointed to.
@@ -131,45 +131,45 @@ namespace Ellatix.VulkanApi.Abstractions
 
             // Dependencies
             VkSubpassDependency? externalDep = null;
-            Ellatix.VulkanApi.Abstractions.VkSubpassDependency dep;
+            VkSubpassDependency dep;
 
             // The multisampled path orders color output and depth tests against earlier external
             // work as two separate dependencies. The single-sample path merges both into one
             // dependency.
             if (useResolve)
             {
-                dep = new Ellatix.VulkanApi.Abstractions.VkSubpassDependency
+                dep = new VkSubpassDependency
                 {
                     SrcSubpass = -1,
                     DstSubpass = 0,
-                    SrcStageMask = Ellatix.VulkanApi.Abstractions.VkPipelineStageFlags.ColorAttachmentOutputBIT,
-                    DstStageMask = Ellatix.VulkanApi.Abstractions.VkPipelineStageFlags.ColorAttachmentOutputBIT,
+                    SrcStageMask = VkPipelineStageFlags.ColorAttachmentOutputBIT,
+                    DstStageMask = VkPipelineStageFlags.ColorAttachmentOutputBIT,
                     SrcAccessMask = 0,
-                    DstAccessMask = Ellatix.VulkanApi.Abstractions.VkAccessFlags.ColorAttachmentReadBIT | Ellatix.VulkanApi.Abstractions.VkAccessFlags.ColorAttachmentWriteBIT,
+                    DstAccessMask = VkAccessFlags.ColorAttachmentReadBIT | VkAccessFlags.ColorAttachmentWriteBIT,
                     DependencyFlags = 0
                 };
 
-                externalDep = new Ellatix.VulkanApi.Abstractions.VkSubpassDependency
+                externalDep = new VkSubpassDependency
                 {
                     SrcSubpass = -1,
                     DstSubpass = 0,
-                    SrcStageMask = Ellatix.VulkanApi.Abstractions.VkPipelineStageFlags.EarlyFragmentTestsBIT | Ellatix.VulkanApi.Abstractions.VkPipelineStageFlags.LateFragmentTestsBIT,
-                    DstStageMask = Ellatix.VulkanApi.Abstractions.VkPipelineStageFlags.EarlyFragmentTestsBIT | Ellatix.VulkanApi.Abstractions.VkPipelineStageFlags.LateFragmentTestsBIT,
-                    SrcAccessMask = Ellatix.VulkanApi.Abstractions.VkAccessFlags.DepthStencilAttachmentWriteBIT,
-                    DstAccessMask = Ellatix.VulkanApi.Abstractions.VkAccessFlags.DepthStencilAttachmentReadBIT | Ellatix.VulkanApi.Abstractions.VkAccessFlags.DepthStencilAttachmentWriteBIT,
+                    SrcStageMask = VkPipelineStageFlags.EarlyFragmentTestsBIT | VkPipelineStageFlags.LateFragmentTestsBIT,
+                    DstStageMask = VkPipelineStageFlags.EarlyFragmentTestsBIT | VkPipelineStageFlags.LateFragmentTestsBIT,
+                    SrcAccessMask = VkAccessFlags.DepthStencilAttachmentWriteBIT,
+                    DstAccessMask = VkAccessFlags.DepthStencilAttachmentReadBIT | VkAccessFlags.DepthStencilAttachmentWriteBIT,
                     DependencyFlags = 0
                 };
             }
             else
             {
-                dep = new Ellatix.VulkanApi.Abstractions.VkSubpassDependency
+                dep = new VkSubpassDependency
                 {
                     SrcSubpass = -1,
                     DstSubpass = 0,
-                    SrcStageMask = Ellatix.VulkanApi.Abstractions.VkPipelineStageFlags.ColorAttachmentOutputBIT | Ellatix.VulkanApi.Abstractions.VkPipelineStageFlags.LateFragmentTestsBIT,
-                    DstStageMask = Ellatix.VulkanApi.Abstractions.VkPipelineStageFlags.ColorAttachmentOutputBIT | Ellatix.VulkanApi.Abstractions.VkPipelineStageFlags.EarlyFragmentTestsBIT,
-                    SrcAccessMask = Ellatix.VulkanApi.Abstractions.VkAccessFlags.DepthStencilAttachmentWriteBIT,
-                    DstAccessMask = Ellatix.VulkanApi.Abstractions.VkAccessFlags.ColorAttachmentWriteBIT | Ellatix.VulkanApi.Abstractions.VkAccessFlags.DepthStencilAttachmentWriteBIT,
+                    SrcStageMask = VkPipelineStageFlags.ColorAttachmentOutputBIT | VkPipelineStageFlags.LateFragmentTestsBIT,
+                    DstStageMask = VkPipelineStageFlags.ColorAttachmentOutputBIT | VkPipelineStageFlags.EarlyFragmentTestsBIT,
+                    SrcAccessMask = VkAccessFlags.DepthStencilAttachmentWriteBIT,
+                    DstAccessMask = VkAccessFlags.ColorAttachmentWriteBIT | VkAccessFlags.DepthStencilAttachmentWriteBIT,
                     DependencyFlags = 0
                 };
             }
@@ -184,9 +184,9 @@ namespace Ellatix.VulkanApi.Abstractions
             {
                 dependencies[depCount++] = externalDep.Value;
             }
-            var createInfo = new Ellatix.VulkanApi.Abstractions.VkRenderPassCreateInfo
+            var createInfo = new VkRenderPassCreateInfo
             {
-                Flags = Ellatix.VulkanApi.Abstractions.VkRenderPassCreateFlags.None,
+                Flags = VkRenderPassCreateFlags.None,
                 AttachmentCount = count,
                 Attachments = descs,
                 SubpassCount = 1,
@@ -202,13 +202,13 @@ namespace Ellatix.VulkanApi.Abstractions
         /// <summary>
         /// Creates a Vulkan pipeline layout.
         /// </summary>
-        public static unsafe Ellatix.VulkanApi.Abstractions.VkPipelineLayout CreatePipelineLayout(this Ellatix.VulkanApi.Abstractions.Device inDevice, System.ReadOnlySpan<Ellatix.VulkanApi.Abstractions.VkDescriptorSetLayout> setLayouts, System.ReadOnlySpan<Ellatix.VulkanApi.Abstractions.VkPushConstantRange> pushConstantRanges, Ellatix.VulkanApi.Abstractions.VkAllocator allocator)
+        public static unsafe VkPipelineLayout CreatePipelineLayout(this Device inDevice, System.ReadOnlySpan<VkDescriptorSetLayout> setLayouts, System.ReadOnlySpan<VkPushConstantRange> pushConstantRanges, VkAllocator allocator)
         {
             // Pinning an empty span gives a null pointer, and that matches its count of zero.
-            fixed (Ellatix.VulkanApi.Abstractions.VkDescriptorSetLayout* setLayoutPtr = &setLayouts.GetPinnableReference())
-            fixed (Ellatix.VulkanApi.Abstractions.VkPushConstantRange* pushConstantRangePtr = &pushConstantRanges.GetPinnableReference())
+            fixed (VkDescriptorSetLayout* setLayoutPtr = &setLayouts.GetPinnableReference())
+            fixed (VkPushConstantRange* pushConstantRangePtr = &pushConstantRanges.GetPinnableReference())
             {
-                Ellatix.VulkanApi.Abstractions.VkPipelineLayoutCreateInfo createInfo = new Ellatix.VulkanApi.Abstractions.VkPipelineLayoutCreateInfo();
+                VkPipelineLayoutCreateInfo createInfo = new VkPipelineLayoutCreateInfo();
                 createInfo.SetLayouts = setLayoutPtr;
                 createInfo.PushConstantRanges = pushConstantRangePtr;
                 createInfo.SetLayoutCount = setLayouts.Length;
@@ -221,7 +221,7 @@ namespace Ellatix.VulkanApi.Abstractions
         /// Creates a Vulkan graphics pipeline.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.AggressiveInlining)]
-        public static unsafe VkPipeline CreateGraphicsPipeline(this Ellatix.VulkanApi.Abstractions.Device inDevice, Ellatix.VulkanApi.Abstractions.VkPipelineCache inPipelineCache, Ellatix.VulkanApi.Abstractions.VkGraphicsPipelineCreateInfo inCreateInfo, Ellatix.VulkanApi.Abstractions.VkAllocator allocator)
+        public static unsafe VkPipeline CreateGraphicsPipeline(this Device inDevice, VkPipelineCache inPipelineCache, VkGraphicsPipelineCreateInfo inCreateInfo, VkAllocator allocator)
         {
             VkPipeline pipeline = default;
             // Creates exactly one pipeline through the batch call; the one-element span over the
@@ -234,10 +234,10 @@ namespace Ellatix.VulkanApi.Abstractions
         /// Creates a Vulkan compute pipeline.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.AggressiveInlining)]
-        public static unsafe Ellatix.VulkanApi.Abstractions.VkPipeline CreateComputePipeline(this Ellatix.VulkanApi.Abstractions.Device inDevice, Ellatix.VulkanApi.Abstractions.VkPipelineCache inPipelineCache, Ellatix.VulkanApi.Abstractions.VkComputePipelineCreateInfo inCreateInfo, Ellatix.VulkanApi.Abstractions.VkAllocator allocator)
+        public static unsafe VkPipeline CreateComputePipeline(this Device inDevice, VkPipelineCache inPipelineCache, VkComputePipelineCreateInfo inCreateInfo, VkAllocator allocator)
         {
-            Ellatix.VulkanApi.Abstractions.VkPipeline pipeline = default;
-            inDevice.CreateComputePipelines(inPipelineCache, [inCreateInfo], allocator, new ReadOnlySpan<Ellatix.VulkanApi.Abstractions.VkPipeline>(&pipeline, 1));
+            VkPipeline pipeline = default;
+            inDevice.CreateComputePipelines(inPipelineCache, [inCreateInfo], allocator, new ReadOnlySpan<VkPipeline>(&pipeline, 1));
             return pipeline;
         }
 
@@ -245,9 +245,9 @@ namespace Ellatix.VulkanApi.Abstractions
         /// Gets the device address of a buffer.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.AggressiveInlining)]
-        public static Ellatix.VulkanApi.Abstractions.VkDeviceAddress GetBufferDeviceAddress(this Ellatix.VulkanApi.Abstractions.Device inDevice, Ellatix.VulkanApi.Abstractions.VkBuffer inBuffer)
+        public static VkDeviceAddress GetBufferDeviceAddress(this Device inDevice, VkBuffer inBuffer)
         {
-            var info = new Ellatix.VulkanApi.Abstractions.VkBufferDeviceAddressInfo { Buffer = inBuffer };
+            var info = new VkBufferDeviceAddressInfo { Buffer = inBuffer };
             return inDevice.GetBufferDeviceAddress(info);
         }
 
@@ -255,21 +255,21 @@ namespace Ellatix.VulkanApi.Abstractions
         /// Allocates a command buffer from a command pool.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.AggressiveInlining)]
-        public static Ellatix.VulkanApi.Abstractions.CommandBuffer AllocateCommandBuffer(this Ellatix.VulkanApi.Abstractions.Device device, Ellatix.VulkanApi.Abstractions.VkCommandBufferAllocateInfo createInfo)
+        public static CommandBuffer AllocateCommandBuffer(this Device device, VkCommandBufferAllocateInfo createInfo)
         {
             // Allocates exactly one buffer and overrides any CommandBufferCount set by the caller.
-            Span<Ellatix.VulkanApi.Abstractions.VkCommandBuffer> commandBuffer = stackalloc Ellatix.VulkanApi.Abstractions.VkCommandBuffer[1];
+            Span<VkCommandBuffer> commandBuffer = stackalloc VkCommandBuffer[1];
             createInfo.CommandBufferCount = commandBuffer.Length;
 
             device.AllocateCommandBuffersInternal(createInfo, commandBuffer);
-            return new Ellatix.VulkanApi.Abstractions.CommandBuffer(device, commandBuffer[0]);
+            return new CommandBuffer(device, commandBuffer[0]);
         }
 
         /// <summary>
         /// Allocates a set of command buffers from a command pool.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.AggressiveInlining)]
-        public static void AllocateCommandBuffers(this Ellatix.VulkanApi.Abstractions.Device device, Ellatix.VulkanApi.Abstractions.VkCommandBufferAllocateInfo createInfo, System.Span<Ellatix.VulkanApi.Abstractions.CommandBuffer> commandBuffers)
+        public static void AllocateCommandBuffers(this Device device, VkCommandBufferAllocateInfo createInfo, System.Span<CommandBuffer> commandBuffers)
         {
             // An empty span is rejected up front because a zero count cannot be passed to the
             // batch allocation.
@@ -279,7 +279,7 @@ namespace Ellatix.VulkanApi.Abstractions
             }
             // The stack buffer size scales with the caller's span, so very large requests use a
             // lot of stack.
-            Span<Ellatix.VulkanApi.Abstractions.VkCommandBuffer> vkCommandBuffers = stackalloc Ellatix.VulkanApi.Abstractions.VkCommandBuffer[commandBuffers.Length];
+            Span<VkCommandBuffer> vkCommandBuffers = stackalloc VkCommandBuffer[commandBuffers.Length];
             // The caller's count is replaced with the span length so the allocation always fills
             // every slot.
             createInfo.CommandBufferCount = commandBuffers.Length;
@@ -287,27 +287,27 @@ namespace Ellatix.VulkanApi.Abstractions
             device.AllocateCommandBuffersInternal(createInfo, vkCommandBuffers);
             for (int i = 0; i < commandBuffers.Length; i++)
             {
-                commandBuffers[i] = new Ellatix.VulkanApi.Abstractions.CommandBuffer(device, vkCommandBuffers[i]);
+                commandBuffers[i] = new CommandBuffer(device, vkCommandBuffers[i]);
             }
         }
 
         /// <summary>
         /// Allocates device memory for a buffer.
         /// </summary>
-        public static Ellatix.VulkanApi.Abstractions.VkDeviceMemory AllocateMemory(this Ellatix.VulkanApi.Abstractions.Device inDevice, Ellatix.VulkanApi.Abstractions.PhysicalDevice inPhysicalDevice, Ellatix.VulkanApi.Abstractions.VkBuffer inBuffer, Ellatix.VulkanApi.Abstractions.VkMemoryPropertyFlags inRequiredProperties, Ellatix.VulkanApi.Abstractions.VkAllocator allocator)
+        public static VkDeviceMemory AllocateMemory(this Device inDevice, PhysicalDevice inPhysicalDevice, VkBuffer inBuffer, VkMemoryPropertyFlags inRequiredProperties, VkAllocator allocator)
         {
             // Memory size and the allowed memory types come from the buffer's own requirements.
             // FindMemoryType chooses among those types the one that also has the required
             // properties.
             var memRequirements = inDevice.GetBufferMemoryRequirements(inBuffer);
             int memoryIndex = inPhysicalDevice.FindMemoryType(memRequirements.MemoryTypeBits, inRequiredProperties);
-            var allocInfo = new Ellatix.VulkanApi.Abstractions.VkMemoryAllocateInfo
+            var allocInfo = new VkMemoryAllocateInfo
             {
                 AllocationSize = memRequirements.Size,
                 MemoryTypeIndex = memoryIndex
             };
 
-            Ellatix.VulkanApi.Abstractions.VkDeviceMemory deviceMemory;
+            VkDeviceMemory deviceMemory;
             deviceMemory = inDevice.AllocateMemory(allocInfo, allocator);
             return deviceMemory;
         }
@@ -315,17 +315,17 @@ namespace Ellatix.VulkanApi.Abstractions
         /// <summary>
         /// Same as the buffer overload, but uses the image's memory requirements.
         /// </summary>
-        public static Ellatix.VulkanApi.Abstractions.VkDeviceMemory AllocateMemory(this Ellatix.VulkanApi.Abstractions.Device inDevice, Ellatix.VulkanApi.Abstractions.PhysicalDevice inPhysicalDevice, Ellatix.VulkanApi.Abstractions.VkImage inImage, Ellatix.VulkanApi.Abstractions.VkMemoryPropertyFlags inRequiredProperties, Ellatix.VulkanApi.Abstractions.VkAllocator allocator)
+        public static VkDeviceMemory AllocateMemory(this Device inDevice, PhysicalDevice inPhysicalDevice, VkImage inImage, VkMemoryPropertyFlags inRequiredProperties, VkAllocator allocator)
         {
             var memRequirements = inDevice.GetImageMemoryRequirements(inImage);
             int memoryIndex = inPhysicalDevice.FindMemoryType(memRequirements.MemoryTypeBits, inRequiredProperties);
-            var allocInfo = new Ellatix.VulkanApi.Abstractions.VkMemoryAllocateInfo
+            var allocInfo = new VkMemoryAllocateInfo
             {
                 AllocationSize = memRequirements.Size,
                 MemoryTypeIndex = memoryIndex
             };
 
-            Ellatix.VulkanApi.Abstractions.VkDeviceMemory deviceMemory;
+            VkDeviceMemory deviceMemory;
             deviceMemory = inDevice.AllocateMemory(allocInfo, allocator);
             return deviceMemory;
         }
@@ -350,7 +350,7 @@ namespace Ellatix.VulkanApi.Abstractions
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.AggressiveInlining)]
-        public static unsafe void WriteMemory<T>(this Device inDevice, Span<T> inSrc, Ellatix.VulkanApi.Abstractions.VkDeviceMemory inDstMemory, Ellatix.ByteSize inOffset = default, Ellatix.VulkanApi.Abstractions.VkMemoryMapFlags inFlags = Ellatix.VulkanApi.Abstractions.VkMemoryMapFlags.None) where T : unmanaged
+        public static unsafe void WriteMemory<T>(this Device inDevice, Span<T> inSrc, VkDeviceMemory inDstMemory, Ellatix.ByteSize inOffset = default, VkMemoryMapFlags inFlags = VkMemoryMapFlags.None) where T : unmanaged
         {
             // Maps exactly the byte size of the span at the offset, copies into it, and unmaps
             // right away, so the memory must not already be mapped.
@@ -360,7 +360,7 @@ namespace Ellatix.VulkanApi.Abstractions
         }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.AggressiveInlining)]
-        public static unsafe void WriteMemory<T>(this Device inDevice, ReadOnlySpan<T> inSrc, Ellatix.VulkanApi.Abstractions.VkDeviceMemory inDstMemory, Ellatix.ByteSize inOffset = default, Ellatix.VulkanApi.Abstractions.VkMemoryMapFlags inFlags = Ellatix.VulkanApi.Abstractions.VkMemoryMapFlags.None) where T : unmanaged
+        public static unsafe void WriteMemory<T>(this Device inDevice, ReadOnlySpan<T> inSrc, VkDeviceMemory inDstMemory, Ellatix.ByteSize inOffset = default, VkMemoryMapFlags inFlags = VkMemoryMapFlags.None) where T : unmanaged
         {
             Ptr bufferData = inDevice.MapMemory(inDstMemory, inOffset, Ellatix.ByteSize.Of<T>(inSrc), inFlags);
             Ellatix.Memory.Mem.Copy(inSrc, bufferData.AsSpan<T>(inSrc.Length));
@@ -368,20 +368,20 @@ namespace Ellatix.VulkanApi.Abstractions
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.AggressiveInlining)]
-        public static void BindDescriptorSet(this Ellatix.VulkanApi.Abstractions.CommandBuffer inCommandBuffer, Ellatix.VulkanApi.Abstractions.VkPipelineBindPoint inPipelineBindPoint, Ellatix.VulkanApi.Abstractions.VkPipelineLayout inLayout, int inSet, Ellatix.VulkanApi.Abstractions.VkDescriptorSet inDescriptorSet, System.Span<Ellatix.ByteSize32> inDynamicOffsets)
+        public static void BindDescriptorSet(this CommandBuffer inCommandBuffer, VkPipelineBindPoint inPipelineBindPoint, VkPipelineLayout inLayout, int inSet, VkDescriptorSet inDescriptorSet, System.Span<Ellatix.ByteSize32> inDynamicOffsets)
         {
             inCommandBuffer.BindDescriptorSets(inPipelineBindPoint, inLayout, inSet, [inDescriptorSet], inDynamicOffsets);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.AggressiveInlining)]
-        public static Ellatix.VulkanApi.Abstractions.VkFence CreateFence(this Ellatix.VulkanApi.Abstractions.Device inDevice, Ellatix.VulkanApi.Abstractions.VkFenceCreateFlags inCreateFlags, Ellatix.VulkanApi.Abstractions.VkAllocator allocator)
+        public static VkFence CreateFence(this Device inDevice, VkFenceCreateFlags inCreateFlags, VkAllocator allocator)
         {
-            var createInfo = new Ellatix.VulkanApi.Abstractions.VkFenceCreateInfo { Flags = inCreateFlags };
+            var createInfo = new VkFenceCreateInfo { Flags = inCreateFlags };
             return inDevice.CreateFence(createInfo, allocator);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.AggressiveInlining)]
-        public static Ellatix.VulkanApi.Abstractions.VkResult WaitForFence(this Ellatix.VulkanApi.Abstractions.Device inDevice, Ellatix.VulkanApi.Abstractions.VkFence inFence, nint inTimeout)
+        public static VkResult WaitForFence(this Device inDevice, VkFence inFence, nint inTimeout)
         {
             // Waits on this single fence; the wait-all flag makes no difference with one fence.
             return inDevice.WaitForFences([inFence], true, inTimeout);

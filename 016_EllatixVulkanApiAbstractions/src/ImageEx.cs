@@ -2,7 +2,6 @@ using Ellatix.Logging;
 using Ellatix.Pointers;
 using Ellatix.Pointers.Allocation;
 using Ellatix.Pointers.Extensions;
-using Ellatix.VulkanApi.Vma;
 
 namespace Ellatix.VulkanApi.Abstractions;
 

@@ -65,11 +65,12 @@ public readonly partial struct ImageViewEx : IDisposable, INullable, IImageView,
         var layerIndex = 0;
         
         return new ImageViewPartitionInfo(
-            imageView: this,
-            layerCountPerSet: layerCount,
-            layerIndex: layerIndex,
-            size: Image.Extent,
-            offset: new VkOffset3D()
+            ImageView: this,
+            ArrayCount: layerCount,
+            ArrayOffset: layerIndex,
+            Extent: Image.Extent,
+            Offset: new VkOffset3D(),
+            Partitioner: null
         );
     }
     

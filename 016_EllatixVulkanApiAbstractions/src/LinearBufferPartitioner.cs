@@ -49,7 +49,7 @@ public class LinearBufferPartitioner : IBufferPartitioner, ISize
         partition = new BufferPartitionInfo(
             Partitioner: this,
             BufferInfo: BackingPartition.BufferInfo,
-            BindOffset: bindOffset + BackingPartition.PartitionOffset,
+            PartitionOffset: bindOffset + BackingPartition.PartitionOffset,
             PartitionSize: size
         );
 

@@ -52,7 +52,7 @@ public readonly partial struct MappedMemory : IDisposable, IEquatable<MappedMemo
             Offset = (ByteSize64)Region.Offset,
             Size = (ByteSize64)Region.Size
         };
-        device.FlushMappedMemoryRanges(range);
+        device.FlushMappedMemoryRanges([range]);
     }
 
     /// <summary>
@@ -67,7 +67,7 @@ public readonly partial struct MappedMemory : IDisposable, IEquatable<MappedMemo
             Offset = (ByteSize64)Region.Offset,
             Size = (ByteSize64)Region.Size
         };
-        device.InvalidateMappedMemoryRanges(range);
+        device.InvalidateMappedMemoryRanges([range]);
     }
 
     /// <summary>

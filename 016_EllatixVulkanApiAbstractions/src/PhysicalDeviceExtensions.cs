@@ -26,7 +26,7 @@ public static class PhysicalDeviceExtensions
             {
                 VkImageTiling.Optimal => properties.OptimalTilingFeatures,
                 VkImageTiling.Linear => properties.LinearTilingFeatures,
-                _ => 0,
+                _ => (VkFormatFeatureFlags)0,
             };
 
             if ((requestedFeatures & features) == features)

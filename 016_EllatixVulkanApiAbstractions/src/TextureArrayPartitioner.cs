@@ -28,7 +28,7 @@ public class TextureArrayPartitioner : IRecycleImageViewPartitioner
         // Fixed capacity: layers beyond the backing partition's layer count cannot be handed out.
         _textureArraySlots = new FreeListIndexPool(
             backingPartition.LocalSubresourceRange.LayerCount,
-            allowResizing: false);
+            allowResize: false);
     }
 
     /// <inheritdoc />

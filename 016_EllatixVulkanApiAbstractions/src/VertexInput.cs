@@ -148,7 +148,7 @@ public class VertexInput
         /// Gets the default format that will be used at runtime.
         /// </summary>
         /// <remarks>Corresponds to runtime format, you would normally use (since they are probably implicitly converted), i.e. no shader code conversion is required. </remarks>
-        public required VkFormat DefaultFormat = VK_FORMAT_UNDEFINED;
+        public required VkFormat DefaultFormat = VkFormat.Undefined;
 
         /// <summary>
         /// Gets the format used for normalized values, such as color or direction data.
@@ -156,13 +156,13 @@ public class VertexInput
         /// <remarks>Corresponds to a format value if the attribute may be builtin normalized as part of GLSL. This is the range
         /// [0, 1] for unsigned values and [-1, 1] for signed values. For all other attributes this field does not
         /// correspond to a usable integer format, thus not usable.</remarks>
-        public required VkFormat NormalizedFormat = VK_FORMAT_UNDEFINED;
+        public required VkFormat NormalizedFormat = VkFormat.Undefined;
 
         /// <summary>
         /// Gets the format used for scaled attribute values during rendering.
         /// </summary>
         /// <remarks>Corresponds to something that may need a simple int->float conversion to shader IO.</remarks>
-        public required VkFormat ScaledFormat = VK_FORMAT_UNDEFINED;
+        public required VkFormat ScaledFormat = VkFormat.Undefined;
     }
 
     /// <summary>
@@ -254,7 +254,7 @@ public class VertexInput
             // An UNDEFINED entry in the table means the type has no format for this mode (int,
             // uint and float types under Normalize or Scale), so it is reported as an error here
             // instead of reaching the pipeline.
-            if (format == VK_FORMAT_UNDEFINED)
+            if (format == VkFormat.Undefined)
             {
                 throw new InvalidOperationException($"Format {mode} not supported for this type!");
             }
@@ -287,7 +287,7 @@ public class VertexInput
         /// <summary>
         /// Create/alloc a new descriptor; this type's description are being calculated form <typeparamref name="T"/>'s size, so it may not reflect the true associated information.
         /// </summary>
-        /// <remarks>The value of <typeparamref name="T"/>'s size is used read out by itself (without modifying the input vertex formats. So if you have a <see cref="Vector4"/>, you may may think it will be a <see cref="VK_FORMAT_R32G32B32A32_SFLOAT"/> but it can be anything, as long as the size doesn't differ.</remarks>
+        /// <remarks>The value of <typeparamref name="T"/>'s size is used read out by itself (without modifying the input vertex formats. So if you have a <see cref="Vector4"/>, you may may think it will be a <see cref="VkFormat.R32G32B32A32Sfloat"/> but it can be anything, as long as the size doesn't differ.</remarks>
         /// <param name="info"></param>
         /// <typeparam name="T"></typeparam>
         /// <returns></returns>
@@ -356,7 +356,7 @@ public class VertexInput
         var map = new Dictionary<Type, AttributeInfo>();
         // Each entry maps a managed field type to its formats. Types without a normalized or
         // scaled form store UNDEFINED, and GetFormat turns that into an exception.
-        map[typeof(sbyte)]        = AttributeInfo.Make<sbyte>(new()     { DefaultFormat = VK_FORMAT_R8_SINT,                NormalizedFormat = VK_FORMAT_R8_SNORM,                ScaledFormat = VK_FORMAT_R8_SSCALED,                LayoutCount = 1 });
+        map[typeof(sbyte)]        = AttributeInfo.Make<sbyte>(new()     { DefaultFormat = VkFormat.R8Sint,                NormalizedFormat = VkFormat.R8Snorm,                ScaledFormat = VkFormat.R8Sscaled,                LayoutCount = 1 });
         map[typeof(sbyte2)]       = AttributeInfo.Make<sbyte2>(new()    { DefaultFormat = VkFormat.R8G8SInt,                NormalizedFormat = VkFormat.R8G8SNorm,                ScaledFormat = VkFormat.R8G8SScaled,                LayoutCount = 1 });
         map[typeof(sbyte3)]       = AttributeInfo.Make<sbyte3>(new()    { DefaultFormat = VkFormat.R8G8B8SInt,              NormalizedFormat = VkFormat.R8G8B8SNorm,              ScaledFormat = VkFormat.R8G8B8SScaled,              LayoutCount = 1 });
         map[typeof(sbyte4)]       = AttributeInfo.Make<sbyte4>(new()    { DefaultFormat = VkFormat.R8G8B8A8SInt,            NormalizedFormat = VkFormat.R8G8B8A8SNorm,            ScaledFormat = VkFormat.R8G8B8A8SScaled,            LayoutCount = 1 });
@@ -378,24 +378,24 @@ public class VertexInput
 
         // 32-bit integer and float types have no normalized or scaled entries, so only the None
         // mode works for them.
-        map[typeof(int)]          = AttributeInfo.Make<int>(new()       { DefaultFormat = VkFormat.R32SInt,                 NormalizedFormat = VK_FORMAT_UNDEFINED,               ScaledFormat = VK_FORMAT_UNDEFINED,                 LayoutCount = 1 });
-        map[typeof(int2)]         = AttributeInfo.Make<int2>(new()      { DefaultFormat = VkFormat.R32G32SInt,              NormalizedFormat = VK_FORMAT_UNDEFINED,               ScaledFormat = VK_FORMAT_UNDEFINED,                 LayoutCount = 1 });
-        map[typeof(int3)]         = AttributeInfo.Make<int3>(new()      { DefaultFormat = VkFormat.R32G32B32SInt,           NormalizedFormat = VK_FORMAT_UNDEFINED,               ScaledFormat = VK_FORMAT_UNDEFINED,                 LayoutCount = 1 });
-        map[typeof(int4)]         = AttributeInfo.Make<int4>(new()      { DefaultFormat = VkFormat.R32G32B32A32SInt,        NormalizedFormat = VK_FORMAT_UNDEFINED,               ScaledFormat = VK_FORMAT_UNDEFINED,                 LayoutCount = 1 });
+        map[typeof(int)]          = AttributeInfo.Make<int>(new()       { DefaultFormat = VkFormat.R32SInt,                 NormalizedFormat = VkFormat.Undefined,               ScaledFormat = VkFormat.Undefined,                 LayoutCount = 1 });
+        map[typeof(int2)]         = AttributeInfo.Make<int2>(new()      { DefaultFormat = VkFormat.R32G32SInt,              NormalizedFormat = VkFormat.Undefined,               ScaledFormat = VkFormat.Undefined,                 LayoutCount = 1 });
+        map[typeof(int3)]         = AttributeInfo.Make<int3>(new()      { DefaultFormat = VkFormat.R32G32B32SInt,           NormalizedFormat = VkFormat.Undefined,               ScaledFormat = VkFormat.Undefined,                 LayoutCount = 1 });
+        map[typeof(int4)]         = AttributeInfo.Make<int4>(new()      { DefaultFormat = VkFormat.R32G32B32A32SInt,        NormalizedFormat = VkFormat.Undefined,               ScaledFormat = VkFormat.Undefined,                 LayoutCount = 1 });
 
-        map[typeof(uint)]         = AttributeInfo.Make<uint>(new()      { DefaultFormat = VkFormat.R32UInt,                 NormalizedFormat = VK_FORMAT_UNDEFINED,               ScaledFormat = VK_FORMAT_UNDEFINED,                 LayoutCount = 1 });
-        map[typeof(uint2)]        = AttributeInfo.Make<uint2>(new()     { DefaultFormat = VkFormat.R32G32UInt,              NormalizedFormat = VK_FORMAT_UNDEFINED,               ScaledFormat = VK_FORMAT_UNDEFINED,                 LayoutCount = 1 });
-        map[typeof(uint3)]        = AttributeInfo.Make<uint3>(new()     { DefaultFormat = VkFormat.R32G32B32UInt,           NormalizedFormat = VK_FORMAT_UNDEFINED,               ScaledFormat = VK_FORMAT_UNDEFINED,                 LayoutCount = 1 });
-        map[typeof(uint4)]        = AttributeInfo.Make<uint4>(new()     { DefaultFormat = VkFormat.R32G32B32A32UInt,        NormalizedFormat = VK_FORMAT_UNDEFINED,               ScaledFormat = VK_FORMAT_UNDEFINED,                 LayoutCount = 1 });
+        map[typeof(uint)]         = AttributeInfo.Make<uint>(new()      { DefaultFormat = VkFormat.R32UInt,                 NormalizedFormat = VkFormat.Undefined,               ScaledFormat = VkFormat.Undefined,                 LayoutCount = 1 });
+        map[typeof(uint2)]        = AttributeInfo.Make<uint2>(new()     { DefaultFormat = VkFormat.R32G32UInt,              NormalizedFormat = VkFormat.Undefined,               ScaledFormat = VkFormat.Undefined,                 LayoutCount = 1 });
+        map[typeof(uint3)]        = AttributeInfo.Make<uint3>(new()     { DefaultFormat = VkFormat.R32G32B32UInt,           NormalizedFormat = VkFormat.Undefined,               ScaledFormat = VkFormat.Undefined,                 LayoutCount = 1 });
+        map[typeof(uint4)]        = AttributeInfo.Make<uint4>(new()     { DefaultFormat = VkFormat.R32G32B32A32UInt,        NormalizedFormat = VkFormat.Undefined,               ScaledFormat = VkFormat.Undefined,                 LayoutCount = 1 });
 
-        map[typeof(float)]        = AttributeInfo.Make<float>(new()     { DefaultFormat = VkFormat.R32SFloat,               NormalizedFormat = VK_FORMAT_UNDEFINED,               ScaledFormat = VK_FORMAT_UNDEFINED,                 LayoutCount = 1 });
-        map[typeof(float2)]       = AttributeInfo.Make<float2>(new()    { DefaultFormat = VkFormat.R32G32SFloat,            NormalizedFormat = VK_FORMAT_UNDEFINED,               ScaledFormat = VK_FORMAT_UNDEFINED,                 LayoutCount = 1 });
-        map[typeof(float3)]       = AttributeInfo.Make<float3>(new()    { DefaultFormat = VkFormat.R32G32B32SFloat,         NormalizedFormat = VK_FORMAT_UNDEFINED,               ScaledFormat = VK_FORMAT_UNDEFINED,                 LayoutCount = 1 });
-        map[typeof(float4)]       = AttributeInfo.Make<float4>(new()    { DefaultFormat = VkFormat.R32G32B32A32SFloat,      NormalizedFormat = VK_FORMAT_UNDEFINED,               ScaledFormat = VK_FORMAT_UNDEFINED,                 LayoutCount = 1 });
+        map[typeof(float)]        = AttributeInfo.Make<float>(new()     { DefaultFormat = VkFormat.R32SFloat,               NormalizedFormat = VkFormat.Undefined,               ScaledFormat = VkFormat.Undefined,                 LayoutCount = 1 });
+        map[typeof(float2)]       = AttributeInfo.Make<float2>(new()    { DefaultFormat = VkFormat.R32G32SFloat,            NormalizedFormat = VkFormat.Undefined,               ScaledFormat = VkFormat.Undefined,                 LayoutCount = 1 });
+        map[typeof(float3)]       = AttributeInfo.Make<float3>(new()    { DefaultFormat = VkFormat.R32G32B32SFloat,         NormalizedFormat = VkFormat.Undefined,               ScaledFormat = VkFormat.Undefined,                 LayoutCount = 1 });
+        map[typeof(float4)]       = AttributeInfo.Make<float4>(new()    { DefaultFormat = VkFormat.R32G32B32A32SFloat,      NormalizedFormat = VkFormat.Undefined,               ScaledFormat = VkFormat.Undefined,                 LayoutCount = 1 });
 
         // A matrix takes four consecutive locations of one float4 row each: Make is given float4
         // so the stride is 16 bytes, and LayoutCount 4 gives 64 bytes and 4 locations in total.
-        map[typeof(float4x4)]     = AttributeInfo.Make<float4>(new()    { DefaultFormat = VkFormat.R32G32B32A32SFloat,      NormalizedFormat = VK_FORMAT_UNDEFINED,               ScaledFormat = VK_FORMAT_UNDEFINED,                 LayoutCount = 4 });
+        map[typeof(float4x4)]     = AttributeInfo.Make<float4>(new()    { DefaultFormat = VkFormat.R32G32B32A32SFloat,      NormalizedFormat = VkFormat.Undefined,               ScaledFormat = VkFormat.Undefined,                 LayoutCount = 4 });
 
 
         // Assigned only after every entry is added; afterwards the map is only read, so lookups
@@ -438,7 +438,7 @@ public class VertexInput
                 // location count still come from its type and mode.
                 var formatOverride = Attribute.GetCustomAttribute(fields[i], typeof(VertexFormatAttribute)) is VertexFormatAttribute format
                     ? format.Format
-                    : VK_FORMAT_UNDEFINED;
+                    : VkFormat.Undefined;
 
                 array[i] = new FieldLayout(info, mode, formatOverride);
             }
@@ -675,7 +675,7 @@ public class VertexInput
         {
             // A field's format override wins over the format its mode would pick; without an
             // override, a mode the type does not support throws.
-            var format = formatOverride != VK_FORMAT_UNDEFINED ? formatOverride : info.GetFormat(mode);
+            var format = formatOverride != VkFormat.Undefined ? formatOverride : info.GetFormat(mode);
 
             for (int j = 0; j < info.Num; j++)
             {

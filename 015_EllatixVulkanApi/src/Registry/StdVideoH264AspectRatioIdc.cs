@@ -1,0 +1,6 @@
+namespace Ellatix.VulkanApi;
+
+public enum StdVideoH264AspectRatioIdc
+{
+    MaxEnum = 0x7FFFFFFF
+}

@@ -1,0 +1,14 @@
+using Ellatix.VulkanApi.Metal;
+using Ellatix.VulkanApi.Android;
+using Ellatix.VulkanApi.Win32;
+using Ellatix.VulkanApi.Xlib;
+using Ellatix.VulkanApi.Xcb;
+using Ellatix.VulkanApi.Wayland;
+
+namespace Ellatix.VulkanApi;
+
+public readonly unsafe struct VkAcquirePerformanceConfigurationINTEL(delegate* unmanaged[Cdecl]<VkDevice, VkPerformanceConfigurationAcquireInfoINTEL*, VkPerformanceConfigurationINTEL*, VkResult> handle)
+{
+   public readonly delegate* unmanaged[Cdecl]<VkDevice, VkPerformanceConfigurationAcquireInfoINTEL*, VkPerformanceConfigurationINTEL*, VkResult> Invoke = handle;
+   public static explicit operator VkAcquirePerformanceConfigurationINTEL(PfnVkVoidFunction func) => new((delegate* unmanaged[Cdecl]<VkDevice, VkPerformanceConfigurationAcquireInfoINTEL*, VkPerformanceConfigurationINTEL*, VkResult>) func.Invoke);
+}

@@ -1,0 +1,18 @@
+using System.Runtime.InteropServices;
+using Ellatix.Numerics;
+
+namespace Ellatix.VulkanApi;
+
+[StructLayout(LayoutKind.Explicit, Size = 24)]
+public partial struct VkClusterAccelerationStructureClustersBottomLevelInputNV
+{
+    [FieldOffset(0)] internal readonly VkStructureType sType;
+    [FieldOffset(8)] public unsafe void* Next;
+    [FieldOffset(16)] public int MaxTotalClusterCount;
+    [FieldOffset(20)] public int MaxClusterCountPerAccelerationStructure;
+
+    public VkClusterAccelerationStructureClustersBottomLevelInputNV()
+    {
+        sType = VkStructureType.ClusterAccelerationStructureClustersBottomLevelInputNV;
+    }
+}

@@ -1,0 +1,6 @@
+namespace Ellatix.VulkanApi;
+
+public enum VkColorSpaceKHR
+{
+    MaxEnum = 0x7FFFFFFF
+}

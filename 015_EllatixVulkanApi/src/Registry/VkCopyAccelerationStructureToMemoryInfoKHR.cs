@@ -1,0 +1,19 @@
+using System.Runtime.InteropServices;
+using Ellatix.Numerics;
+
+namespace Ellatix.VulkanApi;
+
+[StructLayout(LayoutKind.Explicit, Size = 40)]
+public partial struct VkCopyAccelerationStructureToMemoryInfoKHR
+{
+    [FieldOffset(0)] internal readonly VkStructureType sType;
+    [FieldOffset(8)] public unsafe void* Next;
+    [FieldOffset(16)] public VkAccelerationStructureKHR Src;
+    [FieldOffset(24)] public VkDeviceOrHostAddressKHR Dst;
+    [FieldOffset(32)] public VkCopyAccelerationStructureModeKHR Mode;
+
+    public VkCopyAccelerationStructureToMemoryInfoKHR()
+    {
+        sType = VkStructureType.CopyAccelerationStructureToMemoryInfoKHR;
+    }
+}

@@ -1,0 +1,6 @@
+namespace Ellatix.VulkanApi;
+
+public enum VkDisplaySurfaceCreateFlagsKHR
+{
+    MaxEnum = 0x7FFFFFFF
+}

@@ -1,0 +1,14 @@
+using Ellatix.VulkanApi.Metal;
+using Ellatix.VulkanApi.Android;
+using Ellatix.VulkanApi.Win32;
+using Ellatix.VulkanApi.Xlib;
+using Ellatix.VulkanApi.Xcb;
+using Ellatix.VulkanApi.Wayland;
+
+namespace Ellatix.VulkanApi;
+
+public readonly unsafe struct VkGetPhysicalDeviceWin32PresentationSupportKHR(delegate* unmanaged[Cdecl]<VkPhysicalDevice, int, Bool32> handle)
+{
+   public readonly delegate* unmanaged[Cdecl]<VkPhysicalDevice, int, Bool32> Invoke = handle;
+   public static explicit operator VkGetPhysicalDeviceWin32PresentationSupportKHR(PfnVkVoidFunction func) => new((delegate* unmanaged[Cdecl]<VkPhysicalDevice, int, Bool32>) func.Invoke);
+}

@@ -1,0 +1,17 @@
+using System.Runtime.InteropServices;
+using Ellatix.Numerics;
+
+namespace Ellatix.VulkanApi;
+
+[StructLayout(LayoutKind.Explicit, Size = 24)]
+public partial struct VkImageDrmFormatModifierPropertiesEXT
+{
+    [FieldOffset(0)] internal readonly VkStructureType sType;
+    [FieldOffset(8)] public unsafe void* Next;
+    [FieldOffset(16)] public nint DrmFormatModifier;
+
+    public VkImageDrmFormatModifierPropertiesEXT()
+    {
+        sType = VkStructureType.ImageDrmFormatModifierPropertiesEXT;
+    }
+}

@@ -1,0 +1,6 @@
+namespace Ellatix.VulkanApi;
+
+public enum VkIndirectCommandsTokenTypeEXT
+{
+    MaxEnum = 0x7FFFFFFF
+}

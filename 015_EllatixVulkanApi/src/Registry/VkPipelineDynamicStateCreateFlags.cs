@@ -1,0 +1,8 @@
+namespace Ellatix.VulkanApi;
+
+[Flags]
+public enum VkPipelineDynamicStateCreateFlags
+{
+    None = 0,
+    FlagBitsMaxEnum = 0x7FFFFFFF
+}

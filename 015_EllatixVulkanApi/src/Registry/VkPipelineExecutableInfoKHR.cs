@@ -1,0 +1,18 @@
+using System.Runtime.InteropServices;
+using Ellatix.Numerics;
+
+namespace Ellatix.VulkanApi;
+
+[StructLayout(LayoutKind.Explicit, Size = 32)]
+public partial struct VkPipelineExecutableInfoKHR
+{
+    [FieldOffset(0)] internal readonly VkStructureType sType;
+    [FieldOffset(8)] public unsafe void* Next;
+    [FieldOffset(16)] public VkPipeline Pipeline;
+    [FieldOffset(24)] public int ExecutableIndex;
+
+    public VkPipelineExecutableInfoKHR()
+    {
+        sType = VkStructureType.PipelineExecutableInfoKHR;
+    }
+}

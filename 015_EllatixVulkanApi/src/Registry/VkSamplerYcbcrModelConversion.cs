@@ -1,0 +1,6 @@
+namespace Ellatix.VulkanApi;
+
+public enum VkSamplerYcbcrModelConversion
+{
+    MaxEnum = 0x7FFFFFFF
+}

@@ -1,0 +1,6 @@
+namespace Ellatix.VulkanApi;
+
+public enum VkScopeNV
+{
+    MaxEnum = 0x7FFFFFFF
+}
