@@ -2,13 +2,13 @@ using System.Runtime.InteropServices.Marshalling;
 using Ellatix.Attributes;
 using Ellatix.Interop;
 using Ellatix.Numerics;
-using Jolt;
+using static Ellatix.JoltApi.Jolt;
 
 namespace Ellatix.JoltApi;
 
 [InteropHandle]
 [NativeMarshalling(typeof(InteropHandleMarshaller<AABBTreeBuilder, Handle>))]
-public readonly partial struct AABBTreeBuilder : IDisposable
+public readonly partial struct AABBTreeBuilder : IDisposable, IInteropHandle<AABBTreeBuilder.Handle, AABBTreeBuilder>, INullable
 {
     /// <summary>
     /// Default of 16 caps how many triangles one leaf may hold; the splitter decides where nodes
@@ -24,4 +24,23 @@ public readonly partial struct AABBTreeBuilder : IDisposable
     [return: Fixed]
     public partial ReadOnlySpan<IndexedTriangle> GetTriangles();
     public partial void Dispose();
+
+    public partial ReadOnlySpan<IndexedTriangle> GetTriangles()
+    {
+        PInvoke.AABBTreeBuilder_GetTriangles(this, out var result);
+        unsafe
+        {
+            return new ReadOnlySpan<IndexedTriangle>((void*)result.Data, checked((int)result.Count));
+        }
+    }
+
+    public partial void Dispose() => PInvoke.AABBTreeBuilder_Destroy(this);
+
+    public record struct Handle(nint Value);
+
+    public required Handle Pointer { get; init; }
+
+    public bool IsNull() => Pointer.Value == 0;
+
+    public static unsafe implicit operator AABBTreeBuilder(void* ptr) => new AABBTreeBuilder { Pointer = new Handle((nint)ptr) };
 }

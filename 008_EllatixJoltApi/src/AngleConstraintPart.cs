@@ -1,13 +1,13 @@
 using System.Runtime.InteropServices.Marshalling;
 using Ellatix.Interop;
 using Ellatix.Numerics;
-using Jolt;
+using static Ellatix.JoltApi.Jolt;
 
 namespace Ellatix.JoltApi;
 
 [InteropHandle]
 [NativeMarshalling(typeof(InteropHandleMarshaller<AngleConstraintPart, Handle>))]
-public readonly partial struct AngleConstraintPart : IDisposable
+public readonly partial struct AngleConstraintPart : IDisposable, IInteropHandle<AngleConstraintPart.Handle, AngleConstraintPart>, INullable
 {
     /// <summary>
     /// Returns a new native part; the caller owns it and must call Dispose once.
@@ -80,4 +80,36 @@ public readonly partial struct AngleConstraintPart : IDisposable
     /// </summary>
     public partial bool SolvePositionConstraint(Body body1, Body body2, float c, float baumgarte);
     public partial void Dispose();
+
+    public partial void CalculateConstraintProperties(Body body1, Body body2, float3 worldSpaceAxis, float bias) => PInvoke.AngleConstraintPart_CalculateConstraintProperties(this, body1, body2, worldSpaceAxis, bias);
+
+    public partial void CalculateConstraintPropertiesWithFrequencyAndDamping(float deltaTime, Body body1, Body body2, float3 worldSpaceAxis, float bias, float c, float frequency, float damping) => PInvoke.AngleConstraintPart_CalculateConstraintPropertiesWithFrequencyAndDamping(this, deltaTime, body1, body2, worldSpaceAxis, bias, c, frequency, damping);
+
+    public partial void CalculateConstraintPropertiesWithStiffnessAndDamping(float deltaTime, Body body1, Body body2, float3 worldSpaceAxis, float bias, float c, float stiffness, float damping) => PInvoke.AngleConstraintPart_CalculateConstraintPropertiesWithStiffnessAndDamping(this, deltaTime, body1, body2, worldSpaceAxis, bias, c, stiffness, damping);
+
+    public partial void CalculateConstraintPropertiesWithSettingsForLimit(float deltaTime, Body body1, Body body2, float3 worldSpaceAxis, float bias, float c, SpringSettings springSettings) => PInvoke.AngleConstraintPart_CalculateConstraintPropertiesWithSettingsForLimit(this, deltaTime, body1, body2, worldSpaceAxis, bias, c, springSettings);
+
+    public partial void CalculateConstraintPropertiesWithSettingsForMotor(float deltaTime, Body body1, Body body2, float3 worldSpaceAxis, float bias, float c, SpringSettings springSettings) => PInvoke.AngleConstraintPart_CalculateConstraintPropertiesWithSettingsForMotor(this, deltaTime, body1, body2, worldSpaceAxis, bias, c, springSettings);
+
+    public partial void Deactivate() => PInvoke.AngleConstraintPart_Deactivate(this);
+
+    public partial bool IsActive() => PInvoke.AngleConstraintPart_IsActive(this);
+
+    public partial void WarmStart(Body body1, Body body2, float warmStartImpulseRatio) => PInvoke.AngleConstraintPart_WarmStart(this, body1, body2, warmStartImpulseRatio);
+
+    public partial bool SolveVelocityConstraint(Body body1, Body body2, float3 worldSpaceAxis, float minLambda, float maxLambda) => PInvoke.AngleConstraintPart_SolveVelocityConstraint(this, body1, body2, worldSpaceAxis, minLambda, maxLambda);
+
+    public partial float GetTotalLambda() => PInvoke.AngleConstraintPart_GetTotalLambda(this);
+
+    public partial bool SolvePositionConstraint(Body body1, Body body2, float c, float baumgarte) => PInvoke.AngleConstraintPart_SolvePositionConstraint(this, body1, body2, c, baumgarte);
+
+    public partial void Dispose() => PInvoke.AngleConstraintPart_Destroy(this);
+
+    public record struct Handle(nint Value);
+
+    public required Handle Pointer { get; init; }
+
+    public bool IsNull() => Pointer.Value == 0;
+
+    public static unsafe implicit operator AngleConstraintPart(void* ptr) => new AngleConstraintPart { Pointer = new Handle((nint)ptr) };
 }

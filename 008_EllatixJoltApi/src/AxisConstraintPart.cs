@@ -1,13 +1,13 @@
 using System.Runtime.InteropServices.Marshalling;
 using Ellatix.Interop;
 using Ellatix.Numerics;
-using Jolt;
+using static Ellatix.JoltApi.Jolt;
 
 namespace Ellatix.JoltApi;
 
 [InteropHandle]
 [NativeMarshalling(typeof(InteropHandleMarshaller<AxisConstraintPart, Handle>))]
-public readonly partial struct AxisConstraintPart : IDisposable
+public readonly partial struct AxisConstraintPart : IDisposable, IInteropHandle<AxisConstraintPart.Handle, AxisConstraintPart>, INullable
 {
     /// <summary>
     /// Returns a new native part; the caller owns it and must call Dispose once.
@@ -93,4 +93,36 @@ public readonly partial struct AxisConstraintPart : IDisposable
     /// </summary>
     public partial bool SolvePositionConstraint(Body body1, Body body2, float3 worldSpaceAxis, float c, float baumgarte);
     public partial void Dispose();
+
+    public partial void CalculateConstraintProperties(Body body1, float3 r1PlusU, Body body2, float3 r2, float3 worldSpaceAxis, float bias) => PInvoke.AxisConstraintPart_CalculateConstraintProperties(this, body1, r1PlusU, body2, r2, worldSpaceAxis, bias);
+
+    public partial void CalculateConstraintPropertiesWithFrequencyAndDamping(float deltaTime, Body body1, float3 r1PlusU, Body body2, float3 r2, float3 worldSpaceAxis, float bias, float c, float frequency, float damping) => PInvoke.AxisConstraintPart_CalculateConstraintPropertiesWithFrequencyAndDamping(this, deltaTime, body1, r1PlusU, body2, r2, worldSpaceAxis, bias, c, frequency, damping);
+
+    public partial void CalculateConstraintPropertiesWithStiffnessAndDamping(float deltaTime, Body body1, float3 r1PlusU, Body body2, float3 r2, float3 worldSpaceAxis, float bias, float c, float stiffness, float damping) => PInvoke.AxisConstraintPart_CalculateConstraintPropertiesWithStiffnessAndDamping(this, deltaTime, body1, r1PlusU, body2, r2, worldSpaceAxis, bias, c, stiffness, damping);
+
+    public partial void CalculateConstraintPropertiesWithSettingsForLimit(float deltaTime, Body body1, float3 r1PlusU, Body body2, float3 r2, float3 worldSpaceAxis, float bias, float c, SpringSettings springSettings) => PInvoke.AxisConstraintPart_CalculateConstraintPropertiesWithSettingsForLimit(this, deltaTime, body1, r1PlusU, body2, r2, worldSpaceAxis, bias, c, springSettings);
+
+    public partial void CalculateConstraintPropertiesWithSettingsForMotor(float deltaTime, Body body1, float3 r1PlusU, Body body2, float3 r2, float3 worldSpaceAxis, float bias, float c, SpringSettings springSettings) => PInvoke.AxisConstraintPart_CalculateConstraintPropertiesWithSettingsForMotor(this, deltaTime, body1, r1PlusU, body2, r2, worldSpaceAxis, bias, c, springSettings);
+
+    public partial void Deactivate() => PInvoke.AxisConstraintPart_Deactivate(this);
+
+    public partial bool IsActive() => PInvoke.AxisConstraintPart_IsActive(this);
+
+    public partial void WarmStart(Body body1, Body body2, float3 worldSpaceAxis, float warmStartImpulseRatio) => PInvoke.AxisConstraintPart_WarmStart(this, body1, body2, worldSpaceAxis, warmStartImpulseRatio);
+
+    public partial bool SolveVelocityConstraint(Body body1, Body body2, float3 worldSpaceAxis, float minLambda, float maxLambda) => PInvoke.AxisConstraintPart_SolveVelocityConstraint(this, body1, body2, worldSpaceAxis, minLambda, maxLambda);
+
+    public partial float GetTotalLambda() => PInvoke.AxisConstraintPart_GetTotalLambda(this);
+
+    public partial bool SolvePositionConstraint(Body body1, Body body2, float3 worldSpaceAxis, float c, float baumgarte) => PInvoke.AxisConstraintPart_SolvePositionConstraint(this, body1, body2, worldSpaceAxis, c, baumgarte);
+
+    public partial void Dispose() => PInvoke.AxisConstraintPart_Destroy(this);
+
+    public record struct Handle(nint Value);
+
+    public required Handle Pointer { get; init; }
+
+    public bool IsNull() => Pointer.Value == 0;
+
+    public static unsafe implicit operator AxisConstraintPart(void* ptr) => new AxisConstraintPart { Pointer = new Handle((nint)ptr) };
 }

@@ -1,7 +1,7 @@
 using System.Runtime.InteropServices.Marshalling;
 using Ellatix.Interop;
 using Ellatix.Numerics;
-using static Jolt.PInvoke;
+using static Ellatix.JoltApi.Jolt.PInvoke;
 
 namespace Ellatix.JoltApi;
 

@@ -1,6 +1,6 @@
 using System.Runtime.InteropServices.Marshalling;
 using Ellatix.Interop;
-using static Jolt.PInvoke;
+using static Ellatix.JoltApi.Jolt.PInvoke;
 
 namespace Ellatix.JoltApi;
 

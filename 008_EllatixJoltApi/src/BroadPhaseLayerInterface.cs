@@ -9,7 +9,7 @@ namespace Ellatix.JoltApi;
 /// </summary>
 [InteropHandle]
 [NativeMarshalling(typeof(InteropHandleMarshaller<BroadPhaseLayerInterface, BroadPhaseLayerInterface.Handle>))]
-public readonly partial struct BroadPhaseLayerInterface : IInteropHandle<BroadPhaseLayerInterface.Handle, BroadPhaseLayerInterface>
+public readonly partial struct BroadPhaseLayerInterface : IInteropHandle<BroadPhaseLayerInterface.Handle, BroadPhaseLayerInterface>, INullable
 {
     /// <summary>
     /// Returns the number of broad phase layers.
@@ -30,4 +30,12 @@ public readonly partial struct BroadPhaseLayerInterface : IInteropHandle<BroadPh
         // can be addressed.
         return Jolt.PInvoke.BroadPhaseLayerInterface_GetBroadPhaseLayer(this, layer);
     }
+
+    public record struct Handle(nint Value);
+
+    public required Handle Pointer { get; init; }
+
+    public bool IsNull() => Pointer.Value == 0;
+
+    public static unsafe implicit operator BroadPhaseLayerInterface(void* ptr) => new BroadPhaseLayerInterface { Pointer = new Handle((nint)ptr) };
 }

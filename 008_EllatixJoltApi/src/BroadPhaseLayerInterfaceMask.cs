@@ -11,7 +11,7 @@ namespace Ellatix.JoltApi;
 /// </summary>
 [InteropHandle]
 [NativeMarshalling(typeof(InteropHandleMarshaller<BroadPhaseLayerInterfaceMask, BroadPhaseLayerInterfaceMask.Handle>))]
-public readonly partial struct BroadPhaseLayerInterfaceMask : IDisposable, IInteropHandle<BroadPhaseLayerInterfaceMask.Handle, BroadPhaseLayerInterfaceMask>
+public readonly partial struct BroadPhaseLayerInterfaceMask : IDisposable, IInteropHandle<BroadPhaseLayerInterfaceMask.Handle, BroadPhaseLayerInterfaceMask>, INullable
 {
     /// <summary>
     /// Maps a group to broad phase layers. An object can be in one broad phase layer
@@ -98,4 +98,12 @@ public readonly partial struct BroadPhaseLayerInterfaceMask : IDisposable, IInte
         // BroadPhaseLayerInterface, refers to freed memory.
         Jolt.PInvoke.BroadPhaseLayerInterfaceMask_Destroy(this);
     }
+
+    public record struct Handle(nint Value);
+
+    public required Handle Pointer { get; init; }
+
+    public bool IsNull() => Pointer.Value == 0;
+
+    public static unsafe implicit operator BroadPhaseLayerInterfaceMask(void* ptr) => new BroadPhaseLayerInterfaceMask { Pointer = new Handle((nint)ptr) };
 }

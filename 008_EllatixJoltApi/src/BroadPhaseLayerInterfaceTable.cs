@@ -9,7 +9,7 @@ namespace Ellatix.JoltApi;
 /// </summary>
 [InteropHandle]
 [NativeMarshalling(typeof(InteropHandleMarshaller<BroadPhaseLayerInterfaceTable, BroadPhaseLayerInterfaceTable.Handle>))]
-public readonly partial struct BroadPhaseLayerInterfaceTable : IDisposable, IInteropHandle<BroadPhaseLayerInterfaceTable.Handle, BroadPhaseLayerInterfaceTable>
+public readonly partial struct BroadPhaseLayerInterfaceTable : IDisposable, IInteropHandle<BroadPhaseLayerInterfaceTable.Handle, BroadPhaseLayerInterfaceTable>, INullable
 {
     /// <summary>
     /// Creates a BroadPhaseLayerInterfaceTable with the specified number of object layers and broad phase layers.
@@ -61,4 +61,12 @@ public readonly partial struct BroadPhaseLayerInterfaceTable : IDisposable, IInt
         // Frees the native table; any broad phase initialised with it must no longer use it.
         Jolt.PInvoke.BroadPhaseLayerInterfaceTable_Destroy(this);
     }
+
+    public record struct Handle(nint Value);
+
+    public required Handle Pointer { get; init; }
+
+    public bool IsNull() => Pointer.Value == 0;
+
+    public static unsafe implicit operator BroadPhaseLayerInterfaceTable(void* ptr) => new BroadPhaseLayerInterfaceTable { Pointer = new Handle((nint)ptr) };
 }

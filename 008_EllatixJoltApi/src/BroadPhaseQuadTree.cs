@@ -11,7 +11,7 @@ namespace Ellatix.JoltApi;
 /// </summary>
 [InteropHandle]
 [NativeMarshalling(typeof(InteropHandleMarshaller<BroadPhaseQuadTree, BroadPhaseQuadTree.Handle>))]
-public readonly unsafe partial struct BroadPhaseQuadTree : IDisposable, IInteropHandle<BroadPhaseQuadTree.Handle, BroadPhaseQuadTree>
+public readonly unsafe partial struct BroadPhaseQuadTree : IDisposable, IInteropHandle<BroadPhaseQuadTree.Handle, BroadPhaseQuadTree>, INullable
 {
     /// <summary>
     /// Creates a new BroadPhaseQuadTree.
@@ -268,4 +268,12 @@ public readonly unsafe partial struct BroadPhaseQuadTree : IDisposable, IInterop
     /// </summary>
     public static implicit operator BroadPhase(BroadPhaseQuadTree value) => Unsafe.BitCast<BroadPhaseQuadTree, BroadPhase>(value);
     public static implicit operator BroadPhaseQuery(BroadPhaseQuadTree value) => Unsafe.BitCast<BroadPhaseQuadTree, BroadPhaseQuery>(value);
+
+    public record struct Handle(nint Value);
+
+    public required Handle Pointer { get; init; }
+
+    public bool IsNull() => Pointer.Value == 0;
+
+    public static unsafe implicit operator BroadPhaseQuadTree(void* ptr) => new BroadPhaseQuadTree { Pointer = new Handle((nint)ptr) };
 }

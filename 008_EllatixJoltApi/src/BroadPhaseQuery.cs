@@ -10,7 +10,7 @@ namespace Ellatix.JoltApi;
 /// </summary>
 [InteropHandle]
 [NativeMarshalling(typeof(InteropHandleMarshaller<BroadPhaseQuery, BroadPhaseQuery.Handle>))]
-public readonly unsafe partial struct BroadPhaseQuery : IInteropHandle<BroadPhaseQuery.Handle, BroadPhaseQuery>
+public readonly unsafe partial struct BroadPhaseQuery : IInteropHandle<BroadPhaseQuery.Handle, BroadPhaseQuery>, INullable
 {
     /// <summary>
     /// Cast a ray and collect the results.
@@ -133,4 +133,12 @@ public readonly unsafe partial struct BroadPhaseQuery : IInteropHandle<BroadPhas
         // Returns the bounding box enclosing everything the broad phase holds.
         return Jolt.PInvoke.BroadPhaseQuery_GetBounds(this);
     }
+
+    public record struct Handle(nint Value);
+
+    public required Handle Pointer { get; init; }
+
+    public bool IsNull() => Pointer.Value == 0;
+
+    public static unsafe implicit operator BroadPhaseQuery(void* ptr) => new BroadPhaseQuery { Pointer = new Handle((nint)ptr) };
 }

@@ -1,5 +1,5 @@
 using Ellatix.Interop;
-using Jolt;
+using static Ellatix.JoltApi.Jolt;
 using System.Runtime.InteropServices.Marshalling;
 
 namespace Ellatix.JoltApi;

@@ -1,6 +1,6 @@
 using Ellatix.Interop;
 using Ellatix.Numerics;
-using Jolt;
+using static Ellatix.JoltApi.Jolt;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices.Marshalling;
 

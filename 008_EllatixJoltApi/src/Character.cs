@@ -6,7 +6,8 @@ using Ellatix.Numerics;
 namespace Ellatix.JoltApi;
 
 [InteropHandle]
-public readonly partial struct Character : IDisposable {
+[NativeMarshalling(typeof(InteropHandleMarshaller<Character, Character.Handle>))]
+public readonly partial struct Character : IDisposable, IInteropHandle<Character.Handle, Character>, INullable {
   public static Character Create(CharacterSettings settings, float3 position, floatQuat rotation, ulong userData, PhysicsSystem system)
       => Jolt.PInvoke.Character_Create(settings, position, rotation, userData, system);
   
@@ -115,4 +116,12 @@ public readonly partial struct Character : IDisposable {
     if (IsNull()) return;
     Release();
   }
+
+    public record struct Handle(nint Value);
+
+    public required Handle Pointer { get; init; }
+
+    public bool IsNull() => Pointer.Value == 0;
+
+    public static unsafe implicit operator Character(void* ptr) => new Character { Pointer = new Handle((nint)ptr) };
 }

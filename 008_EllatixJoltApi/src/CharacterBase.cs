@@ -6,7 +6,8 @@ using Ellatix.Strings;
 namespace Ellatix.JoltApi;
 
 [InteropHandle]
-public readonly partial struct CharacterBase : IDisposable {
+[NativeMarshalling(typeof(InteropHandleMarshaller<CharacterBase, CharacterBase.Handle>))]
+public readonly partial struct CharacterBase : IDisposable, IInteropHandle<CharacterBase.Handle, CharacterBase>, INullable {
   public static CharacterBase Create(CharacterBaseSettings settings, PhysicsSystem system) => 
       Jolt.PInvoke.CharacterBase_Create(settings, system);
   
@@ -63,4 +64,12 @@ public readonly partial struct CharacterBase : IDisposable {
     NotSupported,
     InAir
   }
+
+    public record struct Handle(nint Value);
+
+    public required Handle Pointer { get; init; }
+
+    public bool IsNull() => Pointer.Value == 0;
+
+    public static unsafe implicit operator CharacterBase(void* ptr) => new CharacterBase { Pointer = new Handle((nint)ptr) };
 }

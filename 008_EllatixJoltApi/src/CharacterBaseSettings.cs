@@ -3,7 +3,8 @@ using Ellatix.Numerics;
 namespace Ellatix.JoltApi;
 
 [InteropHandle]
-public readonly partial struct CharacterBaseSettings : IDisposable {
+[NativeMarshalling(typeof(InteropHandleMarshaller<CharacterBaseSettings, CharacterBaseSettings.Handle>))]
+public readonly partial struct CharacterBaseSettings : IDisposable, IInteropHandle<CharacterBaseSettings.Handle, CharacterBaseSettings>, INullable {
   /// <summary>
   /// The new settings object starts with its own reference; dispose it once it is no longer needed.
   /// </summary>
@@ -40,4 +41,12 @@ public readonly partial struct CharacterBaseSettings : IDisposable {
     if (IsNull()) return;
     Release();
   }
+
+    public record struct Handle(nint Value);
+
+    public required Handle Pointer { get; init; }
+
+    public bool IsNull() => Pointer.Value == 0;
+
+    public static unsafe implicit operator CharacterBaseSettings(void* ptr) => new CharacterBaseSettings { Pointer = new Handle((nint)ptr) };
 }

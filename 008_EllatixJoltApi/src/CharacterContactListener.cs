@@ -2,7 +2,7 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices.Marshalling;
 using Ellatix.Interop;
 using Ellatix.Numerics;
-using PInvoke = Jolt.PInvoke;
+using PInvoke = Ellatix.JoltApi.Jolt.PInvoke;
 
 namespace Ellatix.JoltApi;
 

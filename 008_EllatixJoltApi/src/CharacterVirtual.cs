@@ -14,7 +14,8 @@ namespace Ellatix.JoltApi;
 /// a back face check and in addition gives you multiple contact points.
 /// </summary>
 [InteropHandle]
-public readonly partial struct CharacterVirtual : IDisposable
+[NativeMarshalling(typeof(InteropHandleMarshaller<CharacterVirtual, CharacterVirtual.Handle>))]
+public readonly partial struct CharacterVirtual : IDisposable, IInteropHandle<CharacterVirtual.Handle, CharacterVirtual>, INullable
 {
     /// <summary>
     /// Constructor
@@ -627,4 +628,12 @@ public readonly partial struct CharacterVirtual : IDisposable
         /// </summary>
         [FieldOffset(1 * 4)] public int Count;
     }
+
+    public record struct Handle(nint Value);
+
+    public required Handle Pointer { get; init; }
+
+    public bool IsNull() => Pointer.Value == 0;
+
+    public static unsafe implicit operator CharacterVirtual(void* ptr) => new CharacterVirtual { Pointer = new Handle((nint)ptr) };
 }

@@ -8,7 +8,8 @@ namespace Ellatix.JoltApi;
 /// Shared settings for all CharacterVirtual instances.
 /// </summary>
 [InteropHandle]
-public readonly partial struct CharacterVirtualSettings : IDisposable
+[NativeMarshalling(typeof(InteropHandleMarshaller<CharacterVirtualSettings, CharacterVirtualSettings.Handle>))]
+public readonly partial struct CharacterVirtualSettings : IDisposable, IInteropHandle<CharacterVirtualSettings.Handle, CharacterVirtualSettings>, INullable
 {
     /// <summary>
     /// Constructor
@@ -243,4 +244,12 @@ public readonly partial struct CharacterVirtualSettings : IDisposable
     
     /// <inheritdoc/>
     public void SetShape(Shape value) => ((CharacterBaseSettings)this).SetShape(value);
+
+    public record struct Handle(nint Value);
+
+    public required Handle Pointer { get; init; }
+
+    public bool IsNull() => Pointer.Value == 0;
+
+    public static unsafe implicit operator CharacterVirtualSettings(void* ptr) => new CharacterVirtualSettings { Pointer = new Handle((nint)ptr) };
 }

@@ -1,6 +1,6 @@
 using System;
 using System.Diagnostics.CodeAnalysis;
-using Jolt;
+using static Ellatix.JoltApi.Jolt;
 using Ellatix.Interop;
 using Ellatix.Pointers;
 using Ellatix.Numerics;
@@ -11,7 +11,7 @@ namespace Ellatix.JoltApi;
 
 [InteropHandle]
 [NativeMarshalling(typeof(global::Ellatix.Interop.InteropHandleMarshaller<global::Ellatix.JoltApi.CompoundShape, global::Ellatix.JoltApi.CompoundShape.Handle>))]
-public readonly unsafe partial struct CompoundShape : IDisposable, global::Ellatix.Interop.IInteropHandle<global::Ellatix.JoltApi.CompoundShape.Handle, global::Ellatix.JoltApi.CompoundShape>, global::Ellatix.JoltApi.INullable
+public readonly unsafe partial struct CompoundShape : IDisposable, global::Ellatix.Interop.IInteropHandle<global::Ellatix.JoltApi.CompoundShape.Handle, global::Ellatix.JoltApi.CompoundShape>, global::Ellatix.INullable
 {
     /// <inheritdoc cref="global::Ellatix.JoltApi.Shape.GetCenterOfMass()"/>
     public float3 GetCenterOfMass()
@@ -198,7 +198,7 @@ public readonly unsafe partial struct CompoundShape : IDisposable, global::Ellat
         return ((global::Ellatix.JoltApi.Shape) this).GetTrianglesNext(ref context, maxTrianglesRequested, triangleVertices, materials);
     }
 
-    /// <inheritdoc cref="global::Jolt.PInvoke.CompoundShape_GetIntersectingSubShapes(CompoundShape.Handle, in AABox, uint*, int)"/>
+    /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.CompoundShape_GetIntersectingSubShapes(CompoundShape.Handle, in AABox, uint*, int)"/>
     public int GetIntersectingSubShapes(in global::Ellatix.JoltApi.AABox box, Span<uint> subShapeIndices)
     {
         // Pinning keeps the GC from moving the managed buffer while native code writes into it.
@@ -209,13 +209,13 @@ public readonly unsafe partial struct CompoundShape : IDisposable, global::Ellat
             // The span length is passed as the capacity, so native code is told how many indices
             // fit. The return value is what the native call reports; slice the span by it before
             // reading.
-            var __retVal = global::Jolt.PInvoke.CompoundShape_GetIntersectingSubShapes((this), in box, __subShapeIndices_native, subShapeIndices.Length);
+            var __retVal = global::Ellatix.JoltApi.Jolt.PInvoke.CompoundShape_GetIntersectingSubShapes((this), in box, __subShapeIndices_native, subShapeIndices.Length);
             // The return happens inside the fixed block; the pointer must not outlive it.
             return __retVal;
         }
     }
 
-    /// <inheritdoc cref="global::Jolt.PInvoke.CompoundShape_GetIntersectingSubShapes_2(CompoundShape.Handle, OrientedBox, uint*, int)"/>
+    /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.CompoundShape_GetIntersectingSubShapes_2(CompoundShape.Handle, OrientedBox, uint*, int)"/>
     public int GetIntersectingSubShapes(global::Ellatix.JoltApi.OrientedBox box, Span<uint> subShapeIndices)
     {
         // Same pinning as the AABox overload. The OrientedBox is passed by value rather than by
@@ -223,18 +223,18 @@ public readonly unsafe partial struct CompoundShape : IDisposable, global::Ellat
         fixed (uint* __subShapeIndices_native = &subShapeIndices.GetPinnableReference())
         {
             // The span length is again the capacity passed to native code.
-            var __retVal = global::Jolt.PInvoke.CompoundShape_GetIntersectingSubShapes_2((this), box, __subShapeIndices_native, subShapeIndices.Length);
+            var __retVal = global::Ellatix.JoltApi.Jolt.PInvoke.CompoundShape_GetIntersectingSubShapes_2((this), box, __subShapeIndices_native, subShapeIndices.Length);
             return __retVal;
         }
     }
 
-    /// <inheritdoc cref="global::Jolt.PInvoke.CompoundShape_GetSubShapes(CompoundShape.Handle, out NativeSpanView)"/>
+    /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.CompoundShape_GetSubShapes(CompoundShape.Handle, out NativeSpanView)"/>
     [return: global::Ellatix.Attributes.Fixed]
     public ReadOnlySpan<global::Ellatix.JoltApi.CompoundShape.SubShape> GetSubShapes()
     {
         // The native call hands back a view of its own sub-shape storage (pointer plus count), not
         // a copy.
-        global::Jolt.PInvoke.CompoundShape_GetSubShapes((this), out var data_native);
+        global::Ellatix.JoltApi.Jolt.PInvoke.CompoundShape_GetSubShapes((this), out var data_native);
         // The span wraps native memory directly. It stays valid only while this shape is alive and
         // its sub-shape list is unchanged. The checked cast throws OverflowException if the native
         // count exceeds int.MaxValue, rather than producing a negative length.
@@ -244,71 +244,71 @@ public readonly unsafe partial struct CompoundShape : IDisposable, global::Ellat
         return data;
     }
 
-    /// <inheritdoc cref="global::Jolt.PInvoke.CompoundShape_GetNumSubShapes(CompoundShape.Handle)"/>
+    /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.CompoundShape_GetNumSubShapes(CompoundShape.Handle)"/>
     public uint GetNumSubShapes()
     {
         // The count is unsigned. Use it as the upper bound for the idx arguments of the
         // index-based methods below.
-        var __retVal = global::Jolt.PInvoke.CompoundShape_GetNumSubShapes((this));
+        var __retVal = global::Ellatix.JoltApi.Jolt.PInvoke.CompoundShape_GetNumSubShapes((this));
         return __retVal;
     }
 
-    /// <inheritdoc cref="global::Jolt.PInvoke.CompoundShape_GetSubShape(CompoundShape.Handle, uint, out uint, out CompoundShape.SubShape)"/>
+    /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.CompoundShape_GetSubShape(CompoundShape.Handle, uint, out uint, out CompoundShape.SubShape)"/>
     public global::Ellatix.JoltApi.CompoundShape.SubShape GetSubShape(uint idx)
     {
         // The native side reports through success_native whether idx was in range. data is only
         // meaningful when that flag is non-zero.
-        global::Jolt.PInvoke.CompoundShape_GetSubShape((this), idx, out var success_native, out var data);
+        global::Ellatix.JoltApi.Jolt.PInvoke.CompoundShape_GetSubShape((this), idx, out var success_native, out var data);
         // A zero flag turns into ArgumentOutOfRangeException, so no default or garbage SubShape is
         // ever returned. For example, idx 3 on a compound with 3 sub-shapes throws.
         if (success_native == 0) throw new ArgumentOutOfRangeException(paramName: nameof(idx), actualValue: idx, message: "Expected an index below the number of sub shapes.");
         return data;
     }
 
-    /// <inheritdoc cref="global::Jolt.PInvoke.CompoundShape_GetCompoundUserData(CompoundShape.Handle, uint, out uint)"/>
+    /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.CompoundShape_GetCompoundUserData(CompoundShape.Handle, uint, out uint)"/>
     public uint GetCompoundUserData(uint idx)
     {
         // The return value is only meaningful when success_native is non-zero, which is why it is
         // checked before returning.
-        var __retVal = global::Jolt.PInvoke.CompoundShape_GetCompoundUserData((this), idx, out var success_native);
+        var __retVal = global::Ellatix.JoltApi.Jolt.PInvoke.CompoundShape_GetCompoundUserData((this), idx, out var success_native);
         // An out-of-range idx throws instead of returning a meaningless user-data value.
         if (success_native == 0) throw new ArgumentOutOfRangeException(paramName: nameof(idx), actualValue: idx, message: "Expected an index below the number of sub shapes.");
         return __retVal;
     }
 
-    /// <inheritdoc cref="global::Jolt.PInvoke.CompoundShape_SetCompoundUserData(CompoundShape.Handle, uint, uint, out uint)"/>
+    /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.CompoundShape_SetCompoundUserData(CompoundShape.Handle, uint, uint, out uint)"/>
     public void SetCompoundUserData(uint idx, uint userData)
     {
         // For an out-of-range idx, the native call signals failure through the flag.
-        global::Jolt.PInvoke.CompoundShape_SetCompoundUserData((this), idx, userData, out var success_native);
+        global::Ellatix.JoltApi.Jolt.PInvoke.CompoundShape_SetCompoundUserData((this), idx, userData, out var success_native);
         // The same range check as the getters, so a bad idx throws and is never silently ignored.
         if (success_native == 0) throw new ArgumentOutOfRangeException(paramName: nameof(idx), actualValue: idx, message: "Expected an index below the number of sub shapes.");
     }
 
-    /// <inheritdoc cref="global::Jolt.PInvoke.CompoundShape_IsSubShapeIDValid(CompoundShape.Handle, uint)"/>
+    /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.CompoundShape_IsSubShapeIDValid(CompoundShape.Handle, uint)"/>
     public bool IsSubShapeIDValid(uint subShapeID)
     {
         // The native call returns an integer flag; any non-zero value means valid.
-        var __retVal = global::Jolt.PInvoke.CompoundShape_IsSubShapeIDValid((this), subShapeID);
+        var __retVal = global::Ellatix.JoltApi.Jolt.PInvoke.CompoundShape_IsSubShapeIDValid((this), subShapeID);
         // The explicit cast converts the native flag to a managed bool.
         return (bool) __retVal;
     }
 
-    /// <inheritdoc cref="global::Jolt.PInvoke.CompoundShape_GetSubShapeIndexFromID(CompoundShape.Handle, uint, out uint)"/>
+    /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.CompoundShape_GetSubShapeIndexFromID(CompoundShape.Handle, uint, out uint)"/>
     public uint GetSubShapeIndexFromID(uint subShapeID, out uint remainder)
     {
         // No success flag exists here, so an invalid ID does not throw. Check it with
         // IsSubShapeIDValid first.
-        var __retVal = global::Jolt.PInvoke.CompoundShape_GetSubShapeIndexFromID((this), subShapeID, out remainder);
+        var __retVal = global::Ellatix.JoltApi.Jolt.PInvoke.CompoundShape_GetSubShapeIndexFromID((this), subShapeID, out remainder);
         return __retVal;
     }
 
-    /// <inheritdoc cref="global::Jolt.PInvoke.CompoundShape_GetSubShapeIDFromIndex(CompoundShape.Handle, int, SubShapeIDCreator, out uint)"/>
+    /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.CompoundShape_GetSubShapeIDFromIndex(CompoundShape.Handle, int, SubShapeIDCreator, out uint)"/>
     public global::Ellatix.JoltApi.SubShapeIDCreator GetSubShapeIDFromIndex(int idx, global::Ellatix.JoltApi.SubShapeIDCreator parentSubShapeID)
     {
         // idx is signed here, unlike the uint indices of the other lookups. A negative or
         // too-large value fails the native check.
-        var __retVal = global::Jolt.PInvoke.CompoundShape_GetSubShapeIDFromIndex((this), idx, parentSubShapeID, out var success_native);
+        var __retVal = global::Ellatix.JoltApi.Jolt.PInvoke.CompoundShape_GetSubShapeIDFromIndex((this), idx, parentSubShapeID, out var success_native);
         // A failed lookup throws rather than returning a partially built SubShapeIDCreator.
         if (success_native == 0) throw new ArgumentOutOfRangeException(paramName: nameof(idx), actualValue: idx, message: "Expected an index below the number of sub shapes.");
         return __retVal;
@@ -352,12 +352,12 @@ public readonly unsafe partial struct CompoundShape : IDisposable, global::Ellat
         return ((global::Ellatix.JoltApi.Shape) this).MakeScaleValid(scale);
     }
 
-    /// <inheritdoc cref="global::Jolt.PInvoke.CompoundShape_Register()"/>
+    /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.CompoundShape_Register()"/>
     public static void Register()
     {
         // This is static and uses no handle, because it acts on the native library as a whole
         // rather than on one instance.
-        global::Jolt.PInvoke.CompoundShape_Register();
+        global::Ellatix.JoltApi.Jolt.PInvoke.CompoundShape_Register();
     }
 
     /// <inheritdoc cref="global::Ellatix.JoltApi.Shape.AddRef()"/>

@@ -1,6 +1,6 @@
 using System;
 using System.Diagnostics.CodeAnalysis;
-using Jolt;
+using static Ellatix.JoltApi.Jolt;
 using Ellatix.Interop;
 using Ellatix.Pointers;
 using Ellatix.Numerics;
@@ -11,7 +11,7 @@ namespace Ellatix.JoltApi;
 
 [InteropHandle]
 [NativeMarshalling(typeof(global::Ellatix.Interop.InteropHandleMarshaller<global::Ellatix.JoltApi.CompoundShapeSettings, global::Ellatix.JoltApi.CompoundShapeSettings.Handle>))]
-public readonly unsafe partial struct CompoundShapeSettings : IDisposable, global::Ellatix.Interop.IInteropHandle<global::Ellatix.JoltApi.CompoundShapeSettings.Handle, global::Ellatix.JoltApi.CompoundShapeSettings>, global::Ellatix.JoltApi.INullable
+public readonly unsafe partial struct CompoundShapeSettings : IDisposable, global::Ellatix.Interop.IInteropHandle<global::Ellatix.JoltApi.CompoundShapeSettings.Handle, global::Ellatix.JoltApi.CompoundShapeSettings>, global::Ellatix.INullable
 {
     /// <inheritdoc cref="global::Ellatix.JoltApi.ShapeSettings.GetRTTI()"/>
     public global::Ellatix.JoltApi.RTTI GetRTTI()
@@ -28,26 +28,26 @@ public readonly unsafe partial struct CompoundShapeSettings : IDisposable, globa
         return ((global::Ellatix.JoltApi.ShapeSettings) this).CastTo(rtti);
     }
 
-    /// <inheritdoc cref="global::Jolt.PInvoke.CompoundShapeSettings_AddShape(CompoundShapeSettings.Handle, float3, floatQuat, ShapeSettings, uint)"/>
+    /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.CompoundShapeSettings_AddShape(CompoundShapeSettings.Handle, float3, floatQuat, ShapeSettings, uint)"/>
     public void AddShape(float3 position, floatQuat rotation, global::Ellatix.JoltApi.ShapeSettings shape, uint userData = default)
     {
         // This overload takes ShapeSettings, so a shape is built later from the settings.
-        global::Jolt.PInvoke.CompoundShapeSettings_AddShape((this), position, rotation, shape, userData);
+        global::Ellatix.JoltApi.Jolt.PInvoke.CompoundShapeSettings_AddShape((this), position, rotation, shape, userData);
     }
 
-    /// <inheritdoc cref="global::Jolt.PInvoke.CompoundShapeSettings_AddShape_2(CompoundShapeSettings.Handle, float3, floatQuat, Shape, uint)"/>
+    /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.CompoundShapeSettings_AddShape_2(CompoundShapeSettings.Handle, float3, floatQuat, Shape, uint)"/>
     public void AddShape(float3 position, floatQuat rotation, global::Ellatix.JoltApi.Shape shape, uint userData = default)
     {
         // This overload takes an already created Shape instead of settings.
-        global::Jolt.PInvoke.CompoundShapeSettings_AddShape_2((this), position, rotation, shape, userData);
+        global::Ellatix.JoltApi.Jolt.PInvoke.CompoundShapeSettings_AddShape_2((this), position, rotation, shape, userData);
     }
 
-    /// <inheritdoc cref="global::Jolt.PInvoke.CompoundShapeSettings_GetSubShapes(CompoundShapeSettings.Handle, out NativeSpanView)"/>
+    /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.CompoundShapeSettings_GetSubShapes(CompoundShapeSettings.Handle, out NativeSpanView)"/>
     [return: global::Ellatix.Attributes.Fixed]
     public ReadOnlySpan<global::Ellatix.JoltApi.CompoundShapeSettings.SubShapeSettings> GetSubShapes()
     {
         // As with CompoundShape.GetSubShapes, native code hands back a view of its own storage.
-        global::Jolt.PInvoke.CompoundShapeSettings_GetSubShapes((this), out var data_native);
+        global::Ellatix.JoltApi.Jolt.PInvoke.CompoundShapeSettings_GetSubShapes((this), out var data_native);
         // The span aliases native memory. AddShape may change that storage, so reread the span
         // after adding. The checked cast throws OverflowException on counts above int.MaxValue.
         var data = new ReadOnlySpan<global::Ellatix.JoltApi.CompoundShapeSettings.SubShapeSettings>((void*) data_native.Data, checked((int) data_native.Count));

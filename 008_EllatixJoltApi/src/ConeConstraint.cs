@@ -1,6 +1,6 @@
 using System;
 using System.Diagnostics.CodeAnalysis;
-using Jolt;
+using static Ellatix.JoltApi.Jolt;
 using Ellatix.Interop;
 using Ellatix.Numerics;
 using System.Runtime.InteropServices.Marshalling;
@@ -9,14 +9,14 @@ namespace Ellatix.JoltApi;
 
 [InteropHandle]
 [NativeMarshalling(typeof(global::Ellatix.Interop.InteropHandleMarshaller<global::Ellatix.JoltApi.ConeConstraint, global::Ellatix.JoltApi.ConeConstraint.Handle>))]
-public readonly unsafe partial struct ConeConstraint : IDisposable, global::Ellatix.Interop.IInteropHandle<global::Ellatix.JoltApi.ConeConstraint.Handle, global::Ellatix.JoltApi.ConeConstraint>, global::Ellatix.JoltApi.INullable
+public readonly unsafe partial struct ConeConstraint : IDisposable, global::Ellatix.Interop.IInteropHandle<global::Ellatix.JoltApi.ConeConstraint.Handle, global::Ellatix.JoltApi.ConeConstraint>, global::Ellatix.INullable
 {
-    /// <inheritdoc cref="global::Jolt.PInvoke.ConeConstraint_Create(Body, Body, ConeConstraintSettings)"/>
+    /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.ConeConstraint_Create(Body, Body, ConeConstraintSettings)"/>
     public static ConeConstraint Create(global::Ellatix.JoltApi.Body body1, global::Ellatix.JoltApi.Body body2, global::Ellatix.JoltApi.ConeConstraintSettings settings)
     {
         // Both bodies and the settings are passed through to native code as handles; the returned
         // handle wraps whatever the native call gives back.
-        var __retVal = global::Jolt.PInvoke.ConeConstraint_Create(body1, body2, settings);
+        var __retVal = global::Ellatix.JoltApi.Jolt.PInvoke.ConeConstraint_Create(body1, body2, settings);
         // A null handle here is not converted into an exception; check it with IsNull.
         return __retVal;
     }
@@ -99,37 +99,37 @@ public readonly unsafe partial struct ConeConstraint : IDisposable, global::Ella
         return ((global::Ellatix.JoltApi.TwoBodyConstraint) this).GetConstraintToBody2Matrix();
     }
 
-    /// <inheritdoc cref="global::Jolt.PInvoke.ConeConstraint_SetHalfConeAngle(ConeConstraint.Handle, float)"/>
+    /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.ConeConstraint_SetHalfConeAngle(ConeConstraint.Handle, float)"/>
     public void SetHalfConeAngle(float halfConeAngle)
     {
         // The angle is in radians, as throughout Jolt. Only half the cone's opening angle is
         // passed.
-        global::Jolt.PInvoke.ConeConstraint_SetHalfConeAngle((this), halfConeAngle);
+        global::Ellatix.JoltApi.Jolt.PInvoke.ConeConstraint_SetHalfConeAngle((this), halfConeAngle);
     }
 
-    /// <inheritdoc cref="global::Jolt.PInvoke.ConeConstraint_GetCosHalfConeAngle(ConeConstraint.Handle)"/>
+    /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.ConeConstraint_GetCosHalfConeAngle(ConeConstraint.Handle)"/>
     public float GetCosHalfConeAngle()
     {
         // The constraint returns the cosine, not the angle. A half angle of pi/4 reads back as
         // about 0.7071, and 0 reads back as 1.
-        var __retVal = global::Jolt.PInvoke.ConeConstraint_GetCosHalfConeAngle((this));
+        var __retVal = global::Ellatix.JoltApi.Jolt.PInvoke.ConeConstraint_GetCosHalfConeAngle((this));
         // To recover the angle, use Acos on this value.
         return __retVal;
     }
 
-    /// <inheritdoc cref="global::Jolt.PInvoke.ConeConstraint_GetTotalLambdaPosition(ConeConstraint.Handle)"/>
+    /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.ConeConstraint_GetTotalLambdaPosition(ConeConstraint.Handle)"/>
     public float3 GetTotalLambdaPosition()
     {
         // This is the accumulated position impulse as a vector, one float per axis.
-        var __retVal = global::Jolt.PInvoke.ConeConstraint_GetTotalLambdaPosition((this));
+        var __retVal = global::Ellatix.JoltApi.Jolt.PInvoke.ConeConstraint_GetTotalLambdaPosition((this));
         return __retVal;
     }
 
-    /// <inheritdoc cref="global::Jolt.PInvoke.ConeConstraint_GetTotalLambdaRotation(ConeConstraint.Handle)"/>
+    /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.ConeConstraint_GetTotalLambdaRotation(ConeConstraint.Handle)"/>
     public float GetTotalLambdaRotation()
     {
         // This is the rotation impulse as a single scalar.
-        var __retVal = global::Jolt.PInvoke.ConeConstraint_GetTotalLambdaRotation((this));
+        var __retVal = global::Ellatix.JoltApi.Jolt.PInvoke.ConeConstraint_GetTotalLambdaRotation((this));
         return __retVal;
     }
 

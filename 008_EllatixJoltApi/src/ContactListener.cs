@@ -8,7 +8,8 @@ namespace Ellatix.JoltApi;
 /// Receives callbacks when bodies collide during simulation.
 /// </summary>
 [InteropHandle<ContactListener.Handle>]
-public readonly partial struct ContactListener : IDisposable
+[NativeMarshalling(typeof(InteropHandleMarshaller<ContactListener, ContactListener.Handle>))]
+public readonly partial struct ContactListener : IDisposable, IInteropHandle<ContactListener.Handle, ContactListener>, INullable
 {
     /// <summary>
     /// Creates a native listener; the struct only wraps its handle, so it must be released with
@@ -54,4 +55,12 @@ public readonly partial struct ContactListener : IDisposable
     {
         Jolt.PInvoke.ContactListener_Destroy(this);
     }
+
+    public record struct Handle(nint Value);
+
+    public required Handle Pointer { get; init; }
+
+    public bool IsNull() => Pointer.Value == 0;
+
+    public static unsafe implicit operator ContactListener(void* ptr) => new ContactListener { Pointer = new Handle((nint)ptr) };
 }

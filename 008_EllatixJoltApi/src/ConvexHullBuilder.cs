@@ -6,7 +6,8 @@ using Ellatix.Numerics;
 namespace Ellatix.JoltApi;
 
 [InteropHandle<ConvexHullBuilder.Handle>]
-public readonly partial struct ConvexHullBuilder : IDisposable
+[NativeMarshalling(typeof(InteropHandleMarshaller<ConvexHullBuilder, ConvexHullBuilder.Handle>))]
+public readonly partial struct ConvexHullBuilder : IDisposable, IInteropHandle<ConvexHullBuilder.Handle, ConvexHullBuilder>, INullable
 {
     /// <summary>
     /// The positions are pinned only for the duration of the native call.
@@ -71,4 +72,12 @@ public readonly partial struct ConvexHullBuilder : IDisposable
         TooFewFaces,
         Degenerate,
     }
+
+    public record struct Handle(nint Value);
+
+    public required Handle Pointer { get; init; }
+
+    public bool IsNull() => Pointer.Value == 0;
+
+    public static unsafe implicit operator ConvexHullBuilder(void* ptr) => new ConvexHullBuilder { Pointer = new Handle((nint)ptr) };
 }

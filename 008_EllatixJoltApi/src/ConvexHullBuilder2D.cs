@@ -5,7 +5,8 @@ using Ellatix.Numerics;
 namespace Ellatix.JoltApi;
 
 [InteropHandle<ConvexHullBuilder2D.Handle>]
-public readonly partial struct ConvexHullBuilder2D : IDisposable
+[NativeMarshalling(typeof(InteropHandleMarshaller<ConvexHullBuilder2D, ConvexHullBuilder2D.Handle>))]
+public readonly partial struct ConvexHullBuilder2D : IDisposable, IInteropHandle<ConvexHullBuilder2D.Handle, ConvexHullBuilder2D>, INullable
 {
     /// <summary>
     /// The 2D builder takes float3 positions; the native side decides which components it reads.
@@ -45,4 +46,12 @@ public readonly partial struct ConvexHullBuilder2D : IDisposable
         Success,
         MaxVerticesReached,
     }
+
+    public record struct Handle(nint Value);
+
+    public required Handle Pointer { get; init; }
+
+    public bool IsNull() => Pointer.Value == 0;
+
+    public static unsafe implicit operator ConvexHullBuilder2D(void* ptr) => new ConvexHullBuilder2D { Pointer = new Handle((nint)ptr) };
 }

@@ -9,7 +9,8 @@ using Ellatix.Pointers;
 namespace Ellatix.JoltApi;
 
 [InteropHandle<ConvexHullShape.Handle>]
-public readonly partial struct ConvexHullShape : IDisposable
+[NativeMarshalling(typeof(InteropHandleMarshaller<ConvexHullShape, ConvexHullShape.Handle>))]
+public readonly partial struct ConvexHullShape : IDisposable, IInteropHandle<ConvexHullShape.Handle, ConvexHullShape>, INullable
 {
     /// <summary>
     /// Create a default convex hull shape.
@@ -488,4 +489,12 @@ public readonly partial struct ConvexHullShape : IDisposable
         [FieldOffset(2)]
         public ushort NumVertices;
     }
+
+    public record struct Handle(nint Value);
+
+    public required Handle Pointer { get; init; }
+
+    public bool IsNull() => Pointer.Value == 0;
+
+    public static unsafe implicit operator ConvexHullShape(void* ptr) => new ConvexHullShape { Pointer = new Handle((nint)ptr) };
 }

@@ -2,12 +2,13 @@ using System.Runtime.CompilerServices;
 using Ellatix.Interop;
 using Ellatix.Numerics;
 using Ellatix.Strings;
-using Jolt;
+using static Ellatix.JoltApi.Jolt;
 
 namespace Ellatix.JoltApi;
 
 [InteropHandle]
-public readonly partial struct DebugRendererSimple : IInteropHandle<DebugRendererSimple.Handle, DebugRendererSimple>
+[NativeMarshalling(typeof(InteropHandleMarshaller<DebugRendererSimple, DebugRendererSimple.Handle>))]
+public readonly partial struct DebugRendererSimple : IInteropHandle<DebugRendererSimple.Handle, DebugRendererSimple>, INullable
 {
     /// <summary>
     /// Passes the position through to the native renderer; the camera position is the one piece of
@@ -174,4 +175,12 @@ public readonly partial struct DebugRendererSimple : IInteropHandle<DebugRendere
     {
         ((DebugRenderer)this).DrawText3D(position, @string, color, height);
     }
+
+    public record struct Handle(nint Value);
+
+    public required Handle Pointer { get; init; }
+
+    public bool IsNull() => Pointer.Value == 0;
+
+    public static unsafe implicit operator DebugRendererSimple(void* ptr) => new DebugRendererSimple { Pointer = new Handle((nint)ptr) };
 }

@@ -2,12 +2,13 @@ using System.Runtime.CompilerServices;
 using Ellatix.Interop;
 using Ellatix.Numerics;
 using Ellatix.Pointers;
-using Jolt;
+using static Ellatix.JoltApi.Jolt;
 
 namespace Ellatix.JoltApi;
 
 [InteropHandle]
-public readonly partial struct DecoratedShape : IDisposable, IInteropHandle<DecoratedShape.Handle, DecoratedShape>
+[NativeMarshalling(typeof(InteropHandleMarshaller<DecoratedShape, DecoratedShape.Handle>))]
+public readonly partial struct DecoratedShape : IDisposable, IInteropHandle<DecoratedShape.Handle, DecoratedShape>, INullable
 {
     /// <summary>
     /// Calls this type's own native export; every other member forwards through the Shape cast
@@ -296,4 +297,12 @@ public readonly partial struct DecoratedShape : IDisposable, IInteropHandle<Deco
     {
         return ((Shape)this).GetVolume();
     }
+
+    public record struct Handle(nint Value);
+
+    public required Handle Pointer { get; init; }
+
+    public bool IsNull() => Pointer.Value == 0;
+
+    public static unsafe implicit operator DecoratedShape(void* ptr) => new DecoratedShape { Pointer = new Handle((nint)ptr) };
 }

@@ -2,12 +2,13 @@ using System.Runtime.CompilerServices;
 using Ellatix.Interop;
 using Ellatix.Numerics;
 using Ellatix.Pointers;
-using Jolt;
+using static Ellatix.JoltApi.Jolt;
 
 namespace Ellatix.JoltApi;
 
 [InteropHandle]
-public readonly partial struct DecoratedShapeSettings : IDisposable, IInteropHandle<DecoratedShapeSettings.Handle, DecoratedShapeSettings>
+[NativeMarshalling(typeof(InteropHandleMarshaller<DecoratedShapeSettings, DecoratedShapeSettings.Handle>))]
+public readonly partial struct DecoratedShapeSettings : IDisposable, IInteropHandle<DecoratedShapeSettings.Handle, DecoratedShapeSettings>, INullable
 {
     /// <summary>
     /// Besides the two inner-shape accessor pairs, every member forwards through the ShapeSettings
@@ -101,4 +102,12 @@ public readonly partial struct DecoratedShapeSettings : IDisposable, IInteropHan
     {
         ((ShapeSettings) this).SetUserData(value);
     }
+
+    public record struct Handle(nint Value);
+
+    public required Handle Pointer { get; init; }
+
+    public bool IsNull() => Pointer.Value == 0;
+
+    public static unsafe implicit operator DecoratedShapeSettings(void* ptr) => new DecoratedShapeSettings { Pointer = new Handle((nint)ptr) };
 }

@@ -1,11 +1,12 @@
 using System.Runtime.CompilerServices;
 using Ellatix.Interop;
-using Jolt;
+using static Ellatix.JoltApi.Jolt;
 
 namespace Ellatix.JoltApi;
 
 [InteropHandle]
-public readonly partial struct DefaultBroadPhaseLayerFilter : IDisposable, IInteropHandle<DefaultBroadPhaseLayerFilter.Handle, DefaultBroadPhaseLayerFilter>
+[NativeMarshalling(typeof(InteropHandleMarshaller<DefaultBroadPhaseLayerFilter, DefaultBroadPhaseLayerFilter.Handle>))]
+public readonly partial struct DefaultBroadPhaseLayerFilter : IDisposable, IInteropHandle<DefaultBroadPhaseLayerFilter.Handle, DefaultBroadPhaseLayerFilter>, INullable
 {
     /// <summary>
     /// The object-versus-broad-phase filter and the layer are handed to the native constructor, and
@@ -39,4 +40,12 @@ public readonly partial struct DefaultBroadPhaseLayerFilter : IDisposable, IInte
     {
         PInvoke.DefaultBroadPhaseLayerFilter_Destroy(this);
     }
+
+    public record struct Handle(nint Value);
+
+    public required Handle Pointer { get; init; }
+
+    public bool IsNull() => Pointer.Value == 0;
+
+    public static unsafe implicit operator DefaultBroadPhaseLayerFilter(void* ptr) => new DefaultBroadPhaseLayerFilter { Pointer = new Handle((nint)ptr) };
 }

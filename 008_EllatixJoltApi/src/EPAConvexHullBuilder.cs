@@ -4,7 +4,8 @@ using Ellatix.Interop;
 namespace Ellatix.JoltApi;
 
 [InteropHandle]
-public readonly unsafe partial struct EPAConvexHullBuilder
+[NativeMarshalling(typeof(InteropHandleMarshaller<EPAConvexHullBuilder, EPAConvexHullBuilder.Handle>))]
+public readonly unsafe partial struct EPAConvexHullBuilder : IInteropHandle<EPAConvexHullBuilder.Handle, EPAConvexHullBuilder>, INullable
 {
     /// <summary>
     /// Initialize the algorithm with 3 points (must form a triangle)
@@ -64,4 +65,12 @@ public readonly unsafe partial struct EPAConvexHullBuilder
     {
         return Jolt.PInvoke.EPAConvexHullBuilder_GetBarycentricEpsilon();
     }
+
+    public record struct Handle(nint Value);
+
+    public required Handle Pointer { get; init; }
+
+    public bool IsNull() => Pointer.Value == 0;
+
+    public static unsafe implicit operator EPAConvexHullBuilder(void* ptr) => new EPAConvexHullBuilder { Pointer = new Handle((nint)ptr) };
 }

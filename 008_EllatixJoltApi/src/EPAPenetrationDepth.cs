@@ -5,7 +5,8 @@ using Ellatix.Interop;
 namespace Ellatix.JoltApi;
 
 [InteropHandle]
-public readonly unsafe partial struct EPAPenetrationDepth : IDisposable
+[NativeMarshalling(typeof(InteropHandleMarshaller<EPAPenetrationDepth, EPAPenetrationDepth.Handle>))]
+public readonly unsafe partial struct EPAPenetrationDepth : IDisposable, IInteropHandle<EPAPenetrationDepth.Handle, EPAPenetrationDepth>, INullable
 {
     /// <summary>
     /// Owns a native instance that must be freed with Dispose exactly once, because Destroy is
@@ -30,4 +31,12 @@ public readonly unsafe partial struct EPAPenetrationDepth : IDisposable
         Colliding,
         Indeterminate
     }
+
+    public record struct Handle(nint Value);
+
+    public required Handle Pointer { get; init; }
+
+    public bool IsNull() => Pointer.Value == 0;
+
+    public static unsafe implicit operator EPAPenetrationDepth(void* ptr) => new EPAPenetrationDepth { Pointer = new Handle((nint)ptr) };
 }

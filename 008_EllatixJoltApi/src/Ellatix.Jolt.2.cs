@@ -20,7 +20,7 @@ namespace Ellatix.JoltApi {
             public static unsafe partial void AABox_SetEmpty(ref Ellatix.JoltApi.AABox self);
 
             [Runtime.InteropServices.LibraryImport("jolt", EntryPoint = "AABox_IsValid")]
-            public static unsafe partial Ellatix.JoltApi.Bool8 AABox_IsValid(ref Ellatix.JoltApi.AABox self);
+            public static unsafe partial global::Ellatix.Bool8 AABox_IsValid(ref Ellatix.JoltApi.AABox self);
 
             [Runtime.InteropServices.LibraryImport("jolt", EntryPoint = "AABox_Encapsulate")]
             public static unsafe partial void AABox_Encapsulate(ref Ellatix.JoltApi.AABox self, global::Ellatix.Numerics.float3* vertices, nuint verticesCount, in Ellatix.JoltApi.IndexedTriangle triangle);
@@ -59,19 +59,19 @@ namespace Ellatix.JoltApi {
             public static unsafe partial float AABox_GetVolume(ref Ellatix.JoltApi.AABox self);
 
             [Runtime.InteropServices.LibraryImport("jolt", EntryPoint = "AABox_Contains")]
-            public static unsafe partial Ellatix.JoltApi.Bool8 AABox_Contains(ref Ellatix.JoltApi.AABox self, in Ellatix.JoltApi.AABox other);
+            public static unsafe partial global::Ellatix.Bool8 AABox_Contains(ref Ellatix.JoltApi.AABox self, in Ellatix.JoltApi.AABox other);
 
             [Runtime.InteropServices.LibraryImport("jolt", EntryPoint = "AABox_Contains_2")]
-            public static unsafe partial Ellatix.JoltApi.Bool8 AABox_Contains_2(ref Ellatix.JoltApi.AABox self, global::Ellatix.Numerics.float3 other);
+            public static unsafe partial global::Ellatix.Bool8 AABox_Contains_2(ref Ellatix.JoltApi.AABox self, global::Ellatix.Numerics.float3 other);
 
             [Runtime.InteropServices.LibraryImport("jolt", EntryPoint = "AABox_Contains_3")]
-            public static unsafe partial Ellatix.JoltApi.Bool8 AABox_Contains_3(ref Ellatix.JoltApi.AABox self, global::Ellatix.Numerics.double3 other);
+            public static unsafe partial global::Ellatix.Bool8 AABox_Contains_3(ref Ellatix.JoltApi.AABox self, global::Ellatix.Numerics.double3 other);
 
             [Runtime.InteropServices.LibraryImport("jolt", EntryPoint = "AABox_Overlaps")]
-            public static unsafe partial Ellatix.JoltApi.Bool8 AABox_Overlaps(ref Ellatix.JoltApi.AABox self, in Ellatix.JoltApi.AABox other);
+            public static unsafe partial global::Ellatix.Bool8 AABox_Overlaps(ref Ellatix.JoltApi.AABox self, in Ellatix.JoltApi.AABox other);
 
             [Runtime.InteropServices.LibraryImport("jolt", EntryPoint = "AABox_Overlaps_2")]
-            public static unsafe partial Ellatix.JoltApi.Bool8 AABox_Overlaps_2(ref Ellatix.JoltApi.AABox self, in Ellatix.JoltApi.Plane plane);
+            public static unsafe partial global::Ellatix.Bool8 AABox_Overlaps_2(ref Ellatix.JoltApi.AABox self, in Ellatix.JoltApi.Plane plane);
 
             [Runtime.InteropServices.LibraryImport("jolt", EntryPoint = "AABox_Translate")]
             public static unsafe partial void AABox_Translate(ref Ellatix.JoltApi.AABox self, global::Ellatix.Numerics.float3 translation);

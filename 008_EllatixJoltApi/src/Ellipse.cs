@@ -7,7 +7,8 @@ using float3 = Ellatix.Numerics.float3;
 namespace Ellatix.JoltApi;
 
 [InteropHandle]
-public readonly unsafe partial struct Ellipse : IDisposable
+[NativeMarshalling(typeof(InteropHandleMarshaller<Ellipse, Ellipse.Handle>))]
+public readonly unsafe partial struct Ellipse : IDisposable, IInteropHandle<Ellipse.Handle, Ellipse>, INullable
 {
     /// <summary>
     /// Creates a native ellipse from the two lengths a and b; the handle must be released with
@@ -43,4 +44,12 @@ public readonly unsafe partial struct Ellipse : IDisposable
     {
         Jolt.PInvoke.Ellipse_Destroy(this);
     }
+
+    public record struct Handle(nint Value);
+
+    public required Handle Pointer { get; init; }
+
+    public bool IsNull() => Pointer.Value == 0;
+
+    public static unsafe implicit operator Ellipse(void* ptr) => new Ellipse { Pointer = new Handle((nint)ptr) };
 }

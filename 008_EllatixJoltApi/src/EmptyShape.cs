@@ -8,7 +8,8 @@ using float3 = Ellatix.Numerics.float3;
 namespace Ellatix.JoltApi;
 
 [InteropHandle]
-public readonly unsafe partial struct EmptyShape : IDisposable
+[NativeMarshalling(typeof(InteropHandleMarshaller<EmptyShape, EmptyShape.Handle>))]
+public readonly unsafe partial struct EmptyShape : IDisposable, IInteropHandle<EmptyShape.Handle, EmptyShape>, INullable
 {
     public static EmptyShape Create()
     {
@@ -340,4 +341,12 @@ public readonly unsafe partial struct EmptyShape : IDisposable
     {
         return ((Shape)this).MakeScaleValid(scale);
     }
+
+    public record struct Handle(nint Value);
+
+    public required Handle Pointer { get; init; }
+
+    public bool IsNull() => Pointer.Value == 0;
+
+    public static unsafe implicit operator EmptyShape(void* ptr) => new EmptyShape { Pointer = new Handle((nint)ptr) };
 }

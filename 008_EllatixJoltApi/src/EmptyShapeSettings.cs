@@ -8,7 +8,8 @@ using float3 = Ellatix.Numerics.float3;
 namespace Ellatix.JoltApi;
 
 [InteropHandle]
-public readonly unsafe partial struct EmptyShapeSettings : IDisposable
+[NativeMarshalling(typeof(InteropHandleMarshaller<EmptyShapeSettings, EmptyShapeSettings.Handle>))]
+public readonly unsafe partial struct EmptyShapeSettings : IDisposable, IInteropHandle<EmptyShapeSettings.Handle, EmptyShapeSettings>, INullable
 {
     /// <summary>
     /// Default constructor
@@ -110,4 +111,12 @@ public readonly unsafe partial struct EmptyShapeSettings : IDisposable
     {
         ((ShapeSettings)this).SetUserData(value);
     }
+
+    public record struct Handle(nint Value);
+
+    public required Handle Pointer { get; init; }
+
+    public bool IsNull() => Pointer.Value == 0;
+
+    public static unsafe implicit operator EmptyShapeSettings(void* ptr) => new EmptyShapeSettings { Pointer = new Handle((nint)ptr) };
 }

@@ -13,13 +13,13 @@ public readonly struct GJKClosestPoint : IDisposable, IInteropHandle<GJKClosestP
 {
     public static GJKClosestPoint Create()
     {
-        return (global::Jolt.PInvoke.GJKClosestPoint_Create());
+        return (global::Ellatix.JoltApi.Jolt.PInvoke.GJKClosestPoint_Create());
     }
 
     public void Dispose()
     {
         // Destroys without checking for null, and a second call on any copy reaches freed memory.
-        global::Jolt.PInvoke.GJKClosestPoint_Destroy(this);
+        global::Ellatix.JoltApi.Jolt.PInvoke.GJKClosestPoint_Destroy(this);
     }
 
     public required Handle Pointer { get; init; }

@@ -21,7 +21,7 @@ public readonly struct GetTrianglesContextVertexList : IDisposable, IInteropHand
             // reference and passes a length of zero.
             fixed (float3* triangleVerticesPtr = &triangleVertices.GetPinnableReference())
             {
-                return (global::Jolt.PInvoke.GetTrianglesContextVertexList_Create(positionCOM, rotation, scale, in localTransform, triangleVerticesPtr, (nuint)triangleVertices.Length, material));
+                return (global::Ellatix.JoltApi.Jolt.PInvoke.GetTrianglesContextVertexList_Create(positionCOM, rotation, scale, in localTransform, triangleVerticesPtr, (nuint)triangleVertices.Length, material));
             }
         }
     }
@@ -32,7 +32,7 @@ public readonly struct GetTrianglesContextVertexList : IDisposable, IInteropHand
     /// </summary>
     public unsafe int GetTrianglesNext(int maxTrianglesRequested, Ptr<float3> triangleVertices, Ptr<PhysicsMaterial> materials)
     {
-        return (global::Jolt.PInvoke.GetTrianglesContextVertexList_GetTrianglesNext(this, maxTrianglesRequested, (float3*)triangleVertices, (PhysicsMaterial*)materials));
+        return (global::Ellatix.JoltApi.Jolt.PInvoke.GetTrianglesContextVertexList_GetTrianglesNext(this, maxTrianglesRequested, (float3*)triangleVertices, (PhysicsMaterial*)materials));
     }
 
     /// <summary>
@@ -40,7 +40,7 @@ public readonly struct GetTrianglesContextVertexList : IDisposable, IInteropHand
     /// </summary>
     public void Dispose()
     {
-        global::Jolt.PInvoke.GetTrianglesContextVertexList_Destroy(this);
+        global::Ellatix.JoltApi.Jolt.PInvoke.GetTrianglesContextVertexList_Destroy(this);
     }
 
     public required Handle Pointer { get; init; }

@@ -14,7 +14,7 @@ public readonly struct GroupFilter : IDisposable, IInteropHandle<GroupFilter.Han
 {
     public RTTI GetRTTI()
     {
-        return (global::Jolt.PInvoke.GroupFilter_GetRTTI(this));
+        return (global::Ellatix.JoltApi.Jolt.PInvoke.GroupFilter_GetRTTI(this));
     }
 
     /// <summary>
@@ -23,22 +23,22 @@ public readonly struct GroupFilter : IDisposable, IInteropHandle<GroupFilter.Han
     /// </summary>
     public unsafe Ptr CastTo(RTTI rtti)
     {
-        return ((Ptr)global::Jolt.PInvoke.GroupFilter_CastTo(this, rtti));
+        return ((Ptr)global::Ellatix.JoltApi.Jolt.PInvoke.GroupFilter_CastTo(this, rtti));
     }
 
     public bool CanCollide(CollisionGroup group1, CollisionGroup group2)
     {
-        return ((bool)global::Jolt.PInvoke.GroupFilter_CanCollide(this, group1, group2));
+        return ((bool)global::Ellatix.JoltApi.Jolt.PInvoke.GroupFilter_CanCollide(this, group1, group2));
     }
 
     public void SaveBinaryState(StreamOut stream)
     {
-        global::Jolt.PInvoke.GroupFilter_SaveBinaryState(this, stream);
+        global::Ellatix.JoltApi.Jolt.PInvoke.GroupFilter_SaveBinaryState(this, stream);
     }
 
     public static GroupFilter RestoreFromBinaryState(StreamIn stream)
     {
-        GroupFilter _returnValue = (global::Jolt.PInvoke.GroupFilter_RestoreFromBinaryState(stream));
+        GroupFilter _returnValue = (global::Ellatix.JoltApi.Jolt.PInvoke.GroupFilter_RestoreFromBinaryState(stream));
         // A null handle means the native restore failed; the error is read from the native side's
         // last recorded error.
         if (_returnValue.IsNull())
@@ -51,17 +51,17 @@ public readonly struct GroupFilter : IDisposable, IInteropHandle<GroupFilter.Han
 
     public void AddRef()
     {
-        global::Jolt.PInvoke.GroupFilter_AddRef(this);
+        global::Ellatix.JoltApi.Jolt.PInvoke.GroupFilter_AddRef(this);
     }
 
     public void Release()
     {
-        global::Jolt.PInvoke.GroupFilter_Release(this);
+        global::Ellatix.JoltApi.Jolt.PInvoke.GroupFilter_Release(this);
     }
 
     public uint GetRefCount()
     {
-        return (global::Jolt.PInvoke.GroupFilter_GetRefCount(this));
+        return (global::Ellatix.JoltApi.Jolt.PInvoke.GroupFilter_GetRefCount(this));
     }
 
     /// <summary>

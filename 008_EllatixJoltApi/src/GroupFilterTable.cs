@@ -19,7 +19,7 @@ public readonly struct GroupFilterTable : IDisposable, IInteropHandle<GroupFilte
     /// </summary>
     public static GroupFilterTable Create(uint numSubGroups = 0)
     {
-        return (global::Jolt.PInvoke.GroupFilterTable_Create(numSubGroups));
+        return (global::Ellatix.JoltApi.Jolt.PInvoke.GroupFilterTable_Create(numSubGroups));
     }
 
     public RTTI GetRTTI()
@@ -38,17 +38,17 @@ public readonly struct GroupFilterTable : IDisposable, IInteropHandle<GroupFilte
     /// </summary>
     public void DisableCollision(uint subGroup1, uint subGroup2)
     {
-        global::Jolt.PInvoke.GroupFilterTable_DisableCollision(this, subGroup1, subGroup2);
+        global::Ellatix.JoltApi.Jolt.PInvoke.GroupFilterTable_DisableCollision(this, subGroup1, subGroup2);
     }
 
     public void EnableCollision(uint subGroup1, uint subGroup2)
     {
-        global::Jolt.PInvoke.GroupFilterTable_EnableCollision(this, subGroup1, subGroup2);
+        global::Ellatix.JoltApi.Jolt.PInvoke.GroupFilterTable_EnableCollision(this, subGroup1, subGroup2);
     }
 
     public bool IsCollisionEnabled(uint subGroup1, uint subGroup2)
     {
-        return ((bool)global::Jolt.PInvoke.GroupFilterTable_IsCollisionEnabled(this, subGroup1, subGroup2));
+        return ((bool)global::Ellatix.JoltApi.Jolt.PInvoke.GroupFilterTable_IsCollisionEnabled(this, subGroup1, subGroup2));
     }
 
     public bool CanCollide(CollisionGroup group1, CollisionGroup group2)

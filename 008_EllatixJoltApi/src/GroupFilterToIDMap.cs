@@ -12,7 +12,7 @@ public readonly struct GroupFilterToIDMap : IDisposable, IInteropHandle<GroupFil
 {
     public static GroupFilterToIDMap Create()
     {
-        return (global::Jolt.PInvoke.GroupFilterToIDMapCreate());
+        return (global::Ellatix.JoltApi.Jolt.PInvoke.GroupFilterToIDMapCreate());
     }
 
     /// <summary>
@@ -20,7 +20,7 @@ public readonly struct GroupFilterToIDMap : IDisposable, IInteropHandle<GroupFil
     /// </summary>
     public uint GetCount()
     {
-        return (global::Jolt.PInvoke.GroupFilterToIDMapGetCount(this));
+        return (global::Ellatix.JoltApi.Jolt.PInvoke.GroupFilterToIDMapGetCount(this));
     }
 
     /// <summary>
@@ -28,7 +28,7 @@ public readonly struct GroupFilterToIDMap : IDisposable, IInteropHandle<GroupFil
     /// </summary>
     public void Dispose()
     {
-        global::Jolt.PInvoke.GroupFilterToIDMapDestroy(this);
+        global::Ellatix.JoltApi.Jolt.PInvoke.GroupFilterToIDMapDestroy(this);
     }
 
     public required Handle Pointer { get; init; }

@@ -10,7 +10,8 @@ namespace Ellatix.JoltApi;
 /// A height field shape. Cannot be used as a dynamic object.
 /// </summary>
 [InteropHandle<Handle>]
-public readonly partial struct HeightFieldShape
+[NativeMarshalling(typeof(InteropHandleMarshaller<HeightFieldShape, HeightFieldShape.Handle>))]
+public readonly partial struct HeightFieldShape : IInteropHandle<HeightFieldShape.Handle, HeightFieldShape>, INullable
 {
     /// <summary>
     /// Create an empty height field.
@@ -259,4 +260,12 @@ public readonly partial struct HeightFieldShape
     /// handle. No native reference is added or dropped.
     /// </summary>
     public static implicit operator Shape(HeightFieldShape value) => Unsafe.BitCast<HeightFieldShape, Shape>(value);
+
+    public record struct Handle(nint Value);
+
+    public required Handle Pointer { get; init; }
+
+    public bool IsNull() => Pointer.Value == 0;
+
+    public static unsafe implicit operator HeightFieldShape(void* ptr) => new HeightFieldShape { Pointer = new Handle((nint)ptr) };
 }

@@ -10,7 +10,8 @@ namespace Ellatix.JoltApi;
 /// Class that contains all information of a height field shape.
 /// </summary>
 [InteropHandle<Handle>]
-public readonly partial struct HeightFieldShapeSettings
+[NativeMarshalling(typeof(InteropHandleMarshaller<HeightFieldShapeSettings, HeightFieldShapeSettings.Handle>))]
+public readonly partial struct HeightFieldShapeSettings : IInteropHandle<HeightFieldShapeSettings.Handle, HeightFieldShapeSettings>, INullable
 {
     /// <summary>
     /// Create settings for a height field of <paramref name="sampleCount"/> * <paramref name="sampleCount"/> samples.
@@ -178,4 +179,12 @@ public readonly partial struct HeightFieldShapeSettings
     /// This reinterprets the same handle as ShapeSettings, so it adds no separate ownership.
     /// </summary>
     public static implicit operator ShapeSettings(HeightFieldShapeSettings value) => Unsafe.BitCast<HeightFieldShapeSettings, ShapeSettings>(value);
+
+    public record struct Handle(nint Value);
+
+    public required Handle Pointer { get; init; }
+
+    public bool IsNull() => Pointer.Value == 0;
+
+    public static unsafe implicit operator HeightFieldShapeSettings(void* ptr) => new HeightFieldShapeSettings { Pointer = new Handle((nint)ptr) };
 }

@@ -1,5 +1,5 @@
 #pragma warning disable
-using Jolt;
+using static Ellatix.JoltApi.Jolt;
 using Ellatix.Interop;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;

@@ -7,7 +7,7 @@ namespace Ellatix.JoltApi
     [InteropHandle, System.Runtime.InteropServices.Marshalling.NativeMarshalling(typeof(InteropHandleMarshaller<HingeConstraint, HingeConstraint.Handle>))]
     public readonly struct HingeConstraint : System.IDisposable, IInteropHandle<HingeConstraint.Handle, HingeConstraint>, INullable
     {
-        /// <inheritdoc cref="global::Jolt.PInvoke.HingeConstraint_Create(Body, Body, HingeConstraintSettings)" />
+        /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.HingeConstraint_Create(Body, Body, HingeConstraintSettings)" />
         public static HingeConstraint Create(
             Body body1,
             Body body2,
@@ -16,13 +16,13 @@ namespace Ellatix.JoltApi
             return Jolt.PInvoke.HingeConstraint_Create(body1, body2, settings);
         }
 
-        /// <inheritdoc cref="global::Jolt.PInvoke.Constraint_GetSubType(Constraint)" />
+        /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.Constraint_GetSubType(Constraint)" />
         public ConstraintSubType GetSubType()
         {
             return ((Constraint)this).GetSubType();
         }
 
-        /// <inheritdoc cref="global::Jolt.PInvoke.Constraint_NotifyShapeChanged(Constraint, UInt32, Numerics.float3)" />
+        /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.Constraint_NotifyShapeChanged(Constraint, UInt32, Numerics.float3)" />
         public void NotifyShapeChanged(
             uint bodyID,
             Numerics.float3 deltaCOM)
@@ -30,34 +30,34 @@ namespace Ellatix.JoltApi
             ((Constraint)this).NotifyShapeChanged(bodyID, deltaCOM);
         }
 
-        /// <inheritdoc cref="global::Jolt.PInvoke.Constraint_SetupVelocityConstraint(Constraint, Single)" />
+        /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.Constraint_SetupVelocityConstraint(Constraint, Single)" />
         public void SetupVelocityConstraint(
             float deltaTime)
         {
             ((Constraint)this).SetupVelocityConstraint(deltaTime);
         }
 
-        /// <inheritdoc cref="global::Jolt.PInvoke.Constraint_ResetWarmStart(Constraint)" />
+        /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.Constraint_ResetWarmStart(Constraint)" />
         public void ResetWarmStart()
         {
             ((Constraint)this).ResetWarmStart();
         }
 
-        /// <inheritdoc cref="global::Jolt.PInvoke.Constraint_WarmStartVelocityConstraint(Constraint, Single)" />
+        /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.Constraint_WarmStartVelocityConstraint(Constraint, Single)" />
         public void WarmStartVelocityConstraint(
             float warmStartImpulseRatio)
         {
             ((Constraint)this).WarmStartVelocityConstraint(warmStartImpulseRatio);
         }
 
-        /// <inheritdoc cref="global::Jolt.PInvoke.Constraint_SolveVelocityConstraint(Constraint, Single)" />
+        /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.Constraint_SolveVelocityConstraint(Constraint, Single)" />
         public bool SolveVelocityConstraint(
             float deltaTime)
         {
             return ((Constraint)this).SolveVelocityConstraint(deltaTime);
         }
 
-        /// <inheritdoc cref="global::Jolt.PInvoke.Constraint_SolvePositionConstraint(Constraint, Single, Single)" />
+        /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.Constraint_SolvePositionConstraint(Constraint, Single, Single)" />
         public bool SolvePositionConstraint(
             float deltaTime,
             float baumgarte)
@@ -65,61 +65,61 @@ namespace Ellatix.JoltApi
             return ((Constraint)this).SolvePositionConstraint(deltaTime, baumgarte);
         }
 
-        /// <inheritdoc cref="global::Jolt.PInvoke.Constraint_DrawConstraint(Constraint, DebugRenderer)" />
+        /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.Constraint_DrawConstraint(Constraint, DebugRenderer)" />
         public void DrawConstraint(
             DebugRenderer renderer)
         {
             ((Constraint)this).DrawConstraint(renderer);
         }
 
-        /// <inheritdoc cref="global::Jolt.PInvoke.Constraint_DrawConstraintLimits(Constraint, DebugRenderer)" />
+        /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.Constraint_DrawConstraintLimits(Constraint, DebugRenderer)" />
         public void DrawConstraintLimits(
             DebugRenderer renderer)
         {
             ((Constraint)this).DrawConstraintLimits(renderer);
         }
 
-        /// <inheritdoc cref="global::Jolt.PInvoke.Constraint_GetConstraintSettings(Constraint)" />
+        /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.Constraint_GetConstraintSettings(Constraint)" />
         public ConstraintSettings GetConstraintSettings()
         {
             return ((Constraint)this).GetConstraintSettings();
         }
 
-        /// <inheritdoc cref="global::Jolt.PInvoke.TwoBodyConstraint_GetConstraintToBody1Matrix(TwoBodyConstraint)" />
+        /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.TwoBodyConstraint_GetConstraintToBody1Matrix(TwoBodyConstraint)" />
         public Numerics.float4x4 GetConstraintToBody1Matrix()
         {
             return ((TwoBodyConstraint)this).GetConstraintToBody1Matrix();
         }
 
-        /// <inheritdoc cref="global::Jolt.PInvoke.TwoBodyConstraint_GetConstraintToBody2Matrix(TwoBodyConstraint)" />
+        /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.TwoBodyConstraint_GetConstraintToBody2Matrix(TwoBodyConstraint)" />
         public Numerics.float4x4 GetConstraintToBody2Matrix()
         {
             return ((TwoBodyConstraint)this).GetConstraintToBody2Matrix();
         }
 
         /// <summary>Get contact point on first body</summary>
-        /// <inheritdoc cref="global::Jolt.PInvoke.HingeConstraint_GetLocalSpacePoint1(HingeConstraint)" />
+        /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.HingeConstraint_GetLocalSpacePoint1(HingeConstraint)" />
         public Numerics.float3 GetLocalSpacePoint1()
         {
             return Jolt.PInvoke.HingeConstraint_GetLocalSpacePoint1(this);
         }
 
         /// <summary>Get contact point on second body</summary>
-        /// <inheritdoc cref="global::Jolt.PInvoke.HingeConstraint_GetLocalSpacePoint2(HingeConstraint)" />
+        /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.HingeConstraint_GetLocalSpacePoint2(HingeConstraint)" />
         public Numerics.float3 GetLocalSpacePoint2()
         {
             return Jolt.PInvoke.HingeConstraint_GetLocalSpacePoint2(this);
         }
 
         /// <summary>Get hinge axis on first body</summary>
-        /// <inheritdoc cref="global::Jolt.PInvoke.HingeConstraint_GetLocalSpaceHingeAxis1(HingeConstraint)" />
+        /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.HingeConstraint_GetLocalSpaceHingeAxis1(HingeConstraint)" />
         public Numerics.float3 GetLocalSpaceHingeAxis1()
         {
             return Jolt.PInvoke.HingeConstraint_GetLocalSpaceHingeAxis1(this);
         }
 
         /// <summary>Get hinge axis on second body</summary>
-        /// <inheritdoc cref="global::Jolt.PInvoke.HingeConstraint_GetLocalSpaceHingeAxis2(HingeConstraint)" />
+        /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.HingeConstraint_GetLocalSpaceHingeAxis2(HingeConstraint)" />
         public Numerics.float3 GetLocalSpaceHingeAxis2()
         {
             return Jolt.PInvoke.HingeConstraint_GetLocalSpaceHingeAxis2(this);
@@ -128,7 +128,7 @@ namespace Ellatix.JoltApi
         /// <summary>
         /// Get normal axis on first body
         /// </summary>
-        /// <inheritdoc cref="global::Jolt.PInvoke.HingeConstraint_GetLocalSpaceNormalAxis1(HingeConstraint)" />
+        /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.HingeConstraint_GetLocalSpaceNormalAxis1(HingeConstraint)" />
         public Numerics.float3 GetLocalSpaceNormalAxis1()
         {
             return Jolt.PInvoke.HingeConstraint_GetLocalSpaceNormalAxis1(this);
@@ -137,7 +137,7 @@ namespace Ellatix.JoltApi
         /// <summary>
         /// Get normal axis on second body
         /// </summary>
-        /// <inheritdoc cref="global::Jolt.PInvoke.HingeConstraint_GetLocalSpaceNormalAxis2(HingeConstraint)" />
+        /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.HingeConstraint_GetLocalSpaceNormalAxis2(HingeConstraint)" />
         public Numerics.float3 GetLocalSpaceNormalAxis2()
         {
             return Jolt.PInvoke.HingeConstraint_GetLocalSpaceNormalAxis2(this);
@@ -146,40 +146,40 @@ namespace Ellatix.JoltApi
         /// <summary>
         /// Get current hinge angle
         /// </summary>
-        /// <inheritdoc cref="global::Jolt.PInvoke.HingeConstraint_GetCurrentAngle(HingeConstraint)" />
+        /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.HingeConstraint_GetCurrentAngle(HingeConstraint)" />
         public float GetCurrentAngle()
         {
             return Jolt.PInvoke.HingeConstraint_GetCurrentAngle(this);
         }
 
         /// <summary>Update the maximum torque that can be applied by friction</summary>
-        /// <inheritdoc cref="global::Jolt.PInvoke.HingeConstraint_SetMaxFrictionTorque(HingeConstraint, Single)" />
+        /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.HingeConstraint_SetMaxFrictionTorque(HingeConstraint, Single)" />
         public void SetMaxFrictionTorque(
             float frictionTorque)
         {
             Jolt.PInvoke.HingeConstraint_SetMaxFrictionTorque(this, frictionTorque);
         }
 
-        /// <inheritdoc cref="global::Jolt.PInvoke.HingeConstraint_GetMaxFrictionTorque(HingeConstraint)" />
+        /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.HingeConstraint_GetMaxFrictionTorque(HingeConstraint)" />
         public float GetMaxFrictionTorque()
         {
             return Jolt.PInvoke.HingeConstraint_GetMaxFrictionTorque(this);
         }
 
-        /// <inheritdoc cref="global::Jolt.PInvoke.HingeConstraint_GetMotorSettings(HingeConstraint)" />
+        /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.HingeConstraint_GetMotorSettings(HingeConstraint)" />
         public MotorSettings GetMotorSettings()
         {
             return Jolt.PInvoke.HingeConstraint_GetMotorSettings(this);
         }
 
-        /// <inheritdoc cref="global::Jolt.PInvoke.HingeConstraint_SetMotorState(HingeConstraint, MotorState)" />
+        /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.HingeConstraint_SetMotorState(HingeConstraint, MotorState)" />
         public void SetMotorState(
             MotorState state)
         {
             Jolt.PInvoke.HingeConstraint_SetMotorState(this, state);
         }
 
-        /// <inheritdoc cref="global::Jolt.PInvoke.HingeConstraint_GetMotorState(HingeConstraint)" />
+        /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.HingeConstraint_GetMotorState(HingeConstraint)" />
         public MotorState GetMotorState()
         {
             return Jolt.PInvoke.HingeConstraint_GetMotorState(this);
@@ -188,14 +188,14 @@ namespace Ellatix.JoltApi
         /// <summary>
         /// Angular velocity that the motor will try to achieve (rad / s)
         /// </summary>
-        /// <inheritdoc cref="global::Jolt.PInvoke.HingeConstraint_SetTargetAngularVelocity(HingeConstraint, Single)" />
+        /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.HingeConstraint_SetTargetAngularVelocity(HingeConstraint, Single)" />
         public void SetTargetAngularVelocity(
             float angularVelocity)
         {
             Jolt.PInvoke.HingeConstraint_SetTargetAngularVelocity(this, angularVelocity);
         }
 
-        /// <inheritdoc cref="global::Jolt.PInvoke.HingeConstraint_GetTargetAngularVelocity(HingeConstraint)" />
+        /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.HingeConstraint_GetTargetAngularVelocity(HingeConstraint)" />
         public float GetTargetAngularVelocity()
         {
             return Jolt.PInvoke.HingeConstraint_GetTargetAngularVelocity(this);
@@ -204,20 +204,20 @@ namespace Ellatix.JoltApi
         /// <summary>
         /// Angle that the motor will try to achieve (rad)
         /// </summary>
-        /// <inheritdoc cref="global::Jolt.PInvoke.HingeConstraint_SetTargetAngle(HingeConstraint, Single)" />
+        /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.HingeConstraint_SetTargetAngle(HingeConstraint, Single)" />
         public void SetTargetAngle(
             float angle)
         {
             Jolt.PInvoke.HingeConstraint_SetTargetAngle(this, angle);
         }
 
-        /// <inheritdoc cref="global::Jolt.PInvoke.HingeConstraint_GetTargetAngle(HingeConstraint)" />
+        /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.HingeConstraint_GetTargetAngle(HingeConstraint)" />
         public float GetTargetAngle()
         {
             return Jolt.PInvoke.HingeConstraint_GetTargetAngle(this);
         }
 
-        /// <inheritdoc cref="global::Jolt.PInvoke.HingeConstraint_SetTargetOrientationBS(HingeConstraint, floatQuat)" />
+        /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.HingeConstraint_SetTargetOrientationBS(HingeConstraint, floatQuat)" />
         public void SetTargetOrientationBS(
             Numerics.floatQuat orientation)
         {
@@ -227,7 +227,7 @@ namespace Ellatix.JoltApi
         /// <summary>
         /// Set the limits for the hinge constraint.
         /// </summary>
-        /// <inheritdoc cref="global::Jolt.PInvoke.HingeConstraint_SetLimits(HingeConstraint, Single, Single)" />
+        /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.HingeConstraint_SetLimits(HingeConstraint, Single, Single)" />
         public void SetLimits(
             float limitsMin,
             float limitsMax)
@@ -235,25 +235,25 @@ namespace Ellatix.JoltApi
             Jolt.PInvoke.HingeConstraint_SetLimits(this, limitsMin, limitsMax);
         }
 
-        /// <inheritdoc cref="global::Jolt.PInvoke.HingeConstraint_GetLimitsMin(HingeConstraint)" />
+        /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.HingeConstraint_GetLimitsMin(HingeConstraint)" />
         public float GetLimitsMin()
         {
             return Jolt.PInvoke.HingeConstraint_GetLimitsMin(this);
         }
 
-        /// <inheritdoc cref="global::Jolt.PInvoke.HingeConstraint_GetLimitsMax(HingeConstraint)" />
+        /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.HingeConstraint_GetLimitsMax(HingeConstraint)" />
         public float GetLimitsMax()
         {
             return Jolt.PInvoke.HingeConstraint_GetLimitsMax(this);
         }
 
-        /// <inheritdoc cref="global::Jolt.PInvoke.HingeConstraint_HasLimits(HingeConstraint)" />
+        /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.HingeConstraint_HasLimits(HingeConstraint)" />
         public bool HasLimits()
         {
             return (bool)Jolt.PInvoke.HingeConstraint_HasLimits(this);
         }
 
-        /// <inheritdoc cref="global::Jolt.PInvoke.HingeConstraint_GetLimitsSpringSettings(HingeConstraint)" />
+        /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.HingeConstraint_GetLimitsSpringSettings(HingeConstraint)" />
         public SpringSettings GetLimitsSpringSettings()
         {
             return Jolt.PInvoke.HingeConstraint_GetLimitsSpringSettings(this);
@@ -262,50 +262,50 @@ namespace Ellatix.JoltApi
         /// <summary>
         /// Allows runtime adjustment of spring and damping settings
         /// </summary>
-        /// <inheritdoc cref="global::Jolt.PInvoke.HingeConstraint_SetLimitsSpringSettings(HingeConstraint, SpringSettings)" />
+        /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.HingeConstraint_SetLimitsSpringSettings(HingeConstraint, SpringSettings)" />
         public void SetLimitsSpringSettings(
             SpringSettings limitsSpringSettings)
         {
             Jolt.PInvoke.HingeConstraint_SetLimitsSpringSettings(this, limitsSpringSettings);
         }
 
-        /// <inheritdoc cref="global::Jolt.PInvoke.HingeConstraint_GetTotalLambdaPosition(HingeConstraint)" />
+        /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.HingeConstraint_GetTotalLambdaPosition(HingeConstraint)" />
         public Numerics.float3 GetTotalLambdaPosition()
         {
             return Jolt.PInvoke.HingeConstraint_GetTotalLambdaPosition(this);
         }
 
-        /// <inheritdoc cref="global::Jolt.PInvoke.HingeConstraint_GetTotalLambdaRotation(HingeConstraint)" />
+        /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.HingeConstraint_GetTotalLambdaRotation(HingeConstraint)" />
         public Numerics.float2 GetTotalLambdaRotation()
         {
             return Jolt.PInvoke.HingeConstraint_GetTotalLambdaRotation(this);
         }
 
-        /// <inheritdoc cref="global::Jolt.PInvoke.HingeConstraint_GetTotalLambdaRotationLimits(HingeConstraint)" />
+        /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.HingeConstraint_GetTotalLambdaRotationLimits(HingeConstraint)" />
         public float GetTotalLambdaRotationLimits()
         {
             return Jolt.PInvoke.HingeConstraint_GetTotalLambdaRotationLimits(this);
         }
 
-        /// <inheritdoc cref="global::Jolt.PInvoke.HingeConstraint_GetTotalLambdaMotor(HingeConstraint)" />
+        /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.HingeConstraint_GetTotalLambdaMotor(HingeConstraint)" />
         public float GetTotalLambdaMotor()
         {
             return Jolt.PInvoke.HingeConstraint_GetTotalLambdaMotor(this);
         }
 
-        /// <inheritdoc cref="global::Jolt.PInvoke.Constraint_AddRef(Constraint)" />
+        /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.Constraint_AddRef(Constraint)" />
         public void AddRef()
         {
             ((Constraint)this).AddRef();
         }
 
-        /// <inheritdoc cref="global::Jolt.PInvoke.Constraint_Release(Constraint)" />
+        /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.Constraint_Release(Constraint)" />
         public void Release()
         {
             ((Constraint)this).Release();
         }
 
-        /// <inheritdoc cref="global::Jolt.PInvoke.Constraint_GetRefCount(Constraint)" />
+        /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.Constraint_GetRefCount(Constraint)" />
         public uint GetRefCount()
         {
             return ((Constraint)this).GetRefCount();
@@ -317,7 +317,7 @@ namespace Ellatix.JoltApi
         /// <summary>Cast to base Constraint</summary>
         public static implicit operator Constraint(HingeConstraint value) => System.Runtime.CompilerServices.Unsafe.BitCast<HingeConstraint, Constraint>(value);
 
-        /// <inheritdoc cref="global::Jolt.PInvoke.Constraint_Release(Constraint)" />
+        /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.Constraint_Release(Constraint)" />
         public void Dispose()
         {
             if (IsNull())
@@ -330,7 +330,7 @@ namespace Ellatix.JoltApi
         /// <summary>
         /// Access to the first body.
         /// </summary>
-        /// <inheritdoc cref="global::Jolt.PInvoke.TwoBodyConstraint_GetBody1(TwoBodyConstraint)" />
+        /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.TwoBodyConstraint_GetBody1(TwoBodyConstraint)" />
         public Body GetBody1()
         {
             return ((TwoBodyConstraint)this).GetBody1();
@@ -339,90 +339,90 @@ namespace Ellatix.JoltApi
         /// <summary>
         /// Access to the second body.
         /// </summary>
-        /// <inheritdoc cref="global::Jolt.PInvoke.TwoBodyConstraint_GetBody2(TwoBodyConstraint)" />
+        /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.TwoBodyConstraint_GetBody2(TwoBodyConstraint)" />
         public Body GetBody2()
         {
             return ((TwoBodyConstraint)this).GetBody2();
         }
 
-        /// <inheritdoc cref="global::Jolt.PInvoke.Constraint_GetConstraintType(Constraint)" />
+        /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.Constraint_GetConstraintType(Constraint)" />
         public ConstraintType GetConstraintType()
         {
             return ((Constraint)this).GetConstraintType();
         }
 
-        /// <inheritdoc cref="global::Jolt.PInvoke.Constraint_GetConstraintPriority(Constraint)" />
+        /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.Constraint_GetConstraintPriority(Constraint)" />
         public uint GetConstraintPriority()
         {
             return ((Constraint)this).GetConstraintPriority();
         }
 
-        /// <inheritdoc cref="global::Jolt.PInvoke.Constraint_SetConstraintPriority(Constraint, UInt32)" />
+        /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.Constraint_SetConstraintPriority(Constraint, UInt32)" />
         public void SetConstraintPriority(
             uint priority)
         {
             ((Constraint)this).SetConstraintPriority(priority);
         }
 
-        /// <inheritdoc cref="global::Jolt.PInvoke.Constraint_SetNumVelocityStepsOverride(Constraint, UInt32)" />
+        /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.Constraint_SetNumVelocityStepsOverride(Constraint, UInt32)" />
         public void SetNumVelocityStepsOverride(
             uint n)
         {
             ((Constraint)this).SetNumVelocityStepsOverride(n);
         }
 
-        /// <inheritdoc cref="global::Jolt.PInvoke.Constraint_GetNumVelocityStepsOverride(Constraint)" />
+        /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.Constraint_GetNumVelocityStepsOverride(Constraint)" />
         public uint GetNumVelocityStepsOverride()
         {
             return ((Constraint)this).GetNumVelocityStepsOverride();
         }
 
-        /// <inheritdoc cref="global::Jolt.PInvoke.Constraint_SetNumPositionStepsOverride(Constraint, UInt32)" />
+        /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.Constraint_SetNumPositionStepsOverride(Constraint, UInt32)" />
         public void SetNumPositionStepsOverride(
             uint n)
         {
             ((Constraint)this).SetNumPositionStepsOverride(n);
         }
 
-        /// <inheritdoc cref="global::Jolt.PInvoke.Constraint_GetNumPositionStepsOverride(Constraint)" />
+        /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.Constraint_GetNumPositionStepsOverride(Constraint)" />
         public uint GetNumPositionStepsOverride()
         {
             return ((Constraint)this).GetNumPositionStepsOverride();
         }
 
-        /// <inheritdoc cref="global::Jolt.PInvoke.Constraint_SetEnabled(Constraint, SByte)" />
+        /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.Constraint_SetEnabled(Constraint, SByte)" />
         public void SetEnabled(
             bool enabled)
         {
             ((Constraint)this).SetEnabled(enabled);
         }
 
-        /// <inheritdoc cref="global::Jolt.PInvoke.Constraint_GetEnabled(Constraint)" />
+        /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.Constraint_GetEnabled(Constraint)" />
         public bool GetEnabled()
         {
             return ((Constraint)this).GetEnabled();
         }
 
-        /// <inheritdoc cref="global::Jolt.PInvoke.Constraint_GetUserData(Constraint)" />
+        /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.Constraint_GetUserData(Constraint)" />
         public ulong GetUserData()
         {
             return ((Constraint)this).GetUserData();
         }
 
-        /// <inheritdoc cref="global::Jolt.PInvoke.Constraint_SetUserData(Constraint, UInt64)" />
+        /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.Constraint_SetUserData(Constraint, UInt64)" />
         public void SetUserData(
             ulong userData)
         {
             ((Constraint)this).SetUserData(userData);
         }
 
-        /// <inheritdoc cref="global::Jolt.PInvoke.Constraint_IsActive(Constraint)" />
+        /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.Constraint_IsActive(Constraint)" />
         public bool IsActive()
         {
             return ((Constraint)this).IsActive();
         }
 
-        /// <inheritdoc cref="global::Jolt.PInvoke.Constraint_BuildIslands(Constraint, UInt32, IslandBuilder, BodyManager)" />
+        /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.Constraint_BuildIslands(Constraint, UInt32, IslandBuilder, BodyManager)" />
         public void BuildIslands(
             uint constraintIndex,
             IslandBuilder builder,
@@ -431,27 +431,27 @@ namespace Ellatix.JoltApi
             ((Constraint)this).BuildIslands(constraintIndex, builder, bodyManager);
         }
 
-        /// <inheritdoc cref="global::Jolt.PInvoke.Constraint_BuildIslandSplits(Constraint, LargeIslandSplitter)" />
+        /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.Constraint_BuildIslandSplits(Constraint, LargeIslandSplitter)" />
         public uint BuildIslandSplits(
             LargeIslandSplitter splitter)
         {
             return ((Constraint)this).BuildIslandSplits(splitter);
         }
 
-        /// <inheritdoc cref="global::Jolt.PInvoke.Constraint_DrawConstraintReferenceFrame(Constraint, DebugRenderer)" />
+        /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.Constraint_DrawConstraintReferenceFrame(Constraint, DebugRenderer)" />
         public void DrawConstraintReferenceFrame(
             DebugRenderer renderer)
         {
             ((Constraint)this).DrawConstraintReferenceFrame(renderer);
         }
 
-        /// <inheritdoc cref="global::Jolt.PInvoke.Constraint_GetDrawConstraintSize(Constraint)" />
+        /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.Constraint_GetDrawConstraintSize(Constraint)" />
         public float GetDrawConstraintSize()
         {
             return ((Constraint)this).GetDrawConstraintSize();
         }
 
-        /// <inheritdoc cref="global::Jolt.PInvoke.Constraint_SetDrawConstraintSize(Constraint, Single)" />
+        /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.Constraint_SetDrawConstraintSize(Constraint, Single)" />
         public void SetDrawConstraintSize(
             float size)
         {

@@ -7,33 +7,33 @@ namespace Ellatix.JoltApi
     [InteropHandle, System.Runtime.InteropServices.Marshalling.NativeMarshalling(typeof(InteropHandleMarshaller<HingeConstraintSettings, HingeConstraintSettings.Handle>))]
     public readonly struct HingeConstraintSettings : System.IDisposable, IInteropHandle<HingeConstraintSettings.Handle, HingeConstraintSettings>, INullable
     {
-        /// <inheritdoc cref="global::Jolt.PInvoke.HingeConstraintSettings_Create()" />
+        /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.HingeConstraintSettings_Create()" />
         public static HingeConstraintSettings Create()
         {
             return Jolt.PInvoke.HingeConstraintSettings_Create();
         }
 
-        /// <inheritdoc cref="global::Jolt.PInvoke.ConstraintSettings_GetRTTI(ConstraintSettings)" />
+        /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.ConstraintSettings_GetRTTI(ConstraintSettings)" />
         public RTTI GetRTTI()
         {
             return ((ConstraintSettings)this).GetRTTI();
         }
 
-        /// <inheritdoc cref="global::Jolt.PInvoke.ConstraintSettings_CastTo(ConstraintSettings, RTTI)" />
+        /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.ConstraintSettings_CastTo(ConstraintSettings, RTTI)" />
         public Pointers.Ptr CastTo(
             RTTI rtti)
         {
             return ((ConstraintSettings)this).CastTo(rtti);
         }
 
-        /// <inheritdoc cref="global::Jolt.PInvoke.ConstraintSettings_SaveBinaryState(ConstraintSettings, StreamOut)" />
+        /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.ConstraintSettings_SaveBinaryState(ConstraintSettings, StreamOut)" />
         public void SaveBinaryState(
             StreamOut stream)
         {
             ((ConstraintSettings)this).SaveBinaryState(stream);
         }
 
-        /// <inheritdoc cref="global::Jolt.PInvoke.TwoBodyConstraintSettings_Create(TwoBodyConstraintSettings, Body, Body)" />
+        /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.TwoBodyConstraintSettings_Create(TwoBodyConstraintSettings, Body, Body)" />
         public TwoBodyConstraint Create(
             Body body1,
             Body body2)
@@ -44,7 +44,7 @@ namespace Ellatix.JoltApi
         /// <summary>
         /// How the constraint is setup (world or body space)
         /// </summary>
-        /// <inheritdoc cref="global::Jolt.PInvoke.HingeConstraintSettings_GetSpace(HingeConstraintSettings)" />
+        /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.HingeConstraintSettings_GetSpace(HingeConstraintSettings)" />
         public ConstraintSpace GetSpace()
         {
             return Jolt.PInvoke.HingeConstraintSettings_GetSpace(this);
@@ -53,7 +53,7 @@ namespace Ellatix.JoltApi
         /// <summary>
         /// How the constraint is setup (world or body space)
         /// </summary>
-        /// <inheritdoc cref="global::Jolt.PInvoke.HingeConstraintSettings_SetSpace(HingeConstraintSettings, ConstraintSpace)" />
+        /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.HingeConstraintSettings_SetSpace(HingeConstraintSettings, ConstraintSpace)" />
         public void SetSpace(
             ConstraintSpace value)
         {
@@ -63,7 +63,7 @@ namespace Ellatix.JoltApi
         /// <summary>
         /// Point on first body that constraint is attached to (either world space or local space rel to body)
         /// </summary>
-        /// <inheritdoc cref="global::Jolt.PInvoke.HingeConstraintSettings_GetPoint1(HingeConstraintSettings)" />
+        /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.HingeConstraintSettings_GetPoint1(HingeConstraintSettings)" />
         public Numerics.float3 GetPoint1()
         {
             return Jolt.PInvoke.HingeConstraintSettings_GetPoint1(this);
@@ -72,7 +72,7 @@ namespace Ellatix.JoltApi
         /// <summary>
         /// Point on first body that constraint is attached to (either world space or local space rel to body)
         /// </summary>
-        /// <inheritdoc cref="global::Jolt.PInvoke.HingeConstraintSettings_SetPoint1(HingeConstraintSettings, float3)" />
+        /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.HingeConstraintSettings_SetPoint1(HingeConstraintSettings, float3)" />
         public void SetPoint1(
             Numerics.float3 value)
         {
@@ -82,7 +82,7 @@ namespace Ellatix.JoltApi
         /// <summary>
         /// World space axis of rotation for body 1 (normalized). Determines the zero angle configuration.
         /// </summary>
-        /// <inheritdoc cref="global::Jolt.PInvoke.HingeConstraintSettings_GetHingeAxis1(HingeConstraintSettings)" />
+        /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.HingeConstraintSettings_GetHingeAxis1(HingeConstraintSettings)" />
         public Numerics.float3 GetHingeAxis1()
         {
             return Jolt.PInvoke.HingeConstraintSettings_GetHingeAxis1(this);
@@ -91,7 +91,7 @@ namespace Ellatix.JoltApi
         /// <summary>
         /// World space axis of rotation for body 1 (normalized). Determines the zero angle configuration.
         /// </summary>
-        /// <inheritdoc cref="global::Jolt.PInvoke.HingeConstraintSettings_SetHingeAxis1(HingeConstraintSettings, float3)" />
+        /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.HingeConstraintSettings_SetHingeAxis1(HingeConstraintSettings, float3)" />
         public void SetHingeAxis1(
             Numerics.float3 value)
         {
@@ -101,7 +101,7 @@ namespace Ellatix.JoltApi
         /// <summary>
         /// World space axis that is perpendicular to the hinge axis for body 1 (normalized). Determines the zero angle configuration.
         /// </summary>
-        /// <inheritdoc cref="global::Jolt.PInvoke.HingeConstraintSettings_GetNormalAxis1(HingeConstraintSettings)" />
+        /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.HingeConstraintSettings_GetNormalAxis1(HingeConstraintSettings)" />
         public Numerics.float3 GetNormalAxis1()
         {
             return Jolt.PInvoke.HingeConstraintSettings_GetNormalAxis1(this);
@@ -110,7 +110,7 @@ namespace Ellatix.JoltApi
         /// <summary>
         /// World space axis that is perpendicular to the hinge axis for body 1 (normalized). Determines the zero angle configuration.
         /// </summary>
-        /// <inheritdoc cref="global::Jolt.PInvoke.HingeConstraintSettings_SetNormalAxis1(HingeConstraintSettings, float3)" />
+        /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.HingeConstraintSettings_SetNormalAxis1(HingeConstraintSettings, float3)" />
         public void SetNormalAxis1(
             Numerics.float3 value)
         {
@@ -120,7 +120,7 @@ namespace Ellatix.JoltApi
         /// <summary>
         /// Point on second body that constraint is attached to (either world space or local space rel to body)
         /// </summary>
-        /// <inheritdoc cref="global::Jolt.PInvoke.HingeConstraintSettings_GetPoint2(HingeConstraintSettings)" />
+        /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.HingeConstraintSettings_GetPoint2(HingeConstraintSettings)" />
         public Numerics.float3 GetPoint2()
         {
             return Jolt.PInvoke.HingeConstraintSettings_GetPoint2(this);
@@ -129,7 +129,7 @@ namespace Ellatix.JoltApi
         /// <summary>
         /// Point on second body that constraint is attached to (either world space or local space rel to body)
         /// </summary>
-        /// <inheritdoc cref="global::Jolt.PInvoke.HingeConstraintSettings_SetPoint2(HingeConstraintSettings, float3)" />
+        /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.HingeConstraintSettings_SetPoint2(HingeConstraintSettings, float3)" />
         public void SetPoint2(
             Numerics.float3 value)
         {
@@ -139,7 +139,7 @@ namespace Ellatix.JoltApi
         /// <summary>
         /// World space axis of rotation for body 2 (normalized). Determines the zero angle configuration.
         /// </summary>
-        /// <inheritdoc cref="global::Jolt.PInvoke.HingeConstraintSettings_GetHingeAxis2(HingeConstraintSettings)" />
+        /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.HingeConstraintSettings_GetHingeAxis2(HingeConstraintSettings)" />
         public Numerics.float3 GetHingeAxis2()
         {
             return Jolt.PInvoke.HingeConstraintSettings_GetHingeAxis2(this);
@@ -148,7 +148,7 @@ namespace Ellatix.JoltApi
         /// <summary>
         /// World space axis of rotation for body 2 (normalized). Determines the zero angle configuration.
         /// </summary>
-        /// <inheritdoc cref="global::Jolt.PInvoke.HingeConstraintSettings_SetHingeAxis2(HingeConstraintSettings, float3)" />
+        /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.HingeConstraintSettings_SetHingeAxis2(HingeConstraintSettings, float3)" />
         public void SetHingeAxis2(
             Numerics.float3 value)
         {
@@ -158,7 +158,7 @@ namespace Ellatix.JoltApi
         /// <summary>
         /// World space axis that is perpendicular to the hinge axis for body 2 (normalized). Determines the zero angle configuration.
         /// </summary>
-        /// <inheritdoc cref="global::Jolt.PInvoke.HingeConstraintSettings_GetNormalAxis2(HingeConstraintSettings)" />
+        /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.HingeConstraintSettings_GetNormalAxis2(HingeConstraintSettings)" />
         public Numerics.float3 GetNormalAxis2()
         {
             return Jolt.PInvoke.HingeConstraintSettings_GetNormalAxis2(this);
@@ -167,7 +167,7 @@ namespace Ellatix.JoltApi
         /// <summary>
         /// World space axis that is perpendicular to the hinge axis for body 2 (normalized). Determines the zero angle configuration.
         /// </summary>
-        /// <inheritdoc cref="global::Jolt.PInvoke.HingeConstraintSettings_SetNormalAxis2(HingeConstraintSettings, float3)" />
+        /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.HingeConstraintSettings_SetNormalAxis2(HingeConstraintSettings, float3)" />
         public void SetNormalAxis2(
             Numerics.float3 value)
         {
@@ -179,7 +179,7 @@ namespace Ellatix.JoltApi
         /// 
         /// To enable joint limits enable both min and max when they are not equal to `JPH_PI`. From there on setting min > max will lock the joint, min &lt; max is required for the joint to limit properly.
         /// </summary>
-        /// <inheritdoc cref="global::Jolt.PInvoke.HingeConstraintSettings_GetLimitsMin(HingeConstraintSettings)" />
+        /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.HingeConstraintSettings_GetLimitsMin(HingeConstraintSettings)" />
         public float GetLimitsMin()
         {
             return Jolt.PInvoke.HingeConstraintSettings_GetLimitsMin(this);
@@ -190,7 +190,7 @@ namespace Ellatix.JoltApi
         /// 
         /// To enable joint limits enable both min and max when they are not equal to `JPH_PI`. From there on setting min > max will lock the joint, min &lt; max is required for the joint to limit properly.
         /// </summary>
-        /// <inheritdoc cref="global::Jolt.PInvoke.HingeConstraintSettings_SetLimitsMin(HingeConstraintSettings, Single)" />
+        /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.HingeConstraintSettings_SetLimitsMin(HingeConstraintSettings, Single)" />
         public void SetLimitsMin(
             float value)
         {
@@ -202,7 +202,7 @@ namespace Ellatix.JoltApi
         /// 
         /// To enable joint limits enable both min and max when they are not equal to `JPH_PI`. From there on setting min > max will lock the joint, min &lt; max is required for the joint to limit properly.
         /// </summary>
-        /// <inheritdoc cref="global::Jolt.PInvoke.HingeConstraintSettings_GetLimitsMax(HingeConstraintSettings)" />
+        /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.HingeConstraintSettings_GetLimitsMax(HingeConstraintSettings)" />
         public float GetLimitsMax()
         {
             return Jolt.PInvoke.HingeConstraintSettings_GetLimitsMax(this);
@@ -213,7 +213,7 @@ namespace Ellatix.JoltApi
         /// 
         /// To enable joint limits enable both min and max when they are not equal to `JPH_PI`. From there on setting min > max will lock the joint, min &lt; max is required for the joint to limit properly.
         /// </summary>
-        /// <inheritdoc cref="global::Jolt.PInvoke.HingeConstraintSettings_SetLimitsMax(HingeConstraintSettings, Single)" />
+        /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.HingeConstraintSettings_SetLimitsMax(HingeConstraintSettings, Single)" />
         public void SetLimitsMax(
             float value)
         {
@@ -223,7 +223,7 @@ namespace Ellatix.JoltApi
         /// <summary>
         /// Spring settings for the joint limits of the hinge.
         /// </summary>
-        /// <inheritdoc cref="global::Jolt.PInvoke.HingeConstraintSettings_GetLimitsSpringSettings(HingeConstraintSettings)" />
+        /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.HingeConstraintSettings_GetLimitsSpringSettings(HingeConstraintSettings)" />
         public SpringSettings GetLimitsSpringSettings()
         {
             return Jolt.PInvoke.HingeConstraintSettings_GetLimitsSpringSettings(this);
@@ -232,7 +232,7 @@ namespace Ellatix.JoltApi
         /// <summary>
         /// Spring settings for the joint limits of the hinge.
         /// </summary>
-        /// <inheritdoc cref="global::Jolt.PInvoke.HingeConstraintSettings_SetLimitsSpringSettings(HingeConstraintSettings, SpringSettings)" />
+        /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.HingeConstraintSettings_SetLimitsSpringSettings(HingeConstraintSettings, SpringSettings)" />
         public void SetLimitsSpringSettings(
             SpringSettings value)
         {
@@ -242,7 +242,7 @@ namespace Ellatix.JoltApi
         /// <summary>
         /// Maximum amount of torque (N m) to apply as friction.
         /// </summary>
-        /// <inheritdoc cref="global::Jolt.PInvoke.HingeConstraintSettings_GetMaxFrictionTorque(HingeConstraintSettings)" />
+        /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.HingeConstraintSettings_GetMaxFrictionTorque(HingeConstraintSettings)" />
         public float GetMaxFrictionTorque()
         {
             return Jolt.PInvoke.HingeConstraintSettings_GetMaxFrictionTorque(this);
@@ -251,7 +251,7 @@ namespace Ellatix.JoltApi
         /// <summary>
         /// Maximum amount of torque (N m) to apply as friction.
         /// </summary>
-        /// <inheritdoc cref="global::Jolt.PInvoke.HingeConstraintSettings_SetMaxFrictionTorque(HingeConstraintSettings, Single)" />
+        /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.HingeConstraintSettings_SetMaxFrictionTorque(HingeConstraintSettings, Single)" />
         public void SetMaxFrictionTorque(
             float value)
         {
@@ -261,7 +261,7 @@ namespace Ellatix.JoltApi
         /// <summary>
         /// Settings for the hinge motor.
         /// </summary>
-        /// <inheritdoc cref="global::Jolt.PInvoke.HingeConstraintSettings_GetMotorSettings(HingeConstraintSettings)" />
+        /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.HingeConstraintSettings_GetMotorSettings(HingeConstraintSettings)" />
         public MotorSettings GetMotorSettings()
         {
             return Jolt.PInvoke.HingeConstraintSettings_GetMotorSettings(this);
@@ -270,26 +270,26 @@ namespace Ellatix.JoltApi
         /// <summary>
         /// Settings for the hinge motor.
         /// </summary>
-        /// <inheritdoc cref="global::Jolt.PInvoke.HingeConstraintSettings_SetMotorSettings(HingeConstraintSettings, MotorSettings)" />
+        /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.HingeConstraintSettings_SetMotorSettings(HingeConstraintSettings, MotorSettings)" />
         public void SetMotorSettings(
             MotorSettings value)
         {
             Jolt.PInvoke.HingeConstraintSettings_SetMotorSettings(this, value);
         }
 
-        /// <inheritdoc cref="global::Jolt.PInvoke.ConstraintSettings_AddRef(ConstraintSettings)" />
+        /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.ConstraintSettings_AddRef(ConstraintSettings)" />
         public void AddRef()
         {
             ((ConstraintSettings)this).AddRef();
         }
 
-        /// <inheritdoc cref="global::Jolt.PInvoke.ConstraintSettings_Release(ConstraintSettings)" />
+        /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.ConstraintSettings_Release(ConstraintSettings)" />
         public void Release()
         {
             ((ConstraintSettings)this).Release();
         }
 
-        /// <inheritdoc cref="global::Jolt.PInvoke.ConstraintSettings_GetRefCount(ConstraintSettings)" />
+        /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.ConstraintSettings_GetRefCount(ConstraintSettings)" />
         public uint GetRefCount()
         {
             return ((ConstraintSettings)this).GetRefCount();
@@ -301,7 +301,7 @@ namespace Ellatix.JoltApi
         /// <summary>Cast to base ConstraintSettings</summary>
         public static implicit operator ConstraintSettings(HingeConstraintSettings value) => System.Runtime.CompilerServices.Unsafe.BitCast<HingeConstraintSettings, ConstraintSettings>(value);
 
-        /// <inheritdoc cref="global::Jolt.PInvoke.ConstraintSettings_Release(ConstraintSettings)" />
+        /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.ConstraintSettings_Release(ConstraintSettings)" />
         public void Dispose()
         {
             if (IsNull())
@@ -311,78 +311,78 @@ namespace Ellatix.JoltApi
             Release();
         }
 
-        /// <inheritdoc cref="global::Jolt.PInvoke.ConstraintSettings_GetEnabled(ConstraintSettings)" />
+        /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.ConstraintSettings_GetEnabled(ConstraintSettings)" />
         public bool GetEnabled()
         {
             return ((ConstraintSettings)this).GetEnabled();
         }
 
-        /// <inheritdoc cref="global::Jolt.PInvoke.ConstraintSettings_SetEnabled(ConstraintSettings, SByte)" />
+        /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.ConstraintSettings_SetEnabled(ConstraintSettings, SByte)" />
         public void SetEnabled(
             bool value)
         {
             ((ConstraintSettings)this).SetEnabled(value);
         }
 
-        /// <inheritdoc cref="global::Jolt.PInvoke.ConstraintSettings_GetConstraintPriority(ConstraintSettings)" />
+        /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.ConstraintSettings_GetConstraintPriority(ConstraintSettings)" />
         public uint GetConstraintPriority()
         {
             return ((ConstraintSettings)this).GetConstraintPriority();
         }
 
-        /// <inheritdoc cref="global::Jolt.PInvoke.ConstraintSettings_SetConstraintPriority(ConstraintSettings, UInt32)" />
+        /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.ConstraintSettings_SetConstraintPriority(ConstraintSettings, UInt32)" />
         public void SetConstraintPriority(
             uint value)
         {
             ((ConstraintSettings)this).SetConstraintPriority(value);
         }
 
-        /// <inheritdoc cref="global::Jolt.PInvoke.ConstraintSettings_GetNumVelocityStepsOverride(ConstraintSettings)" />
+        /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.ConstraintSettings_GetNumVelocityStepsOverride(ConstraintSettings)" />
         public uint GetNumVelocityStepsOverride()
         {
             return ((ConstraintSettings)this).GetNumVelocityStepsOverride();
         }
 
-        /// <inheritdoc cref="global::Jolt.PInvoke.ConstraintSettings_SetNumVelocityStepsOverride(ConstraintSettings, UInt32)" />
+        /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.ConstraintSettings_SetNumVelocityStepsOverride(ConstraintSettings, UInt32)" />
         public void SetNumVelocityStepsOverride(
             uint value)
         {
             ((ConstraintSettings)this).SetNumVelocityStepsOverride(value);
         }
 
-        /// <inheritdoc cref="global::Jolt.PInvoke.ConstraintSettings_GetNumPositionStepsOverride(ConstraintSettings)" />
+        /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.ConstraintSettings_GetNumPositionStepsOverride(ConstraintSettings)" />
         public uint GetNumPositionStepsOverride()
         {
             return ((ConstraintSettings)this).GetNumPositionStepsOverride();
         }
 
-        /// <inheritdoc cref="global::Jolt.PInvoke.ConstraintSettings_SetNumPositionStepsOverride(ConstraintSettings, UInt32)" />
+        /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.ConstraintSettings_SetNumPositionStepsOverride(ConstraintSettings, UInt32)" />
         public void SetNumPositionStepsOverride(
             uint value)
         {
             ((ConstraintSettings)this).SetNumPositionStepsOverride(value);
         }
 
-        /// <inheritdoc cref="global::Jolt.PInvoke.ConstraintSettings_GetDrawConstraintSize(ConstraintSettings)" />
+        /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.ConstraintSettings_GetDrawConstraintSize(ConstraintSettings)" />
         public float GetDrawConstraintSize()
         {
             return ((ConstraintSettings)this).GetDrawConstraintSize();
         }
 
-        /// <inheritdoc cref="global::Jolt.PInvoke.ConstraintSettings_SetDrawConstraintSize(ConstraintSettings, Single)" />
+        /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.ConstraintSettings_SetDrawConstraintSize(ConstraintSettings, Single)" />
         public void SetDrawConstraintSize(
             float value)
         {
             ((ConstraintSettings)this).SetDrawConstraintSize(value);
         }
 
-        /// <inheritdoc cref="global::Jolt.PInvoke.ConstraintSettings_GetUserData(ConstraintSettings)" />
+        /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.ConstraintSettings_GetUserData(ConstraintSettings)" />
         public ulong GetUserData()
         {
             return ((ConstraintSettings)this).GetUserData();
         }
 
-        /// <inheritdoc cref="global::Jolt.PInvoke.ConstraintSettings_SetUserData(ConstraintSettings, UInt64)" />
+        /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.ConstraintSettings_SetUserData(ConstraintSettings, UInt64)" />
         public void SetUserData(
             ulong value)
         {

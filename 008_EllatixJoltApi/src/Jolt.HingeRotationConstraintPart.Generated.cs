@@ -7,13 +7,13 @@ namespace Ellatix.JoltApi
     [InteropHandle, System.Runtime.InteropServices.Marshalling.NativeMarshalling(typeof(InteropHandleMarshaller<HingeRotationConstraintPart, HingeRotationConstraintPart.Handle>))]
     public readonly struct HingeRotationConstraintPart : System.IDisposable, IInteropHandle<HingeRotationConstraintPart.Handle, HingeRotationConstraintPart>, INullable
     {
-        /// <inheritdoc cref="global::Jolt.PInvoke.HingeRotationConstraintPart_Create()" />
+        /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.HingeRotationConstraintPart_Create()" />
         public static HingeRotationConstraintPart Create()
         {
             return Jolt.PInvoke.HingeRotationConstraintPart_Create();
         }
 
-        /// <inheritdoc cref="global::Jolt.PInvoke.HingeRotationConstraintPart_CalculateConstraintProperties(HingeRotationConstraintPart, Body, float4x4_ref, float3, Body, float4x4_ref, float3)" />
+        /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.HingeRotationConstraintPart_CalculateConstraintProperties(HingeRotationConstraintPart, Body, float4x4_ref, float3, Body, float4x4_ref, float3)" />
         public void CalculateConstraintProperties(
             Body body1,
             in Numerics.float4x4 rotation1,
@@ -25,13 +25,13 @@ namespace Ellatix.JoltApi
             Jolt.PInvoke.HingeRotationConstraintPart_CalculateConstraintProperties(this, body1, in rotation1, worldSpaceHingeAxis1, body2, in rotation2, worldSpaceHingeAxis2);
         }
 
-        /// <inheritdoc cref="global::Jolt.PInvoke.HingeRotationConstraintPart_Deactivate(HingeRotationConstraintPart)" />
+        /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.HingeRotationConstraintPart_Deactivate(HingeRotationConstraintPart)" />
         public void Deactivate()
         {
             Jolt.PInvoke.HingeRotationConstraintPart_Deactivate(this);
         }
 
-        /// <inheritdoc cref="global::Jolt.PInvoke.HingeRotationConstraintPart_WarmStart(HingeRotationConstraintPart, Body, Body, Single)" />
+        /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.HingeRotationConstraintPart_WarmStart(HingeRotationConstraintPart, Body, Body, Single)" />
         public void WarmStart(
             Body body1,
             Body body2,
@@ -40,7 +40,7 @@ namespace Ellatix.JoltApi
             Jolt.PInvoke.HingeRotationConstraintPart_WarmStart(this, body1, body2, warmStartImpulseRatio);
         }
 
-        /// <inheritdoc cref="global::Jolt.PInvoke.HingeRotationConstraintPart_SolveVelocityConstraint(HingeRotationConstraintPart, Body, Body)" />
+        /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.HingeRotationConstraintPart_SolveVelocityConstraint(HingeRotationConstraintPart, Body, Body)" />
         public bool SolveVelocityConstraint(
             Body body1,
             Body body2)
@@ -48,7 +48,7 @@ namespace Ellatix.JoltApi
             return (bool)Jolt.PInvoke.HingeRotationConstraintPart_SolveVelocityConstraint(this, body1, body2);
         }
 
-        /// <inheritdoc cref="global::Jolt.PInvoke.HingeRotationConstraintPart_SolvePositionConstraint(HingeRotationConstraintPart, Body, Body, Single)" />
+        /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.HingeRotationConstraintPart_SolvePositionConstraint(HingeRotationConstraintPart, Body, Body, Single)" />
         public bool SolvePositionConstraint(
             Body body1,
             Body body2,
@@ -57,7 +57,7 @@ namespace Ellatix.JoltApi
             return (bool)Jolt.PInvoke.HingeRotationConstraintPart_SolvePositionConstraint(this, body1, body2, baumgarte);
         }
 
-        /// <inheritdoc cref="global::Jolt.PInvoke.HingeRotationConstraintPart_Destroy(HingeRotationConstraintPart)" />
+        /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.HingeRotationConstraintPart_Destroy(HingeRotationConstraintPart)" />
         public void Dispose()
         {
             Jolt.PInvoke.HingeRotationConstraintPart_Destroy(this);

@@ -6,19 +6,19 @@ namespace Ellatix.JoltApi
     [InteropHandle, System.Runtime.InteropServices.Marshalling.NativeMarshalling(typeof(InteropHandleMarshaller<IDToGroupFilterMap, IDToGroupFilterMap.Handle>))]
     public readonly struct IDToGroupFilterMap : System.IDisposable, IInteropHandle<IDToGroupFilterMap.Handle, IDToGroupFilterMap>, INullable
     {
-        /// <inheritdoc cref="global::Jolt.PInvoke.IDToGroupFilterMapCreate()" />
+        /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.IDToGroupFilterMapCreate()" />
         public static IDToGroupFilterMap Create()
         {
             return Jolt.PInvoke.IDToGroupFilterMapCreate();
         }
 
-        /// <inheritdoc cref="global::Jolt.PInvoke.IDToGroupFilterMapGetCount(IDToGroupFilterMap)" />
+        /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.IDToGroupFilterMapGetCount(IDToGroupFilterMap)" />
         public uint GetCount()
         {
             return Jolt.PInvoke.IDToGroupFilterMapGetCount(this);
         }
 
-        /// <inheritdoc cref="global::Jolt.PInvoke.IDToGroupFilterMapDestroy(IDToGroupFilterMap)" />
+        /// <inheritdoc cref="global::Ellatix.JoltApi.Jolt.PInvoke.IDToGroupFilterMapDestroy(IDToGroupFilterMap)" />
         public void Dispose()
         {
             Jolt.PInvoke.IDToGroupFilterMapDestroy(this);

@@ -286,6 +286,13 @@ public partial struct ContactManifold
 
     public readonly float3 GetWorldSpaceContactPointOn2(uint index) =>
         BaseOffset + PointAt(in RelativeContactPointsOn2, index, "contact points on shape 2");
+
+    private static float3 PointAt(in StaticArrayVec3_64 points, uint index, string label)
+    {
+        if (index >= points.Size)
+            throw new ArgumentOutOfRangeException(nameof(index), index, $"Index is past the {points.Size} {label}.");
+        return points.Elements[(int)index].XYZ;
+    }
 }
 
 /// <summary>
@@ -298,7 +305,7 @@ public struct IndexedTriangle
     [FieldOffset(12)] public uint MaterialIndex;
     [FieldOffset(16)] public uint UserData;
 
-    public static IndexedTriangle Create(uint i1, uint i2, uint i3, uint materialIndex, uint userData = 0)
+    public static IndexedTriangle Create(uint i1, uint i2, uint i3, uint materialIndex = 0, uint userData = 0)
     {
         IndexedTriangle result;
         PInvoke.IndexedTriangle_Create(i1, i2, i3, materialIndex, userData, out result);

@@ -7,7 +7,8 @@ namespace Ellatix.JoltApi;
 /// A set of poses over time - the clip a <see cref="Skeleton"/> plays back.
 /// </summary>
 [InteropHandle]
-public readonly partial struct SkeletalAnimation
+[NativeMarshalling(typeof(InteropHandleMarshaller<SkeletalAnimation, SkeletalAnimation.Handle>))]
+public readonly partial struct SkeletalAnimation : IInteropHandle<SkeletalAnimation.Handle, SkeletalAnimation>, INullable
 {
     /// <summary> The sample for one joint: its rotation and translation. </summary>
     [System.Runtime.InteropServices.StructLayout(
@@ -106,4 +107,12 @@ public readonly partial struct SkeletalAnimation
         if (IsNull()) return;
         Release();
     }
+
+    public record struct Handle(nint Value);
+
+    public required Handle Pointer { get; init; }
+
+    public bool IsNull() => Pointer.Value == 0;
+
+    public static unsafe implicit operator SkeletalAnimation(void* ptr) => new SkeletalAnimation { Pointer = new Handle((nint)ptr) };
 }

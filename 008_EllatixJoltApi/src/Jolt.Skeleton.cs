@@ -11,7 +11,8 @@ namespace Ellatix.JoltApi;
 /// only accepts a parent index that already exists (or the root sentinel, <c>-1</c>).
 /// </summary>
 [InteropHandle]
-public readonly partial struct Skeleton
+[NativeMarshalling(typeof(InteropHandleMarshaller<Skeleton, Skeleton.Handle>))]
+public readonly partial struct Skeleton : IInteropHandle<Skeleton.Handle, Skeleton>, INullable
 {
     public static Skeleton Create() => Jolt.PInvoke.Skeleton_Create();
 
@@ -112,4 +113,12 @@ public readonly partial struct Skeleton
         if (IsNull()) return;
         Release();
     }
+
+    public record struct Handle(nint Value);
+
+    public required Handle Pointer { get; init; }
+
+    public bool IsNull() => Pointer.Value == 0;
+
+    public static unsafe implicit operator Skeleton(void* ptr) => new Skeleton { Pointer = new Handle((nint)ptr) };
 }

@@ -10,7 +10,8 @@ namespace Ellatix.JoltApi;
 /// Maps the poses of one skeleton onto another.
 /// </summary>
 [InteropHandle]
-public readonly partial struct SkeletonMapper
+[NativeMarshalling(typeof(InteropHandleMarshaller<SkeletonMapper, SkeletonMapper.Handle>))]
+public readonly partial struct SkeletonMapper : IInteropHandle<SkeletonMapper.Handle, SkeletonMapper>, INullable
 {
     /// <summary> Creates a mapper. Call <see cref="Initialize"/> before using it. </summary>
     public static SkeletonMapper Create() => Jolt.PInvoke.SkeletonMapper_Create();
@@ -268,4 +269,12 @@ public readonly partial struct SkeletonMapper
         /// </summary>
         [FieldOffset(16)] public float3 Translation;
     }
+
+    public record struct Handle(nint Value);
+
+    public required Handle Pointer { get; init; }
+
+    public bool IsNull() => Pointer.Value == 0;
+
+    public static unsafe implicit operator SkeletonMapper(void* ptr) => new SkeletonMapper { Pointer = new Handle((nint)ptr) };
 }

@@ -5,7 +5,7 @@ using System.Runtime.InteropServices.Marshalling;
 using Ellatix.Interop;
 using Ellatix.Numerics;
 using Ellatix.Pointers;
-using Jolt;
+using static Ellatix.JoltApi.Jolt;
 
 /// <summary>
 /// Value-type handle over a native OffsetCenterOfMassShapeSettings; copies share one native object,

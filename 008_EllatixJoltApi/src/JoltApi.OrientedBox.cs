@@ -3,7 +3,7 @@ namespace Ellatix.JoltApi;
 using System.Runtime.InteropServices.Marshalling;
 using Ellatix.Interop;
 using Ellatix.Numerics;
-using Jolt;
+using static Ellatix.JoltApi.Jolt;
 
 /// <summary>
 /// Handle to a native OrientedBox. Unlike the reference-counted wrappers, Dispose destroys it

@@ -5,7 +5,7 @@ using Ellatix.Interop;
 using Ellatix.Numerics;
 using Ellatix.Pointers;
 using Ellatix.Strings;
-using Jolt;
+using static Ellatix.JoltApi.Jolt;
 
 /// <summary>
 /// Base wrapper for native constraint paths, shared by specific path types such as the Galretix

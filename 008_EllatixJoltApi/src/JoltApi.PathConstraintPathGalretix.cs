@@ -6,7 +6,7 @@ using System.Runtime.InteropServices.Marshalling;
 using Ellatix.Interop;
 using Ellatix.Numerics;
 using Ellatix.Pointers;
-using Jolt;
+using static Ellatix.JoltApi.Jolt;
 
 /// <summary>
 /// Galretix-spline path built point by point; casts to PathConstraintPath share the same native

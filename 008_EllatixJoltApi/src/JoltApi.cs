@@ -10,7 +10,7 @@ using Ellatix.Numerics;
 using Ellatix.Strings;
 using Ellatix.Pointers;
 using BInterop = Ellatix.Interop;
-using Jolt;
+using static Ellatix.JoltApi.Jolt;
 
 namespace Ellatix.JoltApi;
 

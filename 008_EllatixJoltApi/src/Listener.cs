@@ -6,7 +6,7 @@ using System.Runtime.InteropServices.Marshalling;
 using System.Threading;
 using Ellatix.CSharp;
 using Ellatix.Interop;
-using Jolt;
+using static Ellatix.JoltApi.Jolt;
 
 namespace Ellatix.JoltApi;
 

@@ -80,7 +80,7 @@ public abstract class ManagedShapeFilter : IDisposable
             // Cleared before the proxy is destroyed so Handle never hands out a pointer to freed
             // native memory.
             _base = default;
-            global::Jolt.PInvoke.ShapeFilter_DestroyProxy(proxy);
+            global::Ellatix.JoltApi.Jolt.PInvoke.ShapeFilter_DestroyProxy(proxy);
             if (_self.IsAllocated)
                 _self.Free();
             _self = default;

@@ -68,7 +68,7 @@ public abstract class ManagedSimShapeFilter : IDisposable
         {
             // Reset before destroying the proxy so Handle no longer yields the native pointer.
             _base = default;
-            global::Jolt.PInvoke.SimShapeFilter_DestroyProxy(proxy);
+            global::Ellatix.JoltApi.Jolt.PInvoke.SimShapeFilter_DestroyProxy(proxy);
             if (_self.IsAllocated)
                 _self.Free();
             _self = default;

@@ -69,7 +69,7 @@ public abstract class ManagedSoftBodyContactListener : IDisposable
         try
         {
             _base = default;
-            global::Jolt.PInvoke.SoftBodyContactListener_DestroyProxy(proxy);
+            global::Ellatix.JoltApi.Jolt.PInvoke.SoftBodyContactListener_DestroyProxy(proxy);
             if (_self.IsAllocated)
                 _self.Free();
             _self = default;

@@ -79,7 +79,7 @@ public abstract class ManagedStateRecorderFilter : IDisposable
         {
             // Cleared first so Handle cannot return the proxy after it is destroyed.
             _base = default;
-            global::Jolt.PInvoke.StateRecorderFilter_DestroyProxy(proxy);
+            global::Ellatix.JoltApi.Jolt.PInvoke.StateRecorderFilter_DestroyProxy(proxy);
             if (_self.IsAllocated)
                 _self.Free();
             _self = default;

@@ -4,7 +4,7 @@ using Ellatix.Core;
 using Ellatix.Interop;
 using Ellatix.Numerics;
 using Ellatix.Strings;
-using Jolt;
+using static Ellatix.JoltApi.Jolt;
 
 namespace Ellatix.JoltApi;
 
@@ -22,7 +22,7 @@ public readonly struct MassProperties :
     /// </summary>
     public static MassProperties Create()
     {
-        return global::Jolt.PInvoke.MassProperties_Create();
+        return global::Ellatix.JoltApi.Jolt.PInvoke.MassProperties_Create();
     }
 
     /// <summary>
@@ -36,7 +36,7 @@ public readonly struct MassProperties :
     {
         // Returns false when not diagonalizable; rotation and diagonal are still assigned, as out
         // parameters must be.
-        return global::Jolt.PInvoke.MassProperties_DecomposePrincipalMomentsOfInertia(this, out rotation, out diagonal);
+        return global::Ellatix.JoltApi.Jolt.PInvoke.MassProperties_DecomposePrincipalMomentsOfInertia(this, out rotation, out diagonal);
     }
 
     /// <summary>
@@ -44,7 +44,7 @@ public readonly struct MassProperties :
     /// </summary>
     public void SetMassAndInertiaOfSolidBox(float3 boxSize, float density)
     {
-        global::Jolt.PInvoke.MassProperties_SetMassAndInertiaOfSolidBox(this, boxSize, density);
+        global::Ellatix.JoltApi.Jolt.PInvoke.MassProperties_SetMassAndInertiaOfSolidBox(this, boxSize, density);
     }
 
     /// <summary>
@@ -52,7 +52,7 @@ public readonly struct MassProperties :
     /// </summary>
     public void ScaleToMass(float mass)
     {
-        global::Jolt.PInvoke.MassProperties_ScaleToMass(this, mass);
+        global::Ellatix.JoltApi.Jolt.PInvoke.MassProperties_ScaleToMass(this, mass);
     }
 
     /// <summary>
@@ -60,7 +60,7 @@ public readonly struct MassProperties :
     /// </summary>
     public static float3 GetEquivalentSolidBoxSize(float mass, float3 inertiaDiagonal)
     {
-        return global::Jolt.PInvoke.MassProperties_GetEquivalentSolidBoxSize(mass, inertiaDiagonal);
+        return global::Ellatix.JoltApi.Jolt.PInvoke.MassProperties_GetEquivalentSolidBoxSize(mass, inertiaDiagonal);
     }
 
     /// <summary>
@@ -70,7 +70,7 @@ public readonly struct MassProperties :
     /// </summary>
     public void Rotate(in float4x4 rotation)
     {
-        global::Jolt.PInvoke.MassProperties_Rotate(this, in rotation);
+        global::Ellatix.JoltApi.Jolt.PInvoke.MassProperties_Rotate(this, in rotation);
     }
 
     /// <summary>
@@ -78,7 +78,7 @@ public readonly struct MassProperties :
     /// </summary>
     public void Translate(float3 translation)
     {
-        global::Jolt.PInvoke.MassProperties_Translate(this, translation);
+        global::Ellatix.JoltApi.Jolt.PInvoke.MassProperties_Translate(this, translation);
     }
 
     /// <summary>
@@ -86,7 +86,7 @@ public readonly struct MassProperties :
     /// </summary>
     public void Scale(float3 scale)
     {
-        global::Jolt.PInvoke.MassProperties_Scale(this, scale);
+        global::Ellatix.JoltApi.Jolt.PInvoke.MassProperties_Scale(this, scale);
     }
 
     /// <summary>
@@ -94,7 +94,7 @@ public readonly struct MassProperties :
     /// </summary>
     public void SaveBinaryState(StreamOut stream)
     {
-        global::Jolt.PInvoke.MassProperties_SaveBinaryState(this, stream);
+        global::Ellatix.JoltApi.Jolt.PInvoke.MassProperties_SaveBinaryState(this, stream);
     }
 
     /// <summary>
@@ -102,7 +102,7 @@ public readonly struct MassProperties :
     /// </summary>
     public void RestoreBinaryState(StreamIn stream)
     {
-        global::Jolt.PInvoke.MassProperties_RestoreBinaryState(this, stream);
+        global::Ellatix.JoltApi.Jolt.PInvoke.MassProperties_RestoreBinaryState(this, stream);
     }
 
     /// <summary>
@@ -110,22 +110,22 @@ public readonly struct MassProperties :
     /// </summary>
     public float GetMass()
     {
-        return global::Jolt.PInvoke.MassProperties_GetMass(this);
+        return global::Ellatix.JoltApi.Jolt.PInvoke.MassProperties_GetMass(this);
     }
 
     public void SetMass(float value)
     {
-        global::Jolt.PInvoke.MassProperties_SetMass(this, value);
+        global::Ellatix.JoltApi.Jolt.PInvoke.MassProperties_SetMass(this, value);
     }
 
     public float4x4 GetInertia()
     {
-        return global::Jolt.PInvoke.MassProperties_GetInertia(this);
+        return global::Ellatix.JoltApi.Jolt.PInvoke.MassProperties_GetInertia(this);
     }
 
     public void SetInertia(in float4x4 value)
     {
-        global::Jolt.PInvoke.MassProperties_SetInertia(this, in value);
+        global::Ellatix.JoltApi.Jolt.PInvoke.MassProperties_SetInertia(this, in value);
     }
 
     /// <inheritdoc />
@@ -139,7 +139,7 @@ public readonly struct MassProperties :
     {
         // Destroys the native object without zeroing Pointer; copies of this struct keep the old
         // value, so none may be used or disposed again.
-        global::Jolt.PInvoke.MassProperties_Destroy(this);
+        global::Ellatix.JoltApi.Jolt.PInvoke.MassProperties_Destroy(this);
     }
 
     /// <inheritdoc />

@@ -4,7 +4,7 @@ using Ellatix.Core;
 using Ellatix.Interop;
 using Ellatix.Numerics;
 using Ellatix.Strings;
-using Jolt;
+using static Ellatix.JoltApi.Jolt;
 
 namespace Ellatix.JoltApi;
 
@@ -23,7 +23,7 @@ public readonly struct MaterialToIDMap :
     /// </summary>
     public static MaterialToIDMap Create()
     {
-        return global::Jolt.PInvoke.MaterialToIDMapCreate();
+        return global::Ellatix.JoltApi.Jolt.PInvoke.MaterialToIDMapCreate();
     }
 
     /// <summary>
@@ -31,7 +31,7 @@ public readonly struct MaterialToIDMap :
     /// </summary>
     public uint GetCount()
     {
-        return global::Jolt.PInvoke.MaterialToIDMapGetCount(this);
+        return global::Ellatix.JoltApi.Jolt.PInvoke.MaterialToIDMapGetCount(this);
     }
 
     /// <inheritdoc />
@@ -45,7 +45,7 @@ public readonly struct MaterialToIDMap :
     {
         // Frees native memory while Pointer keeps its value; every copy of this struct is then
         // invalid.
-        global::Jolt.PInvoke.MaterialToIDMapDestroy(this);
+        global::Ellatix.JoltApi.Jolt.PInvoke.MaterialToIDMapDestroy(this);
     }
 
     /// <inheritdoc />

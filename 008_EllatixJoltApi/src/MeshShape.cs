@@ -438,4 +438,12 @@ public readonly partial struct MeshShape : IDisposable, IInteropHandle<MeshShape
         /// </summary>
         FLAGS_ACTIVE_EDGE_MASK = (1 << FLAGS_ACTIVE_EDGE_BITS) - 1
     }
+
+    public record struct Handle(nint Value);
+
+    public required Handle Pointer { get; init; }
+
+    public bool IsNull() => Pointer.Value == 0;
+
+    public static unsafe implicit operator MeshShape(void* ptr) => new MeshShape { Pointer = new Handle((nint)ptr) };
 }

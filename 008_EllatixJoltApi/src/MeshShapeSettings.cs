@@ -47,7 +47,7 @@ public readonly partial struct MeshShapeSettings : IDisposable, IInteropHandle<M
     /// Create a mesh shape.
     /// </summary>
     public static unsafe MeshShapeSettings Create(ReadOnlySpan<float3> vertices,
-        ReadOnlySpan<IndexedTriangle> triangles, ReadOnlySpan<PhysicsMaterial> materials)
+        ReadOnlySpan<IndexedTriangle> triangles, ReadOnlySpan<PhysicsMaterial> materials = default)
     {
         // All three spans stay pinned only until the call returns, so the native side must copy
         // what it keeps.
@@ -312,4 +312,12 @@ public readonly partial struct MeshShapeSettings : IDisposable, IInteropHandle<M
         FavorRuntimePerformance = 0,
         FavorBuildSpeed = 1
     }
+
+    public record struct Handle(nint Value);
+
+    public required Handle Pointer { get; init; }
+
+    public bool IsNull() => Pointer.Value == 0;
+
+    public static unsafe implicit operator MeshShapeSettings(void* ptr) => new MeshShapeSettings { Pointer = new Handle((nint)ptr) };
 }

@@ -51,4 +51,12 @@ public readonly partial struct MortonCode : IDisposable, IInteropHandle<MortonCo
         // check for null first.
         PInvoke.MortonCode_Destroy(this);
     }
+
+    public record struct Handle(nint Value);
+
+    public required Handle Pointer { get; init; }
+
+    public bool IsNull() => Pointer.Value == 0;
+
+    public static unsafe implicit operator MortonCode(void* ptr) => new MortonCode { Pointer = new Handle((nint)ptr) };
 }

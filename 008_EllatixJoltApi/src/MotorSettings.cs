@@ -1,7 +1,7 @@
 using Ellatix.Interop;
 using System.Runtime.InteropServices.Marshalling;
 
-using JoltPInvoke = Jolt.PInvoke;
+using JoltPInvoke = Ellatix.JoltApi.Jolt.PInvoke;
 
 namespace Ellatix.JoltApi;
 

@@ -7,7 +7,7 @@ using Ellatix.Pointers;
 using System.Runtime.InteropServices.Marshalling;
 using System.Runtime.CompilerServices;
 
-using JoltPInvoke = Jolt.PInvoke;
+using JoltPInvoke = Ellatix.JoltApi.Jolt.PInvoke;
 
 namespace Ellatix.JoltApi;
 

@@ -4,7 +4,7 @@ using Ellatix.Interop;
 using System.Runtime.InteropServices.Marshalling;
 using Ellatix.Numerics;
 using Ellatix.Pointers;
-using JoltPInvoke = Jolt.PInvoke;
+using JoltPInvoke = Ellatix.JoltApi.Jolt.PInvoke;
 
 namespace Ellatix.JoltApi;
 

@@ -4,7 +4,8 @@ using Ellatix.Numerics;
 namespace Ellatix.JoltApi;
 
 [MarshalGenerator<InteropHandle>]
-public readonly partial struct NarrowPhaseQuery
+[NativeMarshalling(typeof(InteropHandleMarshaller<NarrowPhaseQuery, NarrowPhaseQuery.Handle>))]
+public readonly partial struct NarrowPhaseQuery : IInteropHandle<NarrowPhaseQuery.Handle, NarrowPhaseQuery>, INullable
 {
     /// <summary>
     /// Binds this query to the lock interface and broad phase it reads bodies from; call it before
@@ -415,4 +416,12 @@ public readonly partial struct NarrowPhaseQuery
                                                                                                                bodyFilter,
                                                                                                                shapeFilter));
     }
+
+    public record struct Handle(nint Value);
+
+    public required Handle Pointer { get; init; }
+
+    public bool IsNull() => Pointer.Value == 0;
+
+    public static unsafe implicit operator NarrowPhaseQuery(void* ptr) => new NarrowPhaseQuery { Pointer = new Handle((nint)ptr) };
 }

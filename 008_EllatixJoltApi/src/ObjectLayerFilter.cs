@@ -3,7 +3,8 @@ using Ellatix.Interop;
 namespace Ellatix.JoltApi;
 
 [MarshalGenerator<InteropHandle>]
-public readonly partial struct ObjectLayerFilter : IDisposable
+[NativeMarshalling(typeof(InteropHandleMarshaller<ObjectLayerFilter, ObjectLayerFilter.Handle>))]
+public readonly partial struct ObjectLayerFilter : IDisposable, IInteropHandle<ObjectLayerFilter.Handle, ObjectLayerFilter>, INullable
 {
     /// <summary>
     /// Creates a native filter that the caller owns and must release through Dispose.
@@ -26,4 +27,12 @@ public readonly partial struct ObjectLayerFilter : IDisposable
     {
         Jolt.PInvoke.ObjectLayerFilter_Destroy(this);
     }
+
+    public record struct Handle(nint Value);
+
+    public required Handle Pointer { get; init; }
+
+    public bool IsNull() => Pointer.Value == 0;
+
+    public static unsafe implicit operator ObjectLayerFilter(void* ptr) => new ObjectLayerFilter { Pointer = new Handle((nint)ptr) };
 }

@@ -3,7 +3,8 @@ using Ellatix.Interop;
 namespace Ellatix.JoltApi;
 
 [MarshalGenerator<InteropHandle>]
-public readonly partial struct ObjectLayerPairFilter : IDisposable
+[NativeMarshalling(typeof(InteropHandleMarshaller<ObjectLayerPairFilter, ObjectLayerPairFilter.Handle>))]
+public readonly partial struct ObjectLayerPairFilter : IDisposable, IInteropHandle<ObjectLayerPairFilter.Handle, ObjectLayerPairFilter>, INullable
 {
     /// <summary>
     /// Creates a native pair filter that the caller owns and must release with Dispose.
@@ -27,4 +28,12 @@ public readonly partial struct ObjectLayerPairFilter : IDisposable
     {
         Jolt.PInvoke.ObjectLayerPairFilter_Destroy(this);
     }
+
+    public record struct Handle(nint Value);
+
+    public required Handle Pointer { get; init; }
+
+    public bool IsNull() => Pointer.Value == 0;
+
+    public static unsafe implicit operator ObjectLayerPairFilter(void* ptr) => new ObjectLayerPairFilter { Pointer = new Handle((nint)ptr) };
 }

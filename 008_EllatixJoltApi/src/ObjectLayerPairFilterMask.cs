@@ -4,7 +4,8 @@ using Ellatix.Interop;
 namespace Ellatix.JoltApi;
 
 [MarshalGenerator<InteropHandle>]
-public readonly partial struct ObjectLayerPairFilterMask : IDisposable
+[NativeMarshalling(typeof(InteropHandleMarshaller<ObjectLayerPairFilterMask, ObjectLayerPairFilterMask.Handle>))]
+public readonly partial struct ObjectLayerPairFilterMask : IDisposable, IInteropHandle<ObjectLayerPairFilterMask.Handle, ObjectLayerPairFilterMask>, INullable
 {
     public static ObjectLayerPairFilterMask Create()
     {
@@ -62,4 +63,12 @@ public readonly partial struct ObjectLayerPairFilterMask : IDisposable
     {
         Jolt.PInvoke.ObjectLayerPairFilterMask_Destroy(this);
     }
+
+    public record struct Handle(nint Value);
+
+    public required Handle Pointer { get; init; }
+
+    public bool IsNull() => Pointer.Value == 0;
+
+    public static unsafe implicit operator ObjectLayerPairFilterMask(void* ptr) => new ObjectLayerPairFilterMask { Pointer = new Handle((nint)ptr) };
 }

@@ -4,7 +4,8 @@ using Ellatix.Interop;
 namespace Ellatix.JoltApi;
 
 [MarshalGenerator<InteropHandle>]
-public readonly partial struct ObjectLayerPairFilterTable : IDisposable
+[NativeMarshalling(typeof(InteropHandleMarshaller<ObjectLayerPairFilterTable, ObjectLayerPairFilterTable.Handle>))]
+public readonly partial struct ObjectLayerPairFilterTable : IDisposable, IInteropHandle<ObjectLayerPairFilterTable.Handle, ObjectLayerPairFilterTable>, INullable
 {
     /// <summary>
     /// Creates a table sized for numObjectLayers layers. Layer indices passed to the other methods
@@ -59,4 +60,12 @@ public readonly partial struct ObjectLayerPairFilterTable : IDisposable
     {
         Jolt.PInvoke.ObjectLayerPairFilterTable_Destroy(this);
     }
+
+    public record struct Handle(nint Value);
+
+    public required Handle Pointer { get; init; }
+
+    public bool IsNull() => Pointer.Value == 0;
+
+    public static unsafe implicit operator ObjectLayerPairFilterTable(void* ptr) => new ObjectLayerPairFilterTable { Pointer = new Handle((nint)ptr) };
 }

@@ -1,9 +1,10 @@
 namespace Ellatix.JoltApi;
 
-using Jolt;
+using static Ellatix.JoltApi.Jolt;
 
 [InteropHandle]
-public readonly partial struct ObjectVsBroadPhaseLayerFilter : IDisposable
+[NativeMarshalling(typeof(InteropHandleMarshaller<ObjectVsBroadPhaseLayerFilter, ObjectVsBroadPhaseLayerFilter.Handle>))]
+public readonly partial struct ObjectVsBroadPhaseLayerFilter : IDisposable, IInteropHandle<ObjectVsBroadPhaseLayerFilter.Handle, ObjectVsBroadPhaseLayerFilter>, INullable
 {
     public static ObjectVsBroadPhaseLayerFilter Create()
     {
@@ -25,4 +26,12 @@ public readonly partial struct ObjectVsBroadPhaseLayerFilter : IDisposable
     {
         PInvoke.ObjectVsBroadPhaseLayerFilter_Destroy(this);
     }
+
+    public record struct Handle(nint Value);
+
+    public required Handle Pointer { get; init; }
+
+    public bool IsNull() => Pointer.Value == 0;
+
+    public static unsafe implicit operator ObjectVsBroadPhaseLayerFilter(void* ptr) => new ObjectVsBroadPhaseLayerFilter { Pointer = new Handle((nint)ptr) };
 }

@@ -1,10 +1,11 @@
 namespace Ellatix.JoltApi;
 
 using System.Runtime.CompilerServices;
-using Jolt;
+using static Ellatix.JoltApi.Jolt;
 
 [InteropHandle]
-public readonly partial struct ObjectVsBroadPhaseLayerFilterMask : IDisposable
+[NativeMarshalling(typeof(InteropHandleMarshaller<ObjectVsBroadPhaseLayerFilterMask, ObjectVsBroadPhaseLayerFilterMask.Handle>))]
+public readonly partial struct ObjectVsBroadPhaseLayerFilterMask : IDisposable, IInteropHandle<ObjectVsBroadPhaseLayerFilterMask.Handle, ObjectVsBroadPhaseLayerFilterMask>, INullable
 {
     /// <summary>
     /// The returned filter is built from the given mask layer interface.
@@ -39,4 +40,12 @@ public readonly partial struct ObjectVsBroadPhaseLayerFilterMask : IDisposable
     {
         PInvoke.ObjectVsBroadPhaseLayerFilterMask_Destroy(this);
     }
+
+    public record struct Handle(nint Value);
+
+    public required Handle Pointer { get; init; }
+
+    public bool IsNull() => Pointer.Value == 0;
+
+    public static unsafe implicit operator ObjectVsBroadPhaseLayerFilterMask(void* ptr) => new ObjectVsBroadPhaseLayerFilterMask { Pointer = new Handle((nint)ptr) };
 }

@@ -2,10 +2,11 @@ namespace Ellatix.JoltApi;
 
 using System.Runtime.InteropServices.Marshalling;
 using System.Runtime.CompilerServices;
-using Jolt;
+using static Ellatix.JoltApi.Jolt;
 
 [InteropHandle]
-public readonly partial struct ObjectVsBroadPhaseLayerFilterTable : IDisposable
+[NativeMarshalling(typeof(InteropHandleMarshaller<ObjectVsBroadPhaseLayerFilterTable, ObjectVsBroadPhaseLayerFilterTable.Handle>))]
+public readonly partial struct ObjectVsBroadPhaseLayerFilterTable : IDisposable, IInteropHandle<ObjectVsBroadPhaseLayerFilterTable.Handle, ObjectVsBroadPhaseLayerFilterTable>, INullable
 {
     /// <summary>
     /// The two counts tell the native side how large the object-layer by broad-phase-layer table
@@ -44,4 +45,12 @@ public readonly partial struct ObjectVsBroadPhaseLayerFilterTable : IDisposable
     {
         PInvoke.ObjectVsBroadPhaseLayerFilterTable_Destroy(this);
     }
+
+    public record struct Handle(nint Value);
+
+    public required Handle Pointer { get; init; }
+
+    public bool IsNull() => Pointer.Value == 0;
+
+    public static unsafe implicit operator ObjectVsBroadPhaseLayerFilterTable(void* ptr) => new ObjectVsBroadPhaseLayerFilterTable { Pointer = new Handle((nint)ptr) };
 }

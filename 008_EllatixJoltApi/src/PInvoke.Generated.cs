@@ -55,7 +55,7 @@ namespace Ellatix.JoltApi
             /// from the native side. `lockBodies` is a Bool8 so the call stays blittable.
             /// </summary>
             [global::System.Runtime.InteropServices.LibraryImport("jolt", EntryPoint = "Character_GetPositionAndRotation")]
-            public static unsafe partial void Character_GetPositionAndRotation(global::Ellatix.JoltApi.Character self, out global::Ellatix.Numerics.float3 position, out global::Ellatix.Numerics.floatQuat rotation, global::Ellatix.JoltApi.Bool8 lockBodies);
+            public static unsafe partial void Character_GetPositionAndRotation(global::Ellatix.JoltApi.Character self, out global::Ellatix.Numerics.float3 position, out global::Ellatix.Numerics.floatQuat rotation, global::Ellatix.Bool8 lockBodies);
 
 
             /// <summary>
@@ -63,7 +63,7 @@ namespace Ellatix.JoltApi
             /// check before reading `result`.
             /// </summary>
             [global::System.Runtime.InteropServices.LibraryImport("jolt", EntryPoint = "Character_CheckCollisionClosest")]
-            public static unsafe partial uint Character_CheckCollisionClosest(global::Ellatix.JoltApi.Character self, global::Ellatix.Numerics.float3 position, global::Ellatix.Numerics.floatQuat rotation, global::Ellatix.Numerics.float3 movementDirection, float maxSeparationDistance, global::Ellatix.JoltApi.Shape shape, global::Ellatix.Numerics.float3 baseOffset, out global::Ellatix.JoltApi.CollideShapeResult result, global::Ellatix.JoltApi.Bool8 lockBodies);
+            public static unsafe partial uint Character_CheckCollisionClosest(global::Ellatix.JoltApi.Character self, global::Ellatix.Numerics.float3 position, global::Ellatix.Numerics.floatQuat rotation, global::Ellatix.Numerics.float3 movementDirection, float maxSeparationDistance, global::Ellatix.JoltApi.Shape shape, global::Ellatix.Numerics.float3 baseOffset, out global::Ellatix.JoltApi.CollideShapeResult result, global::Ellatix.Bool8 lockBodies);
 
 
             [global::System.Runtime.InteropServices.LibraryImport("jolt", EntryPoint = "CharacterBase_SetSupportingVolume")]
@@ -110,7 +110,7 @@ namespace Ellatix.JoltApi
             /// the LibraryImport generator; a plain bool would need a MarshalAs attribute.
             /// </summary>
             [global::System.Runtime.InteropServices.LibraryImport("jolt", EntryPoint = "CharacterContactKey_IsSameBody")]
-            public static unsafe partial global::Ellatix.JoltApi.Bool8 CharacterContactKey_IsSameBody(ref global::Ellatix.JoltApi.CharacterContactKey self, in global::Ellatix.JoltApi.CharacterContactKey other);
+            public static unsafe partial global::Ellatix.Bool8 CharacterContactKey_IsSameBody(ref global::Ellatix.JoltApi.CharacterContactKey self, in global::Ellatix.JoltApi.CharacterContactKey other);
 
 
             /// <summary>
@@ -146,7 +146,7 @@ namespace Ellatix.JoltApi
             /// reject decision for this contact.
             /// </summary>
             [global::System.Runtime.InteropServices.LibraryImport("jolt", EntryPoint = "CharacterContactListener_OnContactValidate")]
-            public static unsafe partial global::Ellatix.JoltApi.Bool8 CharacterContactListener_OnContactValidate(global::Ellatix.JoltApi.CharacterContactListener self, global::Ellatix.JoltApi.CharacterVirtual character, in global::Ellatix.JoltApi.CharacterContact contact);
+            public static unsafe partial global::Ellatix.Bool8 CharacterContactListener_OnContactValidate(global::Ellatix.JoltApi.CharacterContactListener self, global::Ellatix.JoltApi.CharacterVirtual character, in global::Ellatix.JoltApi.CharacterContact contact);
 
 
             /// <summary>
@@ -162,7 +162,7 @@ namespace Ellatix.JoltApi
 
 
             [global::System.Runtime.InteropServices.LibraryImport("jolt", EntryPoint = "CharacterContactListener_OnCharacterContactValidate")]
-            public static unsafe partial global::Ellatix.JoltApi.Bool8 CharacterContactListener_OnCharacterContactValidate(global::Ellatix.JoltApi.CharacterContactListener self, global::Ellatix.JoltApi.CharacterVirtual character, in global::Ellatix.JoltApi.CharacterContact contact);
+            public static unsafe partial global::Ellatix.Bool8 CharacterContactListener_OnCharacterContactValidate(global::Ellatix.JoltApi.CharacterContactListener self, global::Ellatix.JoltApi.CharacterVirtual character, in global::Ellatix.JoltApi.CharacterContact contact);
 
 
             [global::System.Runtime.InteropServices.LibraryImport("jolt", EntryPoint = "CharacterContactListener_OnCharacterContactAdded")]

@@ -9,7 +9,8 @@ namespace Ellatix.JoltApi;
 /// Interface that can execute a callback every collision step.
 /// </summary>
 [InteropHandle]
-public readonly partial struct PhysicsStepListener
+[NativeMarshalling(typeof(InteropHandleMarshaller<PhysicsStepListener, PhysicsStepListener.Handle>))]
+public readonly partial struct PhysicsStepListener : IInteropHandle<PhysicsStepListener.Handle, PhysicsStepListener>, INullable
 {
     /// <summary>
     /// Runs the callback for a collision step
@@ -20,4 +21,12 @@ public readonly partial struct PhysicsStepListener
         // must not be disposed before the call returns.
         Jolt.PInvoke.PhysicsStepListener_OnStep(this, (context));
     }
+
+    public record struct Handle(nint Value);
+
+    public required Handle Pointer { get; init; }
+
+    public bool IsNull() => Pointer.Value == 0;
+
+    public static unsafe implicit operator PhysicsStepListener(void* ptr) => new PhysicsStepListener { Pointer = new Handle((nint)ptr) };
 }

@@ -9,7 +9,8 @@ namespace Ellatix.JoltApi;
 /// Class that is passes on information about the current step.
 /// </summary>
 [InteropHandle]
-public readonly unsafe partial struct PhysicsStepListenerContext : IDisposable
+[NativeMarshalling(typeof(InteropHandleMarshaller<PhysicsStepListenerContext, PhysicsStepListenerContext.Handle>))]
+public readonly unsafe partial struct PhysicsStepListenerContext : IDisposable, IInteropHandle<PhysicsStepListenerContext.Handle, PhysicsStepListenerContext>, INullable
 {
     /// <summary>
     /// Static function to create this object.
@@ -80,4 +81,12 @@ public readonly unsafe partial struct PhysicsStepListenerContext : IDisposable
         // Destroys the native object; any copy of this struct still holds the now-dangling handle.
         Jolt.PInvoke.PhysicsStepListenerContext_Destroy(this);
     }
+
+    public record struct Handle(nint Value);
+
+    public required Handle Pointer { get; init; }
+
+    public bool IsNull() => Pointer.Value == 0;
+
+    public static unsafe implicit operator PhysicsStepListenerContext(void* ptr) => new PhysicsStepListenerContext { Pointer = new Handle((nint)ptr) };
 }

@@ -22,7 +22,8 @@ namespace Ellatix.JoltApi;
 ///   contact properties or to assign a collision response.
 /// </summary>
 [InteropHandle]
-public readonly unsafe partial struct PhysicsSystem : IDisposable
+[NativeMarshalling(typeof(InteropHandleMarshaller<PhysicsSystem, PhysicsSystem.Handle>))]
+public readonly unsafe partial struct PhysicsSystem : IDisposable, IInteropHandle<PhysicsSystem.Handle, PhysicsSystem>, INullable
 {
     /// <summary>
     /// Static function to create this object.
@@ -540,4 +541,12 @@ public readonly unsafe partial struct PhysicsSystem : IDisposable
         // it.
         Jolt.PInvoke.PhysicsSystem_Destroy(this);
     }
+
+    public record struct Handle(nint Value);
+
+    public required Handle Pointer { get; init; }
+
+    public bool IsNull() => Pointer.Value == 0;
+
+    public static unsafe implicit operator PhysicsSystem(void* ptr) => new PhysicsSystem { Pointer = new Handle((nint)ptr) };
 }

@@ -9,7 +9,8 @@ namespace Ellatix.JoltApi;
 /// Class that contains temporary data while the Physics System is running.
 /// </summary>
 [InteropHandle]
-public readonly unsafe partial struct PhysicsUpdateContext : IDisposable
+[NativeMarshalling(typeof(InteropHandleMarshaller<PhysicsUpdateContext, PhysicsUpdateContext.Handle>))]
+public readonly unsafe partial struct PhysicsUpdateContext : IDisposable, IInteropHandle<PhysicsUpdateContext.Handle, PhysicsUpdateContext>, INullable
 {
     /// <summary>
     /// Static function to create this object.
@@ -136,4 +137,12 @@ public readonly unsafe partial struct PhysicsUpdateContext : IDisposable
         // Frees only the context itself, not the allocator, job system or buffers set on it.
         Jolt.PInvoke.PhysicsUpdateContext_Destroy(this);
     }
+
+    public record struct Handle(nint Value);
+
+    public required Handle Pointer { get; init; }
+
+    public bool IsNull() => Pointer.Value == 0;
+
+    public static unsafe implicit operator PhysicsUpdateContext(void* ptr) => new PhysicsUpdateContext { Pointer = new Handle((nint)ptr) };
 }

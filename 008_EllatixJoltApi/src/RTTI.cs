@@ -10,7 +10,7 @@ namespace Ellatix.JoltApi;
 
 [InteropHandle]
 [NativeMarshalling(typeof(InteropHandleMarshaller<RTTI, Handle>))]
-public readonly partial struct RTTI : IInteropHandle<RTTI.Handle, RTTI>
+public readonly partial struct RTTI : IInteropHandle<RTTI.Handle, RTTI>, INullable
 {
     /// <summary>
     /// Explicit layout pins the native record: the RTTI handle sits at byte 0 and the offset at
@@ -24,9 +24,9 @@ public readonly partial struct RTTI : IInteropHandle<RTTI.Handle, RTTI>
         [FieldOffset(8)] public int Offset;
     }
     
-    public RefString8 GetName()
+    public unsafe RefString8 GetName()
     {
-        return PInvoke.RTTI_GetName(this);
+        return (RefString8)(Ptr<byte>)PInvoke.RTTI_GetName(this);
     }
     
     public int GetSize()
@@ -97,4 +97,12 @@ public readonly partial struct RTTI : IInteropHandle<RTTI.Handle, RTTI>
     {
         return PInvoke.RTTI_CastTo(this, @object, rtti);
     }
+
+    public record struct Handle(nint Value);
+
+    public required Handle Pointer { get; init; }
+
+    public bool IsNull() => Pointer.Value == 0;
+
+    public static unsafe implicit operator RTTI(void* ptr) => new RTTI { Pointer = new Handle((nint)ptr) };
 }

@@ -1,7 +1,8 @@
 namespace Ellatix.JoltApi;
 
 [InteropHandle]
-public readonly partial struct RackAndPinionConstraint : TwoBodyConstraint.IApi<RackAndPinionConstraint>
+[NativeMarshalling(typeof(InteropHandleMarshaller<RackAndPinionConstraint, RackAndPinionConstraint.Handle>))]
+public readonly partial struct RackAndPinionConstraint : TwoBodyConstraint.IApi<RackAndPinionConstraint>, IInteropHandle<RackAndPinionConstraint.Handle, RackAndPinionConstraint>, INullable
 {
     /// <summary>
     /// Wraps a native constraint that ties a hinge rotation on one body to a slider translation on
@@ -19,4 +20,12 @@ public readonly partial struct RackAndPinionConstraint : TwoBodyConstraint.IApi<
     /// </summary>
     public float GetTotalLambda()
         => PInvoke.RackAndPinionConstraint_GetTotalLambda(this);
+
+    public record struct Handle(nint Value);
+
+    public required Handle Pointer { get; init; }
+
+    public bool IsNull() => Pointer.Value == 0;
+
+    public static unsafe implicit operator RackAndPinionConstraint(void* ptr) => new RackAndPinionConstraint { Pointer = new Handle((nint)ptr) };
 }

@@ -3,7 +3,8 @@ namespace Ellatix.JoltApi;
 using Numerics;
 
 [InteropHandle]
-public readonly partial struct RackAndPinionConstraintPart : IDisposable
+[NativeMarshalling(typeof(InteropHandleMarshaller<RackAndPinionConstraintPart, RackAndPinionConstraintPart.Handle>))]
+public readonly partial struct RackAndPinionConstraintPart : IDisposable, IInteropHandle<RackAndPinionConstraintPart.Handle, RackAndPinionConstraintPart>, INullable
 {
     /// <summary>
     /// The part owns native memory, so every created instance needs a matching Dispose.
@@ -62,4 +63,12 @@ public readonly partial struct RackAndPinionConstraintPart : IDisposable
     /// </summary>
     public void Dispose()
         => PInvoke.RackAndPinionConstraintPart_Destroy(this);
+
+    public record struct Handle(nint Value);
+
+    public required Handle Pointer { get; init; }
+
+    public bool IsNull() => Pointer.Value == 0;
+
+    public static unsafe implicit operator RackAndPinionConstraintPart(void* ptr) => new RackAndPinionConstraintPart { Pointer = new Handle((nint)ptr) };
 }

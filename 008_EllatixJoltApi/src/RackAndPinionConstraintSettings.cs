@@ -3,8 +3,9 @@ namespace Ellatix.JoltApi;
 using Numerics;
 
 [InteropHandle]
+[NativeMarshalling(typeof(InteropHandleMarshaller<RackAndPinionConstraintSettings, RackAndPinionConstraintSettings.Handle>))]
 public readonly partial struct RackAndPinionConstraintSettings :
-    TwoBodyConstraintSettings.IApi<RackAndPinionConstraintSettings>
+    TwoBodyConstraintSettings.IApi<RackAndPinionConstraintSettings>, IInteropHandle<RackAndPinionConstraintSettings.Handle, RackAndPinionConstraintSettings>, INullable
 {
     public static RackAndPinionConstraintSettings Create()
         => PInvoke.RackAndPinionConstraintSettings_Create();
@@ -46,4 +47,12 @@ public readonly partial struct RackAndPinionConstraintSettings :
     /// </summary>
     public void SetRatio(float value)
         => PInvoke.RackAndPinionConstraintSettings_SetRatio_2(this, value);
+
+    public record struct Handle(nint Value);
+
+    public required Handle Pointer { get; init; }
+
+    public bool IsNull() => Pointer.Value == 0;
+
+    public static unsafe implicit operator RackAndPinionConstraintSettings(void* ptr) => new RackAndPinionConstraintSettings { Pointer = new Handle((nint)ptr) };
 }

@@ -7,8 +7,9 @@ using Numerics;
 using Pointers;
 
 [InteropHandle]
+[NativeMarshalling(typeof(InteropHandleMarshaller<Ragdoll, Ragdoll.Handle>))]
 public readonly unsafe partial struct Ragdoll :
-    IDisposable, IInteropHandle<Ragdoll.Handle, Ragdoll>
+    IDisposable, IInteropHandle<Ragdoll.Handle, Ragdoll>, INullable
 {
     /// <summary>
     /// The new ragdoll is not yet part of the simulation until AddToPhysicsSystem is called.
@@ -342,4 +343,12 @@ public readonly unsafe partial struct Ragdoll :
 
         Release();
     }
+
+    public record struct Handle(nint Value);
+
+    public required Handle Pointer { get; init; }
+
+    public bool IsNull() => Pointer.Value == 0;
+
+    public static unsafe implicit operator Ragdoll(void* ptr) => new Ragdoll { Pointer = new Handle((nint)ptr) };
 }

@@ -1,7 +1,6 @@
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices.Marshalling;
 using Ellatix.Interop;
-using Ellatix.Jolt.Bindings;
 using Ellatix.Numerics;
 using Ellatix.Pointers;
 using Ellatix.Strings;
@@ -13,7 +12,7 @@ namespace Ellatix.JoltApi;
 /// </summary>
 [InteropHandle]
 [NativeMarshalling(typeof(InteropHandleMarshaller<RotatedTranslatedShape, Handle>))]
-public readonly partial struct RotatedTranslatedShape : IDisposable
+public readonly partial struct RotatedTranslatedShape : IDisposable, IInteropHandle<RotatedTranslatedShape.Handle, RotatedTranslatedShape>, INullable
 {
     /// <summary>
     /// Creates the shape through the native default constructor; no null check is made, so the
@@ -443,4 +442,12 @@ public readonly partial struct RotatedTranslatedShape : IDisposable
     {
         ((Shape)this).SaveWithChildren(stream, shapeMap, materialMap);
     }
+
+    public record struct Handle(nint Value);
+
+    public required Handle Pointer { get; init; }
+
+    public bool IsNull() => Pointer.Value == 0;
+
+    public static unsafe implicit operator RotatedTranslatedShape(void* ptr) => new RotatedTranslatedShape { Pointer = new Handle((nint)ptr) };
 }

@@ -1,7 +1,6 @@
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices.Marshalling;
 using Ellatix.Interop;
-using Ellatix.Jolt.Bindings;
 using Ellatix.Numerics;
 using Ellatix.Pointers;
 
@@ -12,7 +11,7 @@ namespace Ellatix.JoltApi;
 /// </summary>
 [InteropHandle]
 [NativeMarshalling(typeof(InteropHandleMarshaller<RotatedTranslatedShapeSettings, Handle>))]
-public readonly partial struct RotatedTranslatedShapeSettings : IDisposable
+public readonly partial struct RotatedTranslatedShapeSettings : IDisposable, IInteropHandle<RotatedTranslatedShapeSettings.Handle, RotatedTranslatedShapeSettings>, INullable
 {
     /// <summary>
     /// Default settings from the native constructor; the inner shape is set later through
@@ -161,4 +160,12 @@ public readonly partial struct RotatedTranslatedShapeSettings : IDisposable
     {
         ((ShapeSettings)this).SetUserData(value);
     }
+
+    public record struct Handle(nint Value);
+
+    public required Handle Pointer { get; init; }
+
+    public bool IsNull() => Pointer.Value == 0;
+
+    public static unsafe implicit operator RotatedTranslatedShapeSettings(void* ptr) => new RotatedTranslatedShapeSettings { Pointer = new Handle((nint)ptr) };
 }

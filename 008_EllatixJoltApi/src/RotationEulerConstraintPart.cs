@@ -1,6 +1,5 @@
 using System.Runtime.InteropServices.Marshalling;
 using Ellatix.Interop;
-using Ellatix.Jolt.Bindings;
 using Ellatix.Numerics;
 using Ellatix.Pointers;
 
@@ -11,7 +10,7 @@ namespace Ellatix.JoltApi;
 /// </summary>
 [InteropHandle]
 [NativeMarshalling(typeof(InteropHandleMarshaller<RotationEulerConstraintPart, Handle>))]
-public readonly partial struct RotationEulerConstraintPart : IDisposable
+public readonly partial struct RotationEulerConstraintPart : IDisposable, IInteropHandle<RotationEulerConstraintPart.Handle, RotationEulerConstraintPart>, INullable
 {
     public static RotationEulerConstraintPart Create()
     {
@@ -92,4 +91,12 @@ public readonly partial struct RotationEulerConstraintPart : IDisposable
     {
         Jolt.PInvoke.RotationEulerConstraintPart_Destroy(this);
     }
+
+    public record struct Handle(nint Value);
+
+    public required Handle Pointer { get; init; }
+
+    public bool IsNull() => Pointer.Value == 0;
+
+    public static unsafe implicit operator RotationEulerConstraintPart(void* ptr) => new RotationEulerConstraintPart { Pointer = new Handle((nint)ptr) };
 }

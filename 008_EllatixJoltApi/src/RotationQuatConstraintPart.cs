@@ -1,6 +1,5 @@
 using System.Runtime.InteropServices.Marshalling;
 using Ellatix.Interop;
-using Ellatix.Jolt.Bindings;
 using Ellatix.Numerics;
 using Ellatix.Pointers;
 
@@ -11,7 +10,7 @@ namespace Ellatix.JoltApi;
 /// </summary>
 [InteropHandle]
 [NativeMarshalling(typeof(InteropHandleMarshaller<RotationQuatConstraintPart, Handle>))]
-public readonly unsafe partial struct RotationQuatConstraintPart : IDisposable
+public readonly unsafe partial struct RotationQuatConstraintPart : IDisposable, IInteropHandle<RotationQuatConstraintPart.Handle, RotationQuatConstraintPart>, INullable
 {
     public static RotationQuatConstraintPart Create()
     {
@@ -84,4 +83,12 @@ public readonly unsafe partial struct RotationQuatConstraintPart : IDisposable
         // Disposing the struct.
         Jolt.PInvoke.RotationQuatConstraintPart_Destroy(this);
     }
+
+    public record struct Handle(nint Value);
+
+    public required Handle Pointer { get; init; }
+
+    public bool IsNull() => Pointer.Value == 0;
+
+    public static unsafe implicit operator RotationQuatConstraintPart(void* ptr) => new RotationQuatConstraintPart { Pointer = new Handle((nint)ptr) };
 }

@@ -8,7 +8,7 @@ namespace Ellatix.JoltApi;
 
 [InteropHandle]
 [NativeMarshalling(typeof(InteropHandleMarshaller<ScaledShape, Handle>))]
-public readonly partial struct ScaledShape : IDisposable, IInteropHandle<ScaledShape.Handle, ScaledShape>
+public readonly partial struct ScaledShape : IDisposable, IInteropHandle<ScaledShape.Handle, ScaledShape>, INullable
 {
     /// <summary>
     /// Unlike the settings overload, this overload and the shape-and-scale overload return the
@@ -474,4 +474,12 @@ public readonly partial struct ScaledShape : IDisposable, IInteropHandle<ScaledS
     {
         ((Shape)this).SaveWithChildren(stream, shapeMap, materialMap);
     }
+
+    public record struct Handle(nint Value);
+
+    public required Handle Pointer { get; init; }
+
+    public bool IsNull() => Pointer.Value == 0;
+
+    public static unsafe implicit operator ScaledShape(void* ptr) => new ScaledShape { Pointer = new Handle((nint)ptr) };
 }

@@ -8,7 +8,7 @@ namespace Ellatix.JoltApi;
 
 [InteropHandle]
 [NativeMarshalling(typeof(InteropHandleMarshaller<ScaledShapeSettings, Handle>))]
-public readonly partial struct ScaledShapeSettings : IDisposable, IInteropHandle<ScaledShapeSettings.Handle, ScaledShapeSettings>
+public readonly partial struct ScaledShapeSettings : IDisposable, IInteropHandle<ScaledShapeSettings.Handle, ScaledShapeSettings>, INullable
 {
     /// <summary>
     /// None of the three factories check for a null result.
@@ -141,4 +141,12 @@ public readonly partial struct ScaledShapeSettings : IDisposable, IInteropHandle
     {
         ((ShapeSettings)this).SetUserData(value);
     }
+
+    public record struct Handle(nint Value);
+
+    public required Handle Pointer { get; init; }
+
+    public bool IsNull() => Pointer.Value == 0;
+
+    public static unsafe implicit operator ScaledShapeSettings(void* ptr) => new ScaledShapeSettings { Pointer = new Handle((nint)ptr) };
 }

@@ -5,7 +5,7 @@ namespace Ellatix.JoltApi;
 
 [InteropHandle]
 [NativeMarshalling(typeof(InteropHandleMarshaller<Semaphore, Handle>))]
-public readonly partial struct Semaphore : IDisposable, IInteropHandle<Semaphore.Handle, Semaphore>
+public readonly partial struct Semaphore : IDisposable, IInteropHandle<Semaphore.Handle, Semaphore>, INullable
 {
     /// <summary>
     /// The handle owns native memory that only Dispose frees.
@@ -69,4 +69,12 @@ public readonly partial struct Semaphore : IDisposable, IInteropHandle<Semaphore
     {
         PInvoke.Semaphore_Destroy(this);
     }
+
+    public record struct Handle(nint Value);
+
+    public required Handle Pointer { get; init; }
+
+    public bool IsNull() => Pointer.Value == 0;
+
+    public static unsafe implicit operator Semaphore(void* ptr) => new Semaphore { Pointer = new Handle((nint)ptr) };
 }

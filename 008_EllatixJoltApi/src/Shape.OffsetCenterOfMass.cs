@@ -3,10 +3,11 @@ namespace Ellatix.JoltApi;
 using System.Runtime.CompilerServices;
 using Ellatix.Pointers;
 using Ellatix.Numerics;
-using Jolt;
+using static Ellatix.JoltApi.Jolt;
 
 [InteropHandle]
-public readonly partial struct OffsetCenterOfMassShape : IDisposable
+[NativeMarshalling(typeof(InteropHandleMarshaller<OffsetCenterOfMassShape, OffsetCenterOfMassShape.Handle>))]
+public readonly partial struct OffsetCenterOfMassShape : IDisposable, IInteropHandle<OffsetCenterOfMassShape.Handle, OffsetCenterOfMassShape>, INullable
 {
     /// <summary>
     /// Creates a shape with no inner shape or settings. The handle is not checked for null here.
@@ -397,4 +398,12 @@ public readonly partial struct OffsetCenterOfMassShape : IDisposable
         // Returns an adjusted scale that this shape accepts. The input value is not modified.
         return ((Shape)this).MakeScaleValid(scale);
     }
+
+    public record struct Handle(nint Value);
+
+    public required Handle Pointer { get; init; }
+
+    public bool IsNull() => Pointer.Value == 0;
+
+    public static unsafe implicit operator OffsetCenterOfMassShape(void* ptr) => new OffsetCenterOfMassShape { Pointer = new Handle((nint)ptr) };
 }

@@ -8,7 +8,7 @@ using Ellatix.Pointers;
 
 namespace Ellatix.JoltApi;
 
-using PInvoke = Jolt.PInvoke;
+using PInvoke = Ellatix.JoltApi.Jolt.PInvoke;
 
 /// <summary>
 /// Shape as used by the system. This constrains the shape and contains non-transient data like center of mass.

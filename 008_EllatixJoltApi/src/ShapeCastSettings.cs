@@ -6,7 +6,7 @@ using Ellatix.Numerics;
 
 namespace Ellatix.JoltApi;
 
-using PInvoke = Jolt.PInvoke;
+using PInvoke = Ellatix.JoltApi.Jolt.PInvoke;
 
 /// <summary>
 /// Structure that holds shapecast settings.

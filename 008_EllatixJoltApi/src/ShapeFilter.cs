@@ -4,7 +4,7 @@ using Ellatix.Interop;
 
 namespace Ellatix.JoltApi;
 
-using PInvoke = Jolt.PInvoke;
+using PInvoke = Ellatix.JoltApi.Jolt.PInvoke;
 
 [InteropHandle]
 [NativeMarshalling(typeof(InteropHandleMarshaller<ShapeFilter, ShapeFilter.Handle>))]

@@ -8,7 +8,8 @@ using Ellatix.Numerics;
 namespace Ellatix.JoltApi;
 
 [InteropHandle]
-public readonly partial struct SixDOFConstraint : IDisposable
+[NativeMarshalling(typeof(InteropHandleMarshaller<SixDOFConstraint, SixDOFConstraint.Handle>))]
+public readonly partial struct SixDOFConstraint : IDisposable, IInteropHandle<SixDOFConstraint.Handle, SixDOFConstraint>, INullable
 {
     /// Create a constraint, body ID's can be switched so that body 1 is always the dynamic body
     public static SixDOFConstraint Create(Body body1, Body body2, SixDOFConstraintSettings settings)
@@ -476,4 +477,12 @@ public readonly partial struct SixDOFConstraint : IDisposable
     {
         ((Constraint)this).SetDrawConstraintSize(size);
     }
+
+    public record struct Handle(nint Value);
+
+    public required Handle Pointer { get; init; }
+
+    public bool IsNull() => Pointer.Value == 0;
+
+    public static unsafe implicit operator SixDOFConstraint(void* ptr) => new SixDOFConstraint { Pointer = new Handle((nint)ptr) };
 }

@@ -8,7 +8,8 @@ using Ellatix.Numerics;
 namespace Ellatix.JoltApi;
 
 [InteropHandle]
-public readonly partial struct SixDOFConstraintSettings : IDisposable
+[NativeMarshalling(typeof(InteropHandleMarshaller<SixDOFConstraintSettings, SixDOFConstraintSettings.Handle>))]
+public readonly partial struct SixDOFConstraintSettings : IDisposable, IInteropHandle<SixDOFConstraintSettings.Handle, SixDOFConstraintSettings>, INullable
 {
     /// Constraint axes. The first 3 axes are the translation axes, second 3 the rotation axes.
     public enum Axis
@@ -329,4 +330,12 @@ public readonly partial struct SixDOFConstraintSettings : IDisposable
     {
         ((ConstraintSettings)this).SetUserData(value);
     }
+
+    public record struct Handle(nint Value);
+
+    public required Handle Pointer { get; init; }
+
+    public bool IsNull() => Pointer.Value == 0;
+
+    public static unsafe implicit operator SixDOFConstraintSettings(void* ptr) => new SixDOFConstraintSettings { Pointer = new Handle((nint)ptr) };
 }

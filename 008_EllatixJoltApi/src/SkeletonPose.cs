@@ -8,7 +8,7 @@ using System.Runtime.InteropServices.Marshalling;
 namespace Ellatix.JoltApi
 {
     [InteropHandle, NativeMarshalling(typeof(InteropHandleMarshaller<SkeletonPose, SkeletonPose.Handle>))]
-    public readonly partial struct SkeletonPose : INullable, IDisposable
+    public readonly partial struct SkeletonPose : INullable, IDisposable, IInteropHandle<SkeletonPose.Handle, SkeletonPose>
     {
         /// <summary>
         /// Explicit layout packs the three one-byte flags into exactly three bytes with no padding,
@@ -165,5 +165,13 @@ namespace Ellatix.JoltApi
             // struct holds a dangling handle afterward.
             Jolt.PInvoke.SkeletonPose_Destroy(this);
         }
+
+    public record struct Handle(nint Value);
+
+    public required Handle Pointer { get; init; }
+
+    public bool IsNull() => Pointer.Value == 0;
+
+    public static unsafe implicit operator SkeletonPose(void* ptr) => new SkeletonPose { Pointer = new Handle((nint)ptr) };
     }
 }

@@ -6,7 +6,7 @@ using System.Runtime.InteropServices.Marshalling;
 namespace Ellatix.JoltApi
 {
     [InteropHandle, NativeMarshalling(typeof(InteropHandleMarshaller<SliderConstraint, SliderConstraint.Handle>))]
-    public readonly partial struct SliderConstraint : INullable, IDisposable
+    public readonly partial struct SliderConstraint : INullable, IDisposable, IInteropHandle<SliderConstraint.Handle, SliderConstraint>
     {
         /// <summary>
         /// Create a slider constraint.
@@ -364,5 +364,13 @@ namespace Ellatix.JoltApi
         {
             ((Constraint)this).SetDrawConstraintSize(size);
         }
+
+    public record struct Handle(nint Value);
+
+    public required Handle Pointer { get; init; }
+
+    public bool IsNull() => Pointer.Value == 0;
+
+    public static unsafe implicit operator SliderConstraint(void* ptr) => new SliderConstraint { Pointer = new Handle((nint)ptr) };
     }
 }

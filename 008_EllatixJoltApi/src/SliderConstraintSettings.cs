@@ -7,7 +7,7 @@ using System.Runtime.InteropServices.Marshalling;
 namespace Ellatix.JoltApi
 {
     [InteropHandle, NativeMarshalling(typeof(InteropHandleMarshaller<SliderConstraintSettings, SliderConstraintSettings.Handle>))]
-    public readonly partial struct SliderConstraintSettings : INullable, IDisposable
+    public readonly partial struct SliderConstraintSettings : INullable, IDisposable, IInteropHandle<SliderConstraintSettings.Handle, SliderConstraintSettings>
     {
         /// <summary>
         /// Create an uninitialized settings object.
@@ -318,5 +318,13 @@ namespace Ellatix.JoltApi
         {
             ((ConstraintSettings)this).SetUserData(value);
         }
+
+    public record struct Handle(nint Value);
+
+    public required Handle Pointer { get; init; }
+
+    public bool IsNull() => Pointer.Value == 0;
+
+    public static unsafe implicit operator SliderConstraintSettings(void* ptr) => new SliderConstraintSettings { Pointer = new Handle((nint)ptr) };
     }
 }

@@ -4,7 +4,7 @@ using System.Runtime.InteropServices.Marshalling;
 namespace Ellatix.JoltApi
 {
     [InteropHandle, NativeMarshalling(typeof(InteropHandleMarshaller<SoftBodyContactListener, SoftBodyContactListener.Handle>))]
-    public readonly partial struct SoftBodyContactListener : INullable, IDisposable
+    public readonly partial struct SoftBodyContactListener : INullable, IDisposable, IInteropHandle<SoftBodyContactListener.Handle, SoftBodyContactListener>
     {
         /// <summary>
         /// Create a contact listener with defaults to accepting all contacts.
@@ -42,5 +42,13 @@ namespace Ellatix.JoltApi
             // longer be registered with any physics system when this runs.
             Jolt.PInvoke.SoftBodyContactListener_Destroy(this);
         }
+
+    public record struct Handle(nint Value);
+
+    public required Handle Pointer { get; init; }
+
+    public bool IsNull() => Pointer.Value == 0;
+
+    public static unsafe implicit operator SoftBodyContactListener(void* ptr) => new SoftBodyContactListener { Pointer = new Handle((nint)ptr) };
     }
 }

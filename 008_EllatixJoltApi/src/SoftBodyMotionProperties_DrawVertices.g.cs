@@ -165,7 +165,7 @@ namespace Ellatix.JoltApi
             [global::System.Runtime.InteropServices.LibraryImportAttribute("jolt", EntryPoint = "SoftBodyMotionProperties_SkinVertices")]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Interop.LibraryImportGenerator", "10.0.13.2411")]
             [global::System.Runtime.CompilerServices.SkipLocalsInitAttribute]
-            public static unsafe partial void SoftBodyMotionProperties_SkinVertices(global::Ellatix.JoltApi.SoftBodyMotionProperties self, in global::Ellatix.Numerics.float4x4 centerOfMassTransform, global::Ellatix.Numerics.float4x4* jointMatrices, uint jointMatricesCount, global::Ellatix.JoltApi.Bool8 hardSkinAll, global::Ellatix.JoltApi.TempAllocator tempAllocator, out uint outBufferCheck)
+            public static unsafe partial void SoftBodyMotionProperties_SkinVertices(global::Ellatix.JoltApi.SoftBodyMotionProperties self, in global::Ellatix.Numerics.float4x4 centerOfMassTransform, global::Ellatix.Numerics.float4x4* jointMatrices, uint jointMatricesCount, global::Ellatix.Bool8 hardSkinAll, global::Ellatix.JoltApi.TempAllocator tempAllocator, out uint outBufferCheck)
             {
                 outBufferCheck = default;
                 fixed (uint* __outBufferCheck = &outBufferCheck)

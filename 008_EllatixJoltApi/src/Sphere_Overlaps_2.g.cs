@@ -11,9 +11,9 @@ namespace Ellatix.JoltApi
             [global::System.Runtime.InteropServices.LibraryImportAttribute("jolt", EntryPoint = "Sphere_Overlaps_2")]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Interop.LibraryImportGenerator", "10.0.13.2411")]
             [global::System.Runtime.CompilerServices.SkipLocalsInitAttribute]
-            public static unsafe partial global::Ellatix.JoltApi.Bool8 Sphere_Overlaps_2(global::Ellatix.JoltApi.Sphere self, in global::Ellatix.JoltApi.AABox other)
+            public static unsafe partial global::Ellatix.Bool8 Sphere_Overlaps_2(global::Ellatix.JoltApi.Sphere self, in global::Ellatix.JoltApi.AABox other)
             {
-                global::Ellatix.JoltApi.Bool8 __retVal;
+                global::Ellatix.Bool8 __retVal;
                 fixed (global::Ellatix.JoltApi.AABox* __other = &other)
                 {
                     __retVal = __PInvoke(self, __other);

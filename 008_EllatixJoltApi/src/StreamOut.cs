@@ -4,7 +4,7 @@ namespace Ellatix.JoltApi;
 
 [NativeMarshalling(typeof(InteropHandleMarshaller<StreamOut, Handle>))]
 [InteropHandle]
-public readonly partial struct StreamOut : IInteropHandle<StreamOut, Handle>, INullable
+public readonly partial struct StreamOut : IInteropHandle<StreamOut.Handle, StreamOut>, INullable
 {
     /// <summary>
     /// Copies numBytes bytes starting at data into the native stream; data must point to at least
@@ -37,4 +37,12 @@ public readonly partial struct StreamOut : IInteropHandle<StreamOut, Handle>, IN
     {
         PInvoke.StreamOut_Write_3(this, in vec);
     }
+
+    public record struct Handle(nint Value);
+
+    public required Handle Pointer { get; init; }
+
+    public bool IsNull() => Pointer.Value == 0;
+
+    public static unsafe implicit operator StreamOut(void* ptr) => new StreamOut { Pointer = new Handle((nint)ptr) };
 }

@@ -4,7 +4,7 @@ namespace Ellatix.JoltApi;
 
 [NativeMarshalling(typeof(InteropHandleMarshaller<StreamOutWrapper, Handle>))]
 [InteropHandle]
-public readonly partial struct StreamOutWrapper : IInteropHandle<StreamOutWrapper, Handle>, INullable
+public readonly partial struct StreamOutWrapper : IInteropHandle<StreamOutWrapper.Handle, StreamOutWrapper>, INullable
 {
     /// <summary>
     /// Takes the count as a raw nuint, unlike the ByteSize overload, and calls the wrapper's own
@@ -52,4 +52,12 @@ public readonly partial struct StreamOutWrapper : IInteropHandle<StreamOutWrappe
     {
         ((StreamOut)this).Write(in vec);
     }
+
+    public record struct Handle(nint Value);
+
+    public required Handle Pointer { get; init; }
+
+    public bool IsNull() => Pointer.Value == 0;
+
+    public static unsafe implicit operator StreamOutWrapper(void* ptr) => new StreamOutWrapper { Pointer = new Handle((nint)ptr) };
 }

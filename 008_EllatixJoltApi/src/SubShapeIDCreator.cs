@@ -4,7 +4,7 @@ namespace Ellatix.JoltApi;
 
 [NativeMarshalling(typeof(InteropHandleMarshaller<SubShapeIDCreator, Handle>))]
 [InteropHandle]
-public readonly partial struct SubShapeIDCreator : IDisposable, IInteropHandle<SubShapeIDCreator, Handle>, INullable
+public readonly partial struct SubShapeIDCreator : IDisposable, IInteropHandle<SubShapeIDCreator.Handle, SubShapeIDCreator>, INullable
 {
     /// <summary>
     /// Native allocation; the caller owns the result and must call Dispose once.
@@ -41,4 +41,12 @@ public readonly partial struct SubShapeIDCreator : IDisposable, IInteropHandle<S
     {
         PInvoke.SubShapeIDCreator_Destroy(this);
     }
+
+    public record struct Handle(nint Value);
+
+    public required Handle Pointer { get; init; }
+
+    public bool IsNull() => Pointer.Value == 0;
+
+    public static unsafe implicit operator SubShapeIDCreator(void* ptr) => new SubShapeIDCreator { Pointer = new Handle((nint)ptr) };
 }

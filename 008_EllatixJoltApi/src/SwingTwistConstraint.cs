@@ -4,7 +4,7 @@ namespace Ellatix.JoltApi;
 
 [NativeMarshalling(typeof(InteropHandleMarshaller<SwingTwistConstraint, Handle>))]
 [InteropHandle]
-public readonly partial struct SwingTwistConstraint : IDisposable, IInteropHandle<SwingTwistConstraint, Handle>,
+public readonly partial struct SwingTwistConstraint : IDisposable, IInteropHandle<SwingTwistConstraint.Handle, SwingTwistConstraint>,
     INullable
 {
     /// <summary>
@@ -409,4 +409,12 @@ public readonly partial struct SwingTwistConstraint : IDisposable, IInteropHandl
     {
         ((Constraint)this).SetDrawConstraintSize(size);
     }
+
+    public record struct Handle(nint Value);
+
+    public required Handle Pointer { get; init; }
+
+    public bool IsNull() => Pointer.Value == 0;
+
+    public static unsafe implicit operator SwingTwistConstraint(void* ptr) => new SwingTwistConstraint { Pointer = new Handle((nint)ptr) };
 }

@@ -5,7 +5,7 @@ namespace Ellatix.JoltApi;
 [NativeMarshalling(typeof(InteropHandleMarshaller<SwingTwistConstraintPart, Handle>))]
 [InteropHandle]
 public readonly partial struct SwingTwistConstraintPart : IDisposable,
-    IInteropHandle<SwingTwistConstraintPart, Handle>, INullable
+    IInteropHandle<SwingTwistConstraintPart.Handle, SwingTwistConstraintPart>, INullable
 {
     /// <summary>
     /// Each axis has separate Locked and Free bits, and nothing here stops both being set at once.
@@ -161,4 +161,12 @@ public readonly partial struct SwingTwistConstraintPart : IDisposable,
     {
         PInvoke.SwingTwistConstraintPart_Destroy(this);
     }
+
+    public record struct Handle(nint Value);
+
+    public required Handle Pointer { get; init; }
+
+    public bool IsNull() => Pointer.Value == 0;
+
+    public static unsafe implicit operator SwingTwistConstraintPart(void* ptr) => new SwingTwistConstraintPart { Pointer = new Handle((nint)ptr) };
 }

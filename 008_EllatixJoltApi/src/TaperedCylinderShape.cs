@@ -2,12 +2,12 @@ using System.Runtime.CompilerServices;
 using Ellatix.Interop;
 using Ellatix.Numerics;
 using Ellatix.Pointers;
-using Jolt.Joints;
 
 namespace Ellatix.JoltApi;
 
 [Mark<GenerateNative, InteropHandle, GenerateUsings>]
-public unsafe readonly partial struct TaperedCylinderShape
+[NativeMarshalling(typeof(InteropHandleMarshaller<TaperedCylinderShape, TaperedCylinderShape.Handle>))]
+public unsafe readonly partial struct TaperedCylinderShape : IInteropHandle<TaperedCylinderShape.Handle, TaperedCylinderShape>, INullable
 {
     /// <summary>
     /// No null check is made here, unlike the settings overload, so a failed native creation comes
@@ -63,31 +63,31 @@ public unsafe readonly partial struct TaperedCylinderShape
     {
         // The shared queries below forward to the base shape wrapper, so they return the same
         // result as calling them through an implicit conversion to Shape.
-        return base.GetCenterOfMass();
+        return ((Shape)this).GetCenterOfMass();
     }
 
     /// <inheritdoc cref="Jolt.PInvoke.TaperedCylinderShape_GetLocalBounds"/>
     public AABox GetLocalBounds()
     {
-        return base.GetLocalBounds();
+        return ((Shape)this).GetLocalBounds();
     }
 
     /// <inheritdoc cref="Jolt.PInvoke.TaperedCylinderShape_GetInnerRadius"/>
     public float GetInnerRadius()
     {
-        return base.GetInnerRadius();
+        return ((Shape)this).GetInnerRadius();
     }
 
     /// <inheritdoc cref="Jolt.PInvoke.TaperedCylinderShape_GetMassProperties"/>
     public MassProperties GetMassProperties()
     {
-        return base.GetMassProperties();
+        return ((Shape)this).GetMassProperties();
     }
 
     /// <inheritdoc cref="Jolt.PInvoke.TaperedCylinderShape_GetSurfaceNormal"/>
     public float3 GetSurfaceNormal(uint subShapeID, float3 localSurfacePosition)
     {
-        return base.GetSurfaceNormal(subShapeID, localSurfacePosition);
+        return ((Shape)this).GetSurfaceNormal(subShapeID, localSurfacePosition);
     }
 
     /// <inheritdoc cref="Jolt.PInvoke.TaperedCylinderShape_GetSupportingFace"/>
@@ -95,7 +95,7 @@ public unsafe readonly partial struct TaperedCylinderShape
     {
         // The vertices come back through an out parameter in a fixed-capacity array, so the caller
         // does not need to allocate a buffer for the face.
-        base.GetSupportingFace(subShapeID, direction, scale, in centerOfMassTransform, out vertices);
+        ((Shape)this).GetSupportingFace(subShapeID, direction, scale, in centerOfMassTransform, out vertices);
     }
 
     /// <inheritdoc cref="Jolt.PInvoke.TaperedCylinderShape_CollidePoint"/>
@@ -103,19 +103,19 @@ public unsafe readonly partial struct TaperedCylinderShape
     {
         // Hits are written into results up to its length, while totalHits reports every hit found,
         // so a larger total than the return value means the span was too small.
-        return base.CollidePoint(point, subShapeIDCreator, results, out totalHits, shapeFilter);
+        return ((Shape)this).CollidePoint(point, subShapeIDCreator, results, out totalHits, shapeFilter);
     }
 
     /// <inheritdoc cref="Jolt.PInvoke.TaperedCylinderShape_CollideSoftBodyVertices"/>
     public void CollideSoftBodyVertices(in float4x4 centerOfMassTransform, float3 scale, CollideSoftBodyVertexIterator vertices, uint numVertices, int collidingShapeIndex)
     {
-        base.CollideSoftBodyVertices(in centerOfMassTransform, scale, vertices, numVertices, collidingShapeIndex);
+        ((Shape)this).CollideSoftBodyVertices(in centerOfMassTransform, scale, vertices, numVertices, collidingShapeIndex);
     }
 
     /// <inheritdoc cref="Jolt.PInvoke.TaperedCylinderShape_GetTrianglesStart"/>
     public void GetTrianglesStart(ref Shape.GetTrianglesContext context, in AABox box, float3 positionCOM, floatQuat rotation, float3 scale)
     {
-        base.GetTrianglesStart(ref context, in box, positionCOM, rotation, scale);
+        ((Shape)this).GetTrianglesStart(ref context, in box, positionCOM, rotation, scale);
     }
 
     /// <inheritdoc cref="Jolt.PInvoke.TaperedCylinderShape_GetTrianglesNext"/>
@@ -123,43 +123,43 @@ public unsafe readonly partial struct TaperedCylinderShape
     {
         // Call GetTrianglesStart first with the same context, then call this repeatedly until it
         // returns zero; triangleVertices must hold three vertices per requested triangle.
-        return base.GetTrianglesNext(ref context, maxTrianglesRequested, triangleVertices, materials);
+        return ((Shape)this).GetTrianglesNext(ref context, maxTrianglesRequested, triangleVertices, materials);
     }
 
     /// <inheritdoc cref="Jolt.PInvoke.TaperedCylinderShape_Draw"/>
     public void Draw(DebugRenderer renderer, in float4x4 centerOfMassTransform, float3 scale, uint color, bool useMaterialColors, bool drawWireframe)
     {
-        base.Draw(renderer, in centerOfMassTransform, scale, color, useMaterialColors, drawWireframe);
+        ((Shape)this).Draw(renderer, in centerOfMassTransform, scale, color, useMaterialColors, drawWireframe);
     }
 
     /// <inheritdoc cref="Jolt.PInvoke.TaperedCylinderShape_SaveBinaryState"/>
     public void SaveBinaryState(StreamOut stream)
     {
-        base.SaveBinaryState(stream);
+        ((Shape)this).SaveBinaryState(stream);
     }
 
     /// <inheritdoc cref="Jolt.PInvoke.TaperedCylinderShape_GetStats"/>
     public new Shape.Stats GetStats()
     {
-        return base.GetStats();
+        return ((Shape)this).GetStats();
     }
 
     /// <inheritdoc cref="Jolt.PInvoke.TaperedCylinderShape_GetVolume"/>
     public float GetVolume()
     {
-        return base.GetVolume();
+        return ((Shape)this).GetVolume();
     }
 
     /// <inheritdoc cref="Jolt.PInvoke.TaperedCylinderShape_IsValidScale"/>
     public bool IsValidScale(float3 scale)
     {
-        return base.IsValidScale(scale);
+        return ((Shape)this).IsValidScale(scale);
     }
 
     /// <inheritdoc cref="Jolt.PInvoke.TaperedCylinderShape_MakeScaleValid"/>
     public float3 MakeScaleValid(float3 scale)
     {
-        return base.MakeScaleValid(scale);
+        return ((Shape)this).MakeScaleValid(scale);
     }
     
     #endregion
@@ -180,7 +180,7 @@ public unsafe readonly partial struct TaperedCylinderShape
     [MarkInherited(InheritedUsing.All)]
     public new void AddRef()
     {
-        base.AddRef();
+        ((Shape)this).AddRef();
     }
 
     /// <inheritdoc cref="Jolt.PInvoke.ReferenceTarget_Release"/>
@@ -189,14 +189,14 @@ public unsafe readonly partial struct TaperedCylinderShape
     {
         // After the count falls to zero the handle dangles, so this struct copy and any copies of
         // it must not be used again.
-        base.Release();
+        ((Shape)this).Release();
     }
 
     /// <inheritdoc cref="Jolt.PInvoke.ReferenceTarget_GetRefCount"/>
     [MarkInherited(InheritedUsing.All)]
     public new uint GetRefCount()
     {
-        return base.GetRefCount();
+        return ((Shape)this).GetRefCount();
     }
 
     /// <summary>
@@ -207,4 +207,12 @@ public unsafe readonly partial struct TaperedCylinderShape
     public static implicit operator ConvexShape(TaperedCylinderShape value) => Unsafe.BitCast<TaperedCylinderShape, ConvexShape>(value);
     [Mark<GenerateNative, InteropHandle, GenerateUsings>(ExcludeBase = true)]
     public static implicit operator Shape(TaperedCylinderShape value) => Unsafe.BitCast<TaperedCylinderShape, Shape>(value);
+
+    public record struct Handle(nint Value);
+
+    public required Handle Pointer { get; init; }
+
+    public bool IsNull() => Pointer.Value == 0;
+
+    public static unsafe implicit operator TaperedCylinderShape(void* ptr) => new TaperedCylinderShape { Pointer = new Handle((nint)ptr) };
 }

@@ -1,12 +1,12 @@
 using System.Runtime.CompilerServices;
 using Ellatix.Interop;
 using Ellatix.Pointers;
-using Jolt.Joints;
 
 namespace Ellatix.JoltApi;
 
 [Mark<GenerateNative, InteropHandle, GenerateUsings>]
-public unsafe readonly partial struct TaperedCylinderShapeSettings
+[NativeMarshalling(typeof(InteropHandleMarshaller<TaperedCylinderShapeSettings, TaperedCylinderShapeSettings.Handle>))]
+public unsafe readonly partial struct TaperedCylinderShapeSettings : IInteropHandle<TaperedCylinderShapeSettings.Handle, TaperedCylinderShapeSettings>, INullable
 {
     /// <inheritdoc cref="Jolt.PInvoke.TaperedCylinderShapeSettings_Create"/>
     public static TaperedCylinderShapeSettings Create()
@@ -28,14 +28,14 @@ public unsafe readonly partial struct TaperedCylinderShapeSettings
     [MarkInherited(InheritedUsing.All)]
     public new RTTI GetRTTI()
     {
-        return base.GetRTTI();
+        return ((ShapeSettings)this).GetRTTI();
     }
 
     /// <inheritdoc cref="Jolt.PInvoke.ShapeSettings_CastTo"/>
     [MarkInherited(InheritedUsing.All)]
     public new Ptr CastTo(RTTI rtti)
     {
-        return base.CastTo(rtti);
+        return ((ShapeSettings)this).CastTo(rtti);
     }
 
     /// <inheritdoc cref="Jolt.PInvoke.ShapeSettings_CreateShape"/>
@@ -44,7 +44,7 @@ public unsafe readonly partial struct TaperedCylinderShapeSettings
     {
         // This returns the base Shape handle; convert or cast it to use the tapered-cylinder
         // queries.
-        return base.CreateShape();
+        return ((ShapeSettings)this).CreateShape();
     }
 
 
@@ -105,21 +105,21 @@ public unsafe readonly partial struct TaperedCylinderShapeSettings
     [MarkInherited(InheritedUsing.All)]
     public new void AddRef()
     {
-        base.AddRef();
+        ((ShapeSettings)this).AddRef();
     }
 
     /// <inheritdoc cref="Jolt.PInvoke.ReferenceTarget_Release"/>
     [MarkInherited(InheritedUsing.All)]
     public new void Release()
     {
-        base.Release();
+        ((ShapeSettings)this).Release();
     }
 
     /// <inheritdoc cref="Jolt.PInvoke.ReferenceTarget_GetRefCount"/>
     [MarkInherited(InheritedUsing.All)]
     public new uint GetRefCount()
     {
-        return base.GetRefCount();
+        return ((ShapeSettings)this).GetRefCount();
     }
 
     /// <summary>
@@ -130,4 +130,12 @@ public unsafe readonly partial struct TaperedCylinderShapeSettings
     public static implicit operator ConvexShapeSettings(TaperedCylinderShapeSettings value) => Unsafe.BitCast<TaperedCylinderShapeSettings, ConvexShapeSettings>(value);
     [Mark<GenerateNative, InteropHandle, GenerateUsings>(ExcludeBase = true)]
     public static implicit operator ShapeSettings(TaperedCylinderShapeSettings value) => Unsafe.BitCast<TaperedCylinderShapeSettings, ShapeSettings>(value);
+
+    public record struct Handle(nint Value);
+
+    public required Handle Pointer { get; init; }
+
+    public bool IsNull() => Pointer.Value == 0;
+
+    public static unsafe implicit operator TaperedCylinderShapeSettings(void* ptr) => new TaperedCylinderShapeSettings { Pointer = new Handle((nint)ptr) };
 }

@@ -1,11 +1,11 @@
 using Ellatix.Interop;
 using Ellatix.Pointers;
-using Jolt.Joints;
 
 namespace Ellatix.JoltApi;
 
 [Mark<GenerateNative, InteropHandle, GenerateUsings>]
-public unsafe readonly partial struct TempAllocator
+[NativeMarshalling(typeof(InteropHandleMarshaller<TempAllocator, TempAllocator.Handle>))]
+public unsafe readonly partial struct TempAllocator : IInteropHandle<TempAllocator.Handle, TempAllocator>, INullable
 {
     /// <inheritdoc cref="Jolt.PInvoke.TempAllocator_Allocate"/>
     public Ptr Allocate(ByteSize size)
@@ -27,4 +27,12 @@ public unsafe readonly partial struct TempAllocator
     {
         return Jolt.PInvoke.TempAllocator_GetNeeds_aligned_allocate();
     }
+
+    public record struct Handle(nint Value);
+
+    public required Handle Pointer { get; init; }
+
+    public bool IsNull() => Pointer.Value == 0;
+
+    public static unsafe implicit operator TempAllocator(void* ptr) => new TempAllocator { Pointer = new Handle((nint)ptr) };
 }

@@ -1,12 +1,12 @@
 using System.Runtime.CompilerServices;
 using Ellatix.Interop;
 using Ellatix.Pointers;
-using Jolt.Joints;
 
 namespace Ellatix.JoltApi;
 
 [Mark<GenerateNative, InteropHandle, GenerateUsings>]
-public unsafe readonly partial struct TempAllocatorImpl
+[NativeMarshalling(typeof(InteropHandleMarshaller<TempAllocatorImpl, TempAllocatorImpl.Handle>))]
+public unsafe readonly partial struct TempAllocatorImpl : IInteropHandle<TempAllocatorImpl.Handle, TempAllocatorImpl>, INullable, IDisposable
 {
     /// <inheritdoc cref="Jolt.PInvoke.TempAllocatorImpl_Create"/>
     public static TempAllocatorImpl Create(nuint size)
@@ -72,4 +72,14 @@ public unsafe readonly partial struct TempAllocatorImpl
     /// </summary>
     [Mark<GenerateNative, InteropHandle, GenerateUsings>(ExcludeBase = true)]
     public static implicit operator TempAllocator(TempAllocatorImpl value) => Unsafe.BitCast<TempAllocatorImpl, TempAllocator>(value);
+
+    public void Dispose() => Jolt.PInvoke.TempAllocatorImpl_Destroy(this);
+
+    public record struct Handle(nint Value);
+
+    public required Handle Pointer { get; init; }
+
+    public bool IsNull() => Pointer.Value == 0;
+
+    public static unsafe implicit operator TempAllocatorImpl(void* ptr) => new TempAllocatorImpl { Pointer = new Handle((nint)ptr) };
 }

@@ -11,9 +11,9 @@ namespace Ellatix.JoltApi
             [global::System.Runtime.InteropServices.LibraryImportAttribute("jolt", EntryPoint = "TransformedShape_CastRay")]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Interop.LibraryImportGenerator", "10.0.13.2411")]
             [global::System.Runtime.CompilerServices.SkipLocalsInitAttribute]
-            public static unsafe partial global::Ellatix.JoltApi.Bool8 TransformedShape_CastRay(global::Ellatix.JoltApi.TransformedShape self, in global::Ellatix.JoltApi.RRayCast ray, ref global::Ellatix.JoltApi.RayCastResult hit)
+            public static unsafe partial global::Ellatix.Bool8 TransformedShape_CastRay(global::Ellatix.JoltApi.TransformedShape self, in global::Ellatix.JoltApi.RRayCast ray, ref global::Ellatix.JoltApi.RayCastResult hit)
             {
-                global::Ellatix.JoltApi.Bool8 __retVal;
+                global::Ellatix.Bool8 __retVal;
                 fixed (global::Ellatix.JoltApi.RayCastResult* __hit = &hit)
                 {
                     fixed (global::Ellatix.JoltApi.RRayCast* __ray = &ray)

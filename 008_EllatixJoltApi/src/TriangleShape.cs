@@ -1,7 +1,7 @@
 using System.Runtime.CompilerServices;
 using Ellatix.Pointers;
 using Ellatix.Interop;
-using static Jolt.PInvoke;
+using static Ellatix.JoltApi.Jolt.PInvoke;
 
 namespace Ellatix.JoltApi;
 
@@ -25,7 +25,8 @@ namespace Ellatix.JoltApi;
 /// If your body is smaller than this value, there is a chance that you'll tunnel through in a single simulation step.
 /// </summary>
 [InteropHandle]
-public readonly partial struct TriangleShape : IDisposable, IInteropHandle<TriangleShape.Handle, TriangleShape>
+[NativeMarshalling(typeof(InteropHandleMarshaller<TriangleShape, TriangleShape.Handle>))]
+public readonly partial struct TriangleShape : IDisposable, IInteropHandle<TriangleShape.Handle, TriangleShape>, INullable
 {
 	/// <inheritdoc cref="TriangleShape_Create"/>
 	public static TriangleShape Create()
@@ -404,4 +405,12 @@ public readonly partial struct TriangleShape : IDisposable, IInteropHandle<Trian
 		((Shape)this).SaveWithChildren(stream, shapeMap, materialMap);
 	}
 	#endregion
+
+    public record struct Handle(nint Value);
+
+    public required Handle Pointer { get; init; }
+
+    public bool IsNull() => Pointer.Value == 0;
+
+    public static unsafe implicit operator TriangleShape(void* ptr) => new TriangleShape { Pointer = new Handle((nint)ptr) };
 }

@@ -1,12 +1,13 @@
 using System.Runtime.CompilerServices;
 using Ellatix.Pointers;
 using Ellatix.Interop;
-using static Jolt.PInvoke;
+using static Ellatix.JoltApi.Jolt.PInvoke;
 
 namespace Ellatix.JoltApi;
 
 [InteropHandle]
-public readonly partial struct TriangleShapeSettings : IDisposable, IInteropHandle<TriangleShapeSettings.Handle, TriangleShapeSettings>
+[NativeMarshalling(typeof(InteropHandleMarshaller<TriangleShapeSettings, TriangleShapeSettings.Handle>))]
+public readonly partial struct TriangleShapeSettings : IDisposable, IInteropHandle<TriangleShapeSettings.Handle, TriangleShapeSettings>, INullable
 {
     /// <summary>
     /// Create a settings-object to be used to construct a triangle shape.
@@ -168,4 +169,12 @@ public readonly partial struct TriangleShapeSettings : IDisposable, IInteropHand
 	}
 	#endregion
 	#endregion
+
+    public record struct Handle(nint Value);
+
+    public required Handle Pointer { get; init; }
+
+    public bool IsNull() => Pointer.Value == 0;
+
+    public static unsafe implicit operator TriangleShapeSettings(void* ptr) => new TriangleShapeSettings { Pointer = new Handle((nint)ptr) };
 }

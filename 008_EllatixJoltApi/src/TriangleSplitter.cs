@@ -4,12 +4,13 @@ using Ellatix.Attributes;
 using Ellatix.Interop;
 using Ellatix.Pointers;
 
-using static Jolt.PInvoke;
+using static Ellatix.JoltApi.Jolt.PInvoke;
 
 namespace Ellatix.JoltApi;
 
 [InteropHandle]
-public readonly partial struct TriangleSplitter
+[NativeMarshalling(typeof(InteropHandleMarshaller<TriangleSplitter, TriangleSplitter.Handle>))]
+public readonly partial struct TriangleSplitter : IInteropHandle<TriangleSplitter.Handle, TriangleSplitter>, INullable
 {
 	#region TriangleSplitter
 
@@ -104,4 +105,12 @@ public readonly partial struct TriangleSplitter
 		// ReSharper restore InconsistentNaming
 	}
 	#endregion
+
+    public record struct Handle(nint Value);
+
+    public required Handle Pointer { get; init; }
+
+    public bool IsNull() => Pointer.Value == 0;
+
+    public static unsafe implicit operator TriangleSplitter(void* ptr) => new TriangleSplitter { Pointer = new Handle((nint)ptr) };
 }

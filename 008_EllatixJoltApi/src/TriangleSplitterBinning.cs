@@ -3,12 +3,13 @@ using System.Runtime.InteropServices;
 using Ellatix.Attributes;
 using Ellatix.Interop;
 
-using static Jolt.PInvoke;
+using static Ellatix.JoltApi.Jolt.PInvoke;
 
 namespace Ellatix.JoltApi;
 
 [InteropHandle]
-public readonly unsafe partial struct TriangleSplitterBinning : IDisposable
+[NativeMarshalling(typeof(InteropHandleMarshaller<TriangleSplitterBinning, TriangleSplitterBinning.Handle>))]
+public readonly unsafe partial struct TriangleSplitterBinning : IDisposable, IInteropHandle<TriangleSplitterBinning.Handle, TriangleSplitterBinning>, INullable
 {
 	#region Create
 
@@ -116,4 +117,12 @@ public readonly unsafe partial struct TriangleSplitterBinning : IDisposable
 		// ReSharper restore InconsistentNaming
 	}
 	#endregion
+
+    public record struct Handle(nint Value);
+
+    public required Handle Pointer { get; init; }
+
+    public bool IsNull() => Pointer.Value == 0;
+
+    public static unsafe implicit operator TriangleSplitterBinning(void* ptr) => new TriangleSplitterBinning { Pointer = new Handle((nint)ptr) };
 }

@@ -4,7 +4,7 @@ using System.Runtime.InteropServices.Marshalling;
 using Ellatix.Attributes;
 using Ellatix.Interop;
 using Ellatix.Numerics;
-using Jolt;
+using static Ellatix.JoltApi.Jolt;
 
 namespace Ellatix.JoltApi;
 

@@ -3,7 +3,7 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices.Marshalling;
 using Ellatix.Interop;
 using Ellatix.Numerics;
-using Jolt;
+using static Ellatix.JoltApi.Jolt;
 
 namespace Ellatix.JoltApi;
 
@@ -86,4 +86,11 @@ public readonly struct TwoBodyConstraint : IDisposable, IInteropHandle<TwoBodyCo
     public static unsafe implicit operator TwoBodyConstraint(void* ptr) => new TwoBodyConstraint { Pointer = new Handle((nint)ptr) };
 
     public record struct Handle(nint Value);
+
+    /// <summary>
+    /// Implemented by the constraint handle types built on this one.
+    /// </summary>
+    public interface IApi<TSelf>
+    {
+    }
 }

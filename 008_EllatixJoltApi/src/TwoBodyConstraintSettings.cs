@@ -2,7 +2,7 @@ using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices.Marshalling;
 using Ellatix.Interop;
-using Jolt;
+using static Ellatix.JoltApi.Jolt;
 
 namespace Ellatix.JoltApi;
 
@@ -62,4 +62,11 @@ public readonly struct TwoBodyConstraintSettings : IDisposable, IInteropHandle<T
     public static unsafe implicit operator TwoBodyConstraintSettings(void* ptr) => new TwoBodyConstraintSettings { Pointer = new Handle((nint)ptr) };
 
     public record struct Handle(nint Value);
+
+    /// <summary>
+    /// Implemented by the constraint handle types built on this one.
+    /// </summary>
+    public interface IApi<TSelf>
+    {
+    }
 }
