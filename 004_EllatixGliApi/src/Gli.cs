@@ -7,7 +7,7 @@ using Ellatix.Numerics;
 
 namespace Ellatix.GliApi
 {
-    public static class Gli
+    public static partial class Gli
     {
 
         /// <summary>
@@ -248,13 +248,13 @@ namespace Ellatix.GliApi
             [LibraryImport(library)]
             public static partial Bool8 save(
                 Texture texture,
-                [MarshalUsing(typeof(UTF8StringMarshaller))]
+                [MarshalUsing(typeof(Utf8StringMarshaller))]
                 string filePath
             );
 
             [LibraryImport(library)]
             public static partial nint load(
-                [MarshalUsing(typeof(UTF8StringMarshaller))]
+                [MarshalUsing(typeof(Utf8StringMarshaller))]
                 string fileName
             );
 

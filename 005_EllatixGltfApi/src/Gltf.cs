@@ -7,7 +7,6 @@ namespace Ellatix.GltfApi {
     using System.Text.Json;
     using System.Text.Json.Serialization;
     using Ellatix.Numerics;
-    using Ellatix.Texture;
     using floatQuat = Ellatix.Numerics.floatQuat;
 
     /// <summary>

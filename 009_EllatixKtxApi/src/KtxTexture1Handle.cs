@@ -4,6 +4,7 @@ using System;
 using System.Numerics;
 using System.Threading;
 using Ellatix.Pointers.Extensions;
+using Ellatix.VulkanApi;
 using Ellatix.KtxApi;
 namespace Ellatix.KtxApi;
 public partial struct KtxTexture1Handle : INullable, IDisposable

@@ -6,6 +6,7 @@ namespace Ellatix.KtxApi
     using Ellatix.Pointers.Extensions;
     using System.Runtime.InteropServices;
     using Ellatix.KtxApi.Ptrs;
+    using Ellatix.VulkanApi;
 
     unsafe public static partial class KtxTexture2
     {

@@ -21,7 +21,10 @@ public enum AlcInteger : int
     NumHrtfSpecifiers = 0x1994,
     OutputMode   = 0x19AC,
     OutputLimiter = 0x199A,
-    MaxAmbisonicOrder = 0x199B
+    MaxAmbisonicOrder = 0x199B,
+    FormatChannelsSoft = 0x1990,
+    FormatTypeSoft = 0x1991,
+    AmbisonicOrderSoft = 0x1999
 }
 #pragma warning restore CS1591
 

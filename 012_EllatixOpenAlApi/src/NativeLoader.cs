@@ -34,7 +34,8 @@ internal static class NativeLoader
          _ => "libopenal.so.1",
       };
 
-      // Loading searches only the assembly directory, and it throws if the library is not found.
-      return NativeLibrary.Load(candidate, assembly, DllImportSearchPath.AssemblyDirectory);
+      // The plain name goes through the normal system library search; it throws if the library is
+      // not found.
+      return NativeLibrary.Load(candidate);
    }
 }

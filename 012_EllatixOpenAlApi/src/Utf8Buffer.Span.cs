@@ -24,6 +24,13 @@ internal ref struct Utf8Buffer
    /// </summary>
    /// <param name="managed">A managed string.</param>
    /// <param name="buffer">A stack-allocated buffer-span (usually sized to <see cref="StackBufferSize"/>)</param>
+   /// <summary>
+   /// With no caller buffer the bytes always go to a pooled buffer.
+   /// </summary>
+   public Utf8Buffer(string? managed) : this(managed, Span<byte>.Empty)
+   {
+   }
+
    public Utf8Buffer(string? managed, Span<byte> buffer)
    {
       _bytes = default;
