@@ -8,7 +8,7 @@ public static unsafe class ImFontAtlasExtensions
 	/// </summary>
 	public static ImFontPtr AddFont(this ImFontAtlasPtr target, ImFontConfigPtr fontCfg)
 	{
-		var result = ImGui.PInvoke.ImFontAtlas_AddFont((Ellatix.ImGuiApi.Internal.Structures.ImFontAtlas*)target, (Ellatix.ImGuiApi.Internal.Structures.ImFontConfig*)fontCfg);
+		var result = ImGui.PInvoke.ImFontAtlas_AddFont((Ellatix.ImGuiApi.ImFontAtlas*)target, (Ellatix.ImGuiApi.ImFontConfig*)fontCfg);
 		return (ImFontPtr)result;
 	}
 
@@ -17,7 +17,7 @@ public static unsafe class ImFontAtlasExtensions
 	/// </summary>
 	public static ImFontPtr AddFontDefault(this ImFontAtlasPtr target, ImFontConfigPtr fontCfg = default)
 	{
-		var result = ImGui.PInvoke.ImFontAtlas_AddFontDefault((Ellatix.ImGuiApi.Internal.Structures.ImFontAtlas*)target, (Ellatix.ImGuiApi.Internal.Structures.ImFontConfig*)fontCfg);
+		var result = ImGui.PInvoke.ImFontAtlas_AddFontDefault((Ellatix.ImGuiApi.ImFontAtlas*)target, (Ellatix.ImGuiApi.ImFontConfig*)fontCfg);
 		return (ImFontPtr)result;
 	}
 
@@ -33,7 +33,7 @@ public static unsafe class ImFontAtlasExtensions
 		{
 			// Both filename and glyph ranges are pinned only for this call, so native code must
 			// not keep these pointers after it returns.
-			var result = ImGui.PInvoke.ImFontAtlas_AddFontFromFileTTF((Ellatix.ImGuiApi.Internal.Structures.ImFontAtlas*)target, filenamePtr, sizePixels, (Ellatix.ImGuiApi.Internal.Structures.ImFontConfig*)fontCfg, glyphRangesPtr);
+			var result = ImGui.PInvoke.ImFontAtlas_AddFontFromFileTTF((Ellatix.ImGuiApi.ImFontAtlas*)target, filenamePtr, sizePixels, (Ellatix.ImGuiApi.ImFontConfig*)fontCfg, glyphRangesPtr);
 			return (ImFontPtr)result;
 		}
 	}
@@ -49,7 +49,7 @@ public static unsafe class ImFontAtlasExtensions
 		{
 			// fontDataSize is passed unchecked, so it must not exceed the real length of the
 			// buffer behind fontData.
-			var result = ImGui.PInvoke.ImFontAtlas_AddFontFromMemoryTTF((Ellatix.ImGuiApi.Internal.Structures.ImFontAtlas*)target, (void*)fontData, fontDataSize, sizePixels, (Ellatix.ImGuiApi.Internal.Structures.ImFontConfig*)fontCfg, glyphRangesPtr);
+			var result = ImGui.PInvoke.ImFontAtlas_AddFontFromMemoryTTF((Ellatix.ImGuiApi.ImFontAtlas*)target, (void*)fontData, fontDataSize, sizePixels, (Ellatix.ImGuiApi.ImFontConfig*)fontCfg, glyphRangesPtr);
 			return (ImFontPtr)result;
 		}
 	}
@@ -61,7 +61,7 @@ public static unsafe class ImFontAtlasExtensions
 	{
 		fixed (uint* glyphRangesPtr = &glyphRanges.GetPinnableReference())
 		{
-			var result = ImGui.PInvoke.ImFontAtlas_AddFontFromMemoryCompressedTTF((Ellatix.ImGuiApi.Internal.Structures.ImFontAtlas*)target, (void*)compressedFontData, compressedFontDataSize, sizePixels, (Ellatix.ImGuiApi.Internal.Structures.ImFontConfig*)fontCfg, glyphRangesPtr);
+			var result = ImGui.PInvoke.ImFontAtlas_AddFontFromMemoryCompressedTTF((Ellatix.ImGuiApi.ImFontAtlas*)target, (void*)compressedFontData, compressedFontDataSize, sizePixels, (Ellatix.ImGuiApi.ImFontConfig*)fontCfg, glyphRangesPtr);
 			return (ImFontPtr)result;
 		}
 	}
@@ -76,7 +76,7 @@ public static unsafe class ImFontAtlasExtensions
 		fixed (uint* glyphRangesPtr = &glyphRanges.GetPinnableReference())
 		fixed (byte* compressedFontDataBase85Ptr = &compressedFontDataBase85.GetPinnableReference())
 		{
-			var result = ImGui.PInvoke.ImFontAtlas_AddFontFromMemoryCompressedBase85TTF((Ellatix.ImGuiApi.Internal.Structures.ImFontAtlas*)target, compressedFontDataBase85Ptr, sizePixels, (Ellatix.ImGuiApi.Internal.Structures.ImFontConfig*)fontCfg, glyphRangesPtr);
+			var result = ImGui.PInvoke.ImFontAtlas_AddFontFromMemoryCompressedBase85TTF((Ellatix.ImGuiApi.ImFontAtlas*)target, compressedFontDataBase85Ptr, sizePixels, (Ellatix.ImGuiApi.ImFontConfig*)fontCfg, glyphRangesPtr);
 			return (ImFontPtr)result;
 		}
 	}
@@ -88,7 +88,7 @@ public static unsafe class ImFontAtlasExtensions
 	{
 		// After removal the ImFontPtr must no longer be used, since nothing on the managed side
 		// clears it.
-		ImGui.PInvoke.ImFontAtlas_RemoveFont((Ellatix.ImGuiApi.Internal.Structures.ImFontAtlas*)target, (Ellatix.ImGuiApi.Internal.Structures.ImFont*)font);
+		ImGui.PInvoke.ImFontAtlas_RemoveFont((Ellatix.ImGuiApi.ImFontAtlas*)target, (Ellatix.ImGuiApi.ImFont*)font);
 	}
 
 	/// <summary>
@@ -96,12 +96,12 @@ public static unsafe class ImFontAtlasExtensions
 	/// </summary>
 	public static void Clear(this ImFontAtlasPtr target)
 	{
-		ImGui.PInvoke.ImFontAtlas_Clear((Ellatix.ImGuiApi.Internal.Structures.ImFontAtlas*)target);
+		ImGui.PInvoke.ImFontAtlas_Clear((Ellatix.ImGuiApi.ImFontAtlas*)target);
 	}
 
 	public static void CompactCache(this ImFontAtlasPtr target)
 	{
-		ImGui.PInvoke.ImFontAtlas_CompactCache((Ellatix.ImGuiApi.Internal.Structures.ImFontAtlas*)target);
+		ImGui.PInvoke.ImFontAtlas_CompactCache((Ellatix.ImGuiApi.ImFontAtlas*)target);
 	}
 
 	/// <summary>
@@ -109,7 +109,7 @@ public static unsafe class ImFontAtlasExtensions
 	/// </summary>
 	public static void SetFontLoader(this ImFontAtlasPtr target, ImFontLoaderPtr fontLoader)
 	{
-		ImGui.PInvoke.ImFontAtlas_SetFontLoader((Ellatix.ImGuiApi.Internal.Structures.ImFontAtlas*)target, (Ellatix.ImGuiApi.Internal.Structures.ImFontLoader*)fontLoader);
+		ImGui.PInvoke.ImFontAtlas_SetFontLoader((Ellatix.ImGuiApi.ImFontAtlas*)target, (Ellatix.ImGuiApi.ImFontLoader*)fontLoader);
 	}
 
 	/// <summary>
@@ -117,7 +117,7 @@ public static unsafe class ImFontAtlasExtensions
 	/// </summary>
 	public static void ClearInputData(this ImFontAtlasPtr target)
 	{
-		ImGui.PInvoke.ImFontAtlas_ClearInputData((Ellatix.ImGuiApi.Internal.Structures.ImFontAtlas*)target);
+		ImGui.PInvoke.ImFontAtlas_ClearInputData((Ellatix.ImGuiApi.ImFontAtlas*)target);
 	}
 
 	/// <summary>
@@ -125,7 +125,7 @@ public static unsafe class ImFontAtlasExtensions
 	/// </summary>
 	public static void ClearFonts(this ImFontAtlasPtr target)
 	{
-		ImGui.PInvoke.ImFontAtlas_ClearFonts((Ellatix.ImGuiApi.Internal.Structures.ImFontAtlas*)target);
+		ImGui.PInvoke.ImFontAtlas_ClearFonts((Ellatix.ImGuiApi.ImFontAtlas*)target);
 	}
 
 	/// <summary>
@@ -133,7 +133,7 @@ public static unsafe class ImFontAtlasExtensions
 	/// </summary>
 	public static void ClearTexData(this ImFontAtlasPtr target)
 	{
-		ImGui.PInvoke.ImFontAtlas_ClearTexData((Ellatix.ImGuiApi.Internal.Structures.ImFontAtlas*)target);
+		ImGui.PInvoke.ImFontAtlas_ClearTexData((Ellatix.ImGuiApi.ImFontAtlas*)target);
 	}
 
 	/// <summary>
@@ -143,7 +143,7 @@ public static unsafe class ImFontAtlasExtensions
 	{
 		// The list is flat pairs ending in a zero entry: e.g. {0x20, 0xFF, 0} covers 224
 		// codepoints from 0x20 to 0xFF.
-		var result = ImGui.PInvoke.ImFontAtlas_GetGlyphRangesDefault((Ellatix.ImGuiApi.Internal.Structures.ImFontAtlas*)target);
+		var result = ImGui.PInvoke.ImFontAtlas_GetGlyphRangesDefault((Ellatix.ImGuiApi.ImFontAtlas*)target);
 		return (Ellatix.Pointers.Ptr<uint>)result;
 	}
 
@@ -154,13 +154,13 @@ public static unsafe class ImFontAtlasExtensions
 	{
 		// The default outR passes null, so only the id comes back; the rectangle can be read later
 		// with GetCustomRect.
-		var result = ImGui.PInvoke.ImFontAtlas_AddCustomRect((Ellatix.ImGuiApi.Internal.Structures.ImFontAtlas*)target, width, height, (Ellatix.ImGuiApi.Internal.Structures.ImFontAtlasRect*)outR);
+		var result = ImGui.PInvoke.ImFontAtlas_AddCustomRect((Ellatix.ImGuiApi.ImFontAtlas*)target, width, height, (Ellatix.ImGuiApi.ImFontAtlasRect*)outR);
 		return result;
 	}
 
 	public static void RemoveCustomRect(this ImFontAtlasPtr target, ImFontAtlasRectId id)
 	{
-		ImGui.PInvoke.ImFontAtlas_RemoveCustomRect((Ellatix.ImGuiApi.Internal.Structures.ImFontAtlas*)target, id);
+		ImGui.PInvoke.ImFontAtlas_RemoveCustomRect((Ellatix.ImGuiApi.ImFontAtlas*)target, id);
 	}
 
 	/// <summary>
@@ -172,7 +172,7 @@ public static unsafe class ImFontAtlasExtensions
 		// caller's variable.
 		fixed (ImFontAtlasRect* outRPtr = &outR)
 		{
-			var result = ImGui.PInvoke.ImFontAtlas_GetCustomRect((Ellatix.ImGuiApi.Internal.Structures.ImFontAtlas*)target, id, outRPtr);
+			var result = ImGui.PInvoke.ImFontAtlas_GetCustomRect((Ellatix.ImGuiApi.ImFontAtlas*)target, id, outRPtr);
 			return (bool)result;
 		}
 	}
@@ -183,7 +183,7 @@ public static unsafe class ImFontAtlasExtensions
 	public static bool GetCustomRect(this ImFontAtlasPtr target, ImFontAtlasRectId id)
 	{
 		// Passing null asks only whether the id is valid, without copying the rectangle.
-		var result = ImGui.PInvoke.ImFontAtlas_GetCustomRect((Ellatix.ImGuiApi.Internal.Structures.ImFontAtlas*)target, id, null);
+		var result = ImGui.PInvoke.ImFontAtlas_GetCustomRect((Ellatix.ImGuiApi.ImFontAtlas*)target, id, null);
 		return (bool)result;
 	}
 }

@@ -7,26 +7,26 @@ public static unsafe class ImFontBakedExtensions
 	/// </summary>
 	public static void ClearOutputData(this ImFontBakedPtr target)
 	{
-		ImGui.PInvoke.ImFontBaked_ClearOutputData((Ellatix.ImGuiApi.Internal.Structures.ImFontBaked*)target);
+		ImGui.PInvoke.ImFontBaked_ClearOutputData((Ellatix.ImGuiApi.ImFontBaked*)target);
 	}
 
 	public static ImFontGlyphPtr FindGlyph(this ImFontBakedPtr target, uint c)
 	{
 		// FindGlyph may give back a fallback glyph for a missing codepoint; FindGlyphNoFallback
 		// can return a null pointer for it.
-		var result = ImGui.PInvoke.ImFontBaked_FindGlyph((Ellatix.ImGuiApi.Internal.Structures.ImFontBaked*)target, c);
+		var result = ImGui.PInvoke.ImFontBaked_FindGlyph((Ellatix.ImGuiApi.ImFontBaked*)target, c);
 		return (ImFontGlyphPtr)result;
 	}
 
 	public static ImFontGlyphPtr FindGlyphNoFallback(this ImFontBakedPtr target, uint c)
 	{
-		var result = ImGui.PInvoke.ImFontBaked_FindGlyphNoFallback((Ellatix.ImGuiApi.Internal.Structures.ImFontBaked*)target, c);
+		var result = ImGui.PInvoke.ImFontBaked_FindGlyphNoFallback((Ellatix.ImGuiApi.ImFontBaked*)target, c);
 		return (ImFontGlyphPtr)result;
 	}
 
 	public static float GetCharAdvance(this ImFontBakedPtr target, uint c)
 	{
-		var result = ImGui.PInvoke.ImFontBaked_GetCharAdvance((Ellatix.ImGuiApi.Internal.Structures.ImFontBaked*)target, c);
+		var result = ImGui.PInvoke.ImFontBaked_GetCharAdvance((Ellatix.ImGuiApi.ImFontBaked*)target, c);
 		return result;
 	}
 
@@ -37,7 +37,7 @@ public static unsafe class ImFontBakedExtensions
 	{
 		// Unlike FindGlyph, this never triggers a load, so it is fitting to use in measuring loops
 		// that must not change the atlas.
-		var result = ImGui.PInvoke.ImFontBaked_IsGlyphLoaded((Ellatix.ImGuiApi.Internal.Structures.ImFontBaked*)target, c);
+		var result = ImGui.PInvoke.ImFontBaked_IsGlyphLoaded((Ellatix.ImGuiApi.ImFontBaked*)target, c);
 		return (bool)result;
 	}
 }

@@ -9,13 +9,13 @@ public static unsafe class ImFontExtensions
 	{
 		// The native side receives the font pointer as is; a default ImFontPtr reaches it as null,
 		// and this wrapper does no check first.
-		var result = ImGui.PInvoke.ImFont_IsGlyphInFont((Ellatix.ImGuiApi.Internal.Structures.ImFont*)target, c);
+		var result = ImGui.PInvoke.ImFont_IsGlyphInFont((Ellatix.ImGuiApi.ImFont*)target, c);
 		return (bool)result;
 	}
 
 	public static bool IsLoaded(this ImFontPtr target)
 	{
-		var result = ImGui.PInvoke.ImFont_IsLoaded((Ellatix.ImGuiApi.Internal.Structures.ImFont*)target);
+		var result = ImGui.PInvoke.ImFont_IsLoaded((Ellatix.ImGuiApi.ImFont*)target);
 		return (bool)result;
 	}
 
@@ -25,7 +25,7 @@ public static unsafe class ImFontExtensions
 	/// </summary>
 	public static ImString GetDebugName(this ImFontPtr target)
 	{
-		var result = Ellatix.Strings.Utf8.GetNullTerminatedSpan((Ellatix.Pointers.Ptr<byte>)ImGui.PInvoke.ImFont_GetDebugName((Ellatix.ImGuiApi.Internal.Structures.ImFont*)target));
+		var result = Ellatix.Strings.Utf8.GetNullTerminatedSpan((Ellatix.Pointers.Ptr<byte>)ImGui.PInvoke.ImFont_GetDebugName((Ellatix.ImGuiApi.ImFont*)target));
 		return (ImString)result;
 	}
 
@@ -34,7 +34,7 @@ public static unsafe class ImFontExtensions
 	/// </summary>
 	public static ImFontBakedPtr GetFontBaked(this ImFontPtr target, float fontSize, float density = -1.0f)
 	{
-		var result = ImGui.PInvoke.ImFont_GetFontBaked((Ellatix.ImGuiApi.Internal.Structures.ImFont*)target, fontSize, density);
+		var result = ImGui.PInvoke.ImFont_GetFontBaked((Ellatix.ImGuiApi.ImFont*)target, fontSize, density);
 		return (ImFontBakedPtr)result;
 	}
 
@@ -46,7 +46,7 @@ public static unsafe class ImFontExtensions
 		{
 			// When remaining is set, native code writes through it a pointer into the pinned text,
 			// which is only valid while that text is alive and unmoved.
-			var result = ImGui.PInvoke.ImFont_CalcTextSizeA((Ellatix.ImGuiApi.Internal.Structures.ImFont*)target, size, maxWidth, wrapWidth, textPtr, textPtr + text.Length, (byte**)(void*)remaining);
+			var result = ImGui.PInvoke.ImFont_CalcTextSizeA((Ellatix.ImGuiApi.ImFont*)target, size, maxWidth, wrapWidth, textPtr, textPtr + text.Length, (byte**)(void*)remaining);
 			return result;
 		}
 	}
@@ -60,7 +60,7 @@ public static unsafe class ImFontExtensions
 		{
 			// The returned pointer points into the caller's text buffer, so it is valid only as
 			// long as that text is; byte offset = result minus the text start.
-			var result = ImGui.PInvoke.ImFont_CalcWordWrapPosition((Ellatix.ImGuiApi.Internal.Structures.ImFont*)target, size, textPtr, textPtr + text.Length, wrapWidth);
+			var result = ImGui.PInvoke.ImFont_CalcWordWrapPosition((Ellatix.ImGuiApi.ImFont*)target, size, textPtr, textPtr + text.Length, wrapWidth);
 			return (Ellatix.Pointers.Ptr<byte>)result;
 		}
 	}
@@ -73,7 +73,7 @@ public static unsafe class ImFontExtensions
 		Ellatix.Numerics.float4* cpuFineClipPtr = cpuFineClip.HasValue ? &cpuFineClipArg : null;
 		fixed (Ellatix.Numerics.float2* posPtr = &pos)
 		{
-			ImGui.PInvoke.ImFont_RenderChar((Ellatix.ImGuiApi.Internal.Structures.ImFont*)target, (ImDrawList*)drawList, size, posPtr, (uint)col, c, cpuFineClipPtr);
+			ImGui.PInvoke.ImFont_RenderChar((Ellatix.ImGuiApi.ImFont*)target, (ImDrawList*)drawList, size, posPtr, (uint)col, c, cpuFineClipPtr);
 		}
 	}
 
@@ -85,18 +85,18 @@ public static unsafe class ImFontExtensions
 		fixed (Ellatix.Numerics.float4* clipRectPtr = &clipRect)
 		fixed (Ellatix.Numerics.float2* posPtr = &pos)
 		{
-			ImGui.PInvoke.ImFont_RenderText((Ellatix.ImGuiApi.Internal.Structures.ImFont*)target, (ImDrawList*)drawList, size, posPtr, (uint)col, clipRectPtr, textPtr, textPtr + text.Length, wrapWidth, (Bool8)cpuFineClip);
+			ImGui.PInvoke.ImFont_RenderText((Ellatix.ImGuiApi.ImFont*)target, (ImDrawList*)drawList, size, posPtr, (uint)col, clipRectPtr, textPtr, textPtr + text.Length, wrapWidth, (Bool8)cpuFineClip);
 		}
 	}
 
 	public static void ClearOutputData(this ImFontPtr target)
 	{
-		ImGui.PInvoke.ImFont_ClearOutputData((Ellatix.ImGuiApi.Internal.Structures.ImFont*)target);
+		ImGui.PInvoke.ImFont_ClearOutputData((Ellatix.ImGuiApi.ImFont*)target);
 	}
 
 	public static void AddRemapChar(this ImFontPtr target, uint fromCodepoint, uint toCodepoint)
 	{
-		ImGui.PInvoke.ImFont_AddRemapChar((Ellatix.ImGuiApi.Internal.Structures.ImFont*)target, fromCodepoint, toCodepoint);
+		ImGui.PInvoke.ImFont_AddRemapChar((Ellatix.ImGuiApi.ImFont*)target, fromCodepoint, toCodepoint);
 	}
 
 	/// <summary>
@@ -105,7 +105,7 @@ public static unsafe class ImFontExtensions
 	public static bool IsGlyphRangeUnused(this ImFontPtr target, uint cBegin, uint cLast)
 	{
 		// Both ends count, so (0x41, 0x41) checks exactly one codepoint.
-		var result = ImGui.PInvoke.ImFont_IsGlyphRangeUnused((Ellatix.ImGuiApi.Internal.Structures.ImFont*)target, cBegin, cLast);
+		var result = ImGui.PInvoke.ImFont_IsGlyphRangeUnused((Ellatix.ImGuiApi.ImFont*)target, cBegin, cLast);
 		return (bool)result;
 	}
 }

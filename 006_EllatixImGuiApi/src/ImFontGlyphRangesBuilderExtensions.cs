@@ -4,7 +4,7 @@ public static unsafe class ImFontGlyphRangesBuilderExtensions
 {
 	public static void Clear(this ImFontGlyphRangesBuilderPtr target)
 	{
-		ImGui.PInvoke.ImFontGlyphRangesBuilder_Clear((Ellatix.ImGuiApi.Internal.Structures.ImFontGlyphRangesBuilder*)target);
+		ImGui.PInvoke.ImFontGlyphRangesBuilder_Clear((Ellatix.ImGuiApi.ImFontGlyphRangesBuilder*)target);
 	}
 
 	/// <summary>
@@ -14,7 +14,7 @@ public static unsafe class ImFontGlyphRangesBuilderExtensions
 	{
 		// n is a codepoint used as a bit index; a value past the builder's bit array is not
 		// checked here.
-		var result = ImGui.PInvoke.ImFontGlyphRangesBuilder_GetBit((Ellatix.ImGuiApi.Internal.Structures.ImFontGlyphRangesBuilder*)target, n);
+		var result = ImGui.PInvoke.ImFontGlyphRangesBuilder_GetBit((Ellatix.ImGuiApi.ImFontGlyphRangesBuilder*)target, n);
 		return (bool)result;
 	}
 
@@ -23,7 +23,7 @@ public static unsafe class ImFontGlyphRangesBuilderExtensions
 	/// </summary>
 	public static void SetBit(this ImFontGlyphRangesBuilderPtr target, nuint n)
 	{
-		ImGui.PInvoke.ImFontGlyphRangesBuilder_SetBit((Ellatix.ImGuiApi.Internal.Structures.ImFontGlyphRangesBuilder*)target, n);
+		ImGui.PInvoke.ImFontGlyphRangesBuilder_SetBit((Ellatix.ImGuiApi.ImFontGlyphRangesBuilder*)target, n);
 	}
 
 	/// <summary>
@@ -31,7 +31,7 @@ public static unsafe class ImFontGlyphRangesBuilderExtensions
 	/// </summary>
 	public static void AddChar(this ImFontGlyphRangesBuilderPtr target, uint c)
 	{
-		ImGui.PInvoke.ImFontGlyphRangesBuilder_AddChar((Ellatix.ImGuiApi.Internal.Structures.ImFontGlyphRangesBuilder*)target, c);
+		ImGui.PInvoke.ImFontGlyphRangesBuilder_AddChar((Ellatix.ImGuiApi.ImFontGlyphRangesBuilder*)target, c);
 	}
 
 	/// <summary>
@@ -43,7 +43,7 @@ public static unsafe class ImFontGlyphRangesBuilderExtensions
 		{
 			// Text goes in as a start and end pair, so it needs no zero terminator and may hold
 			// embedded zeros.
-			ImGui.PInvoke.ImFontGlyphRangesBuilder_AddText((Ellatix.ImGuiApi.Internal.Structures.ImFontGlyphRangesBuilder*)target, textPtr, textPtr + text.Length);
+			ImGui.PInvoke.ImFontGlyphRangesBuilder_AddText((Ellatix.ImGuiApi.ImFontGlyphRangesBuilder*)target, textPtr, textPtr + text.Length);
 		}
 	}
 
@@ -53,7 +53,7 @@ public static unsafe class ImFontGlyphRangesBuilderExtensions
 		// code reads past the span.
 		fixed (uint* rangesPtr = &ranges.GetPinnableReference())
 		{
-			ImGui.PInvoke.ImFontGlyphRangesBuilder_AddRanges((Ellatix.ImGuiApi.Internal.Structures.ImFontGlyphRangesBuilder*)target, rangesPtr);
+			ImGui.PInvoke.ImFontGlyphRangesBuilder_AddRanges((Ellatix.ImGuiApi.ImFontGlyphRangesBuilder*)target, rangesPtr);
 		}
 	}
 
@@ -66,7 +66,7 @@ public static unsafe class ImFontGlyphRangesBuilderExtensions
 		// memory owned by that ImVector.
 		fixed (ImVector<uint>* outRangesPtr = &outRanges)
 		{
-			ImGui.PInvoke.ImFontGlyphRangesBuilder_BuildRanges((Ellatix.ImGuiApi.Internal.Structures.ImFontGlyphRangesBuilder*)target, outRangesPtr);
+			ImGui.PInvoke.ImFontGlyphRangesBuilder_BuildRanges((Ellatix.ImGuiApi.ImFontGlyphRangesBuilder*)target, outRangesPtr);
 		}
 	}
 }

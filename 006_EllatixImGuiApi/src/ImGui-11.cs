@@ -1,3 +1,6 @@
+using Ellatix.Strings;
+using Ellatix.Pointers;
+using Ellatix.Numerics;
 namespace Ellatix.ImGuiApi;
 
 public abstract unsafe partial class ImGui

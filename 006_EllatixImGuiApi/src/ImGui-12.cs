@@ -1,3 +1,5 @@
+using Ellatix.Strings;
+using Ellatix.Numerics;
 namespace Ellatix.ImGuiApi;
 
 public abstract unsafe partial class ImGui
@@ -94,6 +96,7 @@ public abstract unsafe partial class ImGui
     /// Important. (**) this is not equivalent to the behavior of e.g. Button(). Read comments in function definition.
     /// </remarks>
     public static bool IsItemClicked(ImGuiMouseButton mouseButton = ImGuiMouseButton.Left) => PInvoke.IsItemClicked(mouseButton);
+    public static bool IsItemClicked(int mouseButton) => IsItemClicked((ImGuiMouseButton)mouseButton);
 
     /// <summary>
     /// Is the last item visible? (aka not out of sight due to clipping/scrolling.)

@@ -1,3 +1,4 @@
+using Ellatix.Numerics;
 namespace Ellatix.ImGuiApi;
 
 public abstract unsafe partial class ImGui

@@ -53,7 +53,7 @@ public abstract unsafe partial class ImGui
     }
     public static ImString SaveIniSettingsToMemory()
     {
-        nuint outIniSize;
+        nuint outIniSize = 0;
         // outIniSize is a stack local, so its address can be passed without pinning. It is only
         // read after the native call has filled it.
         var __result0 = PInvoke.SaveIniSettingsToMemory(&outIniSize);
@@ -127,6 +127,37 @@ public abstract unsafe partial class ImGui
     /// The items array is disposed in the finally block on every path, including when the native
     /// call throws. The caller must not use items after this call.
     /// </summary>
+    /// <summary>
+    /// The first count labels are copied once into one NUL-separated native block for the call.
+    /// </summary>
+    public static bool Combo(ImString label, ref int currentItem, string[] labels, int count, int popupMaxHeightInItems = -1)
+    {
+        int total = 0;
+        for (int i = 0; i < count; i++)
+            total += System.Text.Encoding.UTF8.GetByteCount(labels[i]) + 1;
+
+        byte* block = (byte*)NativeMemory.Alloc((nuint)Math.Max(total, 1));
+        byte** table = (byte**)NativeMemory.Alloc((nuint)(Math.Max(count, 1) * sizeof(byte*)));
+        try
+        {
+            int offset = 0;
+            for (int i = 0; i < count; i++)
+            {
+                table[i] = block + offset;
+                offset += System.Text.Encoding.UTF8.GetBytes(labels[i], new Span<byte>(block + offset, total - offset));
+                block[offset++] = 0;
+            }
+
+            fixed (int* ptr_currentItem = &currentItem)
+            fixed (byte* ptr_label = &label.GetPinnableReference())
+                return (bool)PInvoke.Combo_0(ptr_label, ptr_currentItem, table, count, popupMaxHeightInItems);
+        }
+        finally
+        {
+            NativeMemory.Free(table);
+            NativeMemory.Free(block);
+        }
+    }
     public static bool Combo(ImString label, ref int currentItem, RefString8Array items, int popupMaxHeightInItems = -1)
     {
         try

@@ -28,5 +28,13 @@ public abstract unsafe partial class ImGui
 
     public partial class PInvoke
     {
+        public static class NativeLibraryLoad
+        {
+            public const string NativeLibraryPath = "imgui";
+        }
+
+        public static class Utf8Cs
+        {
+        }
     }
 }

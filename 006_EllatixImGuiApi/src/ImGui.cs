@@ -68,6 +68,8 @@ public abstract unsafe partial class ImGui
     public static void Render()
     {
         ImGui.PInvoke.Render();
+        // The frame's draw data holds its own copies of the text, so the string arena starts over.
+        ImString.SharedStorage.Reset();
     }
 
     public static ImDrawDataPtr GetDrawData()

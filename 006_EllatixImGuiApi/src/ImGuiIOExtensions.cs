@@ -10,7 +10,7 @@ public static unsafe class ImGuiIOExtensions
 	{
 		// Events are queued and applied on the next frame in order, so down and up in the same
 		// frame are both seen.
-		ImGui.PInvoke.ImGuiIO_AddKeyEvent((Ellatix.ImGuiApi.Internal.Structures.ImGuiIO*)target, key, (Bool8)down);
+		ImGui.PInvoke.ImGuiIO_AddKeyEvent((Ellatix.ImGuiApi.ImGuiIO*)target, key, (Bool8)down);
 	}
 
 	/// <summary>
@@ -18,7 +18,7 @@ public static unsafe class ImGuiIOExtensions
 	/// </summary>
 	public static void AddKeyAnalogEvent(this ImGuiIOPtr target, ImGuiKey key, bool down, float v)
 	{
-		ImGui.PInvoke.ImGuiIO_AddKeyAnalogEvent((Ellatix.ImGuiApi.Internal.Structures.ImGuiIO*)target, key, (Bool8)down, v);
+		ImGui.PInvoke.ImGuiIO_AddKeyAnalogEvent((Ellatix.ImGuiApi.ImGuiIO*)target, key, (Bool8)down, v);
 	}
 
 	/// <summary>
@@ -27,7 +27,7 @@ public static unsafe class ImGuiIOExtensions
 	public static void AddMousePosEvent(this ImGuiIOPtr target, float x, float y)
 	{
 		// Passing -float.MaxValue for both coordinates marks that there is no mouse.
-		ImGui.PInvoke.ImGuiIO_AddMousePosEvent((Ellatix.ImGuiApi.Internal.Structures.ImGuiIO*)target, x, y);
+		ImGui.PInvoke.ImGuiIO_AddMousePosEvent((Ellatix.ImGuiApi.ImGuiIO*)target, x, y);
 	}
 
 	/// <summary>
@@ -36,7 +36,7 @@ public static unsafe class ImGuiIOExtensions
 	public static void AddMouseButtonEvent(this ImGuiIOPtr target, int button, bool down)
 	{
 		// Valid button indices are 0 to 4; the wrapper passes other values through unchecked.
-		ImGui.PInvoke.ImGuiIO_AddMouseButtonEvent((Ellatix.ImGuiApi.Internal.Structures.ImGuiIO*)target, button, (Bool8)down);
+		ImGui.PInvoke.ImGuiIO_AddMouseButtonEvent((Ellatix.ImGuiApi.ImGuiIO*)target, button, (Bool8)down);
 	}
 
 	/// <summary>
@@ -44,7 +44,7 @@ public static unsafe class ImGuiIOExtensions
 	/// </summary>
 	public static void AddMouseWheelEvent(this ImGuiIOPtr target, float wheelX, float wheelY)
 	{
-		ImGui.PInvoke.ImGuiIO_AddMouseWheelEvent((Ellatix.ImGuiApi.Internal.Structures.ImGuiIO*)target, wheelX, wheelY);
+		ImGui.PInvoke.ImGuiIO_AddMouseWheelEvent((Ellatix.ImGuiApi.ImGuiIO*)target, wheelX, wheelY);
 	}
 
 	/// <summary>
@@ -52,12 +52,12 @@ public static unsafe class ImGuiIOExtensions
 	/// </summary>
 	public static void AddMouseSourceEvent(this ImGuiIOPtr target, ImGuiMouseSource source)
 	{
-		ImGui.PInvoke.ImGuiIO_AddMouseSourceEvent((Ellatix.ImGuiApi.Internal.Structures.ImGuiIO*)target, source);
+		ImGui.PInvoke.ImGuiIO_AddMouseSourceEvent((Ellatix.ImGuiApi.ImGuiIO*)target, source);
 	}
 
 	public static void AddMouseViewportEvent(this ImGuiIOPtr target, ImGuiID id)
 	{
-		ImGui.PInvoke.ImGuiIO_AddMouseViewportEvent((Ellatix.ImGuiApi.Internal.Structures.ImGuiIO*)target, id);
+		ImGui.PInvoke.ImGuiIO_AddMouseViewportEvent((Ellatix.ImGuiApi.ImGuiIO*)target, id);
 	}
 
 	/// <summary>
@@ -65,7 +65,7 @@ public static unsafe class ImGuiIOExtensions
 	/// </summary>
 	public static void AddFocusEvent(this ImGuiIOPtr target, bool focused)
 	{
-		ImGui.PInvoke.ImGuiIO_AddFocusEvent((Ellatix.ImGuiApi.Internal.Structures.ImGuiIO*)target, (Bool8)focused);
+		ImGui.PInvoke.ImGuiIO_AddFocusEvent((Ellatix.ImGuiApi.ImGuiIO*)target, (Bool8)focused);
 	}
 
 	/// <summary>
@@ -73,14 +73,14 @@ public static unsafe class ImGuiIOExtensions
 	/// </summary>
 	public static void AddInputCharacter(this ImGuiIOPtr target, uint c)
 	{
-		ImGui.PInvoke.ImGuiIO_AddInputCharacter((Ellatix.ImGuiApi.Internal.Structures.ImGuiIO*)target, c);
+		ImGui.PInvoke.ImGuiIO_AddInputCharacter((Ellatix.ImGuiApi.ImGuiIO*)target, c);
 	}
 
 	public static void AddInputCharacterUTF16(this ImGuiIOPtr target, ushort c)
 	{
 		// A surrogate pair is given as two calls, high half first; a lone half is held until its
 		// partner comes.
-		ImGui.PInvoke.ImGuiIO_AddInputCharacterUTF16((Ellatix.ImGuiApi.Internal.Structures.ImGuiIO*)target, c);
+		ImGui.PInvoke.ImGuiIO_AddInputCharacterUTF16((Ellatix.ImGuiApi.ImGuiIO*)target, c);
 	}
 
 	public static void AddInputCharactersUTF8(this ImGuiIOPtr target, ImString str)
@@ -89,7 +89,7 @@ public static unsafe class ImGuiIOExtensions
 		// ImString must carry one.
 		fixed (byte* strPtr = &str.GetPinnableReference())
 		{
-			ImGui.PInvoke.ImGuiIO_AddInputCharactersUTF8((Ellatix.ImGuiApi.Internal.Structures.ImGuiIO*)target, strPtr);
+			ImGui.PInvoke.ImGuiIO_AddInputCharactersUTF8((Ellatix.ImGuiApi.ImGuiIO*)target, strPtr);
 		}
 	}
 
@@ -99,18 +99,18 @@ public static unsafe class ImGuiIOExtensions
 	public static void SetKeyEventNativeData(this ImGuiIOPtr target, ImGuiKey key, int nativeKeycode, int nativeScancode, int nativeLegacyIndex = -1)
 	{
 		// -1 for the legacy index means none is given.
-		ImGui.PInvoke.ImGuiIO_SetKeyEventNativeData((Ellatix.ImGuiApi.Internal.Structures.ImGuiIO*)target, key, nativeKeycode, nativeScancode, nativeLegacyIndex);
+		ImGui.PInvoke.ImGuiIO_SetKeyEventNativeData((Ellatix.ImGuiApi.ImGuiIO*)target, key, nativeKeycode, nativeScancode, nativeLegacyIndex);
 	}
 
 	public static void SetAppAcceptingEvents(this ImGuiIOPtr target, bool acceptingEvents)
 	{
-		ImGui.PInvoke.ImGuiIO_SetAppAcceptingEvents((Ellatix.ImGuiApi.Internal.Structures.ImGuiIO*)target, (Bool8)acceptingEvents);
+		ImGui.PInvoke.ImGuiIO_SetAppAcceptingEvents((Ellatix.ImGuiApi.ImGuiIO*)target, (Bool8)acceptingEvents);
 	}
 
 	public static void ClearEventsQueue(this ImGuiIOPtr target)
 	{
 		// Discards queued input events that have not yet been processed.
-		ImGui.PInvoke.ImGuiIO_ClearEventsQueue((Ellatix.ImGuiApi.Internal.Structures.ImGuiIO*)target);
+		ImGui.PInvoke.ImGuiIO_ClearEventsQueue((Ellatix.ImGuiApi.ImGuiIO*)target);
 	}
 
 	/// <summary>
@@ -118,7 +118,7 @@ public static unsafe class ImGuiIOExtensions
 	/// </summary>
 	public static void ClearInputKeys(this ImGuiIOPtr target)
 	{
-		ImGui.PInvoke.ImGuiIO_ClearInputKeys((Ellatix.ImGuiApi.Internal.Structures.ImGuiIO*)target);
+		ImGui.PInvoke.ImGuiIO_ClearInputKeys((Ellatix.ImGuiApi.ImGuiIO*)target);
 	}
 
 	/// <summary>
@@ -126,6 +126,6 @@ public static unsafe class ImGuiIOExtensions
 	/// </summary>
 	public static void ClearInputMouse(this ImGuiIOPtr target)
 	{
-		ImGui.PInvoke.ImGuiIO_ClearInputMouse((Ellatix.ImGuiApi.Internal.Structures.ImGuiIO*)target);
+		ImGui.PInvoke.ImGuiIO_ClearInputMouse((Ellatix.ImGuiApi.ImGuiIO*)target);
 	}
 }

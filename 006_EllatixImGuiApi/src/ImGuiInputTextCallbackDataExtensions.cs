@@ -6,7 +6,7 @@ public static unsafe class ImGuiInputTextCallbackDataExtensions
 	{
 		// pos and bytesCount count bytes in the UTF-8 buffer, not characters; e.g. deleting one
 		// 3-byte character takes bytesCount = 3.
-		ImGui.PInvoke.ImGuiInputTextCallbackData_DeleteChars((Ellatix.ImGuiApi.Internal.Structures.ImGuiInputTextCallbackData*)target, pos, bytesCount);
+		ImGui.PInvoke.ImGuiInputTextCallbackData_DeleteChars((Ellatix.ImGuiApi.ImGuiInputTextCallbackData*)target, pos, bytesCount);
 	}
 
 	public static void InsertChars(this ImGuiInputTextCallbackDataPtr target, int pos, ImString text)
@@ -14,13 +14,13 @@ public static unsafe class ImGuiInputTextCallbackDataExtensions
 		// The inserted text is copied within the call, so the pin only has to last that long.
 		fixed (byte* textPtr = &text.GetPinnableReference())
 		{
-			ImGui.PInvoke.ImGuiInputTextCallbackData_InsertChars((Ellatix.ImGuiApi.Internal.Structures.ImGuiInputTextCallbackData*)target, pos, textPtr, textPtr + text.Length);
+			ImGui.PInvoke.ImGuiInputTextCallbackData_InsertChars((Ellatix.ImGuiApi.ImGuiInputTextCallbackData*)target, pos, textPtr, textPtr + text.Length);
 		}
 	}
 
 	public static void SelectAll(this ImGuiInputTextCallbackDataPtr target)
 	{
-		ImGui.PInvoke.ImGuiInputTextCallbackData_SelectAll((Ellatix.ImGuiApi.Internal.Structures.ImGuiInputTextCallbackData*)target);
+		ImGui.PInvoke.ImGuiInputTextCallbackData_SelectAll((Ellatix.ImGuiApi.ImGuiInputTextCallbackData*)target);
 	}
 
 	/// <summary>
@@ -28,12 +28,12 @@ public static unsafe class ImGuiInputTextCallbackDataExtensions
 	/// </summary>
 	public static void ClearSelection(this ImGuiInputTextCallbackDataPtr target)
 	{
-		ImGui.PInvoke.ImGuiInputTextCallbackData_ClearSelection((Ellatix.ImGuiApi.Internal.Structures.ImGuiInputTextCallbackData*)target);
+		ImGui.PInvoke.ImGuiInputTextCallbackData_ClearSelection((Ellatix.ImGuiApi.ImGuiInputTextCallbackData*)target);
 	}
 
 	public static bool HasSelection(this ImGuiInputTextCallbackDataPtr target)
 	{
-		var result = ImGui.PInvoke.ImGuiInputTextCallbackData_HasSelection((Ellatix.ImGuiApi.Internal.Structures.ImGuiInputTextCallbackData*)target);
+		var result = ImGui.PInvoke.ImGuiInputTextCallbackData_HasSelection((Ellatix.ImGuiApi.ImGuiInputTextCallbackData*)target);
 		return (bool)result;
 	}
 }

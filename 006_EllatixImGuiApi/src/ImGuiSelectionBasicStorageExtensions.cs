@@ -14,7 +14,7 @@ public static unsafe class ImGuiSelectionBasicStorageExtensions
 	{
 		// Must be called with the IO from BeginMultiSelect before items are submitted and again
 		// with that from EndMultiSelect after.
-		ImGui.PInvoke.ImGuiSelectionBasicStorage_ApplyRequests((Ellatix.ImGuiApi.Internal.Structures.ImGuiSelectionBasicStorage*)target, (Ellatix.ImGuiApi.Internal.Structures.ImGuiMultiSelectIO*)msIo);
+		ImGui.PInvoke.ImGuiSelectionBasicStorage_ApplyRequests((Ellatix.ImGuiApi.ImGuiSelectionBasicStorage*)target, (Ellatix.ImGuiApi.ImGuiMultiSelectIO*)msIo);
 	}
 
 	/// <summary>
@@ -22,7 +22,7 @@ public static unsafe class ImGuiSelectionBasicStorageExtensions
 	/// </summary>
 	public static bool Contains(this ImGuiSelectionBasicStoragePtr target, ImGuiID id)
 	{
-		var result = ImGui.PInvoke.ImGuiSelectionBasicStorage_Contains((Ellatix.ImGuiApi.Internal.Structures.ImGuiSelectionBasicStorage*)target, id);
+		var result = ImGui.PInvoke.ImGuiSelectionBasicStorage_Contains((Ellatix.ImGuiApi.ImGuiSelectionBasicStorage*)target, id);
 		return (bool)result;
 	}
 
@@ -31,7 +31,7 @@ public static unsafe class ImGuiSelectionBasicStorageExtensions
 	/// </summary>
 	public static void Clear(this ImGuiSelectionBasicStoragePtr target)
 	{
-		ImGui.PInvoke.ImGuiSelectionBasicStorage_Clear((Ellatix.ImGuiApi.Internal.Structures.ImGuiSelectionBasicStorage*)target);
+		ImGui.PInvoke.ImGuiSelectionBasicStorage_Clear((Ellatix.ImGuiApi.ImGuiSelectionBasicStorage*)target);
 	}
 
 	/// <summary>
@@ -40,7 +40,7 @@ public static unsafe class ImGuiSelectionBasicStorageExtensions
 	public static void Swap(this ImGuiSelectionBasicStoragePtr target, ImGuiSelectionBasicStoragePtr r)
 	{
 		// Exchanges contents with r; both pointers must refer to live storages.
-		ImGui.PInvoke.ImGuiSelectionBasicStorage_Swap((Ellatix.ImGuiApi.Internal.Structures.ImGuiSelectionBasicStorage*)target, (Ellatix.ImGuiApi.Internal.Structures.ImGuiSelectionBasicStorage*)r);
+		ImGui.PInvoke.ImGuiSelectionBasicStorage_Swap((Ellatix.ImGuiApi.ImGuiSelectionBasicStorage*)target, (Ellatix.ImGuiApi.ImGuiSelectionBasicStorage*)r);
 	}
 
 	/// <summary>
@@ -48,7 +48,7 @@ public static unsafe class ImGuiSelectionBasicStorageExtensions
 	/// </summary>
 	public static void SetItemSelected(this ImGuiSelectionBasicStoragePtr target, ImGuiID id, bool selected)
 	{
-		ImGui.PInvoke.ImGuiSelectionBasicStorage_SetItemSelected((Ellatix.ImGuiApi.Internal.Structures.ImGuiSelectionBasicStorage*)target, id, (Bool8)selected);
+		ImGui.PInvoke.ImGuiSelectionBasicStorage_SetItemSelected((Ellatix.ImGuiApi.ImGuiSelectionBasicStorage*)target, id, (Bool8)selected);
 	}
 
 	/// <summary>
@@ -62,7 +62,7 @@ public static unsafe class ImGuiSelectionBasicStorageExtensions
 		{
 			// The result is written straight into the caller's out variable through the pinned
 			// pointer.
-			var result = ImGui.PInvoke.ImGuiSelectionBasicStorage_GetNextSelectedItem((Ellatix.ImGuiApi.Internal.Structures.ImGuiSelectionBasicStorage*)target, (void**)(void*)opaqueIt, outIdPtr);
+			var result = ImGui.PInvoke.ImGuiSelectionBasicStorage_GetNextSelectedItem((Ellatix.ImGuiApi.ImGuiSelectionBasicStorage*)target, (void**)(void*)opaqueIt, outIdPtr);
 			return (bool)result;
 		}
 	}
@@ -73,7 +73,7 @@ public static unsafe class ImGuiSelectionBasicStorageExtensions
 	public static ImGuiID GetStorageIdFromIndex(this ImGuiSelectionBasicStoragePtr target, int idx)
 	{
 		// Relies on the storage's adapter being set; the index is passed on unchecked.
-		var result = ImGui.PInvoke.ImGuiSelectionBasicStorage_GetStorageIdFromIndex((Ellatix.ImGuiApi.Internal.Structures.ImGuiSelectionBasicStorage*)target, idx);
+		var result = ImGui.PInvoke.ImGuiSelectionBasicStorage_GetStorageIdFromIndex((Ellatix.ImGuiApi.ImGuiSelectionBasicStorage*)target, idx);
 		return result;
 	}
 }

@@ -13,6 +13,6 @@ public static unsafe class ImGuiSelectionExternalStorageExtensions
 	{
 		// The external storage's user callback performs the writes; this call only walks the
 		// requests in msIo.
-		ImGui.PInvoke.ImGuiSelectionExternalStorage_ApplyRequests((Ellatix.ImGuiApi.Internal.Structures.ImGuiSelectionExternalStorage*)target, (Ellatix.ImGuiApi.Internal.Structures.ImGuiMultiSelectIO*)msIo);
+		ImGui.PInvoke.ImGuiSelectionExternalStorage_ApplyRequests((Ellatix.ImGuiApi.ImGuiSelectionExternalStorage*)target, (Ellatix.ImGuiApi.ImGuiMultiSelectIO*)msIo);
 	}
 }

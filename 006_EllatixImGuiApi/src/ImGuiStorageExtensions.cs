@@ -17,7 +17,7 @@ public static unsafe class ImGuiStorageExtensions
 	/// </summary>
 	public static void Clear(this ImGuiStoragePtr target)
 	{
-		ImGui.PInvoke.ImGuiStorage_Clear((Ellatix.ImGuiApi.Internal.Structures.ImGuiStorage*)target);
+		ImGui.PInvoke.ImGuiStorage_Clear((Ellatix.ImGuiApi.ImGuiStorage*)target);
 	}
 
 	/// <summary>
@@ -26,7 +26,7 @@ public static unsafe class ImGuiStorageExtensions
 	public static int GetInt(this ImGuiStoragePtr target, ImGuiID key, int defaultVal = 0)
 	{
 		// A missing key gives defaultVal and adds nothing, so reading never grows the storage.
-		var result = ImGui.PInvoke.ImGuiStorage_GetInt((Ellatix.ImGuiApi.Internal.Structures.ImGuiStorage*)target, key, defaultVal);
+		var result = ImGui.PInvoke.ImGuiStorage_GetInt((Ellatix.ImGuiApi.ImGuiStorage*)target, key, defaultVal);
 		return result;
 	}
 
@@ -36,7 +36,7 @@ public static unsafe class ImGuiStorageExtensions
 	public static void SetInt(this ImGuiStoragePtr target, ImGuiID key, int val)
 	{
 		// Inserting a new key keeps the pairs sorted, which can shift later entries in memory.
-		ImGui.PInvoke.ImGuiStorage_SetInt((Ellatix.ImGuiApi.Internal.Structures.ImGuiStorage*)target, key, val);
+		ImGui.PInvoke.ImGuiStorage_SetInt((Ellatix.ImGuiApi.ImGuiStorage*)target, key, val);
 	}
 
 	/// <summary>
@@ -44,7 +44,7 @@ public static unsafe class ImGuiStorageExtensions
 	/// </summary>
 	public static bool GetBool(this ImGuiStoragePtr target, ImGuiID key, bool defaultVal = false)
 	{
-		var result = ImGui.PInvoke.ImGuiStorage_GetBool((Ellatix.ImGuiApi.Internal.Structures.ImGuiStorage*)target, key, (Bool8)defaultVal);
+		var result = ImGui.PInvoke.ImGuiStorage_GetBool((Ellatix.ImGuiApi.ImGuiStorage*)target, key, (Bool8)defaultVal);
 		return (bool)result;
 	}
 
@@ -53,7 +53,7 @@ public static unsafe class ImGuiStorageExtensions
 	/// </summary>
 	public static void SetBool(this ImGuiStoragePtr target, ImGuiID key, bool val)
 	{
-		ImGui.PInvoke.ImGuiStorage_SetBool((Ellatix.ImGuiApi.Internal.Structures.ImGuiStorage*)target, key, (Bool8)val);
+		ImGui.PInvoke.ImGuiStorage_SetBool((Ellatix.ImGuiApi.ImGuiStorage*)target, key, (Bool8)val);
 	}
 
 	/// <summary>
@@ -61,7 +61,7 @@ public static unsafe class ImGuiStorageExtensions
 	/// </summary>
 	public static float GetFloat(this ImGuiStoragePtr target, ImGuiID key, float defaultVal = 0.0f)
 	{
-		var result = ImGui.PInvoke.ImGuiStorage_GetFloat((Ellatix.ImGuiApi.Internal.Structures.ImGuiStorage*)target, key, defaultVal);
+		var result = ImGui.PInvoke.ImGuiStorage_GetFloat((Ellatix.ImGuiApi.ImGuiStorage*)target, key, defaultVal);
 		return result;
 	}
 
@@ -70,7 +70,7 @@ public static unsafe class ImGuiStorageExtensions
 	/// </summary>
 	public static void SetFloat(this ImGuiStoragePtr target, ImGuiID key, float val)
 	{
-		ImGui.PInvoke.ImGuiStorage_SetFloat((Ellatix.ImGuiApi.Internal.Structures.ImGuiStorage*)target, key, val);
+		ImGui.PInvoke.ImGuiStorage_SetFloat((Ellatix.ImGuiApi.ImGuiStorage*)target, key, val);
 	}
 
 	/// <summary>
@@ -78,7 +78,7 @@ public static unsafe class ImGuiStorageExtensions
 	/// </summary>
 	public static Ellatix.Pointers.Ptr GetVoidPtr(this ImGuiStoragePtr target, ImGuiID key)
 	{
-		var result = ImGui.PInvoke.ImGuiStorage_GetVoidPtr((Ellatix.ImGuiApi.Internal.Structures.ImGuiStorage*)target, key);
+		var result = ImGui.PInvoke.ImGuiStorage_GetVoidPtr((Ellatix.ImGuiApi.ImGuiStorage*)target, key);
 		return (Ellatix.Pointers.Ptr)result;
 	}
 
@@ -87,7 +87,7 @@ public static unsafe class ImGuiStorageExtensions
 	/// </summary>
 	public static void SetVoidPtr(this ImGuiStoragePtr target, ImGuiID key, Ellatix.Pointers.Ptr val)
 	{
-		ImGui.PInvoke.ImGuiStorage_SetVoidPtr((Ellatix.ImGuiApi.Internal.Structures.ImGuiStorage*)target, key, (void*)val);
+		ImGui.PInvoke.ImGuiStorage_SetVoidPtr((Ellatix.ImGuiApi.ImGuiStorage*)target, key, (void*)val);
 	}
 
 	/// <summary>
@@ -97,7 +97,7 @@ public static unsafe class ImGuiStorageExtensions
 	{
 		// The returned ref points into native storage and can be left dangling by any later insert
 		// that grows or shifts the buffer; use it before the next Set or GetRef.
-		var result = ImGui.PInvoke.ImGuiStorage_GetIntRef((Ellatix.ImGuiApi.Internal.Structures.ImGuiStorage*)target, key, defaultVal);
+		var result = ImGui.PInvoke.ImGuiStorage_GetIntRef((Ellatix.ImGuiApi.ImGuiStorage*)target, key, defaultVal);
 		return ref System.Runtime.CompilerServices.Unsafe.AsRef<int>((void*)result);
 	}
 
@@ -106,7 +106,7 @@ public static unsafe class ImGuiStorageExtensions
 	/// </summary>
 	public static ref bool GetBoolRef(this ImGuiStoragePtr target, ImGuiID key, bool defaultVal = false)
 	{
-		var result = ImGui.PInvoke.ImGuiStorage_GetBoolRef((Ellatix.ImGuiApi.Internal.Structures.ImGuiStorage*)target, key, (Bool8)defaultVal);
+		var result = ImGui.PInvoke.ImGuiStorage_GetBoolRef((Ellatix.ImGuiApi.ImGuiStorage*)target, key, (Bool8)defaultVal);
 		// Unsafe.AsRef reinterprets the native slot as a C# bool; only 0 and 1 values in that slot
 		// read back well.
 		return ref System.Runtime.CompilerServices.Unsafe.AsRef<bool>((void*)result);
@@ -117,7 +117,7 @@ public static unsafe class ImGuiStorageExtensions
 	/// </summary>
 	public static ref float GetFloatRef(this ImGuiStoragePtr target, ImGuiID key, float defaultVal = 0.0f)
 	{
-		var result = ImGui.PInvoke.ImGuiStorage_GetFloatRef((Ellatix.ImGuiApi.Internal.Structures.ImGuiStorage*)target, key, defaultVal);
+		var result = ImGui.PInvoke.ImGuiStorage_GetFloatRef((Ellatix.ImGuiApi.ImGuiStorage*)target, key, defaultVal);
 		return ref System.Runtime.CompilerServices.Unsafe.AsRef<float>((void*)result);
 	}
 
@@ -126,19 +126,19 @@ public static unsafe class ImGuiStorageExtensions
 	/// </summary>
 	public static ref Ellatix.Pointers.Ptr GetVoidPtrRef(this ImGuiStoragePtr target, ImGuiID key, Ellatix.Pointers.Ptr defaultVal = default)
 	{
-		var result = ImGui.PInvoke.ImGuiStorage_GetVoidPtrRef((Ellatix.ImGuiApi.Internal.Structures.ImGuiStorage*)target, key, (void*)defaultVal);
+		var result = ImGui.PInvoke.ImGuiStorage_GetVoidPtrRef((Ellatix.ImGuiApi.ImGuiStorage*)target, key, (void*)defaultVal);
 		return ref System.Runtime.CompilerServices.Unsafe.AsRef<Ellatix.Pointers.Ptr>((void*)result);
 	}
 
 	public static void BuildSortByKey(this ImGuiStoragePtr target)
 	{
 		// Needed after adding pairs out of order, since lookups assume sorted keys.
-		ImGui.PInvoke.ImGuiStorage_BuildSortByKey((Ellatix.ImGuiApi.Internal.Structures.ImGuiStorage*)target);
+		ImGui.PInvoke.ImGuiStorage_BuildSortByKey((Ellatix.ImGuiApi.ImGuiStorage*)target);
 	}
 
 	public static void SetAllInt(this ImGuiStoragePtr target, int val)
 	{
 		// Overwrites every stored value as an int, whatever type each key was stored as.
-		ImGui.PInvoke.ImGuiStorage_SetAllInt((Ellatix.ImGuiApi.Internal.Structures.ImGuiStorage*)target, val);
+		ImGui.PInvoke.ImGuiStorage_SetAllInt((Ellatix.ImGuiApi.ImGuiStorage*)target, val);
 	}
 }

@@ -8,6 +8,6 @@ public static unsafe class ImGuiStyleExtensions
 	public static void ScaleAllSizes(this ImGuiStylePtr target, float scaleFactor)
 	{
 		// Applied again, this multiplies: scaling by 2 twice gives 4 times the sizes.
-		ImGui.PInvoke.ImGuiStyle_ScaleAllSizes((Ellatix.ImGuiApi.Internal.Structures.ImGuiStyle*)target, scaleFactor);
+		ImGui.PInvoke.ImGuiStyle_ScaleAllSizes((Ellatix.ImGuiApi.ImGuiStyle*)target, scaleFactor);
 	}
 }

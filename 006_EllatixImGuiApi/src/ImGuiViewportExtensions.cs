@@ -9,7 +9,7 @@ public static unsafe class ImGuiViewportExtensions
 	{
 		// Position plus half the size; e.g. at (100, 50) with size (800, 600) the center is (500,
 		// 350).
-		var result = ImGui.PInvoke.ImGuiViewport_GetCenter((Ellatix.ImGuiApi.Internal.Structures.ImGuiViewport*)target);
+		var result = ImGui.PInvoke.ImGuiViewport_GetCenter((Ellatix.ImGuiApi.ImGuiViewport*)target);
 		return result;
 	}
 
@@ -18,7 +18,7 @@ public static unsafe class ImGuiViewportExtensions
 	/// </summary>
 	public static Ellatix.Numerics.float2 GetWorkCenter(this ImGuiViewportPtr target)
 	{
-		var result = ImGui.PInvoke.ImGuiViewport_GetWorkCenter((Ellatix.ImGuiApi.Internal.Structures.ImGuiViewport*)target);
+		var result = ImGui.PInvoke.ImGuiViewport_GetWorkCenter((Ellatix.ImGuiApi.ImGuiViewport*)target);
 		return result;
 	}
 }

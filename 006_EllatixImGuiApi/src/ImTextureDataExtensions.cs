@@ -9,7 +9,7 @@ public static unsafe class ImTextureDataExtensions
 	{
 		// Byte size is W*H*BytesPerPixel; e.g. 256x256 at 4 bytes per pixel allocates 262144
 		// bytes.
-		ImGui.PInvoke.ImTextureData_Create((Ellatix.ImGuiApi.Internal.Structures.ImTextureData*)target, format, w, h);
+		ImGui.PInvoke.ImTextureData_Create((Ellatix.ImGuiApi.ImTextureData*)target, format, w, h);
 	}
 
 	/// <summary>
@@ -17,7 +17,7 @@ public static unsafe class ImTextureDataExtensions
 	/// </summary>
 	public static void DestroyPixels(this ImTextureDataPtr target)
 	{
-		ImGui.PInvoke.ImTextureData_DestroyPixels((Ellatix.ImGuiApi.Internal.Structures.ImTextureData*)target);
+		ImGui.PInvoke.ImTextureData_DestroyPixels((Ellatix.ImGuiApi.ImTextureData*)target);
 	}
 
 	/// <summary>
@@ -25,7 +25,7 @@ public static unsafe class ImTextureDataExtensions
 	/// </summary>
 	public static Ellatix.Pointers.Ptr GetPixels(this ImTextureDataPtr target)
 	{
-		var result = ImGui.PInvoke.ImTextureData_GetPixels((Ellatix.ImGuiApi.Internal.Structures.ImTextureData*)target);
+		var result = ImGui.PInvoke.ImTextureData_GetPixels((Ellatix.ImGuiApi.ImTextureData*)target);
 		return (Ellatix.Pointers.Ptr)result;
 	}
 
@@ -36,7 +36,7 @@ public static unsafe class ImTextureDataExtensions
 	{
 		// No bounds check here: the address is pixels + y*pitch + x*BytesPerPixel, e.g. (3,2) at
 		// pitch 1024, 4 bytes is offset 2060.
-		var result = ImGui.PInvoke.ImTextureData_GetPixelsAt((Ellatix.ImGuiApi.Internal.Structures.ImTextureData*)target, x, y);
+		var result = ImGui.PInvoke.ImTextureData_GetPixelsAt((Ellatix.ImGuiApi.ImTextureData*)target, x, y);
 		return (Ellatix.Pointers.Ptr)result;
 	}
 
@@ -45,7 +45,7 @@ public static unsafe class ImTextureDataExtensions
 	/// </summary>
 	public static int GetSizeInBytes(this ImTextureDataPtr target)
 	{
-		var result = ImGui.PInvoke.ImTextureData_GetSizeInBytes((Ellatix.ImGuiApi.Internal.Structures.ImTextureData*)target);
+		var result = ImGui.PInvoke.ImTextureData_GetSizeInBytes((Ellatix.ImGuiApi.ImTextureData*)target);
 		return result;
 	}
 
@@ -55,7 +55,7 @@ public static unsafe class ImTextureDataExtensions
 	public static int GetPitch(this ImTextureDataPtr target)
 	{
 		// Rows are packed, so pitch times height equals GetSizeInBytes.
-		var result = ImGui.PInvoke.ImTextureData_GetPitch((Ellatix.ImGuiApi.Internal.Structures.ImTextureData*)target);
+		var result = ImGui.PInvoke.ImTextureData_GetPitch((Ellatix.ImGuiApi.ImTextureData*)target);
 		return result;
 	}
 
@@ -64,13 +64,13 @@ public static unsafe class ImTextureDataExtensions
 	/// </summary>
 	public static ImTextureRef GetTexRef(this ImTextureDataPtr target)
 	{
-		var result = ImGui.PInvoke.ImTextureData_GetTexRef((Ellatix.ImGuiApi.Internal.Structures.ImTextureData*)target);
+		var result = ImGui.PInvoke.ImTextureData_GetTexRef((Ellatix.ImGuiApi.ImTextureData*)target);
 		return result;
 	}
 
 	public static ImTextureID GetTexID(this ImTextureDataPtr target)
 	{
-		var result = ImGui.PInvoke.ImTextureData_GetTexID((Ellatix.ImGuiApi.Internal.Structures.ImTextureData*)target);
+		var result = ImGui.PInvoke.ImTextureData_GetTexID((Ellatix.ImGuiApi.ImTextureData*)target);
 		return result;
 	}
 
@@ -79,7 +79,7 @@ public static unsafe class ImTextureDataExtensions
 	/// </summary>
 	public static void SetTexID(this ImTextureDataPtr target, ImTextureID texId)
 	{
-		ImGui.PInvoke.ImTextureData_SetTexID((Ellatix.ImGuiApi.Internal.Structures.ImTextureData*)target, texId);
+		ImGui.PInvoke.ImTextureData_SetTexID((Ellatix.ImGuiApi.ImTextureData*)target, texId);
 	}
 
 	/// <summary>
@@ -88,6 +88,6 @@ public static unsafe class ImTextureDataExtensions
 	public static void SetStatus(this ImTextureDataPtr target, ImTextureStatus status)
 	{
 		// Lets the backend report progress of uploads or destruction back to the library.
-		ImGui.PInvoke.ImTextureData_SetStatus((Ellatix.ImGuiApi.Internal.Structures.ImTextureData*)target, status);
+		ImGui.PInvoke.ImTextureData_SetStatus((Ellatix.ImGuiApi.ImTextureData*)target, status);
 	}
 }

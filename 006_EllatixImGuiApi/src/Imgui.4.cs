@@ -108,19 +108,19 @@ namespace Ellatix.ImGuiApi
 
         public Span<T> Span => this._data.AsSpan(this._size);
 
-        public T this[int i]
+        public unsafe T this[int i]
         {
             get
             {
                 ArgumentOutOfRangeException.ThrowIfNegative(i);
                 ArgumentOutOfRangeException.ThrowIfGreaterThanOrEqual(i, this._size);
-                return this.Data[i];
+                return this.DataRaw[i];
             }
             set
             {
                 ArgumentOutOfRangeException.ThrowIfNegative(i);
                 ArgumentOutOfRangeException.ThrowIfGreaterThanOrEqual(i, this._size);
-                this.Data[i] = value;
+                this.DataRaw[i] = value;
             }
         }
 
@@ -130,7 +130,7 @@ namespace Ellatix.ImGuiApi
             return MemoryExtensions.IndexOf((ReadOnlySpan<T>)this.Span, item, (IEqualityComparer<T>?)null);
         }
 
-        public void Insert(int index, T item)
+        public unsafe void Insert(int index, T item)
         {
             ArgumentOutOfRangeException.ThrowIfNegative(index);
             ArgumentOutOfRangeException.ThrowIfGreaterThan(index, this._size);
@@ -142,7 +142,7 @@ namespace Ellatix.ImGuiApi
             if (index < this._size)
                 Mem.Copy(this.Data.Offset((ElementCount)index), this.Data.Offset((ElementCount)(index + 1)), (ElementCount)(this._size - index));
 
-            this.Data[index] = item;
+            this.DataRaw[index] = item;
             this._size++;
         }
 
@@ -166,10 +166,10 @@ namespace Ellatix.ImGuiApi
         unsafe IEnumerator<T> IEnumerable<T>.GetEnumerator() => new ImVectorEnumerator<T>(this.DataRaw, this._size);
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
 
-        public void Add(T item)
+        public unsafe void Add(T item)
         {
             EnsureCapacity(this._size + 1);
-            Data[this._size] = item;
+            DataRaw[this._size] = item;
             this._size++;
         }
 
@@ -184,7 +184,7 @@ namespace Ellatix.ImGuiApi
 
             this._size = this._capacity = 0;
             ImGui.MemFree(this._data);
-            this._data = null;
+            this._data = default;
         }
 
         // Resets the vector size but keeps the allocated data

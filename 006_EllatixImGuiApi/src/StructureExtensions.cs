@@ -1,4 +1,6 @@
 using System.Runtime.InteropServices;
+using Ellatix.Numerics;
+using Ellatix.Pointers;
 
 namespace Ellatix.ImGuiApi;
 
@@ -141,6 +143,14 @@ public struct ImDrawDataPtr : INullable
     public unsafe bool IsNull() => _ptr == null;
     public static unsafe implicit operator ImDrawDataPtr(ImDrawData* ptr) => new(ptr);
     public static unsafe implicit operator ImDrawData*(ImDrawDataPtr wrapper) => wrapper.Ptr;
+    public unsafe ref int CmdListsCount => ref _ptr->CmdListsCount;
+    public unsafe ref int TotalIdxCount => ref _ptr->TotalIdxCount;
+    public unsafe ref int TotalVtxCount => ref _ptr->TotalVtxCount;
+    public unsafe ref ImVector<ImDrawListPtr> CmdLists => ref _ptr->CmdLists;
+    public unsafe ref float2 DisplayPos => ref _ptr->DisplayPos;
+    public unsafe ref float2 DisplaySize => ref _ptr->DisplaySize;
+    public unsafe ref float2 FramebufferScale => ref _ptr->FramebufferScale;
+    public unsafe ref Ptr<ImVector<ImTextureDataPtr>> Textures => ref _ptr->Textures;
 }
 
 public struct ImDrawListPtr : INullable
@@ -151,6 +161,9 @@ public struct ImDrawListPtr : INullable
     public unsafe bool IsNull() => _ptr == null;
     public static unsafe implicit operator ImDrawListPtr(ImDrawList* ptr) => new(ptr);
     public static unsafe implicit operator ImDrawList*(ImDrawListPtr wrapper) => wrapper.Ptr;
+    public unsafe ref ImVector<ImDrawCmd> CmdBuffer => ref _ptr->CmdBuffer;
+    public unsafe ref ImVector<ushort> IdxBuffer => ref _ptr->IdxBuffer;
+    public unsafe ref ImVector<ImDrawVert> VtxBuffer => ref _ptr->VtxBuffer;
 }
 
 public struct ImDrawListSplitterPtr : INullable
@@ -313,6 +326,23 @@ public struct ImGuiIOPtr : INullable
     public unsafe bool IsNull() => _ptr == null;
     public static unsafe implicit operator ImGuiIOPtr(ImGuiIO* ptr) => new(ptr);
     public static unsafe implicit operator ImGuiIO*(ImGuiIOPtr wrapper) => wrapper.Ptr;
+    public unsafe ref ImGuiConfigFlags ConfigFlags => ref _ptr->ConfigFlags;
+    public unsafe ref ImGuiBackendFlags BackendFlags => ref _ptr->BackendFlags;
+    public unsafe ref float2 DisplaySize => ref _ptr->DisplaySize;
+    public unsafe ref float2 DisplayFramebufferScale => ref _ptr->DisplayFramebufferScale;
+    public unsafe ref float DeltaTime => ref _ptr->DeltaTime;
+    public unsafe ref ImFontAtlasPtr Fonts => ref _ptr->Fonts;
+    public unsafe ref Bool8 MouseDrawCursor => ref _ptr->MouseDrawCursor;
+    public unsafe ref float MouseDragThreshold => ref _ptr->MouseDragThreshold;
+    public unsafe ref Ptr<byte> BackendPlatformName => ref _ptr->BackendPlatformName;
+    public unsafe ref Ptr<byte> BackendRendererName => ref _ptr->BackendRendererName;
+    public unsafe ref nint BackendPlatformUserData => ref _ptr->BackendPlatformUserData;
+    public unsafe ref nint BackendRendererUserData => ref _ptr->BackendRendererUserData;
+    public unsafe ref Bool8 WantSetMousePos => ref _ptr->WantSetMousePos;
+    public unsafe ref float2 MousePos => ref _ptr->MousePos;
+    public unsafe System.Span<Bool8> MouseDown { get => MemoryMarshal.CreateSpan(ref _ptr->MouseDown[0], 5); }
+    public unsafe ref float MouseWheel => ref _ptr->MouseWheel;
+    public unsafe System.Span<Bool8> MouseReleased { get => MemoryMarshal.CreateSpan(ref _ptr->MouseReleased[0], 5); }
     /// <summary>
     /// All five IO spans share the length 5. They must be updated together if the native arrays
     /// change size.
@@ -433,6 +463,9 @@ public struct ImGuiPlatformIOPtr : INullable
     public unsafe bool IsNull() => _ptr == null;
     public static unsafe implicit operator ImGuiPlatformIOPtr(ImGuiPlatformIO* ptr) => new(ptr);
     public static unsafe implicit operator ImGuiPlatformIO*(ImGuiPlatformIOPtr wrapper) => wrapper.Ptr;
+    public unsafe ref ImVector<ImGuiPlatformMonitor> Monitors => ref _ptr->Monitors;
+    public unsafe ref ImVector<ImTextureDataPtr> Textures => ref _ptr->Textures;
+    public unsafe ref ImVector<ImGuiViewportPtr> Viewports => ref _ptr->Viewports;
 }
 
 public struct ImGuiPlatformMonitorPtr : INullable
@@ -513,6 +546,7 @@ public struct ImGuiStylePtr : INullable
     public unsafe bool IsNull() => _ptr == null;
     public static unsafe implicit operator ImGuiStylePtr(ImGuiStyle* ptr) => new(ptr);
     public static unsafe implicit operator ImGuiStyle*(ImGuiStylePtr wrapper) => wrapper.Ptr;
+    public unsafe ref float2 ItemInnerSpacing => ref _ptr->ItemInnerSpacing;
 }
 
 public struct ImGuiTableColumnSortSpecsPtr : INullable

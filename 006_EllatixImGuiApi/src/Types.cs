@@ -140,6 +140,14 @@ namespace Ellatix.ImGuiApi
         {
             return wrapper.Ptr;
         }
+
+        public unsafe ref ImGuiID ID => ref _ptr->ID;
+        public unsafe ref ImGuiViewportFlags Flags => ref _ptr->Flags;
+        public unsafe ref float2 Pos => ref _ptr->Pos;
+        public unsafe ref float2 Size => ref _ptr->Size;
+        public unsafe ref nint PlatformUserData => ref _ptr->PlatformUserData;
+        public unsafe ref nint PlatformHandle => ref _ptr->PlatformHandle;
+        public unsafe ref nint PlatformHandleRaw => ref _ptr->PlatformHandleRaw;
     }
 
     public struct ImGuiWindowClassPtr : INullable
@@ -194,6 +202,15 @@ namespace Ellatix.ImGuiApi
         {
             return wrapper.Ptr;
         }
+
+        public unsafe ref ImTextureID TexID => ref _ptr->TexID;
+        public unsafe ref ImTextureStatus Status => ref _ptr->Status;
+        public unsafe ref ImTextureFormat Format => ref _ptr->Format;
+        public unsafe ref int Width => ref _ptr->Width;
+        public unsafe ref int Height => ref _ptr->Height;
+        public unsafe ref Ptr<byte> Pixels => ref _ptr->Pixels;
+        public unsafe ref ImTextureRect UpdateRect => ref _ptr->UpdateRect;
+        public unsafe ref ImVector<ImTextureRect> Updates => ref _ptr->Updates;
     }
 
     public struct ImTextureRectPtr : INullable
@@ -450,6 +467,12 @@ namespace Ellatix.ImGuiApi
         public static implicit operator ReadOnlySpan<byte>(in ImString s) => s._bytes;
         public readonly ReadOnlySpan<byte> AsSpan() => this._bytes;
 
+        /// <summary>
+        /// The first byte, for passing the text to native code; a null reference when unset.
+        /// Text built in SharedStorage is followed by a 0 byte.
+        /// </summary>
+        public readonly ref readonly byte GetPinnableReference() => ref MemoryMarshal.GetReference(_bytes);
+
         public readonly Span<char> GetChars(Span<char> chars)
         {
             var length = Utf8.GetChars(_bytes, chars);
@@ -511,6 +534,11 @@ namespace Ellatix.ImGuiApi
 
         [EditorBrowsable(EditorBrowsableState.Never)]
         public void AppendLiteral(scoped ReadOnlySpan<char> value)
+        {
+            SharedStorage.Append(ref _bytes, value);
+        }
+
+        public void AppendLiteral(scoped ReadOnlySpan<byte> value)
         {
             SharedStorage.Append(ref _bytes, value);
         }

@@ -294,7 +294,7 @@ public partial class GlfwBackend : IPlatformBackend, IDisposable
             // Try to get the work area (excludes taskbar etc.)
             int2 monitorSize = default;
             int2 monitorWorkSize = default;
-            monitor.GetMonitorWorkArea(ref monitorSize, ref monitorWorkSize);
+            monitor.GetMonitorWorkArea(out monitorSize, out monitorWorkSize);
 
             // Only a work area with both dimensions positive replaces the full monitor area.
             if (monitorWorkSize.X > 0 && monitorWorkSize.Y > 0)
@@ -827,7 +827,7 @@ public partial class GlfwBackend : IPlatformBackend, IDisposable
         if (!_windowData.TryGetValue(window, out WindowData? userPtrData))
             return default;
 
-        return ImGui.FindViewportByPlatformHandle(userPtrData.PlatformHandle);
+        return ImGui.FindViewportByPlatformHandle((void*)userPtrData.PlatformHandle);
     }
 
     #region Platform Interface

@@ -41,7 +41,7 @@ public partial class OpenGlBackend : IRendererBackend, IDisposable
             for (var i = 0; i < drawData.Textures.Value.Count; i++)
             {
                 var tex = drawData.Textures.Value[i];
-                if (tex.Status != ImTextureStatus.Ok)
+                if (tex.Status != ImTextureStatus.OK)
                 {
                     UpdateTexture(tex);
                 }

@@ -1,3 +1,4 @@
+using Ellatix.Pointers;
 namespace Ellatix.ImGuiApi.Internal;
 
 /// <summary>

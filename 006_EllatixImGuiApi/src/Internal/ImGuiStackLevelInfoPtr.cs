@@ -29,5 +29,5 @@ public unsafe struct ImGuiStackLevelInfoPtr : INullable
     /// <summary>
     /// For debugging
     /// </summary>
-    public Span<byte> Desc => MemoryMarshal.CreateSpan(ref Ptr->Desc.FixedElementField, 57);
+    public Span<byte> Desc => MemoryMarshal.CreateSpan(ref Ptr->Desc[0], 57);
 }

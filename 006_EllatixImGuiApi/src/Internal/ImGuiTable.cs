@@ -1,3 +1,4 @@
+using Ellatix.Pointers;
 using Ellatix.Numerics;
 
 namespace Ellatix.ImGuiApi.Internal;

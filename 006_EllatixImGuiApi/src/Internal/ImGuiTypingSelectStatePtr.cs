@@ -29,5 +29,5 @@ public unsafe struct ImGuiTypingSelectStatePtr : INullable
     /// <summary>
     /// Search buffer.
     /// </summary>
-    public Span<byte> SearchBuffer => MemoryMarshal.CreateSpan(ref Ptr->SearchBuffer.FixedElementField, 64);
+    public Span<byte> SearchBuffer => MemoryMarshal.CreateSpan(ref Ptr->SearchBuffer[0], 64);
 }

@@ -30,5 +30,5 @@ public unsafe struct stbrp_context_opaquePtr : INullable
     /// The span writes straight into native memory; its length of 80 must match the fixed buffer
     /// size, or reads run past the struct.
     /// </summary>
-    public Span<byte> data => MemoryMarshal.CreateSpan(ref Ptr->data.FixedElementField, 80);
+    public Span<byte> data => MemoryMarshal.CreateSpan(ref Ptr->data[0], 80);
 }

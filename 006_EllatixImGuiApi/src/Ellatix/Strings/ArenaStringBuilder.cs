@@ -39,6 +39,7 @@ public class ArenaStringBuilder
 
         // mark the region after all the characters that exist.
         ReadOnlySpan<byte> newTail = _sb.WrittenSpan;
+        Terminate();
         // The empty slice carries the start address that Extend later measures from.
         return newTail[newTail.Length..];
     }
@@ -54,6 +55,17 @@ public class ArenaStringBuilder
         // the current written end.
         var offset = (int)Unsafe.ByteOffset(ref MemoryMarshal.GetReference(written), ref MemoryMarshal.GetReference(origin));
         origin = written[offset..];
+        Terminate();
+    }
+
+    /// <summary>
+    /// Writes a 0 byte just past the written region (the builder always keeps one slot spare), so
+    /// native code reading up to the terminator stops at the end of the last region.
+    /// </summary>
+    private void Terminate()
+    {
+        var written = _sb.WrittenSpan;
+        Unsafe.Add(ref MemoryMarshal.GetReference(written), written.Length) = 0;
     }
 
     /// <summary>

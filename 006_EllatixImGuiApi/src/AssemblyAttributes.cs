@@ -1,0 +1,5 @@
+using System.Runtime.CompilerServices;
+
+// The native calls pass the Ellatix value types (Bool8, ImGuiID, pointer wrappers) as they are laid
+// out, so the marshaller treats them as blittable across assemblies.
+[assembly: DisableRuntimeMarshalling]
