@@ -208,6 +208,7 @@ namespace Ellatix.ImGuiApi
         public unsafe ref ImTextureFormat Format => ref _ptr->Format;
         public unsafe ref int Width => ref _ptr->Width;
         public unsafe ref int Height => ref _ptr->Height;
+        public unsafe ref ushort RefCount => ref _ptr->RefCount;
         public unsafe ref Ptr<byte> Pixels => ref _ptr->Pixels;
         public unsafe ref ImTextureRect UpdateRect => ref _ptr->UpdateRect;
         public unsafe ref ImVector<ImTextureRect> Updates => ref _ptr->Updates;

@@ -42,4 +42,53 @@ public readonly partial record struct GlProgram(uint Id) : IDisposable
         GeometryInputType = 0x8917u,
         GeometryOutputType = 0x8918u,
     }
+
+    [MethodImpl(MethodImplOptions.AggressiveInlining)]
+    private unsafe int Get(Property property)
+    {
+        int value;
+        OpenGl.Native.glGetProgramiv(this, (uint)property, &value);
+        return value;
+    }
+
+    public unsafe string GetProgramInfoLog()
+    {
+        var length = Get(Property.InfoLogLength);
+        if (length <= 0) return string.Empty;
+        var buffer = new byte[length];
+        int written;
+        fixed (byte* p = buffer)
+            OpenGl.Native.glGetProgramInfoLog(this, length, &written, p);
+        return System.Text.Encoding.UTF8.GetString(buffer, 0, written);
+    }
+
+    /// <summary>
+    /// Attaches each shader in order; returns this program.
+    /// </summary>
+    public unsafe GlProgram Attach(ReadOnlySpan<GlShader> shaders)
+    {
+        foreach (var shader in shaders)
+            OpenGl.Native.glAttachShader(this, shader);
+        return this;
+    }
+
+    /// <summary>
+    /// Links the attached shaders; throws <see cref="LinkException"/> with the info log if it fails.
+    /// </summary>
+    public unsafe GlProgram Link()
+    {
+        OpenGl.Native.glLinkProgram(this);
+        if (Get(Property.LinkStatus) == 0)
+            throw new LinkException(this);
+        return this;
+    }
+
+    public unsafe int GetUniformLocation(ReadOnlySpan<byte> name)
+    {
+        var terminated = OpenGl.NullTerminated(name, stackalloc byte[name.Length + 1]);
+        fixed (byte* p = terminated)
+            return OpenGl.Native.glGetUniformLocation(this, p);
+    }
+
+    public unsafe void Dispose() => OpenGl.Native.glDeleteProgram(this);
 }

@@ -1,0 +1,6 @@
+namespace Ellatix.OpenGlApi;
+
+/// <summary>
+/// Equality compares Id only; default has Id 0.
+/// </summary>
+public record struct GlVertexArray(uint Id);

@@ -1,0 +1,69 @@
+using System.Runtime.InteropServices;
+using glTFLoader;
+using glTFLoader.Schema;
+using Xunit;
+
+namespace Spheres.Tests;
+
+public class GltfLoaderTests
+{
+    [Fact]
+    public void TrianglePositionsReadBackFromEmbeddedBuffer()
+    {
+        float[] positions = [0, 0, 0, 1, 0, 0, 0, 1, 0];
+        ushort[] indices = [0, 1, 2];
+        // Buffer: 6 index bytes, 6 padding bytes, 36 position bytes. The position view starts at 8
+        // and its accessor at 4 inside the view, as the engine adds both offsets.
+        var bin = new byte[48];
+        MemoryMarshal.AsBytes(indices.AsSpan()).CopyTo(bin);
+        MemoryMarshal.AsBytes(positions.AsSpan()).CopyTo(bin.AsSpan(12));
+
+        var json = $$"""
+            {
+              "asset": { "version": "2.0" },
+              "scene": 0,
+              "scenes": [ { "nodes": [0] } ],
+              "nodes": [ { "name": "tri", "mesh": 0, "translation": [1, 2, 3] } ],
+              "meshes": [ { "name": "tri", "primitives": [ { "attributes": { "POSITION": 0 }, "indices": 1 } ] } ],
+              "accessors": [
+                { "bufferView": 1, "byteOffset": 4, "componentType": 5126, "count": 3, "type": "VEC3" },
+                { "bufferView": 0, "componentType": 5123, "count": 3, "type": "SCALAR" }
+              ],
+              "bufferViews": [
+                { "buffer": 0, "byteOffset": 0, "byteLength": 6 },
+                { "buffer": 0, "byteOffset": 8, "byteLength": 40 }
+              ],
+              "buffers": [ { "byteLength": 48, "uri": "data:application/octet-stream;base64,{{Convert.ToBase64String(bin)}}" } ]
+            }
+            """;
+        var path = Path.Combine(Path.GetTempPath(), $"tri-{Guid.NewGuid():N}.gltf");
+        File.WriteAllText(path, json);
+        try
+        {
+            Gltf gltf = Interface.LoadModel(path);
+            var prim = gltf.Meshes[gltf.Nodes[gltf.Scenes[gltf.Scene ?? 0].Nodes[0]].Mesh!.Value].Primitives[0];
+
+            var accPos = gltf.Accessors[prim.Attributes["POSITION"]];
+            Assert.Equal((Accessor.TypeEnum.VEC3, Accessor.ComponentTypeEnum.FLOAT), (accPos.Type, accPos.ComponentType));
+            var posView = gltf.BufferViews[accPos.BufferView!.Value];
+            var posBin = Interface.LoadBinaryBuffer(gltf, posView.Buffer, path);
+            var read = MemoryMarshal.Cast<byte, float>(posBin.AsSpan(posView.ByteOffset + accPos.ByteOffset, accPos.Count * 12));
+            Assert.Equal(positions, read.ToArray());
+
+            var accIdx = gltf.Accessors[prim.Indices!.Value];
+            Assert.Equal(Accessor.ComponentTypeEnum.UNSIGNED_SHORT, accIdx.ComponentType);
+            var idxView = gltf.BufferViews[accIdx.BufferView!.Value];
+            var idxBin = Interface.LoadBinaryBuffer(gltf, idxView.Buffer, path).AsSpan(idxView.ByteOffset + accIdx.ByteOffset);
+            Assert.Equal(indices, MemoryMarshal.Cast<byte, ushort>(idxBin).Slice(0, accIdx.Count).ToArray());
+
+            var node = gltf.Nodes[0];
+            Assert.True(node.ShouldSerializeTranslation());
+            Assert.False(node.ShouldSerializeMatrix());
+            Assert.Equal([1f, 2f, 3f], node.Translation);
+        }
+        finally
+        {
+            File.Delete(path);
+        }
+    }
+}
