@@ -28,8 +28,15 @@ public readonly struct BufferView : IDisposable, IMappable, IBindBuffer, INullab
     /// True when built from an allocation info, meaning Dispose does nothing.
     /// </summary>
     public bool IsPartition => _owner == null;
-    public ByteSize MapSize => baInfo.MapSize;
-    public ByteSize MapOffset => baInfo.MapOffset;
+    public ByteSize MapSize => baInfo.BufferSize;
+    public ByteSize MapOffset => baInfo.BufferOffset;
+    public AllocationInfo AllocationInfo => baInfo.AllocationInfo;
+    public VkBuffer VkBuffer => baInfo.VkBuffer;
+    public ByteSize BindOffset => baInfo.BufferOffset;
+    public ByteSize BufferSize => baInfo.BufferSize;
+    public VkBufferUsageFlags BufferUsage => baInfo.Usage;
+
+    public bool IsNull() => baInfo.VkBuffer.IsNull();
 
     /// <summary>
     /// Copies of the struct share the owner, so disposing more than one copy disposes the same

@@ -1,17 +1,15 @@
 using Ellatix.Numerics;
 using Ellatix.VulkanApi;
-using Valdetor.Rendering.FileFormats;
 using Valdetor.Rendering.VFX;
-using Valdetor.Rendering.VFX.PSO;
 using Colorflow;
+using Color = Colorflow.Color;
 using CommunityToolkit.HighPerformance.Helpers;
-using static VFXStacks;
 
 namespace Valdetor;
 
 public class DrawSdf<T> where T : IDrawSdf
 {
-    static SdfStack<SdfLine, IDrawSdf> sdfLines = T.Sdf.lines;
+    static SdfLines sdfLines => T.SdfLinesRenderer;
 
     public static void Point(double3 wPos, float size, float4 color)
         => FloatingSpace.Point(VectorMath.XYZw(VectorMath.AsFloat3(VectorMath.MultiplyPoint(DrawSdf.w2f, wPos)), size), color);

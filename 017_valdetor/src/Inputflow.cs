@@ -1,5 +1,4 @@
 using Ellatix.GlfwApi;
-using Ellatix.ImGui;
 using Ellatix.Logging;
 using Ellatix.Numerics;
 

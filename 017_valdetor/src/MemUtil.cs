@@ -38,6 +38,26 @@ public static class MemUtil
    }
 
    /// <summary>
+   /// Address of the first element. The span must stay where it is (stack or pinned) while the
+   /// pointer is used, as for the Vulkan create-info structs it is stored in.
+   /// </summary>
+   [MethodImpl(MethodImplOptions.AggressiveInlining)]
+   public static unsafe T* SPtr<T>(Span<T> span) where T : unmanaged
+      => (T*)Unsafe.AsPointer(ref System.Runtime.InteropServices.MemoryMarshal.GetReference(span));
+
+   /// <summary>
+   /// Address of a value held in a local or a temporary; valid only while that storage lives,
+   /// which for a temporary is the statement it is made in.
+   /// </summary>
+   [MethodImpl(MethodImplOptions.AggressiveInlining)]
+   public static unsafe T* SPtr<T>(in T value) where T : unmanaged
+      => (T*)Unsafe.AsPointer(ref Unsafe.AsRef(in value));
+
+   [MethodImpl(MethodImplOptions.AggressiveInlining)]
+   public static unsafe VkDescriptorBufferInfo* SPtr(in this VkDescriptorBufferInfo value)
+      => SPtr<VkDescriptorBufferInfo>(in value);
+
+   /// <summary>
    /// The element size comes from T, so a float3 copy moves 12 bytes per element while the strides
    /// still decide the spacing.
    /// </summary>

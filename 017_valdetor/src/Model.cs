@@ -261,7 +261,7 @@ namespace Valdetor
                 Model instance = new Model(name);
 
                 // create nodes all in one go, so we have straight access to child nodes
-                var srcNodes = srcNode.RecurseChildward(recurseSelf: true).ToList();
+                var srcNodes = srcNode.RecurseChildward(includeSelf: true).ToList();
                 srcNodes.Foreach((nSrc) =>
                 {
                     Node n = new Node(nSrc.name, instance)

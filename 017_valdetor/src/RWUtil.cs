@@ -2,7 +2,8 @@ using System;
 using Ellatix.Numerics;
 using System.Globalization;
 using Ellatix.Logging;
-using Valdetor.Colorflow;
+using Colorflow;
+using Color = Colorflow.Color;
 using Valdetor.IO;
 
 // This class extends the math vector library to allow for proper configs read/save functionality

@@ -4,7 +4,6 @@ using Ellatix.Memory;
 using Ellatix.Numerics;
 using Ellatix.VulkanApi;
 using Ellatix.VulkanApi.Abstractions;
-using Ellatix.VulkanApi.Extensions;
 using Presets = Ellatix.VulkanApi.Abstractions.Presets;
 
 namespace Valdetor;

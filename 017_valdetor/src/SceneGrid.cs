@@ -1,6 +1,7 @@
 using Ellatix.Numerics;
 using Ellatix.VulkanApi;
 using Colorflow;
+using Color = Colorflow.Color;
 
 namespace Valdetor;
 

@@ -1,16 +1,12 @@
 using System;
 using Ellatix.Buffers;
 using Ellatix.Collections;
-using Ellatix.ImGui;
 using Ellatix.IO;
 using Ellatix.Memory;
 using Ellatix.Numerics;
 using Ellatix.VulkanApi;
 using Ellatix.VulkanApi.Abstractions;
 using static Ellatix.Buffers.BinaryWriterExtensions;
-using static Ellatix.Numerics.MathUtils;
-using static Ellatix.VulkanApi.Vk;
-using Quaternion = Ellatix.Numerics.Quaternion;
 
 
 namespace Valdetor;

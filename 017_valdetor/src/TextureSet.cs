@@ -5,9 +5,6 @@ using Ellatix.Memory;
 using Ellatix.Numerics;
 using Ellatix.VulkanApi;
 using Ellatix.VulkanApi.Abstractions;
-using static Ellatix.Numerics.MathUtils;
-using static Ellatix.VulkanApi.Common.CommonRenderPasses;
-using static Ellatix.VulkanApi.Vk;
 using static Ellatix.VulkanApi.Abstractions.Presets.Sampler;
 
 namespace Valdetor;

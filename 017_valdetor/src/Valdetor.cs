@@ -365,6 +365,14 @@ namespace Valdetor
             public int Count => _writeOffset;
 
             public BufferPartitionInfo CurrentPartition => _partitions[_frameIndex];
+
+            public VkBuffer VkBuffer => _buffer.VkBuffer;
+
+            public void Dispose()
+            {
+                _mappedMemory.Unmap();
+                _buffer.Dispose();
+            }
         }
 
         internal class Shaders

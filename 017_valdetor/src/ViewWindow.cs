@@ -93,7 +93,7 @@ public class ViewWindow : IDisposable
       FrameAcquireResult result = context.TryAcquireNextFrame();
       // A failed acquire, such as an out-of-date swapchain, skips the frame without recording
       // anything.
-      if (result.Result != VkResult.Success) return;
+      if (result.Result != FrameResult.Success) return;
       Camera.UploadUBO();
       var (frame, cmd) = result.Value;
       cmd.Begin();

@@ -65,6 +65,163 @@ public class WindowRenderContext : RenderContext
         colorFormat, depthFormat, requestedPresentMode, sampleCount, numFramesInFlight
     ) {}
 
+    /// <summary>
+    /// (Re)creates the swapchain for the window's current size, then the per-image views, the
+    /// main render pass, the framebuffers and, the first time, the per-frame sync objects. Waits
+    /// for the device to go idle first, since the old images may still be in use.
+    /// </summary>
+    public override unsafe void Rebuild()
+    {
+        Device.WaitIdle();
+
+        var caps = PhysicalDevice.GetSurfaceCapabilitiesKHR(Surface);
+
+        // Keep the requested colour format when the surface offers it; otherwise take the first.
+        var formatCount = PhysicalDevice.GetSurfaceFormatsKHR_Count(Surface);
+        var formats = new VkSurfaceFormatKHR[formatCount];
+        PhysicalDevice.GetSurfaceFormatsKHR_Write(Surface, formats);
+        SurfaceFormat = formats[0];
+        foreach (var format in formats)
+        {
+            if (format.Format == ColorFormat)
+            {
+                SurfaceFormat = format;
+                break;
+            }
+        }
+        ColorFormat = SurfaceFormat.Format;
+
+        // A current extent of 0xFFFFFFFF means the surface takes its size from the swapchain.
+        if (caps.CurrentExtent.Width != -1)
+        {
+            Extent = caps.CurrentExtent;
+        }
+        else
+        {
+            var size = Window.FramebufferSize;
+            Extent = new VkExtent2D(
+                Math.Clamp(size.X, caps.MinImageExtent.Width, caps.MaxImageExtent.Width),
+                Math.Clamp(size.Y, caps.MinImageExtent.Height, caps.MaxImageExtent.Height));
+        }
+
+        // At least three images, so acquiring never waits on the image being presented.
+        var imageCount = Math.Max(caps.MinImageCount + 1, 3);
+        if (caps.MaxImageCount > 0)
+            imageCount = Math.Min(imageCount, caps.MaxImageCount);
+
+        var queueFamilies = stackalloc int[] { Graphics.Family, Present.Family };
+        var sharedQueues = Graphics.Family != Present.Family;
+        var oldSwapchain = Swapchain;
+        var createInfo = new VkSwapchainCreateInfoKHR
+        {
+            Surface = Surface,
+            MinImageCount = imageCount,
+            ImageFormat = SurfaceFormat.Format,
+            ImageColorSpace = SurfaceFormat.ColorSpace,
+            ImageExtent = Extent,
+            ImageArrayLayers = 1,
+            ImageUsage = VkImageUsageFlags.ColorAttachment | VkImageUsageFlags.TransferDst | VkImageUsageFlags.TransferSrc,
+            ImageSharingMode = sharedQueues ? VkSharingMode.Concurrent : VkSharingMode.Exclusive,
+            QueueFamilyIndexCount = sharedQueues ? 2 : 0,
+            QueueFamilyIndices = sharedQueues ? queueFamilies : null,
+            PreTransform = caps.CurrentTransform,
+            CompositeAlpha = VkCompositeAlphaFlagsKHR.OpaqueBitKHR,
+            PresentMode = PresentMode,
+            Clipped = true,
+            OldSwapchain = oldSwapchain
+        };
+        VkSwapchainKHR swapchain;
+        var result = Device.PInvoke.vkCreateSwapchainKHR.Invoke(Device.Handle, &createInfo, null, &swapchain);
+        if (result < 0) throw new VkResultError(result, "Vulkan call to vkCreateSwapchainKHR failed with error: " + result);
+        Swapchain = swapchain;
+
+        // The old swapchain's frame resources and render pass go with it.
+        if (!oldSwapchain.IsNull())
+        {
+            FrameResources.Dispose();
+            Device.DestroyRenderPass(RenderPass);
+            Device.DestroySwapchainKHR(oldSwapchain);
+        }
+
+        var swapImageCount = 0;
+        Device.GetSwapchainImagesKHR(Swapchain, ref swapImageCount, default);
+        var images = new VkImage[swapImageCount];
+        Device.GetSwapchainImagesKHR(Swapchain, ref swapImageCount, images);
+        ImageCount = swapImageCount;
+
+        var frames = new FrameResources[swapImageCount];
+        for (var i = 0; i < swapImageCount; i++)
+        {
+            var viewInfo = new VkImageViewCreateInfo
+            {
+                Image = images[i],
+                ViewType = VkImageViewType.Image2D,
+                Format = SurfaceFormat.Format,
+                SubresourceRange = new VkImageSubresourceRange
+                {
+                    AspectMask = VkImageAspectFlags.Color,
+                    BaseMipLevel = 0,
+                    LevelCount = 1,
+                    BaseArrayLayer = 0,
+                    LayerCount = 1
+                }
+            };
+            frames[i] = new FrameResources(Device)
+            {
+                Allocator = null,
+                FrameIndex = i,
+                ColorImage = images[i],
+                OwnsColorImage = false,
+                ColorImageView = Device.CreateImageView(ref viewInfo)
+            };
+        }
+        FrameResources = frames;
+
+        RenderPass = CreateMainRenderPass();
+        InitializeFrameResources(GraphicsCommandPool);
+
+        if (AllSyncObjects.Length == 0)
+            AllSyncObjects = CreateSyncObjects();
+
+        Viewport.Value = new VkViewport
+        {
+            X = 0,
+            Y = 0,
+            Width = Extent.Width,
+            Height = Extent.Height,
+            MinDepth = 0,
+            MaxDepth = 1
+        };
+        ScissorRect.Value = new VkRect2D(Extent);
+
+        OnRebuild?.Invoke(this);
+    }
+
+    /// <summary>
+    /// Submits this frame's command buffer, waiting for the acquired image (plus the extra wait
+    /// semaphores) and signalling rendering-finished (plus the extra signal semaphores), then
+    /// presents. NeedsResize means the swapchain was rebuilt during present.
+    /// </summary>
+    public override FrameResult TrySubmitFrame(Span<VkSemaphore> additionalWaitSemaphores, Span<VkPipelineStageFlags> additionalWaitStages, Span<VkSemaphore> additionalSignalSemaphores)
+    {
+        Span<VkSemaphore> waitSemaphores = new VkSemaphore[1 + additionalWaitSemaphores.Length];
+        Span<VkPipelineStageFlags> waitStages = new VkPipelineStageFlags[1 + additionalWaitStages.Length];
+        Span<VkSemaphore> signalSemaphores = new VkSemaphore[1 + additionalSignalSemaphores.Length];
+        waitSemaphores[0] = SyncObjects.ImageReadySemaphore;
+        waitStages[0] = VkPipelineStageFlags.ColorAttachmentOutput;
+        signalSemaphores[0] = SyncObjects.RenderingFinishedSemaphore;
+        additionalWaitSemaphores.CopyTo(waitSemaphores[1..]);
+        additionalWaitStages.CopyTo(waitStages[1..]);
+        additionalSignalSemaphores.CopyTo(signalSemaphores[1..]);
+
+        Graphics.Submit(waitSemaphores, waitStages, [SyncObjects.CommandBuffer], signalSemaphores, SyncObjects.Fence);
+
+        var result = PresentFrame();
+        return result == VkResult.ZError_OutOfDateKhr || result == VkResult.SuboptimalKhr
+            ? FrameResult.NeedsResize
+            : FrameResult.Success;
+    }
+
     public override void PollEvents()
     {
         Glfw.PollEvents();

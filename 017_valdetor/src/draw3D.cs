@@ -1,9 +1,10 @@
 using Ellatix.Numerics;
 using Colorflow;
+using Color = Colorflow.Color;
 using Valdetor;
 using System.Runtime.CompilerServices;
 
-using Valdetor.Gui.ImGuiEx;
+using static Valdetor.Gui.ImGuiEx;
 
 namespace Valdetor {
 

@@ -21,7 +21,7 @@ public static class MusicPlayer
         if (newChannel == CurrentChannel)
             return;
         
-        PreviousChannel?.Stop(immediate: true);
+        PreviousChannel?.Stop(stopImmediate: true);
         PreviousChannel = CurrentChannel;
         CurrentChannel = newChannel;
         _crossfadeTime = crossfadeSecs;
@@ -54,7 +54,7 @@ public static class MusicPlayer
             // playing.
             if (t >= 1.0f)
             {
-                PreviousChannel?.Stop(immediate: true);
+                PreviousChannel?.Stop(stopImmediate: true);
                 PreviousChannel = null;
             }
         }
@@ -77,7 +77,7 @@ public static class MusicPlayer
         CurrentChannel?.Stop(immediate);
         // The fading-out track is always cut at once, while the current one may fade out according
         // to immediate.
-        PreviousChannel?.Stop(immediate: true);
+        PreviousChannel?.Stop(stopImmediate: true);
         CurrentChannel = null;
         PreviousChannel = null;
         _crossfadeElapsed = 0;

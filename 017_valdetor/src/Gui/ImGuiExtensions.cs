@@ -1,7 +1,6 @@
 using System.Globalization;
 using System.Runtime.CompilerServices;
 using Ellatix.ImGuiApi;
-using Ellatix.ImGuiApi.Abstractions;
 using Ellatix.Numerics;
 
 using static Ellatix.ImGuiApi.ImGui;

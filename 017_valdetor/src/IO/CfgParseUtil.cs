@@ -1,5 +1,6 @@
 using Ellatix.Numerics;
 using Colorflow;
+using Color = Colorflow.Color;
 
 namespace Valdetor.IO;
 

@@ -1,7 +1,6 @@
 using System;
 using Ellatix.Numerics;
 using Ellatix.VulkanApi;
-using Ellatix.Glfw;
 
 namespace Valdetor.Rendering;
 
@@ -28,5 +27,23 @@ public static class CommandBufferEx
 		commandBuffer.PipelineBarrier(VkPipelineStageFlags.FragmentShader, VkPipelineStageFlags.FragmentShader,
 			0, ReadOnlySpan<VkMemoryBarrier>.Empty, ReadOnlySpan<VkBufferMemoryBarrier>.Empty,
 			[imageMemoryBarrier]);
+	}
+
+	/// <summary>
+	/// Records one synchronization2 barrier (vkCmdPipelineBarrier2) holding an image barrier per
+	/// transition, in the order given.
+	/// </summary>
+	public static unsafe void TransitionImages2(this CommandBuffer commandBuffer, params ReadOnlySpan<ImageTransition> transitions)
+	{
+		var barriers = stackalloc VkImageMemoryBarrier2[transitions.Length];
+		for (var i = 0; i < transitions.Length; i++)
+			barriers[i] = transitions[i].CreateBarrier2();
+
+		var dependencyInfo = new VkDependencyInfo
+		{
+			ImageMemoryBarrierCount = transitions.Length,
+			ImageMemoryBarriers = barriers,
+		};
+		commandBuffer.PInvoke.vkCmdPipelineBarrier2.Invoke(commandBuffer.Handle, &dependencyInfo);
 	}
 }

@@ -4,7 +4,7 @@ using Ellatix.ImGuiApi;
 using Ellatix.ImGuiApi.Backends;
 using Ellatix.VulkanApi;
 using Ellatix.VulkanApi.Abstractions;
-using Ellatix.VulkanApi.Abstractions.Presets;
+using static Ellatix.VulkanApi.Abstractions.Presets;
 
 namespace Valdetor.Rendering;
 

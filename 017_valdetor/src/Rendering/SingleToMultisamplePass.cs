@@ -6,7 +6,6 @@ using KSA;
 using RenderCore;
 using static RenderCore.Extensions;
 using VkBufferUsageFlags = Ellatix.VulkanApi.VkBufferUsageFlags;
-using VkDeviceSize = Ellatix.VulkanApi.VkDeviceSize;
 
 namespace Valdetor.Rendering;
 

@@ -2,7 +2,6 @@ using System.Numerics;
 using System.Runtime.CompilerServices;
 using Ellatix.ImGuiApi;
 using Ellatix.Numerics;
-using Ellatix.Numerics.Text;
 using Valdetor.Rendering.GBuffer;
 
 namespace Valdetor.Selection;

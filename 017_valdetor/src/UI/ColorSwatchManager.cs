@@ -1,5 +1,4 @@
 using System.Text.Json;
-using Colorflow.UI;
 
 namespace Valdetor.UI;
 

@@ -1,8 +1,6 @@
 using System.Xml.Serialization;
-using Colorflow.UI;
 using Ellatix.VulkanApi;
 using Ellatix.ImGuiApi;
-using Ellatix.ImGuiApi.Abstractions;
 using Ellatix.ImGuiApi.Backends;
 using Ellatix.Numerics;
 

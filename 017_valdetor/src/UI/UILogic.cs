@@ -3,13 +3,11 @@ using System.Collections.Concurrent;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using Ellatix.ImGuiApi;
-using Ellatix.ImGuiApi.Abstractions;
 using Ellatix.Numerics;
 using valdetor.Audio;
 using Valdetor.Gui;
 using Valdetor.sim;
-using Valdetor.vr;
-using UColors = Valdetor.sim.ColorSwatchManager;
+using UColors = Valdetor.UI.ColorSwatchManager;
 
 #pragma warning disable CA1822
 

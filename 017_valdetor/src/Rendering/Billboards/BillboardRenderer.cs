@@ -1,6 +1,4 @@
-using BV;
-using BVR;
-using BVRE;
+using static Valdetor.BVR;
 using Ellatix.Memory;
 using Ellatix.Numerics;
 using Ellatix.Pointers;

@@ -1,5 +1,4 @@
 using Ellatix;
-using Ellatix.Glfw;
 using Ellatix.ImGuiApi;
 using Ellatix.Logging;
 using Ellatix.Numerics;

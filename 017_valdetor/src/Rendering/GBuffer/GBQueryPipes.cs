@@ -5,7 +5,7 @@ using Ellatix.Numerics;
 using Ellatix.VulkanApi;
 using Ellatix.VulkanApi.Abstractions;
 using Valdetor.UI;
-using Valdetor.UI.ImGuiExt;
+using static Ellatix.VulkanApi.Abstractions.Presets;
 
 namespace Valdetor.Rendering.GBuffer;
 

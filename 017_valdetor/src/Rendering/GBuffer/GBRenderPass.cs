@@ -3,7 +3,6 @@ using Ellatix.Logging;
 using Ellatix.Numerics;
 using Ellatix.VulkanApi;
 using Ellatix.VulkanApi.Abstractions;
-using static Valdetor.Rendering.GBufferRenderer;
 namespace Valdetor.Rendering.GBuffer;
 
 /// <summary>

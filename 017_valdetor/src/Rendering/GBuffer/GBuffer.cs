@@ -3,8 +3,6 @@ using Ellatix.Numerics;
 using Ellatix.Pointers.Extensions;
 using Ellatix.VulkanApi;
 using Ellatix.VulkanApi.Abstractions;
-using static Ellatix.VulkanApi.Abstractions.ResultExtensions;
-using static Ellatix.VulkanApi.Abstractions.BuilderExtensions;
 using Ellatix.ImGuiApi;
 
 namespace Valdetor.Rendering.GBuffer;

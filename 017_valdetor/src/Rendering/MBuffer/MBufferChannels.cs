@@ -7,5 +7,6 @@ namespace Valdetor.Rendering.MBuffer;
 public enum MBufferChannels
 {
     None = 0,
-    Section = 1 << 0
+    Section = 1 << 0,
+    Occlusion = 1 << 1
 }

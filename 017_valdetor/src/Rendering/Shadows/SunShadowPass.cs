@@ -6,7 +6,7 @@ using Ellatix.Memory;
 using Ellatix.Numerics;
 using Ellatix.VulkanApi;
 using Ellatix.VulkanApi.Abstractions;
-using BVR;
+using static Valdetor.BVR;
 using RenderCore;
 using static RenderCore.VkUtils;
 using static Ellatix.VulkanApi.Abstractions.Presets;

@@ -10,7 +10,6 @@ using Ellatix.VulkanApi;
 using Ellatix.VulkanApi.Abstractions;
 using Microsoft.Extensions.Logging;
 using Valdetor;
-using Valdetor.ImGuiExtra;
 using Valdetor.util;
 
 namespace Valdetor.Rendering.Std;

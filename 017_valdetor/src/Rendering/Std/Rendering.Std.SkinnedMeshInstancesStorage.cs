@@ -2,7 +2,6 @@ using Ellatix.Collections;
 using Ellatix.Dev.Resources;
 using Ellatix.ImGuiApi;
 using Ellatix.Logging;
-using Ellatix.Mathematics;
 using Ellatix.Memory;
 using Ellatix.Numerics;
 using Ellatix.Pointers;
@@ -13,7 +12,6 @@ using System.Numerics;
 using System.Threading.Tasks;
 using CommunityToolkit.HighPerformance;
 using RenderdocSharp;
-using static Valdetor.Resources;
 
 namespace Valdetor.Rendering.Std
 {
@@ -119,7 +117,7 @@ namespace Valdetor.Rendering.Std
                 // The offset has to be stored before WriteInstance so the shader reads the
                 // matrices at the spot they are written to below.
                 inst.instanceData.armatureOffset = iMat;
-                instances.Set(trf, inst, updateMeta: false);
+                instances.Set(trf, inst, addIfMissing: false);
 
                 WriteInstance(inst);
 
@@ -338,7 +336,7 @@ namespace Valdetor.Rendering.Std
                 inst.instanceIdx = i;
 
                 //replace the instance data.
-                instances.Set(instances.Keys[i], inst, updateMeta: false);
+                instances.Set(instances.Keys[i], inst, addIfMissing: false);
                 bfrInstancesMap.Offset(ByteSize.Of<SkinnedMeshRenderer.InstanceData>(inst.instanceIdx)).As<SkinnedMeshRenderer.InstanceData>() = inst.instanceData;
             });
         }
@@ -371,7 +369,7 @@ namespace Valdetor.Rendering.Std
             data.gbid = gbid;
             iInstance.instanceData = data;
 
-            instances.Set(elementHdl, iInstance, updateMeta: false);
+            instances.Set(elementHdl, iInstance, addIfMissing: false);
             WriteInstance(iInstance);
         }
 
@@ -393,7 +391,7 @@ namespace Valdetor.Rendering.Std
             data.flags = enabled ? (data.flags | bit) : (data.flags & ~bit);
             iInstance.instanceData = data;
 
-            instances.Set(instanceTrf, iInstance, updateMeta: false);
+            instances.Set(instanceTrf, iInstance, addIfMissing: false);
             WriteInstance(iInstance);
             return true;
         }
@@ -415,7 +413,7 @@ namespace Valdetor.Rendering.Std
             data.flags = newFlags;
             iInstance.instanceData = data;
 
-            instances.Set(instanceTrf, iInstance, updateMeta: false);
+            instances.Set(instanceTrf, iInstance, addIfMissing: false);
             WriteInstance(iInstance);
             return true;
         }
@@ -435,7 +433,7 @@ namespace Valdetor.Rendering.Std
             iInstance.instanceData = data;
             iInstance.fUpdated = instanceTrf.fUpdated;
 
-            instances.Set(instanceTrf, iInstance, updateMeta: false);
+            instances.Set(instanceTrf, iInstance, addIfMissing: false);
             WriteInstance(iInstance);
         }
         public void Dispose()

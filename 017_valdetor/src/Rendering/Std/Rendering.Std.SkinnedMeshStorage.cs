@@ -8,12 +8,9 @@ using Ellatix.Pointers;
 using Ellatix.VulkanApi;
 using Ellatix.VulkanApi.Abstractions;
 using System;
-using static Valdetor.Resources;
 
 namespace Valdetor.Rendering.Std
 {
-    public interface ISkinnedModelStorage
-    { }
     /// <summary>
     /// Packs every skinned model's vertex channels and indices into shared buffers, one contiguous
     /// vertex range and index range per model, with per-model ranges in bfrMeshInfos.

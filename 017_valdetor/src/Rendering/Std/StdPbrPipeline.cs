@@ -2,7 +2,6 @@ using Ellatix.VulkanApi;
 using Ellatix.VulkanApi.Abstractions;
 using Ellatix.Numerics;
 using Ellatix.ShaderCApi;
-using Valdetor.Geometry;
 using Valdetor.Rendering;
 using System.Runtime.InteropServices;
 using Ellatix.Collections;

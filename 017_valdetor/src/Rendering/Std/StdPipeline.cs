@@ -1,5 +1,5 @@
 using Ellatix.VulkanApi.Abstractions;
-using static Valdetor.Rendering.BVR;
+using static Valdetor.BVR;
 
 namespace Valdetor.Rendering.Std;
 
