@@ -1,0 +1,20 @@
+#version 450
+// G-buffer subpass 0 for the StdMkII and skinned renderers: reads only its inputs, since the two
+// pipeline layouts differ past set 0.
+
+#include "gbuffer/gbencode.glsl"
+
+layout(location = 0) flat in vec4 inId;
+layout(location = 1) in vec3 inNormal;
+layout(location = 2) in float inDepth;
+
+layout(location = 0) out vec4 outObjectId;
+layout(location = 1) out vec4 outNormal;
+layout(location = 2) out vec4 outDepth;
+
+void main()
+{
+    outObjectId = inId;
+    outNormal = EncodeNormal(inNormal);
+    outDepth = EncodeDepth(inDepth);
+}
