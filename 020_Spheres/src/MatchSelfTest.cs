@@ -151,7 +151,7 @@ public sealed class MatchSelfTest
                 foreach (var id in state.Players)
                 {
                     if (sim.GetCharacter(id)?.State.Offer != null)
-                        sim.SubmitInput(id, new InputCommand(sim.Tick + 1, float2.Zero, 0f, 0f, InputButtons.None, ModifierChoice1: 1));
+                        sim.SubmitInput(id, new InputCommand(sim.Tick + 1, float2.Zero, 0f, 0f, InputButtons.None, ModifierPick: 1));
                 }
 
                 break;

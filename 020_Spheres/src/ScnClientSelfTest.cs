@@ -4,7 +4,7 @@ using ValdetorEnv;
 using ValdetorEnv.Attributes;
 using Ellatix.Numerics;
 using Valdetor;
-using Valdetor.BVR;
+using static Valdetor.BVR;
 using Spheres.Client;
 using Spheres.Gameplay;
 using Spheres.Gameplay.Modifiers;

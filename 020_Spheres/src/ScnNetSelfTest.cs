@@ -6,7 +6,6 @@ using Spheres.Gameplay;
 using Spheres.Gameplay.Levels;
 using Spheres.Network;
 using Spheres.Physics;
-using Spheres.Player;
 using Spheres.UI;
 
 namespace Spheres;

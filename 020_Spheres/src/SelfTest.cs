@@ -152,7 +152,7 @@ public class SelfTest
         sim.ClearModifiers(player);
         sim.AddModifier(player, "mod-vampire", effects: false);
         p.State.Health = 50;
-        sim.Damage(dummy.Id, 20, player, isCritical: false, isKill: false);
+        sim.Damage(dummy.Id, 20, player, critical: false);
         // The expected 54 from 20 dealt is a heal of 4, one fifth of the damage.
         Report($"lifesteal: dealt 20, health 50 -> {p.State.Health:0.##} (expect 54)");
 
@@ -161,7 +161,7 @@ public class SelfTest
         sim.AddModifier(dummy.Id, "mod-thorns", effects: false);
         p.State.Health = 100;
         float dummyBefore = dummy.State.Health;
-        sim.Damage(dummy.Id, 20, player, isCritical: false, isKill: false);
+        sim.Damage(dummy.Id, 20, player, critical: false);
         // The player drops from 100 to 93, 7 back from the dummy's thorns on a 20-point hit, while
         // the dummy still loses the full 20.
         Report($"thorns both ways: player 100 -> {p.State.Health:0.##} (expect 93), dummy lost {dummyBefore - dummy.State.Health:0.##} (expect 20)");

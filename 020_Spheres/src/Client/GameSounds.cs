@@ -81,7 +81,7 @@ public class GameSounds : SubNode<ScnEnv>
     {
         // Unsubscribes so this node stops hearing the simulation after it is cleared.
         if (Sim is not null) Sim.EventRaised -= OnGameEvent;
-        MusicPlayer.Stop(fade: true);
+        MusicPlayer.Stop(immediate: false);
         base.Clear();
     }
 

@@ -3,7 +3,7 @@ using Ellatix.Numerics;
 using Ellatix.ImGuiApi;
 using ValdetorEnv;
 using Valdetor;
-using Valdetor.BVR;
+using static Valdetor.BVR;
 using Valdetor.UI;
 using Spheres.Gameplay;
 using Spheres.Gameplay.Levels;
@@ -319,7 +319,7 @@ public class ScnLocalGame : SubNode<ScnEnv>, IServedGame
         var p1 = players[0];
         p1.Camera = View.GetCamera();
         p1.CameraTransform = View.GetTransform();
-        p1.View = players.Count == 1 || separateWindow ? PlayerViewKind.WholeScreen : PlayerViewKind.LeftHalf;
+        p1.View = players.Count == 1 || separateWindow ? PlayerViewKind.FullWindow : PlayerViewKind.LeftHalf;
 
         if (players.Count >= 2)
         {
@@ -489,7 +489,7 @@ public class ScnLocalGame : SubNode<ScnEnv>, IServedGame
                     break;
                 }
 
-                ShowHit(attacker, damage.Critical ? HitKind.Critical : HitKind.Normal);
+                ShowHit(attacker, damage.Critical ? HitKind.Critical : HitKind.Hit);
 
                 // The attacker sees the number above the body that took it.
                 float sideways = (attacker.DamageNumbers.Count % 3 - 1) * 0.25f;

@@ -1460,8 +1460,9 @@ public class GameSimulation : SubNode<ScnEnv> {
     /// <summary>
     /// Damages and throws every character within a radius of a point; the knockback falls off with distance.
     /// </summary>
+    /// <param name="shakesCamera">Whether the blast should shake the cameras that see it.</param>
     public void Explode(NetId owner, float3 center, float radius, float damage, float knockback = 0f,
-        bool hurtsOwner = true) {
+        bool hurtsOwner = true, bool shakesCamera = false) {
         Raise(new Exploded(Tick, owner, center, radius));
 
         // Level pieces in the radius take the blast too.
@@ -1628,7 +1629,9 @@ public class GameSimulation : SubNode<ScnEnv> {
     /// Grants one stack of a modifier to a character: either from a pick or otherwise.
     /// </summary>
     /// <remarks>The single place modifiers are added, so every grant goes through the same stack check.</remarks>
-    public bool AddModifier(NetId id, string modifierId, bool picked = false) {
+    /// <param name="effects">False adds it quietly: no <see cref="ModifierAdded"/> is raised, so nothing
+    /// reacts to the change.</param>
+    public bool AddModifier(NetId id, string modifierId, bool picked = false, bool effects = true) {
         if (GetCharacter(id) is not { } character || ModifierDefinition.Get(modifierId) is not { } definition) {
             return false;
         }
@@ -1639,7 +1642,8 @@ public class GameSimulation : SubNode<ScnEnv> {
         }
 
         SetModifiers(character, [.. character.State.Modifiers, definition.Id]);
-        Raise(new ModifierAdded(Tick, id, definition.Id, stacks + 1, picked));
+        if (effects)
+            Raise(new ModifierAdded(Tick, id, definition.Id, stacks + 1, picked));
         return true;
     }
 

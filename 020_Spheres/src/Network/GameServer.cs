@@ -175,7 +175,7 @@ public sealed class GameServer : IDisposable
         if (seat is null)
             return;
         // An id CharacterDefinition doesn't know leaves the current choice in place.
-        seat.CharacterId = CharacterDefinition.Get(characterId)?.Id ?? seat.CharacterId;
+        seat.CharacterId = XmlValues.Find<CharacterDefinition>(characterId)?.Id ?? seat.CharacterId;
         seat.Ready = ready;
         lobbyChanged = true;
     }
@@ -202,7 +202,7 @@ public sealed class GameServer : IDisposable
         Seat? host = seats.FirstOrDefault(s => s.IsLocal);
         List<Seat> remote = seats.Where(s => !s.IsLocal).ToList();
         IReadOnlyList<NetId> characters = game.StartMatch(
-            host is null ? null : new LocalPlayerSetup(host.Name, hostDevice!, host.CharacterId),
+            host is null ? null : new LocalPlayerSetup(host.Name, hostDevice!.Value, host.CharacterId),
             remote.Select(s => new RemotePlayerSetup(s.Name, s.CharacterId)).ToList(),
             firstLevelId);
 
@@ -347,7 +347,7 @@ public sealed class GameServer : IDisposable
             {
                 Connection = connection,
                 Name = UniqueName(name),
-                CharacterId = CharacterDefinition.Get(characterId)?.Id ?? "default",
+                CharacterId = XmlValues.Find<CharacterDefinition>(characterId)?.Id ?? "default",
             };
             seats.Add(seat);
             lobbyChanged = true;
@@ -376,7 +376,7 @@ public sealed class GameServer : IDisposable
                     if (InMatch)
                         break;   // choices are fixed while the match runs
                     (string cid, bool isReady) = NetProtocol.ReadChoice(r);
-                    seat.CharacterId = CharacterDefinition.Get(cid)?.Id ?? seat.CharacterId;
+                    seat.CharacterId = XmlValues.Find<CharacterDefinition>(cid)?.Id ?? seat.CharacterId;
                     seat.Ready = isReady;
                     lobbyChanged = true;
                     break;
@@ -463,7 +463,7 @@ public sealed class GameServer : IDisposable
             BackToLobby();
             return;
         }
-        if (Sim.Match.State.Phase != Match.MatchPhase.Over)
+        if (Sim.Match.State.Phase != Gameplay.Match.MatchPhase.Over)
             return;
         overTime += dt;
         if (overTime >= dedicatedResultsTime)

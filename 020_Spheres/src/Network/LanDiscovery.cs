@@ -60,6 +60,10 @@ public static class LanDiscovery
 	/// How long a game is kept after its last report, then it's gone from the list.
 	public const int ForgetAfterMs = 4000;
 
+	/// The environment variable that, set to 1, keeps the queries on this machine: only the
+	/// loopback is asked, so only games hosted here are found (tests and CI runs).
+	public const string LoopbackOnlyVariable = "SPHERES_LAN_LOOPBACK";
+
 	/// magic(4)·type(1)·protocol(2)·version string·instance(8)·host name string·port(2)·
 	/// players(1)·max(1)·in-match(1)·schema string·content string; a string is a
 	/// 7-bit-length-prefixed UTF-8 string (a missing schema or content travels empty)
@@ -157,9 +161,13 @@ public static class LanDiscovery
 	/// (per interface, so it reaches the right network rather than whichever the default route is),
 	/// plus the limited broadcast, plus the loopback (a game hosted on this machine).
 	/// A router won't forward a query onto another segment; there typing an address is the
-	/// fallback.
+	/// fallback. With <see cref="LoopbackOnlyVariable"/> set to 1 the loopback is the only target.
 	public static List<IPAddress> QueryTargets()
 	{
+		if (Environment.GetEnvironmentVariable(LoopbackOnlyVariable) == "1")
+		{
+			return [IPAddress.Loopback];
+		}
 		var targets = new List<IPAddress> { IPAddress.Broadcast, IPAddress.Loopback };
 		try
 		{

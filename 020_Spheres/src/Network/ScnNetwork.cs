@@ -87,8 +87,8 @@ public class ScnNetwork : SubNode<ScnEnv>
 			ImGui.Text($"Server on port {server.Port}{(server.Dedicated ? " (dedicated)" : "")}, {(server.InMatch ? "in a match" : "in the lobby")}");
 			ImGui.Text($"Addresses: {string.Join(", ", GameServer.LocalAddresses())}");
 			ImGui.Text(server.Listed
-				? $"Listed on this network (answering on UDP {GameServer.DiscoveryPort})"
-				: $"Not listed: UDP {GameServer.DiscoveryPort} is taken");
+				? $"Listed on this network (answering on UDP {LanDiscovery.Port})"
+				: $"Not listed: UDP {LanDiscovery.Port} is taken");
 			ImGui.Text($"Updates: {server.BytesPerSecond / 1024f:0.0} KB/s to each client");
 
 			foreach (var seat in server.Seats)

@@ -1,5 +1,4 @@
 using System;
-using Ellatix.Jolt;
 using Ellatix.JoltApi;
 using Ellatix.Numerics;
 

@@ -173,8 +173,10 @@ public class PhysicsWorld : SubNode<ValdetorEnv.ScnEnv>
     }
 
     /// <summary>A dynamic box whose mass is <paramref name="density"/> (relative to water) times its volume.</summary>
+    /// <param name="prop">A movable prop that can strike characters; the strikes are checked by the game
+    /// (LevelPieces), so its body is built like any other dynamic box.</param>
     public uint AddDynamicBox(float3 center, float3 halfExtents, floatQuat rotation, float density,
-        object? owner = null, bool enabled = true, bool canSleep = false)
+        object? owner = null, bool enabled = true, bool canSleep = false, bool prop = false)
     {
         // Same bevel cap as AddStaticBox; e.g. half-extents (0.5, 0.02, 0.5) give min(0.05, 0.01)
         // = 0.01.
@@ -225,7 +227,7 @@ public class PhysicsWorld : SubNode<ValdetorEnv.ScnEnv>
     {
         float3 pos = default;
         floatQuat rot = default;
-        bodies.GetPositionAndRotation(id, ref pos, ref rot);
+        bodies.GetPositionAndRotation(id, out pos, out rot);
         return (pos, rot);
     }
 
@@ -371,7 +373,7 @@ public class PhysicsWorld : SubNode<ValdetorEnv.ScnEnv>
             using var filter = IgnoreSingleBodyFilter.Create(ignore);
             ShapeCastResult res = default;
             if (!system.GetNarrowPhaseQuery().CastShapeClosest(ref settings, castSettings,
-                    float3.Zero, ref res,
+                    float3.Zero, out res,
                     bodyFilter: filter))
                 return false;
             hit = ToHit(res, from, dir, out fraction);
@@ -380,7 +382,7 @@ public class PhysicsWorld : SubNode<ValdetorEnv.ScnEnv>
         {
             ShapeCastResult res = default;
             if (!system.GetNarrowPhaseQuery().CastShapeClosest(ref settings, castSettings,
-                    float3.Zero, ref res))
+                    float3.Zero, out res))
                 return false;
             hit = ToHit(res, from, dir, out fraction);
         }

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using Ellatix.Numerics;
-using Spheres.Levels;
 using Spheres.Client;
 
 namespace Spheres.Session;

@@ -95,8 +95,8 @@ public class ScnSplash : SubNode<ScnEnv>
         {
             // Requested as RGBA8 so the ImGui backend can sample it directly; allocateMipChain
             // lets the linear sampler shrink a large logo when it is capped to the screen width.
-            var asset = new TextureAsset(LogoPath, TextureAsset.LoadOptions(VkFormat.R8G8B8A8Unorm, KtxTranscodeFmt.Rgba32, true));
-            using StagingPool pool = Valdetor.BVR.Device.CreateStagingPool(Valdetor.BVR.RenderContext.Graphics);
+            var asset = new RenderCore.TextureAsset(LogoPath, RenderCore.TextureAsset.LoadOptions(VkFormat.R8G8B8A8Unorm, KtxTranscodeFmt.Rgba32, true));
+            using StagingPool pool = Valdetor.BVR.Device.CreateStagingPool(Valdetor.BVR.RenderContext.Graphics, 1);
             texture = new SimpleVkTexture(Valdetor.BVR.Device, pool, asset, new SimpleVkTexture.CreateOptions(allocateMipChain: true));
 
             VkSampler sampler = Valdetor.BVR.Device.CreateSampler(Presets.Sampler.SamplerLinearClamped);

@@ -174,7 +174,7 @@ public static class UiTheme
     /// <c>50Done</c>. ImGui's own <c>##</c> (hidden text) and <c>###</c> (stable-id) sequences are
     /// deliberately left usable.
     /// </summary>
-    public static string Literal(string text) => text?.Replace("%", "%%");
+    public static string Literal(this string text) => text?.Replace("%", "%%");
 
     public static void Space(float height = 12f) => ImGui.Dummy(new float2(1, height));
 

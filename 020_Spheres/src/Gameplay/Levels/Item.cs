@@ -15,20 +15,3 @@ public enum LevelCollision
 	/// <summary>The geometry itself.</summary>
 	Mesh,
 }
-
-/// <summary>Where a level is in its lifetime.</summary>
-public enum LevelPhase : byte
-{
-	/// <summary>
-	/// Phases are listed in lifetime order, and the byte value follows that order.
-	/// </summary>
-	Loading,
-
-	Idle,
-
-	Entering,
-
-	Playing,
-
-	Leaving,
-}

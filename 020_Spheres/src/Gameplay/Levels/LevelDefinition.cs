@@ -126,7 +126,7 @@ public class LevelDefinition : ModAsset
         // Each piece's index is its position in Pieces, taken before it is added, so indices run
         // 0, 1, 2 across boxes, then floats, then props.
         foreach (var box in Boxes.Where(b => b.Health > 0))
-            Pieces.Add(new LevelPiece(Pieces.Count, box, box.Health, box.Material));
+            Pieces.Add(new LevelPiece(Pieces.Count, box, box.Health, box.Material, floats: false));
 
         foreach (var buoy in Floats) Pieces.Add(buoy.Parse(this, Pieces.Count));
         foreach (var prop in Props) Pieces.Add(prop.Parse(this, Pieces.Count));

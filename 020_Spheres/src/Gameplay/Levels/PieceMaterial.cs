@@ -10,4 +10,5 @@ public enum PieceMaterial
 	Glass,
 	Ice,
 	Stone,
+	Metal,
 }

@@ -1,4 +1,3 @@
-using Ellatix.Glfw;
 using Spheres.Gameplay.Levels;
 using Spheres.Gameplay.Modifiers;
 

@@ -30,7 +30,7 @@ public static class OwnedModifiers
 	}
 
 	/// How many times a player picked this modifier.
-	public static int StacksOf(IEnumerable<string> pickedIds, string modifierId)
+	public static int StacksOf(this IEnumerable<string> pickedIds, string modifierId)
 	{
 		
 		// Counts raw picks with no StackLimit cap, so the result can go above the limit. A null

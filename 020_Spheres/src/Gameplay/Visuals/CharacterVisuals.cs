@@ -2,7 +2,6 @@ using Ellatix.Numerics;
 using Valdetor;
 using ModLibrary;
 using ModLibrary.Valdetor;
-using Spheres.Gameplay.Characters;
 using System;
 using AnimationController = Valdetor.Rendering.AnimationController;
 

@@ -59,8 +59,8 @@ public sealed class LevelVisuals : IDisposable
     public void Sync(LevelState state, float time)
     {
         if (!IsLoaded) return;
-        // Phase None shows nothing, even when a LevelId is still set.
-        string? now = state.Phase == LevelPhase.None ? null : state.LevelId;
+        // Phase Idle shows nothing, even when a LevelId is still set.
+        string? now = state.Phase == LevelPhase.Idle ? null : state.LevelId;
         if (now != ShownLevelId)
             Show(now);
         // Reapplied every frame so the sky's glow follows any change to the host's sun.

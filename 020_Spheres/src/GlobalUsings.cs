@@ -1,0 +1,2 @@
+// The engine's log, under the short name every Spheres file uses.
+global using Log = Valdetor.App.Log;

@@ -1,0 +1,186 @@
+using System.Collections.Concurrent;
+using System.Diagnostics;
+using System.Net;
+using System.Net.Sockets;
+using System.Text.RegularExpressions;
+using Spheres.Client;
+using Spheres.Network;
+using Spheres.Session;
+using Xunit;
+
+namespace Spheres.Tests;
+
+/// <summary>
+/// The game program's jobs without a window, run as the built program in a process of its own:
+/// <c>dotnet Spheres.dll --build-info</c> and <c>--headless</c>.
+/// </summary>
+public sealed class GameTests
+{
+    /// <summary>A running Spheres process with its output lines collected as they come.</summary>
+    private sealed class Game : IDisposable
+    {
+        private readonly Process process;
+        private readonly BlockingCollection<string> lines = new();
+        public readonly List<string> Seen = [];
+
+        public Game(params string[] args)
+        {
+            string program = typeof(Spheres.Program).Assembly.Location;
+            string dir = Path.GetDirectoryName(program)!;
+            var start = new ProcessStartInfo(Environment.GetEnvironmentVariable("DOTNET_HOST_PATH") ?? "dotnet")
+            {
+                WorkingDirectory = dir,
+                RedirectStandardOutput = true,
+                RedirectStandardError = true,
+                UseShellExecute = false,
+            };
+            // The program's own runtime settings when its build put them beside it, else the ones
+            // of this test assembly, whose dependencies include the program's.
+            if (File.Exists(Path.ChangeExtension(program, ".runtimeconfig.json")))
+                start.ArgumentList.Add(program);
+            else
+            {
+                string tests = typeof(GameTests).Assembly.Location;
+                foreach (string a in new[] { "exec", "--runtimeconfig", Path.ChangeExtension(tests, ".runtimeconfig.json"),
+                             "--depsfile", Path.ChangeExtension(tests, ".deps.json"), program })
+                    start.ArgumentList.Add(a);
+            }
+            foreach (string a in args)
+                start.ArgumentList.Add(a);
+            // The native stand-ins sit beside the program.
+            start.Environment["LD_LIBRARY_PATH"] = dir + ":" + Environment.GetEnvironmentVariable("LD_LIBRARY_PATH");
+
+            process = new Process { StartInfo = start };
+            process.OutputDataReceived += (_, e) => { if (e.Data != null) lines.Add(e.Data); };
+            process.ErrorDataReceived += (_, e) => { if (e.Data != null) lines.Add(e.Data); };
+            process.Start();
+            process.BeginOutputReadLine();
+            process.BeginErrorReadLine();
+        }
+
+        /// <summary>The first line from now on matching <paramref name="pattern"/>; fails after the timeout.</summary>
+        public Match WaitFor(string pattern, int seconds = 60)
+        {
+            var deadline = DateTime.UtcNow.AddSeconds(seconds);
+            while (DateTime.UtcNow < deadline)
+            {
+                if (lines.TryTake(out string? line, 100))
+                {
+                    Seen.Add(line);
+                    Match m = Regex.Match(line, pattern);
+                    if (m.Success)
+                        return m;
+                }
+            }
+            Assert.Fail($"no line matching '{pattern}' in {seconds} s; got:\n{string.Join("\n", Seen)}");
+            return null!;
+        }
+
+        /// <summary>Every line so far, for a failure message; waits a moment for the last ones.</summary>
+        public string Output()
+        {
+            while (lines.TryTake(out string? line, 500))
+                Seen.Add(line);
+            return string.Join("\n", Seen);
+        }
+
+        /// <summary>The exit code, once the process ends within the timeout.</summary>
+        public int Exit(int seconds)
+        {
+            Assert.True(process.WaitForExit(seconds * 1000), $"still running after {seconds} s; got:\n{string.Join("\n", Seen)}");
+            process.WaitForExit();
+            while (lines.TryTake(out string? line))
+                Seen.Add(line);
+            return process.ExitCode;
+        }
+
+        public void Dispose()
+        {
+            if (!process.HasExited)
+                process.Kill(true);
+            process.Dispose();
+        }
+    }
+
+    private const string BuildLine = @"^@build (\d+) (\S+) ([0-9a-f]{12}) ([0-9a-f]{12})$";
+
+    private static int FreePort()
+    {
+        var probe = new TcpListener(IPAddress.Loopback, 0);
+        probe.Start();
+        int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+        probe.Stop();
+        return port;
+    }
+
+    [Fact]
+    public void BuildInfoPrintsTheBuildAndExits()
+    {
+        using var game = new Game("--build-info");
+        Match build = game.WaitFor(BuildLine);
+        Assert.Equal(0, game.Exit(30));
+
+        // Protocol 2 and the version the project stamps; schema and content are what this build
+        // fingerprints.
+        Assert.Equal("2", build.Groups[1].Value);
+        Assert.Equal(GameVersion.Version, build.Groups[2].Value);
+        Assert.NotEqual("0.0.0", build.Groups[2].Value);
+        Assert.Equal(GameVersion.Schema, build.Groups[3].Value);
+        // One build line and no server.
+        Assert.Single(game.Seen, l => l.StartsWith("@build"));
+        Assert.DoesNotContain(game.Seen, l => l.StartsWith("@ready"));
+    }
+
+    [Fact]
+    public void HeadlessServerTakesAClientAndStopsWhenIdle()
+    {
+        int port = FreePort();
+        using var game = new Game("--headless", "--port", port.ToString(), "--idle-exit", "2");
+        Match build = game.WaitFor(BuildLine);
+        game.WaitFor($"^@ready {port}$");
+        game.WaitFor("^@status 0 0$");
+
+        // The project's own client, in this process, with this build's identity.
+        Assert.Equal(build.Groups[4].Value, GameVersion.Content);
+        var client = new GameClient(new ScnLocalGame(), "127.0.0.1", port, new LocalPlayerSetup("Tester", InputDevice.KeyboardMouse));
+        var deadline = DateTime.UtcNow.AddSeconds(20);
+        while (client.Status == GameClient.ClientStatus.Connecting && DateTime.UtcNow < deadline)
+        {
+            client.Update(0.05f);
+            Thread.Sleep(50);
+        }
+        if (client.Status != GameClient.ClientStatus.InLobby)
+            Assert.Fail($"{client.Status}: {client.Message}; the server said:\n{game.Output()}");
+        Assert.NotNull(client.Lobby);
+        Assert.Equal(0, client.Lobby!.YourSeat);
+        Assert.Equal("Tester", client.Lobby.Seats.Single().Name);
+        Assert.False(client.Lobby.InMatch);
+        game.WaitFor("^@status 1 0$");
+
+        // Once the client has gone, the server waits out its idle time and stops by itself.
+        client.Dispose();
+        game.WaitFor("^@status 0 0$");
+        Assert.Equal(0, game.Exit(30));
+        Assert.Contains(game.Seen, l => l.Contains($"GameServer: listening on port {port} (dedicated)"));
+        Assert.Contains(game.Seen, l => l.Contains("HeadlessServer: stopped"));
+    }
+
+    [Fact]
+    public void HeadlessServerOnATakenPortFails()
+    {
+        var taken = new TcpListener(IPAddress.Any, 0);
+        taken.Start();
+        try
+        {
+            int port = ((IPEndPoint)taken.LocalEndpoint).Port;
+            using var game = new Game("--headless", "--port", port.ToString());
+            Assert.Equal(1, game.Exit(60));
+            Assert.Contains(game.Seen, l => l.Contains($"HeadlessServer: can't listen on port {port}"));
+            Assert.DoesNotContain(game.Seen, l => l.StartsWith("@ready"));
+        }
+        finally
+        {
+            taken.Stop();
+        }
+    }
+}
