@@ -4,12 +4,14 @@ namespace Ellatix.Logging;
 
 /// <summary>
 /// Holds the logger factory behind Log and every LogCategory. Until Initialize is called, messages
-/// go to a plain console logger from Information up.
+/// go to a plain console logger on standard error from Information up, so that what a program
+/// prints on standard output stays its own.
 /// </summary>
 public static class LogSystem
 {
     private static ILoggerFactory _factory = LoggerFactory.Create(builder => builder
         .AddSimpleConsole(o => o.SingleLine = true)
+        .AddConsole(o => o.LogToStandardErrorThreshold = LogLevel.Trace)
         .SetMinimumLevel(LogLevel.Information));
 
     /// <summary>
