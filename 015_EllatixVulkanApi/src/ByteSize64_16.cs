@@ -10,4 +10,7 @@ public struct ByteSize64_16
     /// The first item of this array. E.g.: 'b' for uint32_t b[2].
     /// </summary>
     public ByteSize64 Items;
+
+    [UnscopedRef]
+    public Span<ByteSize64> AsSpan() => MemoryMarshal.CreateSpan(ref Items, 16);
 }

@@ -96,6 +96,21 @@ public class Device : VulkanHandleWrapper<VkDevice, VkDevice.FunctionTable>, IDi
 
     public void WaitIdle() => VkDeviceExtensions.WaitIdle(this);
 
+    /// <summary>
+    /// vkUpdateDescriptorSets with writes only.
+    /// </summary>
+    public void UpdateDescriptorSets(ReadOnlySpan<VkWriteDescriptorSet> descriptorWrites)
+        => VkDeviceExtensions.UpdateDescriptorSets(this, descriptorWrites, default);
+
+    /// <summary>
+    /// Binds memory at offset 0.
+    /// </summary>
+    public void BindImageMemory(VkImage image, VkDeviceMemory memory)
+        => VkDeviceExtensions.BindImageMemory(this, image, memory, default);
+
+    public VkResult WaitForFences(VkFence fence, bool waitAll, nint timeout)
+        => VkDeviceExtensions.WaitForFences(this, new ReadOnlySpan<VkFence>(in fence), waitAll, timeout);
+
     public virtual unsafe void Dispose()
     {
         if (Handle.IsNull())

@@ -10,4 +10,7 @@ namespace Ellatix.VulkanApi;
 public struct VkMemoryType_32
 {
     public VkMemoryType Items;
+
+    [UnscopedRef]
+    public Span<VkMemoryType> AsSpan() => MemoryMarshal.CreateSpan(ref Items, 32);
 }

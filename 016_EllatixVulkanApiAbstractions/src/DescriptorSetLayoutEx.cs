@@ -104,7 +104,7 @@ namespace Ellatix.VulkanApi.Abstractions
 
     public static class DescriptorSetLayoutExExtensions
     {
-        public static Ellatix.VulkanApi.Abstractions.DescriptorSetLayoutEx CreateDescriptorSetLayout(this Device device, Ellatix.VulkanApi.Abstractions.DescriptorSetLayoutEx.CreateInfo createInfo, VkAllocator allocator)
+        public static Ellatix.VulkanApi.Abstractions.DescriptorSetLayoutEx CreateDescriptorSetLayout(this Device device, Ellatix.VulkanApi.Abstractions.DescriptorSetLayoutEx.CreateInfo createInfo, VkAllocator allocator = null)
         {
             return new Ellatix.VulkanApi.Abstractions.DescriptorSetLayoutEx(device, createInfo, allocator);
         }

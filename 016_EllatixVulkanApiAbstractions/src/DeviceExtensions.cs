@@ -202,7 +202,7 @@ namespace Ellatix.VulkanApi.Abstractions
         /// <summary>
         /// Creates a Vulkan pipeline layout.
         /// </summary>
-        public static unsafe VkPipelineLayout CreatePipelineLayout(this Device inDevice, System.ReadOnlySpan<VkDescriptorSetLayout> setLayouts, System.ReadOnlySpan<VkPushConstantRange> pushConstantRanges, VkAllocator allocator)
+        public static unsafe VkPipelineLayout CreatePipelineLayout(this Device inDevice, System.ReadOnlySpan<VkDescriptorSetLayout> setLayouts, System.ReadOnlySpan<VkPushConstantRange> pushConstantRanges = default, VkAllocator allocator = null)
         {
             // Pinning an empty span gives a null pointer, and that matches its count of zero.
             fixed (VkDescriptorSetLayout* setLayoutPtr = &setLayouts.GetPinnableReference())
@@ -221,12 +221,12 @@ namespace Ellatix.VulkanApi.Abstractions
         /// Creates a Vulkan graphics pipeline.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.AggressiveInlining)]
-        public static unsafe VkPipeline CreateGraphicsPipeline(this Device inDevice, VkPipelineCache inPipelineCache, VkGraphicsPipelineCreateInfo inCreateInfo, VkAllocator allocator)
+        public static unsafe VkPipeline CreateGraphicsPipeline(this Device inDevice, VkPipelineCache pipelineCache, VkGraphicsPipelineCreateInfo inCreateInfo, VkAllocator allocator = null)
         {
             VkPipeline pipeline = default;
             // Creates exactly one pipeline through the batch call; the one-element span over the
             // local receives the handle.
-            inDevice.CreateGraphicsPipelines(inPipelineCache, [inCreateInfo], allocator, new ReadOnlySpan<VkPipeline>(&pipeline, 1));
+            inDevice.CreateGraphicsPipelines(pipelineCache, [inCreateInfo], allocator, new ReadOnlySpan<VkPipeline>(&pipeline, 1));
             return pipeline;
         }
 
@@ -234,10 +234,10 @@ namespace Ellatix.VulkanApi.Abstractions
         /// Creates a Vulkan compute pipeline.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.AggressiveInlining)]
-        public static unsafe VkPipeline CreateComputePipeline(this Device inDevice, VkPipelineCache inPipelineCache, VkComputePipelineCreateInfo inCreateInfo, VkAllocator allocator)
+        public static unsafe VkPipeline CreateComputePipeline(this Device inDevice, VkPipelineCache pipelineCache, VkComputePipelineCreateInfo inCreateInfo, VkAllocator allocator = null)
         {
             VkPipeline pipeline = default;
-            inDevice.CreateComputePipelines(inPipelineCache, [inCreateInfo], allocator, new ReadOnlySpan<VkPipeline>(&pipeline, 1));
+            inDevice.CreateComputePipelines(pipelineCache, [inCreateInfo], allocator, new ReadOnlySpan<VkPipeline>(&pipeline, 1));
             return pipeline;
         }
 
@@ -294,7 +294,7 @@ namespace Ellatix.VulkanApi.Abstractions
         /// <summary>
         /// Allocates device memory for a buffer.
         /// </summary>
-        public static VkDeviceMemory AllocateMemory(this Device inDevice, PhysicalDevice inPhysicalDevice, VkBuffer inBuffer, VkMemoryPropertyFlags inRequiredProperties, VkAllocator allocator)
+        public static VkDeviceMemory AllocateMemory(this Device inDevice, PhysicalDevice inPhysicalDevice, VkBuffer inBuffer, VkMemoryPropertyFlags inRequiredProperties, VkAllocator allocator = null)
         {
             // Memory size and the allowed memory types come from the buffer's own requirements.
             // FindMemoryType chooses among those types the one that also has the required
@@ -315,7 +315,7 @@ namespace Ellatix.VulkanApi.Abstractions
         /// <summary>
         /// Same as the buffer overload, but uses the image's memory requirements.
         /// </summary>
-        public static VkDeviceMemory AllocateMemory(this Device inDevice, PhysicalDevice inPhysicalDevice, VkImage inImage, VkMemoryPropertyFlags inRequiredProperties, VkAllocator allocator)
+        public static VkDeviceMemory AllocateMemory(this Device inDevice, PhysicalDevice inPhysicalDevice, VkImage inImage, VkMemoryPropertyFlags inRequiredProperties, VkAllocator allocator = null)
         {
             var memRequirements = inDevice.GetImageMemoryRequirements(inImage);
             int memoryIndex = inPhysicalDevice.FindMemoryType(memRequirements.MemoryTypeBits, inRequiredProperties);
@@ -368,13 +368,13 @@ namespace Ellatix.VulkanApi.Abstractions
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.AggressiveInlining)]
-        public static void BindDescriptorSet(this CommandBuffer inCommandBuffer, VkPipelineBindPoint inPipelineBindPoint, VkPipelineLayout inLayout, int inSet, VkDescriptorSet inDescriptorSet, System.Span<Ellatix.ByteSize32> inDynamicOffsets)
+        public static void BindDescriptorSet(this CommandBuffer inCommandBuffer, VkPipelineBindPoint inPipelineBindPoint, VkPipelineLayout inLayout, int inSet, VkDescriptorSet inDescriptorSet, System.Span<Ellatix.ByteSize32> inDynamicOffsets = default)
         {
             inCommandBuffer.BindDescriptorSets(inPipelineBindPoint, inLayout, inSet, [inDescriptorSet], inDynamicOffsets);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.AggressiveInlining)]
-        public static VkFence CreateFence(this Device inDevice, VkFenceCreateFlags inCreateFlags, VkAllocator allocator)
+        public static VkFence CreateFence(this Device inDevice, VkFenceCreateFlags inCreateFlags, VkAllocator allocator = null)
         {
             var createInfo = new VkFenceCreateInfo { Flags = inCreateFlags };
             return inDevice.CreateFence(createInfo, allocator);

@@ -15,7 +15,7 @@ public interface IMappable
         {
         }
 
-        public MapRegion Region { get; init; }
+        public MapRegion Region { get; init; } = new();
         public VkMemoryMapFlags Flags { get; init; }
     }
 }

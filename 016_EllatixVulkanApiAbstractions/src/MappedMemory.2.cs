@@ -10,4 +10,10 @@ public readonly partial struct MappedMemory
         var subRegion = new MapRegion() { Offset = Region.Offset + region.Offset, Size = region.Size };
         return new MappedMemory(_allocationMapInfo with { Region = subRegion }, MapPtr.Offset(region.Offset));
     }
+
+    /// <summary>
+    /// The mapped bytes at the start of this view read as one T, by reference.
+    /// </summary>
+    public unsafe ref T As<T>() where T : unmanaged
+        => ref *(T*)(void*)MapPtr;
 }

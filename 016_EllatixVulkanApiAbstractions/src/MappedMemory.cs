@@ -30,7 +30,7 @@ public readonly partial struct MappedMemory : IDisposable, IEquatable<MappedMemo
 
     public MappedMemory Offset(ByteSize bytes)
     {
-        return Offset(new MapRegion() { Offset = bytes });
+        return Offset(new MapRegion() { Offset = bytes, Size = Region.Size - bytes });
     }
 
     public void Unmap()

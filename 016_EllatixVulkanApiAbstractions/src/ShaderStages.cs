@@ -36,6 +36,11 @@ public class ShaderStages : IDisposable
     public int Count => (int)_stages.Count;
 
     /// <summary>
+    /// The stage at an index, in creation order.
+    /// </summary>
+    public ref VkPipelineShaderStageCreateInfo this[int index] => ref _stages[index];
+
+    /// <summary>
     /// Frees every owned shader module. Call only once the pipelines building and using them are destroyed.
     /// </summary>
     public void Dispose()

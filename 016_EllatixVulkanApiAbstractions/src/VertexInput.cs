@@ -94,13 +94,13 @@ public class VertexInput
     /// <summary>
     /// Initializes a new vertex input configuration with the specified capacities for bindings and attributes.
     /// </summary>
-    /// <param name="bindingCapacity">The maximum number of vertex buffer bindings to allocate. Must be non-negative.</param>
-    /// <param name="attributeCapacity">The maximum number of vertex attributes to allocate. Must be non-negative.</param>
-    public VertexInput(int bindingCapacity, int attributeCapacity)
+    /// <param name="bindingCount">The maximum number of vertex buffer bindings to allocate. Must be non-negative.</param>
+    /// <param name="attributeCount">The maximum number of vertex attributes to allocate. Must be non-negative.</param>
+    public VertexInput(int bindingCount, int attributeCount)
     {
         // The capacities only presize the lists; adding past them is left to NativeList.
-        Bindings = new NativeList<VkVertexInputBindingDescription>(bindingCapacity);
-        Attributes = new NativeList<VkVertexInputAttributeDescription>(attributeCapacity);
+        Bindings = new NativeList<VkVertexInputBindingDescription>(bindingCount);
+        Attributes = new NativeList<VkVertexInputAttributeDescription>(attributeCount);
     }
 
     /// <summary>
@@ -592,7 +592,7 @@ public class VertexInput
     /// <param name="offset">The offset to apply to all attributes pushed.</param>
     /// <typeparam name="T">The type of vertex.</typeparam>
     /// <returns>Self.</returns>
-    public VertexInput AddAttribute<T>(int location, int binding, ByteSize offset, Behavior mode)
+    public VertexInput AddAttribute<T>(int location, int binding, ByteSize offset = default, Behavior mode = Behavior.None)
     {
         // T must itself be a mapped type here, not a struct of fields; an unmapped type throws
         // KeyNotFoundException.
@@ -627,7 +627,7 @@ public class VertexInput
     /// <param name="mode">The behavior for <see cref="AttributeInfo.GetFormat"/>.</param>
     /// <typeparam name="T">The type of vertex attribute.</typeparam>
     /// <returns>Self.</returns>
-    public VertexInput AddAttributeBinding<T>(int location, int binding, VkVertexInputRate vertexInputRate,
+    public VertexInput AddAttributeBinding<T>(int location, int binding, VkVertexInputRate vertexInputRate = VkVertexInputRate.Vertex,
         Behavior mode = Behavior.None)
     {
         // The attributes start at offset zero because this binding holds only T.

@@ -17,10 +17,10 @@ namespace Valdetor;
 
 /// <summary>
 /// The engine application: the main window and device, the render passes and the frame loop that
-/// drives a BFNode tree. Only the members its callers use are declared here; window, device and
-/// frame loop (Init, Run, RenderScene, Composite) are not written yet.
+/// drives a BFNode tree. The members its callers use are declared here; window, device and frame
+/// loop (Init, Run, RenderScene, Composite) are in App.Run.cs.
 /// </summary>
-public class App : IDisposable
+public partial class App : IDisposable
 {
     public static App Instance { get; private set; } = null!;
 
@@ -148,9 +148,10 @@ public class App : IDisposable
             window.Dispose();
     }
 
-    public void EnableSplitScreen()
+    public SplitView EnableSplitScreen()
     {
         SplitView ??= new SplitView();
+        return SplitView;
     }
 
     public void DisableSplitScreen()
@@ -159,21 +160,13 @@ public class App : IDisposable
         SplitView = null;
     }
 
-    public void Init(BFNode root) => throw new NotImplementedException();
-
-    public int Run() => throw new NotImplementedException();
-
-    public void RenderScene(CommandBuffer cmd, Camera camera, bool mainWindow) => throw new NotImplementedException();
-
-    public void Composite(CommandBuffer cmd, Camera camera, VkFramebuffer target, bool mainWindow, Action<CommandBuffer>? drawGui)
-        => throw new NotImplementedException();
-
     public void Dispose()
     {
         foreach (var window in viewWindows)
             window.Dispose();
         viewWindows.Clear();
         DisableSplitScreen();
+        DisposeRuntime();
         if (Instance == this)
             Instance = null!;
     }

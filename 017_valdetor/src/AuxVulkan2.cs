@@ -27,6 +27,9 @@ public static class ShaderStagesExtensions
       stages[i] = CreateShaderStage(device, inPaths[i], customCompileOptions);
     return new ShaderStages(device, stages, allocator);
   }
+
+  public static ShaderStages CreateShaderStages(this DeviceEx device, params string[] inPaths)
+    => CreateShaderStages(device, inPaths.AsSpan());
 }
 
 public static class PresetExtensions

@@ -62,4 +62,30 @@ public static class BufferViewExtensions
         this DeviceEx device,
         BufferEx.CreateInfo createinfo)
             => device.CreateBuffer(createinfo).AsBufferView();
+
+    /// <summary>
+    /// A host-visible, coherent storage buffer, for results the CPU reads back.
+    /// </summary>
+    public static BufferEx CreateHostVisibleUavBuffer(this DeviceEx device, string name, ByteSize size)
+        => device.CreateBuffer(new()
+        {
+            Name = name, BufferSize = size,
+            BufferUsage = VkBufferUsageFlags.StorageBuffer,
+            AllocRequiredProperties = VkMemoryPropertyFlags.HostVisible | VkMemoryPropertyFlags.HostCoherent
+        });
+
+    /// <summary>
+    /// Binds the views to consecutive bindings from index, each at its own bind offset.
+    /// </summary>
+    public static void BindVertexBuffers(this CommandBuffer commandBuffer, int index, params ReadOnlySpan<BufferView> buffers)
+    {
+        Span<VkBuffer> vkBuffers = stackalloc VkBuffer[buffers.Length];
+        Span<ByteSize64> offsets = stackalloc ByteSize64[buffers.Length];
+        for (int i = 0; i < buffers.Length; i++)
+        {
+            vkBuffers[i] = buffers[i].VkBuffer;
+            offsets[i] = buffers[i].BindOffset;
+        }
+        commandBuffer.BindVertexBuffers(index, vkBuffers, offsets);
+    }
 }

@@ -1,3 +1,5 @@
+using System.Diagnostics.CodeAnalysis;
+
 namespace Valdetor;
 
 /// <summary>
@@ -18,4 +20,10 @@ public static class CollectionExtensions
         foreach (var kvp in dict)
             action(kvp);
     }
+
+    public static bool IsNullOrEmpty<T>([NotNullWhen(false)] this T[]? array) => array == null || array.Length == 0;
+
+    public static bool NotNullOrEmpty<T>([NotNullWhen(true)] this T[]? array) => array != null && array.Length > 0;
+
+    public static bool IsNullOrEmpty<T>([NotNullWhen(false)] this List<T>? list) => list == null || list.Count == 0;
 }

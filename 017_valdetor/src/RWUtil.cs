@@ -346,6 +346,9 @@ public class RWUtil
     /// </summary>
     public static object ParseObject(Type fieldType, string value)
     {
+        // Enums first: GetTypeCode gives an enum's underlying type, so the switch would read the
+        // member name as a number.
+        if (fieldType.IsEnum) return RWUtil.ParseEnum(fieldType, value);
         switch (Type.GetTypeCode(fieldType))
         {
             case TypeCode.Boolean: return bool.TryParse(value, out bool boolVal) ? boolVal : null;
@@ -366,7 +369,6 @@ public class RWUtil
             case TypeCode.String: return value;
             case TypeCode.Object:
             {
-                if (fieldType.IsEnum) return RWUtil.ParseEnum(fieldType, value);
                 if (fieldType == typeof(float2)) return RWUtil.ParseFloat2(value);
 
                 if (fieldType == typeof(float3)) return RWUtil.ParseFloat3(value);

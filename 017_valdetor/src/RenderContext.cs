@@ -519,7 +519,7 @@ public abstract class RenderContext : IRenderContext
         // A one-off fence makes this setup submit synchronous, and it is destroyed right after the
         // wait.
         var taskCompleteFence = Device.CreateFence(VkFenceCreateFlags.None);
-        Graphics.Submit(waitSemaphores: [], waitStages: [], signalSemaphores: [],
+        Graphics.Submit(waitSemaphores: [], waitDstStageMask: [], signalSemaphores: [],
             commandBuffers: [commandBuffer],
             fence: taskCompleteFence);
 

@@ -101,4 +101,22 @@ public static partial class ShaderModuleUtils
 
 	public static VkShaderModule FromFile(DeviceEx device, string filePath) =>
 		FromFile(device, filePath, out _);
+
+	/// <summary>
+	/// The stage comes from the file extension. The path is the source name given to the compiler,
+	/// so includes resolve from the file's folder.
+	/// </summary>
+	public static VkShaderModule FromFile(DeviceEx device, string filePath, out VkShaderStageFlags shaderStage, CompileOptions? options = null)
+	{
+		shaderStage = ShaderStageFromFileExtension(filePath);
+		byte[] source = File.ReadAllBytes(filePath);
+		byte[] sourceName = System.Text.Encoding.UTF8.GetBytes(filePath + "\0");
+
+		using CompilationResult result = Compiler.CompileIntoSpv(
+			source, GetShaderKind(shaderStage), (RefString8)sourceName, (RefString8)"main"u8,
+			options ?? DefaultCompileOptions
+		);
+
+		return FromSpirv(device, result.ThrowIfFailed());
+	}
 }

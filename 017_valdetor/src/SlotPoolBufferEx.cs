@@ -90,9 +90,9 @@ public class SlotPoolBufferEx<T> : IDisposable, IVulkanHandle, INullable where T
             this.slotIndex = slotIndex;
         }
 
-        public AllocationInfo AllocationInfo => pInfo.AllocationInfo;
-        public ByteSize MapSize => pInfo.MapSize;
-        public ByteSize MapOffset => pInfo.MapOffset;
+        public AllocationInfo AllocationInfo => ((IMappable)pInfo).AllocationInfo;
+        public ByteSize MapSize => ((IMappable)pInfo).MapSize;
+        public ByteSize MapOffset => ((IMappable)pInfo).MapOffset;
     }
 
     public void Dispose()

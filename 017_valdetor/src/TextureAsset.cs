@@ -27,6 +27,8 @@ public class TextureAsset : IDisposable
 	public bool IsCubeMap;
 
 	private ITexture? tx;
+	// Set when Pointer is a native block of this asset's own (a readback), freed by Dispose.
+	private bool ownsPointer;
 	private GliTexture? gli;
 	private StbTexture? stb;
 
@@ -49,6 +51,39 @@ public class TextureAsset : IDisposable
 	public unsafe TextureAsset LoadFromFile(string filepath, VkFormat format = VkFormat.Undefined)
 	{
 		tx = TextureLoader.LoadFromFile(filepath);
+		return ReadLoaded();
+	}
+
+	/// <summary>
+	/// Decodes size bytes at data; ext (".png", ".jpg", ...) picks the decoder.
+	/// </summary>
+	public unsafe TextureAsset LoadFromMemory(Ptr data, int size, string ext)
+	{
+		tx = TextureLoader.LoadFromMemory(new ReadOnlySpan<byte>(data, size), TextureLoader.GetFormatType(ext));
+		return ReadLoaded();
+	}
+
+	/// <summary>
+	/// Takes a copy of pixel data read back from the GPU: one mip level, layers packed one after the
+	/// other.
+	/// </summary>
+	internal unsafe TextureAsset SetReadback(ReadOnlySpan<byte> data, VkExtent3D extent, VkFormat format, int arrayLayers)
+	{
+		Dispose();
+		Pointer = (Ptr)System.Runtime.InteropServices.NativeMemory.Alloc((nuint)data.Length);
+		ownsPointer = true;
+		data.CopyTo(new Span<byte>(Pointer, data.Length));
+		Size = data.Length;
+		Extent = extent;
+		Format = format;
+		MipLevels = 1;
+		MipLevelSizes = [data.Length];
+		ArrayLayers = arrayLayers;
+		return this;
+	}
+
+	private unsafe TextureAsset ReadLoaded()
+	{
 		gli = tx as GliTexture;
 		stb = tx as StbTexture;
 
@@ -278,6 +313,10 @@ public class TextureAsset : IDisposable
 		{
 			if (tx != null)
 				TextureLoader.Unload(tx);
+			if (ownsPointer)
+				System.Runtime.InteropServices.NativeMemory.Free(Pointer);
+
+			ownsPointer = false;
 
 			tx  = null;
 			gli = null;

@@ -6,6 +6,7 @@ using Ellatix.Memory;
 using Ellatix.Numerics;
 using Ellatix.VulkanApi;
 using Ellatix.VulkanApi.Abstractions;
+using Valdetor.Rendering;
 using static Ellatix.Buffers.BinaryWriterExtensions;
 
 
@@ -68,6 +69,32 @@ public partial class TextureImg : IDisposable
         var ta = new TextureAsset(name);
 
         return ReadbackInto(ta);
+    }
+
+    /// <summary>
+    /// Copies mip level 0 of every layer into ta and waits for the copy. The image is expected in
+    /// ShaderReadOnlyOptimal, where UploadImage leaves it, and is returned to it.
+    /// </summary>
+    public TextureAsset ReadbackInto(TextureAsset ta)
+    {
+        var range = new VkImageSubresourceRange { AspectMask = VkImageAspectFlags.Color, LevelCount = 1, LayerCount = ArrayLayers };
+        using var pool = BVR.Device.CreateStagingPool(BVR.Renderer.Queues.Graphics, 1);
+        var cmd = pool.NextCommandBuffer();
+        var staging = pool.AddStagingBuffer(Image.AllocationInfo.MemAllocationInfo.AllocSize);
+
+        cmd.Begin(VkCommandBufferUsageFlags.OneTimeSubmit);
+        cmd.TransitionImages2([new ImageTransition(Image.VkImage, ImageBarrierInfo.Presets.ShaderReadOnlyAny, ImageBarrierInfo.Presets.TransferSrcOptimal, range)]);
+        cmd.CopyImageToBuffer(Image.VkImage, VkImageLayout.TransferSrcOptimal, staging.VkBuffer, [new VkBufferImageCopy
+        {
+            ImageSubresource = new VkImageSubresourceLayers { AspectMask = VkImageAspectFlags.Color, LayerCount = ArrayLayers },
+            ImageExtent = Extent,
+        }]);
+        cmd.TransitionImages2([new ImageTransition(Image.VkImage, ImageBarrierInfo.Presets.TransferSrcOptimal, ImageBarrierInfo.Presets.ShaderReadOnlyAny, range)]);
+        cmd.End();
+        pool.Submit().Wait();
+
+        using var mapped = staging.Map();
+        return ta.SetReadback(mapped.AsSpan(), Extent, Format, ArrayLayers);
     }
 
     public TextureImg WithDefaultImageView(VkImageViewType imageViewType, VkImageAspectFlags imgAspectFlags)

@@ -176,7 +176,7 @@ public class Transform
     public void SetLocalRotation(float4x4 rotation)
     {
         float3 pos, scale; floatQuat rot;
-        float4x4.Decompose(l2p, out scale, out rot, out pos);
+        float4x4.Decompose(this.l2p, out scale, out rot, out pos);
         // Scale, then rotation, then translation keeps the existing position and scale while
         // replacing rotation.
         float4x4 l2p = float4x4.CreateScale(scale) * rotation * float4x4.CreateTranslation(pos);
@@ -186,7 +186,7 @@ public class Transform
     public void SetLocalRotation(floatQuat rotation)
     {
         float3 pos, scale; floatQuat rot;
-        float4x4.Decompose(l2p, out scale, out rot, out pos);
+        float4x4.Decompose(this.l2p, out scale, out rot, out pos);
         float4x4 l2p = float4x4.CreateScale(scale) * float4x4.CreateFromQuaternion(rotation) * float4x4.CreateTranslation(pos);
         SetL2P(l2p);
     }
@@ -212,7 +212,7 @@ public class Transform
     {
         // decompose world
         double3 pos, scale; doubleQuat rot;
-        double4x4.Decompose(l2w, out scale, out rot, out pos);
+        double4x4.Decompose(this.l2w, out scale, out rot, out pos);
         // compose new world
         double4x4 l2w = double4x4.CreateScale(scale) * double4x4.CreateFromQuaternion(rotation) * double4x4.CreateTranslation(pos);
         // Only the rotation changes in world space; world position and scale are kept, then
@@ -239,7 +239,7 @@ public class Transform
     public void SetLocalScale(float3 scale)
     {
         float3 pos, scaleOld; floatQuat rot;
-        float4x4.Decompose(l2p, out pos, out rot, out scaleOld);
+        float4x4.Decompose(this.l2p, out pos, out rot, out scaleOld);
         float4x4 l2p = float4x4.CreateScale(scale) * float4x4.CreateFromQuaternion(rot) * float4x4.CreateTranslation(scaleOld);
         SetL2P(l2p);
     }
@@ -266,7 +266,7 @@ public class Transform
     public void SetLocalPosRot(float3 translation, floatQuat rotation)
     {
         float3 pos, scaleOld; floatQuat rotOld;
-        float4x4.Decompose(l2p, out scaleOld, out rotOld, out pos);
+        float4x4.Decompose(this.l2p, out scaleOld, out rotOld, out pos);
         float4x4 l2p = float4x4.CreateScale(scaleOld) * float4x4.CreateFromQuaternion(rotation) * float4x4.CreateTranslation(translation);
         SetL2P(l2p);
     }

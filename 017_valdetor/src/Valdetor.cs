@@ -49,6 +49,13 @@ namespace Valdetor
         public PhysicalDevice PhysicalDevice { get; }
         public DeviceEx Device { get; }
 
+        /// <summary>
+        /// On the main window's context, at the main pass sample count.
+        /// </summary>
+        public DrawRenderer() : this(BVR.RenderContext, BVR.MainPassSampleCount, null)
+        {
+        }
+
         public DrawRenderer(RenderContext inContext, VkSampleCountFlags sampleCount, VkAllocator allocator)
         {
             _context = inContext;

@@ -113,6 +113,21 @@ public static class BVR
     internal static Stopwatch AppSw { get; set; } = null!;
     internal static Stopwatch FrameSw { get; set; } = null!;
     public static int ResourceFrameIndex => App.Instance.ResourceFrameIndex;
+
+    /// <summary>
+    /// The ImGui renderer of the main window.
+    /// </summary>
+    public static Ellatix.ImGuiApi.Backends.VulkanBackend Imgui => App.Instance.VulkanImGuiBackend;
+
+    /// <summary>
+    /// For a frame drawn outside App's loop (the loading screen): restarts the frame clock and
+    /// counts the frame.
+    /// </summary>
+    public static void StartFrame()
+    {
+        FrameSw.Restart();
+        frameCount++;
+    }
 }
 
 /// <summary>
@@ -247,6 +262,47 @@ public class Camera : Rendering.IDscSet
     // Cut-away override plane.
     public CutawayPlane cutaway = default;
     public uint HiddenInstanceBits = 0;
+
+    /// <summary>
+    /// uboSlotCount 0 gives one UBO slot per frame in flight. Set 0 of every pipeline: binding 0 is
+    /// the CameraUBO, binding 1 the CutawayUBO.
+    /// </summary>
+    public unsafe Camera(int uboSlotCount)
+    {
+        transform = new Transform();
+        int slotCount = uboSlotCount > 0 ? uboSlotCount : BVR.RenderContext.FramesInFlight;
+        const VkShaderStageFlags stages = VkShaderStageFlags.Vertex | VkShaderStageFlags.Fragment | VkShaderStageFlags.Compute;
+
+        CameraUBOLayout = BVR.Device.CreateDescriptorSetLayout(new() { Bindings = [
+            new() { Binding = 0, DescriptorType = VkDescriptorType.UniformBuffer, DescriptorCount = 1, StageFlags = stages },
+            new() { Binding = 1, DescriptorType = VkDescriptorType.UniformBuffer, DescriptorCount = 1, StageFlags = stages },
+        ]});
+        dscpool = BVR.Device.CreateDescriptorPool(new() {
+            MaxSets = slotCount,
+            PoolSizes = [ new() { Type = VkDescriptorType.UniformBuffer, DescriptorCount = 2 * slotCount } ]
+        });
+
+        ubos = new BufferEx[slotCount];
+        uboMaps = new MappedMemory[slotCount];
+        cutawayUbos = new BufferEx[slotCount];
+        cutawayMaps = new MappedMemory[slotCount];
+        uboDscSets = new VkDescriptorSet[slotCount];
+        for (int i = 0; i < slotCount; i++)
+        {
+            ubos[i] = CreateUbo($"Camera.CameraUBO[{i}]", ByteSize.Of<CameraUBO>());
+            uboMaps[i] = ubos[i].Map();
+            cutawayUbos[i] = CreateUbo($"Camera.CutawayUBO[{i}]", ByteSize.Of<CutawayUBO>());
+            cutawayMaps[i] = cutawayUbos[i].Map();
+            uboDscSets[i] = BVR.Device.AllocateDescriptorSet(dscpool, CameraUBOLayout);
+
+            VkDescriptorBufferInfo cameraInfo = new() { Buffer = ubos[i].VkBuffer, Offset = ByteSize.Zero, Range = ByteSize.Of<CameraUBO>() };
+            VkDescriptorBufferInfo cutawayInfo = new() { Buffer = cutawayUbos[i].VkBuffer, Offset = ByteSize.Zero, Range = ByteSize.Of<CutawayUBO>() };
+            BVR.Device.UpdateDescriptorSets([
+                new() { DescriptorType = VkDescriptorType.UniformBuffer, DstSet = uboDscSets[i], DstBinding = 0, DescriptorCount = 1, BufferInfo = &cameraInfo },
+                new() { DescriptorType = VkDescriptorType.UniformBuffer, DstSet = uboDscSets[i], DstBinding = 1, DescriptorCount = 1, BufferInfo = &cutawayInfo },
+            ]);
+        }
+    }
 
     private static BufferEx CreateUbo(string name, ByteSize size) => BVR.Device.CreateBuffer(new()
     {

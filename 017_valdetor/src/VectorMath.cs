@@ -527,6 +527,13 @@ public static class VectorMath
         return new double3(roll * (180f / Math.PI), pitch * (180f / Math.PI), yaw * (180f / Math.PI));
     }
 
+    /// <summary>
+    /// NaN or infinite.
+    /// </summary>
+    public static bool IsInvalid(this float v) => !float.IsFinite(v);
+
+    public static bool IsInvalid(this double v) => !double.IsFinite(v);
+
     public static bool IsInvalid(this float2 q)
     {
         return q.X.IsInvalid() || q.Y.IsInvalid();

@@ -222,6 +222,20 @@ public class ViewWindow : IDisposable
       compositeTarget.FrameBuffer = BVR.Device.CreateFramebuffer(ref framebufferInfo);
    }
    /// <summary>
+   /// Puts the window at the top-left of monitor index's work area; false when there is no such
+   /// monitor.
+   /// </summary>
+   public bool MoveToMonitor(int index)
+   {
+      var monitors = Glfw.GetMonitors();
+      if (index < 0 || index >= monitors.Length)
+         return false;
+      monitors[index].GetMonitorWorkArea(out int2 position, out _);
+      Window.Position = position;
+      return true;
+   }
+
+   /// <summary>
    /// Resources go in dependency order. The GPU targets and the GUI backend go first, then the
    /// camera, then the render context that owns the swapchain, and the GLFW window last.
    /// </summary>

@@ -13,7 +13,7 @@ namespace Valdetor;
 /// Owns the instance, device and render context; setting changes only raise flags, and the actual
 /// rebuild happens later in RebuildFrameResources so it never runs mid-frame.
 /// </summary>
-public class VulkanRenderer : IDisposable
+public partial class VulkanRenderer : IDisposable
 {
     private readonly Action _onRebuildFrameResources;
 

@@ -2,12 +2,12 @@ global using Valdetor;
 global using Ellatix.VulkanApi;
 global using Ellatix.Numerics;
 global using Ellatix.Logging;
+global using KeyHash = valdetor.util.KeyHash;
 using System;
 using Ellatix.GlfwApi;
 using Ellatix.ImGuiApi;
-using Valdetor.BVR;
+using static Valdetor.BVR;
 using Valdetor.Gui;
-using Valdetor.LVR;
 using Valdetor.UI;
 
 namespace ValdetorEnv
@@ -30,10 +30,10 @@ namespace ValdetorEnv
             ScnEnv rootNode = new ScnEnv { name = nameof(ScnEnv) };
             // The mod library, sun and camera are attached before addScene so the caller's
             // callback can already reach them through the root node's fields.
-            rootNode.SubnodeOf(new ScnModLoader { name = "Mod Library" }).Aka(out rootNode.modLibrary);
-            rootNode.SubnodeOf(new ScnSun { name = "Sun" }).Aka(out rootNode.sun);
-            rootNode.SubnodeOf(new FreeLook(enabled: true) { name = nameof(FreeLook) }).Aka(
-                out rootNode.freeLook
+            new ScnModLoader { name = "Mod Library" }.SubnodeOf(rootNode).Aka(ref rootNode.modLibrary);
+            new ScnSun { name = "Sun" }.SubnodeOf(rootNode).Aka(ref rootNode.sun);
+            new FreeLook(enabled: true) { name = nameof(FreeLook) }.SubnodeOf(rootNode).Aka(
+                ref rootNode.freeLook
             );
 
             addScene(rootNode);

@@ -4,7 +4,7 @@ namespace ValdetorEnv;
 
 using Ellatix.Numerics;
 using Valdetor.Gui;
-using Valdetor.BVR;
+using static Valdetor.BVR;
 
 /// <summary>
 /// A free-flying camera. Input moves a target pose (endPos, endRot), and each frame the view
@@ -115,7 +115,7 @@ public class FreeLook : SubNode<BFNode>
         float3 forward = endRot * -float3.UnitZ;
         // Forward and back moves are flattened onto the horizontal plane so looking up or down
         // does not change altitude; right still follows the roll.
-        float3 forwardProjected = forward.ProjectOnPlane(float3.UnitY).Normalized();
+        float3 forwardProjected = VectorMath.ProjectOnPlane(forward, float3.UnitY).Normalized();
         float3 right = endRot * float3.UnitX;
 
         // Speed grows with height above zero and never drops below moveSpeed. For example, at Y =

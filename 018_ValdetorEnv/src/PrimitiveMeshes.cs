@@ -64,8 +64,8 @@ namespace ValdetorEnv
         public static Mesh UvSphere(
             string name,
             float radius,
-            int segments,
-            int rings
+            int sectors,
+            int stacks
         )
         {
             var pos = new List<float4>();
@@ -73,16 +73,16 @@ namespace ValdetorEnv
             var uv = new List<float4>();
             var idx = new List<uint>();
 
-            // The loop emits (rings + 1) * (segments + 1) vertices. The seam column is duplicated
+            // The loop emits (stacks + 1) * (sectors + 1) vertices. The seam column is duplicated
             // so u runs from 0 to 1, and each pole row repeats one point with differing u. For
-            // example, 8 segments and 4 rings give 45 vertices.
-            for (int r = 0; r <= rings; r++)
-            for (int s = 0; s <= segments; s++)
+            // example, 8 sectors and 4 stacks give 45 vertices.
+            for (int r = 0; r <= stacks; r++)
+            for (int s = 0; s <= sectors; s++)
             {
-                // rings and segments must be at least 1, or these divisions give NaN or infinity.
-                float v = (float)r / rings;
+                // stacks and sectors must be at least 1, or these divisions give NaN or infinity.
+                float v = (float)r / stacks;
                 float lat = v * MathF.PI;
-                float u = (float)s / segments;
+                float u = (float)s / sectors;
                 float lon = u * 2f * MathF.PI;
 
                 var n = new float3(
@@ -96,11 +96,11 @@ namespace ValdetorEnv
                 uv.Add(new float4(u, v, 0, 0));
             }
 
-            // The stride is segments + 1 because of the duplicated seam vertex; the indices reach
+            // The stride is sectors + 1 because of the duplicated seam vertex; the indices reach
             // down to the row below (i1).
-            uint stride = (uint)(segments + 1);
-            for (uint r = 0; r < rings; r++)
-            for (uint s = 0; s < segments; s++)
+            uint stride = (uint)(sectors + 1);
+            for (uint r = 0; r < stacks; r++)
+            for (uint s = 0; s < sectors; s++)
             {
                 uint i0 = r * stride + s;
                 uint i1 = i0 + stride;
@@ -122,12 +122,12 @@ namespace ValdetorEnv
         )
         {
             var mesh = new Mesh(name).WithBuffersFor(
-                    VertexChannels.POSITION_0 | VertexChannels.NORMAL_0 | VertexChannels.UV_0 |
-                    VertexChannels.TANGENT_0,
+                    VertexChannels.Position | VertexChannels.Normal | VertexChannels.TexCoord01 |
+                    VertexChannels.Tangent,
                     pos.Count
                 )
                 .WithIndexBuffer(VkIndexType.Uint32, idx.Count)
-                .Enabled();
+                .Enabled(true);
 
             // The mesh is placed at the origin; callers move it afterwards.
             mesh.l2w = double4x4.Identity;
@@ -135,10 +135,10 @@ namespace ValdetorEnv
             // tangents are not computed – fill with ones
             var tangents = Enumerable.Repeat(float4.One, pos.Count).ToArray();
 
-            Upload(mesh, VertexChannels.POSITION_0, pos.ToArray());
-            Upload(mesh, VertexChannels.NORMAL_0, nrm.ToArray());
-            Upload(mesh, VertexChannels.UV_0, uv.ToArray());
-            Upload(mesh, VertexChannels.TANGENT_0, tangents);
+            Upload(mesh, VertexChannels.Position, pos.ToArray());
+            Upload(mesh, VertexChannels.Normal, nrm.ToArray());
+            Upload(mesh, VertexChannels.TexCoord01, uv.ToArray());
+            Upload(mesh, VertexChannels.Tangent, tangents);
 
             uint[] indices = idx.ToArray();
             unsafe

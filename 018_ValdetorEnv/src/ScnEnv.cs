@@ -7,20 +7,13 @@ using Valdetor;
 using Valdetor.Rendering;
 using Valdetor.Rendering.Billboards;
 using Valdetor.Rendering.Std;
-using Valdetor.Rendering.Std.Geo;
 using Valdetor.UI;
 using Valdetor.util;
 using System.Collections.Generic;
 using System.Linq;
 using Valdetor.Rendering.Shadows;
-using Valdetor.Rendering.Std.Animation;
 using ModLibrary;
 using ModLibrary.Valdetor;
-using ModLibrary.Valdetor.Shadows;
-using ModLibrary.Valdetor.Std;
-using ModLibrary.Valdetor.Std.Geometry;
-using ModLibrary.Import.GLB;
-using ModLibrary.NFS;
 using Ellatix.GlfwApi;
 
 namespace ValdetorEnv
@@ -95,11 +88,11 @@ namespace ValdetorEnv
             App.gbuffer.AddRenderer(stdMeshRdrII);
             App.mbuffer.AddRenderer(stdMeshRdrII);
             App.AddMainPassRenderer(stdMeshRdrII);
-            // Registered as a shadow caster with AnyDraw, so every draw of this renderer also
-            // feeds the sun shadow map; the skinned renderer below uses InstanceArray instead.
-            App.sunShadowPass.AddCaster(stdMeshRdrII, ShadowFields.AnyDraw);
+            // Registered as a shadow caster for both shadow fields, so every draw of this renderer
+            // also feeds the sun shadow map, as does the skinned renderer below.
+            App.sunShadowPass.AddCaster(stdMeshRdrII, ShadowFields.Both);
 
-            billboardRdr = new BillboardRenderer(stdTextures, maxBillboards: 16384)
+            billboardRdr = new BillboardRenderer(stdTextures, instanceCapacity: 16384)
                 .UseComputeShaderSrc(new ShaderSource("Content/Shaders/billboard/billboard.comp"))
                 .UseGbShaderSrcs(new ShaderSource("Content/Shaders/billboard/gbuffer/billboardgb.vert", "Content/Shaders/billboard/gbuffer/billboardgb.frag"), new ShaderSource("Content/Shaders/billboard/gbuffer/billboardgb.vert", "Content/Shaders/billboard/gbuffer/billboardgbhighlight.frag"))
                 .UseMainShaderSrcs(new ShaderSource("Content/Shaders/billboard/billboard.vert", "Content/Shaders/billboard/billboard.frag"))
@@ -115,7 +108,7 @@ namespace ValdetorEnv
                 .Init(camera, stdTextures, stdMaterials, stdLights, shadowReceiver, shadowCaster);
             App.gbuffer.AddRenderer(stdSkinnedMeshRdr);
             App.AddMainPassRenderer(stdSkinnedMeshRdr);
-            App.sunShadowPass.AddCaster(stdSkinnedMeshRdr, ShadowFields.InstanceArray);
+            App.sunShadowPass.AddCaster(stdSkinnedMeshRdr, ShadowFields.Both);
 
             
             // Build any mkII renderer instances described by mods.
@@ -150,7 +143,7 @@ namespace ValdetorEnv
                     if (mkrRdr.DrawsMBuffer)
                         App.mbuffer.AddRenderer(mkrRdr);
                     App.AddMainPassRenderer(mkrRdr);
-                    App.sunShadowPass.AddCaster(mkrRdr, ShadowFields.AnyDraw);
+                    App.sunShadowPass.AddCaster(mkrRdr, ShadowFields.Both);
                 }
             };
 
@@ -424,7 +417,7 @@ namespace ValdetorEnv
                 if (mkrRdr.DrawsMBuffer)
                     App.mbuffer.AddRenderer(mkrRdr);
                 App.AddMainPassRenderer(mkrRdr);
-                App.sunShadowPass.AddCaster(mkrRdr, ShadowFields.AnyDraw);
+                App.sunShadowPass.AddCaster(mkrRdr, ShadowFields.Both);
             }
         }
 

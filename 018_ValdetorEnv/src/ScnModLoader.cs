@@ -2,12 +2,7 @@ using System.Threading.Tasks;
 using Ellatix.Assets.Loading;
 using Ellatix.Logging;
 using Valdetor;
-using Valdetor.Assets;
-using Valdetor.Importing;
-using ModLibrary.Commands;
 using ModLibrary;
-using ModLibrary.Logging;
-using ModLibrary.Serialization;
 using ModLibrary.Valdetor;
 
 namespace ValdetorEnv;
@@ -85,7 +80,7 @@ public class ScnModLoader : SubNode<ScnEnv>
         // here, so that <SoundTrigger behavior="X"> in sound XML resolves mod-defined behaviors.
         valdetor.Audio.SoundRegistry.LookupBehavior = id => ModLoader.Get<SoundBehavior>(KeyHash.Make(id));
 
-        App.Instance.gameUI.RegisterPanel(valdetor.UI.UILogic.DebugPanel+"ModLoader", DrawImGUI);
+        App.Instance.gameUI.RegisterPanel(Valdetor.UI.UILogic.DebugPanel+"ModLoader", DrawImGUI);
 
         // Loading runs off the main thread; only the completion block below returns to the main
         // thread before signalling.
@@ -147,7 +142,7 @@ public class ScnModLoader : SubNode<ScnEnv>
 
     public override void Dispose()
     {
-        App.Instance.gameUI.UnregisterPanel(valdetor.UI.UILogic.DebugPanel+"ModLoader");
+        App.Instance.gameUI.UnregisterPanel(Valdetor.UI.UILogic.DebugPanel+"ModLoader");
         base.Dispose();
     }
 }

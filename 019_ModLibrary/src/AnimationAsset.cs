@@ -3,6 +3,8 @@ using ModLibrary;
 using ModLibrary.Valdetor;
 using ModLibrary.Gui;
 
+namespace ModLibrary.Valdetor;
+
 /// <summary>
 /// animation from a skeletal mesh
 /// </summary>
@@ -28,7 +30,7 @@ public class AnimationAsset : FileValue
     public AnimationEventValue[]? Events;
 
     [XmlIgnore]
-    public Valdetor.Rendering.SkeletalAnimation? Animation;
+    public global::Valdetor.Rendering.SkeletalAnimation? Animation;
 
     /// <summary>
     /// Loads the glTF file at ModPath and builds the animation selected by Index; Events are
@@ -37,12 +39,12 @@ public class AnimationAsset : FileValue
     protected override internal void OnAssetFileLoad()
     {
         base.OnAssetFileLoad();
-        var loader = new Valdetor.Rendering.GltfLoader();
+        var loader = new global::Valdetor.Rendering.GltfLoader();
         loader.LoadFile(ModPath);
         
         // With no Compression element, compression is off and tolerance is 0; an empty element
         // turns it on with the default 0.5.
-        var cinfo = new Valdetor.Rendering.AnimationCompression.CompressionInfo()
+        var cinfo = new global::Valdetor.Rendering.AnimationCompression.CompressionInfo()
         {
             compress = compressionInfo != null,
             tolerance = compressionInfo?.Tolerance ?? 0f

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Xml.Serialization;
-using LibrarySystem;
 using ModLibrary.Gui;
 
 namespace ModLibrary;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using Ellatix.Logging;
-using LibrarySystem;
 using ModLibrary.Gui;
 using Tomlet.Attributes;
 using static Tomlet.TomletMain;

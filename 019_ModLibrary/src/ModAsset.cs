@@ -1,6 +1,5 @@
 using System;
 using System.Xml.Serialization;
-using LibrarySystem;
 using ModLibrary.Gui;
 
 namespace ModLibrary;

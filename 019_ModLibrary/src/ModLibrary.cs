@@ -219,7 +219,7 @@ public class Loading : SetupTaskBase, IDisposable {
 		var pRenderPassBegin = new VkRenderPassBeginInfo {
 			RenderPass = BVR.CompositingPass,
 			Framebuffer = resources.Framebuffer,
-			RenderArea = new VkRect2D(BVR.MainWindowExtent),
+			RenderArea = new VkRect2D { Extent = BVR.MainWindowExtent },
 			ClearValues = (VkClearValue*)BVR.Renderer.DefaultClearValues.Ptr,
 			ClearValueCount = (int)BVR.Renderer.DefaultClearValues.Count,
 		};
@@ -262,7 +262,7 @@ public class Loading : SetupTaskBase, IDisposable {
 		ImGui.SetNextWindowViewport(ImGui.GetMainViewport().ID);
 		ImGui.SetNextWindowPos(ImGui.GetMainViewport().Pos, ImGuiCond.Always, default);
 		ImGui.Begin(_uiTitle, windowFlags);
-		var windowSize = (float2)BVR.Window.Size;
+		var windowSize = float2.Unpack(BVR.Window.Size);
 		ImGui.SetWindowSize(windowSize, ImGuiCond.Always);
 		SetCurrentWindowToCenter(ImGuiCond.Always);
 		ImGui.SetCursorPosY(windowSize.Y / 2 - ImGui.GetTextLineHeightWithSpacing());
@@ -275,7 +275,7 @@ public class Loading : SetupTaskBase, IDisposable {
 				// Names starting with "##" are tracked but hidden, in keeping with ImGui's
 				// hidden-label convention.
 				if (task.Name.NotNullOrEmpty() && task.Name.StartsWith("##") == false) {
-					Text(task.Name, Color.Preset.Gray, TextAlignment.Center);
+					Text(task.Name, Color.Gray, TextAlignment.Center);
 				}
 			}
 		}

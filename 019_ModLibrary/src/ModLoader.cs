@@ -8,13 +8,10 @@ using System.Xml.Serialization;
 using Ellatix.VulkanApi.Abstractions;
 using Valdetor.Rendering.Std;
 using Ellatix.ImGuiApi;
-using Ellatix.ImGuiApi.Abstractions;
 using Ellatix.VulkanApi;
 using Ellatix.Logging;
 using Valdetor;
 using ModLibrary.Valdetor;
-using ModLibrary.Graphic;
-using ModLibrary.Values;
  
 namespace ModLibrary;
 
@@ -263,6 +260,8 @@ public static class ModLoader
         return null;
     }
 
+    public static T Get<T>(string id) where T : class, IKeyed => Get<T>(KeyHash.Make(id.AsSpan()));
+
     public static void RegisterOrReplaceAsset(ModAsset asset)
     {
         AllAssets.RegisterOrReplace(asset);
@@ -443,7 +442,7 @@ public static class ModLoader
         {
             // Each binder gets its own staging pool, so parallel binders never share one; the pool
             // is disposed when that binder's Bind returns.
-            using var staging = BVR.Device.CreateStagingPool(BVR.RenderContext.Graphics);
+            using var staging = BVR.Device.CreateStagingPool(BVR.RenderContext.Graphics, 1);
             binder.Bind(staging);
             return ValueTask.CompletedTask;
         });
@@ -513,7 +512,7 @@ public static class ModLoader
         // Waits for the GPU to go idle before any asset is rebuilt, so resources still in use by
         // in-flight frames are not replaced under them.
         BVR.Device.WaitIdle();
-        using var staging = BVR.Device.CreateStagingPool(BVR.RenderContext.Graphics);
+        using var staging = BVR.Device.CreateStagingPool(BVR.RenderContext.Graphics, 1);
         var ctx = new ReloadContext(staging);
 
         var refreshed = new List<ModAsset>(closure.Count);

@@ -1,6 +1,6 @@
 using System.Xml.Serialization;
 using Ellatix.Numerics;
-using Ellatix.Numerics.Color;
+using static Ellatix.Numerics.Color;
 
 namespace ModLibrary;
 

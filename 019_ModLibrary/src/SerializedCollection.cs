@@ -16,6 +16,11 @@ public class SerializedCollection<T> where T : ILibraryData, IListable
 
     public string Name { get; private set; } = null!;
 
+    public SerializedCollection(string name)
+    {
+        Name = name;
+    }
+
     /// <summary>
     /// Items with a null or empty Id are never registered; a duplicate hash keeps the first item
     /// and returns false.

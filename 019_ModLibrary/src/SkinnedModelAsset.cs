@@ -4,6 +4,8 @@ using ModLibrary;
 using ModLibrary.Valdetor;
 using ModLibrary.Gui;
 
+namespace ModLibrary.Valdetor;
+
 /// <summary>
 /// gltf skinned mesh model asset
 /// </summary>
@@ -17,7 +19,7 @@ public class SkinnedModelAsset : FileValue
     public List<AttachPointDef> AttachPoints = new List<AttachPointDef>();
 
     [XmlIgnore]
-    public Valdetor.SkinnedModel? SkinnedModel;
+    public global::Valdetor.SkinnedModel? SkinnedModel;
     [XmlIgnore]
     public GltfLoader? GltfLoader;
 
@@ -44,7 +46,7 @@ public class SkinnedModelAsset : FileValue
         GltfLoader = new GltfLoader();
         GltfLoader.LoadFile(ModPath);
         // Complementing None sets every vertex import flag, so all vertex attributes are imported.
-        SkinnedModel = GltfLoader.Mesh.LoadSkinnedModel(~Valdetor.Rendering.GltfMeshLoading.VertexImportFlags.None);
+        SkinnedModel = GltfLoader.Mesh.LoadSkinnedModel(~global::Valdetor.Rendering.GltfMeshLoading.VertexImportFlags.None);
 
         // The stored transform is applied only when it is valid; otherwise the model keeps the
         // transform it was loaded with.

@@ -1,5 +1,7 @@
 using ModLibrary;
 
+namespace ModLibrary.Valdetor;
+
 /// <summary>
 /// skinned model reference
 /// </summary>
@@ -8,7 +10,7 @@ public class SkinnedModelReference : AssetReference<SkinnedModelAsset>
     /// <summary>
     /// Returns null when the asset is missing or its file has not been loaded yet.
     /// </summary>
-    public Valdetor.SkinnedModel? GetModel()
+    public global::Valdetor.SkinnedModel? GetModel()
     {
         return GetAsset()?.SkinnedModel;
     }

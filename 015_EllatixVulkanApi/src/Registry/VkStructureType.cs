@@ -391,6 +391,7 @@ public enum VkStructureType
     PhysicalDeviceDriverProperties = 1000196000,
     PhysicalDeviceFloatControlsProperties = 1000197000,
     PhysicalDeviceDepthStencilResolveProperties = 1000199000,
+    SubpassDescriptionDepthStencilResolve = 1000199001,
     PhysicalDeviceComputeShaderDerivativesFeaturesKHR = 1000201000,
     PhysicalDeviceMeshShaderFeaturesNV = 1000202000,
     PhysicalDeviceMeshShaderPropertiesNV = 1000202001,

@@ -4,9 +4,9 @@ namespace valdetor.Audio;
 
 /// <summary>
 /// The game's sound system (SoundRegistry.Audio). Declared here with the members its callers use;
-/// the OpenAL device, voices and buses behind them are not written yet.
+/// the OpenAL device, voices and buses behind them are in GameAudio.OpenAl.cs.
 /// </summary>
-public class GameAudio : IDisposable
+public partial class GameAudio : IDisposable
 {
     /// <summary>Returns the camera sounds are heard from.</summary>
     public static Func<Camera>? CameraProvider;
@@ -16,13 +16,4 @@ public class GameAudio : IDisposable
     public float RolloffFactor = 1f;
 
     public void PlaySound(SoundEvent soundEvent) => PlaySound(soundEvent, default, 1f);
-
-    public void PlaySound(SoundEvent soundEvent, SpatialAudio spatial, float volume)
-    {
-        throw new NotImplementedException();
-    }
-
-    public void Dispose()
-    {
-    }
 }

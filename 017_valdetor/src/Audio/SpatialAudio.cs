@@ -37,7 +37,7 @@ public struct SpatialAudio
         return result;
     }
 
-    public readonly double Distance() => double3.Length(ViewPosition);
+    public readonly double Distance() => ViewPosition.Length();
 
     public readonly float3 PositionView() => new((float)ViewPosition.X, (float)ViewPosition.Y, (float)ViewPosition.Z);
 

@@ -52,6 +52,30 @@ public ref struct SpanBuilder
             _overflowed = true;
     }
 
+    /// <summary>
+    /// Formats straight into the buffer; a number that does not fit is dropped whole.
+    /// </summary>
+    [MethodImpl(MethodImplOptions.AggressiveInlining)]
+    public void Append(double value, string format)
+    {
+        if (value.TryFormat(_buffer[_pos..], out int n, format))
+            _pos += n;
+        else
+            _overflowed = true;
+    }
+
+    [MethodImpl(MethodImplOptions.AggressiveInlining)]
+    public void Append(long value)
+    {
+        if (value.TryFormat(_buffer[_pos..], out int n))
+            _pos += n;
+        else
+            _overflowed = true;
+    }
+
+    [MethodImpl(MethodImplOptions.AggressiveInlining)]
+    public void Append(int value) => Append((long)value);
+
     public static implicit operator ReadOnlySpan<char>(SpanBuilder sb) => sb.Written;
     public static implicit operator ImString(SpanBuilder sb) => sb.Written;
 

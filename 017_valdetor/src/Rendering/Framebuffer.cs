@@ -72,11 +72,11 @@ public class Framebuffer(DeviceEx device) : IDisposable
         }
     }
 
-    public Framebuffer CreateAttachment(int iAtt, VkFormat format, VkImageUsageFlags usage, VkSampleCountFlags sampleCount, int mipLevels, string vkDebugName = "")
+    public Framebuffer CreateAttachment(int index, VkFormat format, VkImageUsageFlags usage, VkSampleCountFlags samples = VkSampleCountFlags.Count1, int mipLevels = 1, string name = "")
     {
-        ReleaseSlot(iAtt);
+        ReleaseSlot(index);
 
-        ref var att = ref Attachments[iAtt];
+        ref var att = ref Attachments[index];
 
         const VkImageUsageFlags depthUsage = VkImageUsageFlags.DepthStencilAttachment;
         const VkImageUsageFlags colourUsage = VkImageUsageFlags.ColorAttachment;
@@ -107,7 +107,7 @@ public class Framebuffer(DeviceEx device) : IDisposable
             Extent = Extent,
             MipLevels = mipLevels,
             ArrayLayers = 1,
-            Samples = sampleCount,
+            Samples = samples,
             Tiling = VkImageTiling.Optimal,
             Usage = usage | VkImageUsageFlags.Sampled | VkImageUsageFlags.InputAttachment,
             InitialLayout = VkImageLayout.Undefined
@@ -124,7 +124,7 @@ public class Framebuffer(DeviceEx device) : IDisposable
 
         att.ImageView = Device.CreateImageView(new VkImageViewCreateInfo { Image = att.Image, ViewType = viewType3D, Format = format, SubresourceRange = att.SubresourceRange });
 
-        Attachments[iAtt] = att;
+        Attachments[index] = att;
         return this;
     }
 

@@ -104,7 +104,7 @@ public static class GltfLoaderUtils
     /// Copies MAT4/FLOAT data, such as inverse bind matrices, straight into float4x4 with no
     /// handedness change.
     /// </summary>
-    public static unsafe float4x4[] ReadMat4Buffer(GltfLoader loader, int accessorIndex)
+    public static unsafe float4x4[] ReadMat4Buffer(this GltfLoader loader, int accessorIndex)
     {
         var accessor = loader.modelGltf.Accessors[accessorIndex];
         if (accessor.Type != Accessor.TypeEnum.MAT4 || accessor.ComponentType != Accessor.ComponentTypeEnum.FLOAT)

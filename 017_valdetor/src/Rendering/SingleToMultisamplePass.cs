@@ -57,12 +57,12 @@ public static partial class SingleToMultisamplePass
         // Create descriptor pool
         DescriptorPoolEx.CreateInfo poolInfo = new()
         {
-            MaxSets = (uint)ViewportCount,
+            MaxSets = (int)ViewportCount,
             PoolSizes =
             [
                 new VkDescriptorPoolSize
                 {
-                    DescriptorCount = (uint)ViewportCount,
+                    DescriptorCount = (int)ViewportCount,
                     Type = VkDescriptorType.CombinedImageSampler
                 }
             ]
@@ -84,6 +84,39 @@ public static partial class SingleToMultisamplePass
         var dSetLayout = (VkDescriptorSetLayout)DescriptorSetLayout;
         PipelineLayout = renderer.Device.CreatePipelineLayout([dSetLayout], pushConstantRanges: []);
         BuildPipeline();
+    }
+
+    /// <summary>
+    /// A full-screen triangle sampling binding 0, drawn with dynamic rendering into the
+    /// multisampled colour image of the main pass target at the main pass sample count.
+    /// </summary>
+    private static unsafe void BuildPipeline()
+    {
+        var device = BVR.Renderer.Device;
+        using var stages = device.CreateShaderStages("Content/Shaders/compositing/screenspace.vert", "Content/Shaders/compositing/singletomultisample.frag");
+        var vertexInput = new VertexInput(0, 0);
+        VkFormat colorFormat = GetViewportRT(0).ColorFormat;
+        var renderingInfo = new VkPipelineRenderingCreateInfo
+        {
+            ColorAttachmentCount = 1,
+            ColorAttachmentFormats = &colorFormat,
+        };
+
+        Pipeline = device.CreateGraphicsPipeline(default, new VkGraphicsPipelineCreateInfo
+        {
+            Next = &renderingInfo,
+            Layout = PipelineLayout,
+            StageCount = stages.Count,
+            Stages = stages,
+            VertexInputState = vertexInput,
+            InputAssemblyState = Presets.InputAssembly.TriangleList,
+            RasterizationState = Presets.Rasterization.Fill.CullNone,
+            MultisampleState = BVR.GetMainpassMultisampleState(),
+            DepthStencilState = RenderingPresets.ReverseZDepthStencil.NoDepthTest,
+            ColorBlendState = Presets.BlendState.BlendColorAlpha,
+            ViewportState = BVR.RenderContext.GetViewportState(),
+            DynamicState = BVR.RenderContext.GetDynamicStateInfo(),
+        });
     }
 
     public static unsafe void UpdateDescriptorSets()
@@ -180,7 +213,7 @@ public static partial class SingleToMultisamplePass
             Flags = VkRenderingFlags.None,
             RenderArea = new VkRect2D
             {
-                Extent = new VkExtent2D((uint)viewport.Size.X, (uint)viewport.Size.Y)
+                Extent = new VkExtent2D((int)viewport.Size.X, (int)viewport.Size.Y)
             },
             LayerCount = 1,
             ViewMask = 0,

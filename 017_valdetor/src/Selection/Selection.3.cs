@@ -13,6 +13,8 @@ public enum SelectionChannels
 	Hover = 1 << 1,
 	SelA = 1 << 2,   // local selection screenframe.SelectionChannel
 	SelB = 1 << 3,   // global selection multi-screen.VisibleScreens
+	Pick = 1 << 0,   // may be picked by clicking
+	Editor = 1 << 4, // shown to the editor tools
 	Default = Hover | SelA,
 	/// <summary>
 	/// All sets every bit, including ones not yet named.

@@ -224,6 +224,9 @@ public partial class FontManager
         Log.Info($"Font family set to '{_activeFamily.Id}'.");
     }
 
+    /// Pops the font SetFont left pushed, so the frame ends with ImGui's font stack as it began.
+    public void OnFrameEnd() { if (fontActive) { ImGui.PopFont(); fontActive = false; } }
+
     public void SetFont(string fontName, float _fontScale = 1)
     {
         // Only one font pushed through this manager is kept on the ImGui stack. Any previous one
@@ -310,6 +313,21 @@ public partial class FontManager
 
         if (_families.Count == 0)
             Log.Error($"No font families were defined in '{fontsFolder}'. Falling back to ImGui's built-in font.");
+    }
+
+    // One TTF file into the atlas. The config starts from ImGui's own defaults (atlas owns the
+    // data, no max advance, multiply and density 1) before the snap and density are applied.
+    private static unsafe ImFontPtr LoadFont(string path, ImFontAtlasPtr atlas, float sizePixels, bool pixelSnapH, float density)
+    {
+        var config = new ImFontConfig
+        {
+            FontDataOwnedByAtlas = true,
+            GlyphMaxAdvanceX = float.MaxValue,
+            RasterizerMultiply = 1f,
+            PixelSnapH = pixelSnapH,
+            RasterizerDensity = density,
+        };
+        return atlas.AddFontFromFileTTF(path, sizePixels, &config);
     }
 
     // Rebuilds the atlas from scratch with the active family. Each family is a

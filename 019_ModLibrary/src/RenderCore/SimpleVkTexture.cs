@@ -6,7 +6,6 @@ using Ellatix.TextureApi.Abstractions;
 using Ellatix.VulkanApi;
 using Ellatix.VulkanApi.Abstractions;
 using Valdetor;
-using Valdetor.Extensions;
 
 using System;
 using System.Diagnostics;
@@ -45,21 +44,21 @@ public partial class SimpleVkTexture : IDisposable
         /// <summary>
         /// A max dimension of zero or less disables reduction whatever method is passed.
         /// </summary>
-        public CreateOptions(int maxDimension, ReductionMethod reductionMethod, bool fillMipChain = false)
+        public CreateOptions(int maxDimension, ReductionMethod reductionMethod, bool allocateMipChain = false)
         {
             MaxDimension         = maxDimension;
             LevelReductionMethod = reductionMethod;
-            FillMipChain         = fillMipChain;
+            FillMipChain         = allocateMipChain;
         }
 
         /// <summary>
         /// No size limit; only controls whether a single-level texture gets a full mip chain.
         /// </summary>
-        public CreateOptions(bool fillMipChain)
+        public CreateOptions(bool allocateMipChain)
         {
             MaxDimension         = 0;
             LevelReductionMethod = ReductionMethod.None;
-            FillMipChain         = fillMipChain;
+            FillMipChain         = allocateMipChain;
         }
     }
 
@@ -136,7 +135,7 @@ public partial class SimpleVkTexture : IDisposable
             AllocRequiredProperties = VkMemoryPropertyFlags.DeviceLocal
         });
 
-        ImageViewEx = ImageEx.CreateImageView(imageViewType, FullRange);
+        ImageViewEx = ImageEx.CreateImageView(imageViewType, FullRange, VkAllocator.Null);
 
         var commandBuffer = stagingPool.NextCommandBuffer();
         commandBuffer.Begin(VkCommandBufferUsageFlags.OneTimeSubmit);
@@ -185,7 +184,7 @@ public partial class SimpleVkTexture : IDisposable
 
         // A caller range can restrict the view to some levels or layers; otherwise the view covers
         // the whole image.
-        ImageViewEx = ImageEx.CreateImageView(imageViewType, range ?? FullRange);
+        ImageViewEx = ImageEx.CreateImageView(imageViewType, range ?? FullRange, VkAllocator.Null);
     }
 
     /// <summary>
@@ -221,7 +220,7 @@ public partial class SimpleVkTexture : IDisposable
             AllocRequiredProperties = VkMemoryPropertyFlags.DeviceLocal
         });
 
-        ImageViewEx = ImageEx.CreateImageView(imageViewType, range ?? FullRange);
+        ImageViewEx = ImageEx.CreateImageView(imageViewType, range ?? FullRange, VkAllocator.Null);
     }
 
     /// <summary>
@@ -274,7 +273,7 @@ public partial class SimpleVkTexture : IDisposable
             AllocRequiredProperties = VkMemoryPropertyFlags.DeviceLocal
         });
 
-        ImageViewEx = ImageEx.CreateImageView(imageViewType, FullRange);
+        ImageViewEx = ImageEx.CreateImageView(imageViewType, FullRange, VkAllocator.Null);
 
         var commandBuffer = stagingPool.NextCommandBuffer();
         commandBuffer.Begin(VkCommandBufferUsageFlags.OneTimeSubmit);
@@ -324,7 +323,7 @@ public partial class SimpleVkTexture : IDisposable
             // down.
             descriptor.FirstMipLevel = ClosestMipToDimension(texture, options.MaxDimension);
             descriptor.MipLevels -= descriptor.FirstMipLevel;
-            var updatedExtent = texture.Extent(descriptor.FirstMipLevel);
+            var updatedExtent = texture.GetExtent(descriptor.FirstMipLevel);
             descriptor.Extent = new VkExtent3D(updatedExtent.X, updatedExtent.Y, updatedExtent.Z);
             break;
         // Declared before None but only reached for values outside the enum.
@@ -392,13 +391,13 @@ public partial class SimpleVkTexture : IDisposable
         {
             var stagingBuffer = stagingPool.AddStagingBuffer(stageRegions.RequiredBufferSizeBytes);
             VkUtils.StageTextureRegionsToBuffer(texture.Data.AsPointer(), stagingBuffer, stageRegions.StageBufferRegions, scaleFactor);
-            VkUtils.UploadBufferRegionsToImage(commandBuffer, stagingBuffer, ref ImageEx.AllocationInfo, stageRegions.CopyToImageRegions);
+            VkUtils.UploadBufferRegionsToImage(commandBuffer, stagingBuffer, in ImageEx.AllocationInfo, stageRegions.CopyToImageRegions);
         }
 
         // When only level 0 was written and the image holds more levels, the rest are generated
         // from it by blits, which is why the image needs TransferSrc.
         if (stageRegions.CopyToImageRegions.Max(region => region.BaseLevel) == 0 && MipMapCount > 1)
-            VkUtils.GenerateMipmaps(commandBuffer, ref ImageEx.AllocationInfo);
+            VkUtils.GenerateMipmaps(commandBuffer, in ImageEx.AllocationInfo);
     }
 
 
@@ -411,11 +410,11 @@ public partial class SimpleVkTexture : IDisposable
         lock (_allocator)
         {
             var stagingResult = stagingPool.AddStagingBuffer<byte>(rawData);
-            VkUtils.UploadBufferToImage(commandBuffer, stagingResult.VkBuffer, ref ImageEx.AllocationInfo, mipSizes, explicitLayer);
+            VkUtils.UploadBufferToImage(commandBuffer, stagingResult.VkBuffer, in ImageEx.AllocationInfo, mipSizes, explicitLayer);
         }
 
         if (mipSizes.Length == 1 && MipMapCount > 1)
-            VkUtils.GenerateMipmaps(commandBuffer, ref ImageEx.AllocationInfo);
+            VkUtils.GenerateMipmaps(commandBuffer, in ImageEx.AllocationInfo);
     }
 
     /// <summary>

@@ -375,19 +375,19 @@ public class ChannelWrapper : IChannel
 
     public void HandleFade(double deltaTime)
     {
-        if (FadeState == FadeState.Stationary) return;
+        if (FadeState == FadeState.None) return;
 
         switch (FadeState)
         {
             case FadeState.FadingIn:
-                if (SoundAsset.FadeIn == null) { FadeState = FadeState.Stationary; return; }
+                if (SoundAsset.FadeIn == null) { FadeState = FadeState.None; return; }
                 // The step is deltaTime/Time, clamped to one full step per frame; e.g. Time 2 s at
                 // 0.5 s per frame reaches 1 after four frames.
                 FadeVolumeMultiplier += float.Clamp((float)deltaTime / SoundAsset.FadeIn.Time, 0f, 1f);
-                if (FadeVolumeMultiplier >= 1f) { FadeVolumeMultiplier = 1f; FadeState = FadeState.Stationary; }
+                if (FadeVolumeMultiplier >= 1f) { FadeVolumeMultiplier = 1f; FadeState = FadeState.None; }
                 break;
             case FadeState.FadingOut:
-                if (SoundAsset.FadeOut == null) { FadeState = FadeState.Stationary; return; }
+                if (SoundAsset.FadeOut == null) { FadeState = FadeState.None; return; }
                 FadeVolumeMultiplier -= float.Clamp((float)deltaTime / SoundAsset.FadeOut.Time, 0f, 1f);
                 // The fade-out ends by releasing the voice; FadeState stays FadingOut afterwards.
                 if (FadeVolumeMultiplier <= 0f) StopImmediate();

@@ -16,6 +16,12 @@ public class ClusterChannelWrapper : MultiChannelWrapper, IClusterChannel
     public int SubscribedCount => SubscribedChannels.Count;
     public bool IsStopping { get; private set; }
 
+    public ClusterChannelWrapper(ClusterSound clusterSound, List<IChannel> channels) : base(clusterSound, channels)
+    {
+        bi = clusterSound;
+        SubscribedChannels = new();
+    }
+
     /// <summary>
     /// Explicitly returns null and ignores sets, so a cluster never subscribes to another cluster.
     /// </summary>

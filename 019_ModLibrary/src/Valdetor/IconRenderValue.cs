@@ -1,6 +1,6 @@
 using Ellatix.Numerics;
 using Valdetor;
-using Valdetor.Camera;
+using static Valdetor.Camera;
 using System;
 using System.Xml.Serialization;
 

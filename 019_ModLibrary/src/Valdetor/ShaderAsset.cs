@@ -3,7 +3,6 @@ using Ellatix.Logging;
 using Ellatix.ShaderCApi;
 using Ellatix.VulkanApi;
 using Valdetor;
-using Valdetor.Rendering.Shaders;
 using Valdetor.Rendering.Std;
 using Ellatix.Strings.Extensions;
 using ModLibrary.Gui;
@@ -65,7 +64,7 @@ public class ShaderAsset : FileValue
         {
             TempIncludePaths.Clear();
             ShaderCompilerResolve.OnIncludeResolved = OnIncludeResolved;
-            shader = ShaderModuleUtils.FromFile(BVR.Device, ModPath, ref Stage, Options);
+            shader = ShaderModuleUtils.FromFile(BVR.Device, ModPath, out Stage, Options);
 
             // IncludePaths is replaced only when the compile succeeds, so a failed compile keeps
             // the previous dependency set.

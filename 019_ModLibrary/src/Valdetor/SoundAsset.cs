@@ -17,10 +17,10 @@ public class SoundAsset : SoundBehavior
     public int Priority = DEFAULT_PRIORITY;
 
     [XmlAttribute("SimSpeed")]
-    public SimSpeedRule SimSpeedRule = SimSpeedRule.ScalablePitch;
+    public SimSpeedRule SimSpeedRule = SimSpeedRule.All;
 
     [XmlAttribute("Channel")]
-    public ChannelGroupType ChannelGroupType = ChannelGroupType.Sound;
+    public ChannelGroupType ChannelGroupType = ChannelGroupType.Sfx;
 
     [XmlElement("SoundFile")]
     public List<SoundFileReference> SoundFiles = [];

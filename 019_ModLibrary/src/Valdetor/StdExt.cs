@@ -8,7 +8,7 @@ using Ellatix.Numerics;
 using Ellatix.VulkanApi;
 using Ellatix.VulkanApi.Abstractions;
 using Valdetor.Rendering.Std;
-using Valdetor.TextureSet;
+using MapInfo = Valdetor.TextureSet.MapInfo;
 
 namespace ModLibrary.Valdetor;
 

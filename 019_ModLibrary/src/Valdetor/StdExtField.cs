@@ -34,6 +34,11 @@ public abstract class StdExtField
 
     public abstract bool Accepts(StdExtValue value);
 
+    /// <summary>Checks the authored default when the layout is built; a plain field accepts any.</summary>
+    public virtual void ValidateDefault(string ownerId, string block)
+    {
+    }
+
     /// <summary>Writes <see cref="Default"/> into the field's GPU layout; zero when no default is given.</summary>
     public abstract void WriteDefault(Span<byte> dst);
 }

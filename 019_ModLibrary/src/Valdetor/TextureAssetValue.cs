@@ -7,6 +7,7 @@ using Ellatix.TextureApi.Abstractions;
 using Ellatix.VulkanApi;
 using Ellatix.VulkanApi.Abstractions;
 using RenderCore;
+using TextureAsset = RenderCore.TextureAsset;
 
 namespace ModLibrary.Valdetor;
 
@@ -109,10 +110,10 @@ public class TextureAssetValue : FileValue, IModAssetBinder, IReloadable
         // the creation options.
         bool mipMaps = Manifest?.MipMaps ?? true;
         int maxSize = Manifest?.MaxSize ?? 0;
-        // Block-compressed formats get sampled reduction rather than box averaging.
+        // Block-compressed formats pick the closest mip level rather than being downsampled.
         SimpleVkTexture.CreateOptions creationOptions = new(maxSize, data.Texture.Format.Descriptor().IsBlockCompressed
-            ? SimpleVkTexture.CreateOptions.ReductionMethod.Sampling
-            : SimpleVkTexture.CreateOptions.ReductionMethod.BoxAverage, mipMaps);
+            ? SimpleVkTexture.CreateOptions.ReductionMethod.ClosestMipLevel
+            : SimpleVkTexture.CreateOptions.ReductionMethod.Downsample, mipMaps);
         creationOptions.Srgb = Srgb;
         SimpleVkTexture texture = new SimpleVkTexture(global::Valdetor.BVR.Device, stagingPool, data, creationOptions);
         return (texture, texture.ImageViewEx.VkImageView);

@@ -57,7 +57,7 @@ public class BillboardRenderer(
 
     public bool needBufferRewrite = false;
 
-    public BillboardRenderer Init(IDscSet dsCamera, IDscSet dsTextures, IDscSet dsLights, IDscSet dsShadowRcvr) {
+    public unsafe BillboardRenderer Init(IDscSet dsCamera, IDscSet dsTextures, IDscSet dsLights, IDscSet dsShadowRcvr) {
         this.dsTextures = dsTextures;
         this.dsLights = dsLights;
 
@@ -117,45 +117,45 @@ public class BillboardRenderer(
                 },
             ]
         }).DebugKnownAs("billboard-DSL");
-        dsBillboard = dscPool.AllocateDescriptorSet(dslBillboard).DebugKnownAs("billboard-dscSet");
+        dsBillboard = Device.AllocateDescriptorSet(dscPool, dslBillboard).DebugKnownAs("billboard-dscSet");
         
         // Bind buffer descriptors
         Device.UpdateDescriptorSets([
             new VkWriteDescriptorSet() {
                 DstSet = dsBillboard,
-                DstBinding = (uint)DsBillboardBindings.InstancesSSBO,
+                DstBinding = (int)DsBillboardBindings.InstancesSSBO,
                 DescriptorCount = 1,
                 DstArrayElement = 0,
                 DescriptorType = VkDescriptorType.StorageBuffer,
-                BufferInfo = new VkDescriptorBufferInfo() {
+                BufferInfo = MemUtil.SPtr(new VkDescriptorBufferInfo() {
                     Buffer = bfrInstances.VkBuffer,
                     Range = bfrInstances.BufferSize,
                     Offset = ByteSize.Zero
-                }
+                })
             },
             new VkWriteDescriptorSet() {
                 DstSet = dsBillboard,
-                DstBinding = (uint)DsBillboardBindings.IIStatsSSBO,
+                DstBinding = (int)DsBillboardBindings.IIStatsSSBO,
                 DescriptorCount = 1,
                 DstArrayElement = 0,
                 DescriptorType = VkDescriptorType.StorageBuffer,
-                BufferInfo = new VkDescriptorBufferInfo() {
+                BufferInfo = MemUtil.SPtr(new VkDescriptorBufferInfo() {
                     Buffer = bfrIIStats.VkBuffer,
                     Range = bfrIIStats.BufferSize,
                     Offset = ByteSize.Zero
-                }
+                })
             },
             new VkWriteDescriptorSet() {
                 DstSet = dsBillboard,
-                DstBinding = (uint)DsBillboardBindings.IIDrawsSSBO,
+                DstBinding = (int)DsBillboardBindings.IIDrawsSSBO,
                 DescriptorCount = 1,
                 DstArrayElement = 0,
                 DescriptorType = VkDescriptorType.StorageBuffer,
-                BufferInfo = new VkDescriptorBufferInfo() {
+                BufferInfo = MemUtil.SPtr(new VkDescriptorBufferInfo() {
                     Buffer = bfrIIDraws.VkBuffer,
                     Range = bfrIIDraws.BufferSize,
                     Offset = ByteSize.Zero
-                }
+                })
             }
         ]);
 
@@ -234,12 +234,12 @@ public class BillboardRenderer(
             .AddAttribute<float4>(3, 0, offset: ByteSize.Of<float4>())
             .AddAttribute<float4>(4, 0, offset: ByteSize.Of<float4>()*2)
             .AddAttribute<float4>(5, 0, offset: ByteSize.Of<float4>()*3)
-            .AddAttributes<StdPackedTransform>(6, 0, offset: ByteSize.Of<float4>()*8);
+            .AddAttributes<StdPackedTransform>(6, 0, firstOffset: ByteSize.Of<float4>()*8);
         
         shRender.shaderStages = BVR.Device.CreateShaderStages([
             shRender.sourceFiles.Vert, shRender.sourceFiles.Frag
         ]);
-        shRender.Pipeline = Device.CreateGraphicsPipeline(new VkGraphicsPipelineCreateInfo {
+        shRender.Pipeline = Device.CreateGraphicsPipeline(default, new VkGraphicsPipelineCreateInfo {
             RenderPass             = BVR.MainRenderPass,
             Subpass                = 0,
             ViewportState          = BVR.RenderContext.GetViewportState(),
@@ -715,14 +715,14 @@ public class BillboardRenderer(
         );
         
         // Vertex buffer
-        cmd.BindVertexBuffer(0, bfrInstances, 0);
+        cmd.BindVertexBuffer(0, bfrInstances, ByteSize.Zero);
         
         // drawCount is the CPU-side instance count. The compute shader must write a command,
         // possibly an empty one, for every slot up to that count, since stale entries would still
         // be drawn.
         cmd.DrawIndirect(
             bfrIIDraws.VkBuffer,
-            offset: 0,
+            offset: ByteSize.Zero,
             drawCount: instances.Count,
             stride: ByteSize.Of<VkDrawIndirectCommand>()
         );

@@ -95,7 +95,7 @@ public class GBMeshPipes : IDisposable
         shaderstgs_gbuffer = Device.CreateShaderStages(["Content/Shaders/gbuffer/gbmesh.vert", "Content/Shaders/gbuffer/gbmesh.frag"]);
         shaderstgs_highlight = Device.CreateShaderStages(["Content/Shaders/gbuffer/gbmesh.vert", "Content/Shaders/gbuffer/gbhighlight.frag"]);
 
-        var vin = new VertexInput(totalAttBindings: 2, totalBindings: 2)
+        var vin = new VertexInput(bindingCount: 2, attributeCount: 2)
             .AddAttributeBinding<float4>(0, 0, VkVertexInputRate.Vertex)
             .AddAttributeBinding<float4>(1, 1, VkVertexInputRate.Vertex);
 
@@ -127,7 +127,7 @@ public class GBMeshPipes : IDisposable
             uniformMeshParams = Device.CreateBuffer(new() { Name = $"{mesh.name}_ModelDataParams", BufferSize = ByteSize.Of<MeshParams>(), BufferUsage = VkBufferUsageFlags.UniformBuffer, AllocPreferredProperties = VkMemoryPropertyFlags.DeviceLocal, AllocRequiredProperties = VkMemoryPropertyFlags.HostCoherent | VkMemoryPropertyFlags.HostVisible })
         };
         mData.dsMeshData = Device.AllocateDescriptorSet(dscPool, dslModelData);
-        VkDeviceExtensions.UpdateDescriptorSets(Device, [new VkWriteDescriptorSet { DescriptorType = VkDescriptorType.UniformBuffer, DstSet = mData.dsMeshData, DstBinding = 0, BufferInfo = (stackalloc VkDescriptorBufferInfo[] { new VkDescriptorBufferInfo { Buffer = mData.uniformMeshParams.VkBuffer, Range = mData.uniformMeshParams.BufferSize, Offset = ByteSize.Zero } }).AsPointer(), DescriptorCount = 1 }]);
+        VkDeviceExtensions.UpdateDescriptorSets(Device, [new VkWriteDescriptorSet { DescriptorType = VkDescriptorType.UniformBuffer, DstSet = mData.dsMeshData, DstBinding = 0, BufferInfo = (stackalloc VkDescriptorBufferInfo[] { new VkDescriptorBufferInfo { Buffer = mData.uniformMeshParams.VkBuffer, Range = mData.uniformMeshParams.BufferSize, Offset = ByteSize.Zero } }).AsPointer(), DescriptorCount = 1 }], []);
 
         meshes.Add(mesh, mData);
 
@@ -187,7 +187,7 @@ public class GBMeshPipes : IDisposable
 
         // The set and buffer are freed right away, so this must not run while a command buffer
         // that uses them may still be executing.
-        Device.FreeDescriptorSets(dscPool, mData.dsMeshData);
+        Device.FreeDescriptorSet(dscPool, mData.dsMeshData);
         mData.uniformMeshParams.Dispose();
 
         meshes.Remove(mesh);

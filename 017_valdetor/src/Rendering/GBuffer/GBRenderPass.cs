@@ -68,7 +68,7 @@ public class GBRenderPass : IDisposable
             format:VkFormat.D32Sfloat,
             usage:VkImageUsageFlags.DepthStencilAttachment,
             samples:VkSampleCountFlags.Bit1,
-            layerCount:1,
+            mipLevels:1,
             name:"gbuffer_depthStencil");
 
         framebuffer.CreateAttachment(
@@ -76,7 +76,7 @@ public class GBRenderPass : IDisposable
             format:VkFormat.R8G8B8A8Unorm,
             usage:VkImageUsageFlags.ColorAttachment,
             samples: VkSampleCountFlags.Bit1,
-            layerCount:1,
+            mipLevels:1,
             name:"gbuffer_objectId");
 
         framebuffer.CreateAttachment(
@@ -84,7 +84,7 @@ public class GBRenderPass : IDisposable
             format:VkFormat.R8G8B8A8Unorm,
             usage:VkImageUsageFlags.ColorAttachment,
             samples:VkSampleCountFlags.Bit1,
-            layerCount:1,
+            mipLevels:1,
             name:"gbuffer_normals");
 
         framebuffer.CreateAttachment(
@@ -92,7 +92,7 @@ public class GBRenderPass : IDisposable
             format: VkFormat.R8G8B8A8Unorm,
             usage: VkImageUsageFlags.ColorAttachment,
             samples: VkSampleCountFlags.Bit1,
-            layerCount: 1,
+            mipLevels: 1,
             name: "gbuffer_idepth");
 
         // The highlight layer is the only multisampled target. Its sample count comes from hlmsaa
@@ -102,7 +102,7 @@ public class GBRenderPass : IDisposable
             format:VkFormat.R8G8B8A8Unorm,
             usage:VkImageUsageFlags.ColorAttachment,
             samples:hlmsaa,
-            layerCount:1,
+            mipLevels:1,
             name:"gbuffer_highlight");
 
         // This single-sample target receives the resolve of attachment 4 at the end of subpass 1.
@@ -112,7 +112,7 @@ public class GBRenderPass : IDisposable
             format:VkFormat.R8G8B8A8Unorm,
             usage:VkImageUsageFlags.ColorAttachment,
             samples:VkSampleCountFlags.Bit1,
-            layerCount:1,
+            mipLevels:1,
             name:"gbuffer_resolve");
 
         Span<VkAttachmentDescription2> attachmentDescriptions = stackalloc VkAttachmentDescription2[6];

@@ -229,7 +229,7 @@ public class MBuffer : IDisposable, IDscSet {
 		};
 
 		var rpInfo = new VkRenderPassCreateInfo2 {
-			AttachmentCount = (uint)AttachmentCount,
+			AttachmentCount = (int)AttachmentCount,
 			Attachments = attachments.AsPointer(),
 			SubpassCount = 1,
 			Subpasses = &subpass,
@@ -303,7 +303,7 @@ public class MBuffer : IDisposable, IDscSet {
 			RenderPass = renderPass,
 			Framebuffer = framebuffer.FrameBuffer,
 			RenderArea = new VkRect2D(framebuffer.Extent.Width, framebuffer.Extent.Height),
-			ClearValueCount = (uint)AttachmentCount,
+			ClearValueCount = (int)AttachmentCount,
 			ClearValues = clearValues.AsPointer()
 		};
 
@@ -344,7 +344,7 @@ public class MBuffer : IDisposable, IDscSet {
 		RenderPass = renderPass,
 		Subpass = 0,
 		InputAssemblyState = Presets.InputAssembly.TriangleList.Ptr,
-		RasterizationState = Presets.Rasterization.Fill.CullBack.Ptr.CW(),
+		RasterizationState = Presets.Rasterization.Fill.CullBack.CW(),
 		ViewportState = BVR.RenderContext.GetViewportState(),
 		DynamicState = BVR.RenderContext.GetDynamicStateInfo(),
 		MultisampleState = BVR.GetMainpassMultisampleState(),

@@ -45,14 +45,14 @@ public class SunShadowPass : IDisposable
     public bool enabled;
     public int UboSlot => uboSlot;
 
-    public SunShadowPass(DeviceEx device, int nearMapSize = 1024, int farMapSize = 2048, int uboSlotCount = 0)
+    public unsafe SunShadowPass(DeviceEx device, int nearMapSize = 1024, int farMapSize = 2048, int uboSlotCount = 0)
     {
         Device = device;
         Caster = new CasterSet(this);
         Receiver = new ReceiverSet(this);
         // A non-positive count falls back to one slot per frame in flight. A slot is not rewritten
         // while a frame may still be reading it.
-        UboSlotCount = uboSlotCount > 0 ? uboSlotCount : RenderContext.FramesInFlight;
+        UboSlotCount = uboSlotCount > 0 ? uboSlotCount : BVR.RenderContext.FramesInFlight;
         renderPass  = ShadowDepthTarget.CreateShadowRenderPass(device, VkFormat.D32Sfloat);
 
         dslShadowCasterData = device.CreateDescriptorSetLayout(new () { Bindings = [
@@ -221,8 +221,8 @@ public class SunShadowPass : IDisposable
             Subpass              = 0,
             InputAssemblyState   = InputAssembly.TriangleList,
             RasterizationState   = Rasterization.Fill.CullBack.CW(),
-            ViewportState        = RenderContext.GetViewportState(),
-            DynamicState         = RenderContext.GetDynamicStateInfo(),
+            ViewportState        = BVR.RenderContext.GetViewportState(),
+            DynamicState         = BVR.RenderContext.GetDynamicStateInfo(),
             MultisampleState     = Multisample.None,
             DepthStencilState    = RenderingPresets.StandardZDepthStencil.DepthTestWrite,
             ColorBlendState      = new PtrOwner<VkPipelineColorBlendStateCreateInfo>(new VkPipelineColorBlendStateCreateInfo { AttachmentCount = 0 }).Ptr,

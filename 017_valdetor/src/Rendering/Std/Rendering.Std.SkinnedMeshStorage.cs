@@ -271,7 +271,7 @@ namespace Valdetor.Rendering.Std
                 memMeshInfo.Offset(ByteSize.Of<SkinnedModelData>(iModel.modelidx)).As<SkinnedModelData>()
                 = iModel.smData;
 
-            models.Set(model, iModel, updateMeta: false);
+            models.Set(model, iModel, addIfMissing: false);
         }
 
         public void OnImGui()

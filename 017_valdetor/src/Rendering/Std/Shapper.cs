@@ -23,7 +23,7 @@ namespace Valdetor.Rendering.Std
 
         VkDescriptorSet IDscSet.Ds => dsLights;
 
-        public LightSet(string name, int nLights)
+        public unsafe LightSet(string name, int nLights)
         {
             Env = StdEnvironment.Default;
             nMaxLights = nLights;
@@ -548,6 +548,36 @@ namespace Valdetor.Rendering.Std
     /// <typeparam name="T">The material payload type. Must be blittable.</typeparam>
     public class MaterialSet<T> : MaterialSet where T : unmanaged, IMaterial<T>
     {
+        /// <summary>
+        /// capacity slots after the 16-byte header, all free and holding T.Identity, so shaders
+        /// reading an unbound slot see a neutral material.
+        /// </summary>
+        public MaterialSet(string name, int capacity)
+        {
+            this.name = name;
+            this.capacity = capacity;
+            slotsAvailability = new bool[capacity];
+            slotRendererKey = new uint[capacity];
+            bfrEx = Device.CreateBufferView(new()
+            {
+                Name = name + "_MaterialsBuffer",
+                BufferSize = bfrHeader + capacity * ByteSize.Of<T>(),
+                BufferUsage = VkBufferUsageFlags.StorageBuffer,
+                AllocPreferredProperties = VkMemoryPropertyFlags.DeviceLocal,
+                AllocRequiredProperties = VkMemoryPropertyFlags.Coherent | VkMemoryPropertyFlags.HostVisible,
+            });
+
+            using (var mapped = bfrEx.Map())
+            {
+                mapped.As<int>() = capacity;
+                var materials = mapped.Offset(bfrHeader).AsSpan<T>();
+                for (var i = 0; i < capacity; i++)
+                    materials[i] = T.Identity;
+            }
+
+            InitDescriptorSet();
+        }
+
         /// <summary>
         /// Writes a material.
         /// </summary>

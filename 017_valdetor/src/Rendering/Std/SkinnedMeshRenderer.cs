@@ -125,12 +125,12 @@ public class SkinnedMeshRenderer : IDisposable, IRenderMainPass, IRenderGBuffer,
                 DescriptorCount = 1,
                 DstArrayElement = 0,
                 DescriptorType = VkDescriptorType.StorageBuffer,
-                BufferInfo = new ()
+                BufferInfo = MemUtil.SPtr(new VkDescriptorBufferInfo()
                 {
                     Buffer = smInstances.MeshStorage.bfrMeshInfos.VkBuffer,
                     Range = smInstances.MeshStorage.bfrMeshInfos.BufferSize,
                     Offset = ByteSize.Zero,
-                }
+                })
             }, new()
             {
                 DstSet = dsSkinnedMesh,
@@ -138,12 +138,12 @@ public class SkinnedMeshRenderer : IDisposable, IRenderMainPass, IRenderGBuffer,
                 DescriptorCount = 1,
                 DstArrayElement = 0,
                 DescriptorType = VkDescriptorType.StorageBuffer,
-                BufferInfo = new ()
+                BufferInfo = MemUtil.SPtr(new VkDescriptorBufferInfo()
                 {
                     Buffer = smInstances.bfrInstances.VkBuffer,
                     Range = smInstances.bfrInstances.BufferSize,
                     Offset = ByteSize.Zero,
-                }
+                })
             }, new()
             {
                 DstSet = dsSkinnedMesh,
@@ -151,11 +151,11 @@ public class SkinnedMeshRenderer : IDisposable, IRenderMainPass, IRenderGBuffer,
                 DescriptorCount = 1,
                 DstArrayElement = 0,
                 DescriptorType = VkDescriptorType.StorageBuffer,
-                BufferInfo = new() {
+                BufferInfo = MemUtil.SPtr(new VkDescriptorBufferInfo() {
                     Buffer = bfrIIDraws.VkBuffer,
                     Range = bfrIIDraws.BufferSize,
                     Offset = ByteSize.Zero,
-                }
+                })
             }, new()
             {
                 DstSet = dsSkinnedMesh,
@@ -163,11 +163,11 @@ public class SkinnedMeshRenderer : IDisposable, IRenderMainPass, IRenderGBuffer,
                 DescriptorCount = 1,
                 DstArrayElement = 0,
                 DescriptorType = VkDescriptorType.StorageBuffer,
-                BufferInfo = new() {
+                BufferInfo = MemUtil.SPtr(new VkDescriptorBufferInfo() {
                     Buffer = bfrIIStats.VkBuffer,
                     Range = bfrIIStats.BufferSize,
                     Offset = ByteSize.Zero,
-                }
+                })
             }], []);
 
         shCompute.PipelineLayout = Device.CreatePipelineLayout(
@@ -424,7 +424,7 @@ public class SkinnedMeshRenderer : IDisposable, IRenderMainPass, IRenderGBuffer,
         //the indirect draws recorded later in the same cmd buffer must wait for the compute writes.
         cmd.PipelineBarrier(VkPipelineStageFlags.ComputeShader,
             VkPipelineStageFlags.DrawIndirect,
-            bufferBarriers:
+            bufferMemoryBarriers:
             [
             new VkBufferMemoryBarrier()
             {

@@ -203,7 +203,7 @@ namespace Valdetor.Rendering.Std
                     MultisampleState = GetMainpassMultisampleState(),
                     DepthStencilState = RenderingPresets.ReverseZDepthStencil.DepthTestWriteStencil,
                     ColorBlendState = Presets.BlendState.BlendColorAlpha,
-                    ViewportState = RenderContext.GetViewportState()
+                    ViewportState = BVR.RenderContext.GetViewportState()
                 }
             );
 

@@ -198,28 +198,28 @@ public class StdMeshRendererMkII
         {
             new()
             {
-                Binding = (uint)DsStdMkIIBindings.MeshInfosSSBO,
+                Binding = (int)DsStdMkIIBindings.MeshInfosSSBO,
                 DescriptorCount = 1,
                 DescriptorType = VkDescriptorType.StorageBuffer,
                 StageFlags     = VkShaderStageFlags.Compute
             },
             new()
             {
-                Binding = (uint)DsStdMkIIBindings.InstancesSSBO,
+                Binding = (int)DsStdMkIIBindings.InstancesSSBO,
                 DescriptorCount = 1,
                 DescriptorType = VkDescriptorType.StorageBuffer,
                 StageFlags     = VkShaderStageFlags.Compute | VkShaderStageFlags.Vertex | VkShaderStageFlags.Fragment
             },
             new()
             {
-                Binding = (uint)DsStdMkIIBindings.IIStatsSSBO,
+                Binding = (int)DsStdMkIIBindings.IIStatsSSBO,
                 DescriptorCount = 1,
                 DescriptorType = VkDescriptorType.StorageBuffer,
                 StageFlags     = VkShaderStageFlags.Compute
             },
             new()
             {
-                Binding = (uint)DsStdMkIIBindings.IIDrawsSSBO,
+                Binding = (int)DsStdMkIIBindings.IIDrawsSSBO,
                 DescriptorCount = 1,
                 DescriptorType = VkDescriptorType.StorageBuffer,
                 StageFlags     = VkShaderStageFlags.Compute
@@ -230,7 +230,7 @@ public class StdMeshRendererMkII
         {
             bindings.Add(new()
             {
-                Binding = (uint)DsStdMkIIBindings.InstanceExtSSBO,
+                Binding = (int)DsStdMkIIBindings.InstanceExtSSBO,
                 DescriptorCount = 1,
                 DescriptorType = VkDescriptorType.StorageBuffer,
                 StageFlags     = VkShaderStageFlags.Vertex | VkShaderStageFlags.Fragment
@@ -277,7 +277,7 @@ public class StdMeshRendererMkII
         w[(int)DsStdMkIIBindings.MeshInfosSSBO] = new VkWriteDescriptorSet
         {
             DstSet = dsStdMkII,
-            DstBinding      = (uint)DsStdMkIIBindings.MeshInfosSSBO,
+            DstBinding      = (int)DsStdMkIIBindings.MeshInfosSSBO,
             DescriptorCount = 1,
             DstArrayElement = 0,
             DescriptorType  = VkDescriptorType.StorageBuffer,
@@ -286,7 +286,7 @@ public class StdMeshRendererMkII
         w[(int)DsStdMkIIBindings.InstancesSSBO] = new VkWriteDescriptorSet
         {
             DstSet = dsStdMkII,
-            DstBinding      = (uint)DsStdMkIIBindings.InstancesSSBO,
+            DstBinding      = (int)DsStdMkIIBindings.InstancesSSBO,
             DescriptorCount = 1,
             DstArrayElement = 0,
             DescriptorType  = VkDescriptorType.StorageBuffer,
@@ -295,7 +295,7 @@ public class StdMeshRendererMkII
         w[(int)DsStdMkIIBindings.IIStatsSSBO] = new VkWriteDescriptorSet
         {
             DstSet = dsStdMkII,
-            DstBinding      = (uint)DsStdMkIIBindings.IIStatsSSBO,
+            DstBinding      = (int)DsStdMkIIBindings.IIStatsSSBO,
             DescriptorCount = 1,
             DstArrayElement = 0,
             DescriptorType  = VkDescriptorType.StorageBuffer,
@@ -304,7 +304,7 @@ public class StdMeshRendererMkII
         w[(int)DsStdMkIIBindings.IIDrawsSSBO] = new VkWriteDescriptorSet
         {
             DstSet = dsStdMkII,
-            DstBinding      = (uint)DsStdMkIIBindings.IIDrawsSSBO,
+            DstBinding      = (int)DsStdMkIIBindings.IIDrawsSSBO,
             DescriptorCount = 1,
             DstArrayElement = 0,
             DescriptorType  = VkDescriptorType.StorageBuffer,
@@ -323,7 +323,7 @@ public class StdMeshRendererMkII
             var wExt = new VkWriteDescriptorSet
             {
                 DstSet = dsStdMkII,
-                DstBinding      = (uint)DsStdMkIIBindings.InstanceExtSSBO,
+                DstBinding      = (int)DsStdMkIIBindings.InstanceExtSSBO,
                 DescriptorCount = 1,
                 DstArrayElement = 0,
                 DescriptorType  = VkDescriptorType.StorageBuffer,

@@ -282,7 +282,7 @@ public class StdPbrPipeline : StdPipeline, IMeshStorage
     /// With no parameters the mesh receives pbrNullParams: non-metallic mid-grey.
     /// </summary>
     public void AddMesh(Mesh mesh) => AddMesh(mesh, null);
-    public void AddMesh(Mesh mesh, PbrParams? pbrParams)
+    public unsafe void AddMesh(Mesh mesh, PbrParams? pbrParams)
     {
         // Host-visible and coherent memory is required so WriteModelParams can map and write
         // without explicit flushes; device-local is only preferred.
@@ -478,7 +478,7 @@ public class StdPbrPipeline : StdPipeline, IMeshStorage
             cmd.BindIndexBuffer(mesh.indexBuffer, ByteSize.Zero, mesh.indexType);
 
             // Draw mesh via indices (to avoid needing to deduplicate per-pariton)
-            cmd.DrawIndexed((uint)mesh.nindices);
+            cmd.DrawIndexed(mesh.nindices);
 
         });
     }

@@ -23,7 +23,7 @@ public class HighlightRenderer : IDisposable
     {
         pipelineLayout = Device.CreatePipelineLayout(
             setLayouts: [dslCamera, dslGbTextures], 
-            pushConstantRange: [new VkPushConstantRange
+            pushConstantRanges: [new VkPushConstantRange
             {
                 StageFlags = VkShaderStageFlags.Vertex | VkShaderStageFlags.Fragment,
                 Offset = ByteSize.Zero,

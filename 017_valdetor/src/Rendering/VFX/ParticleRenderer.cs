@@ -57,7 +57,7 @@ public class ParticleRenderer : IDisposable
         var colorBlendState = new VkPipelineColorBlendStateCreateInfo
         {
             AttachmentCount = 1,
-            Attachments = new(ref blendAttachment),
+            Attachments = &blendAttachment,
         };
 
         pipeline = Device.CreateGraphicsPipeline(default, new VkGraphicsPipelineCreateInfo

@@ -104,7 +104,7 @@ public partial class SdfLines(DeviceEx device, DescriptorSetLayoutEx dslCamera) 
         var colorBlendState = new VkPipelineColorBlendStateCreateInfo
         {
             AttachmentCount = 1,
-            Attachments = new(ref blendAttachment),
+            Attachments = &blendAttachment,
         };
 
         // Dynamic depth-test state: the pipeline is built once, but the line pass
@@ -112,7 +112,7 @@ public partial class SdfLines(DeviceEx device, DescriptorSetLayoutEx dslCamera) 
         var dynamicState = new VkPipelineDynamicStateCreateInfo
         {
             DynamicStateCount = 2,
-            DynamicStates = new([VkDynamicState.DepthTestEnable, VkDynamicState.DepthWriteEnable]),
+            DynamicStates = MemUtil.SPtr<VkDynamicState>([VkDynamicState.DepthTestEnable, VkDynamicState.DepthWriteEnable]),
         };
 
         pipeline = device.CreateGraphicsPipeline(default, new VkGraphicsPipelineCreateInfo
@@ -244,7 +244,7 @@ public partial class SdfLines(DeviceEx device, DescriptorSetLayoutEx dslCamera) 
         cb.SetDepthTestEnable(depthTest);
         cb.SetDepthWriteEnable(depthTest);
         // Both commands are always issued; a zero InstanceCount makes the second one draw nothing.
-        cb.DrawIndirect(indirectDraws, ByteSize.Zero, drawCount: 2);
+        cb.DrawIndirect(indirectDraws.VkBuffer, ByteSize.Zero, drawCount: 2);
 
         // Moving readCursor forward here means a second Render in the same frame draws nothing
         // unless points were added in between.

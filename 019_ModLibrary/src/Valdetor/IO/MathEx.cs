@@ -1043,10 +1043,9 @@ public static class MathEx
 
     public static double4x4 Invert(this double4x4 matrix)
     {
-        double4x4 result = default;
-        // double4x4.Invert fills result by reference. A singular matrix is handled by that
+        // double4x4.Invert fills result as an out argument. A singular matrix is handled by that
         // library.
-        double4x4.Invert(matrix, ref result);
+        double4x4.Invert(matrix, out double4x4 result);
 
         return result;
     }

@@ -1,0 +1,183 @@
+using Ellatix.Configuration;
+using Ellatix.Numerics;
+using RenderCore;
+using Valdetor;
+using Valdetor.IO;
+using Xunit;
+
+namespace Spheres.Tests;
+
+public class CfgFieldTests
+{
+    private enum Mode { Off, Fast }
+
+    private class Settings
+    {
+        [CfgField] public int count;
+        [CfgField(nameInCfg: "label")] public string title = "";
+        [CfgField] private Mode mode;
+        [CfgField(CfgContext.Persistent)] public float speed;
+        public int notSaved;
+
+        public Mode ModeValue { get => mode; set => mode = value; }
+    }
+
+    [Fact]
+    public void SavedFieldsLoadBackIntoANewHost()
+    {
+        var node = new ConfigNode();
+        var saved = new Settings { count = 7, title = "main", ModeValue = Mode.Fast, speed = 2.5f, notSaved = 3 };
+        CfgFieldUtil.SaveCfgFields(node, saved, CfgContext.All);
+
+        var loaded = new Settings();
+        CfgFieldUtil.LoadCfgFields(node, loaded, CfgContext.All);
+
+        Assert.Equal(7, loaded.count);
+        Assert.Equal("main", loaded.title);
+        Assert.Equal(Mode.Fast, loaded.ModeValue);
+        Assert.Equal(2.5f, loaded.speed);
+        Assert.Equal(0, loaded.notSaved);
+    }
+
+    [Fact]
+    public void ContextSelectsFieldsAndNameInCfgRenames()
+    {
+        var node = new ConfigNode();
+        CfgFieldUtil.SaveCfgFields(node, new Settings { title = "x", speed = 1f }, CfgContext.Config);
+
+        Assert.True(node.HasValue("label"));
+        Assert.False(node.HasValue("title"));
+        Assert.False(node.HasValue("speed"));
+        Assert.False(node.HasValue("notSaved"));
+    }
+
+    [Fact]
+    public void LoadKeepsFieldsTheNodeLacks()
+    {
+        var node = new ConfigNode();
+        node.AddValue("count", "4");
+        var host = new Settings { title = "kept" };
+
+        Assert.True(CfgFieldUtil.TryLoadCfgFields(node, host, CfgContext.Config));
+        Assert.Equal(4, host.count);
+        Assert.Equal("kept", host.title);
+        Assert.False(CfgFieldUtil.TryLoadCfgFields(null!, host, CfgContext.Config));
+    }
+
+    [Theory]
+    [InlineData("1, 2, 3", true)]
+    [InlineData("1,2", false)]
+    [InlineData("1,2,3,4", false)]
+    [InlineData("1,x,3", false)]
+    public void Float3NeedsExactlyThreeNumbers(string text, bool ok)
+    {
+        Assert.Equal(ok, CfgParseUtil.TryParseFloat3(text, out var v));
+        Assert.Equal(ok ? new float3(1, 2, 3) : float3.Zero, v);
+    }
+}
+
+public class BFNodeTests
+{
+    private sealed class Rec(string id, List<string> log) : BFNode
+    {
+        public bool removeOnDispose;
+
+        public override void Init()
+        {
+            log.Add("init " + id);
+            base.Init();
+        }
+
+        public override void Update(float dt)
+        {
+            log.Add("update " + id);
+            base.Update(dt);
+        }
+
+        public override void Dispose()
+        {
+            base.Dispose();
+            log.Add("dispose " + id);
+            if (removeOnDispose)
+                this.RemoveFromNode();
+        }
+    }
+
+    private static (Rec root, List<string> log) Tree()
+    {
+        var log = new List<string>();
+        var root = new Rec("root", log);
+        var a = new Rec("a", log).SubnodeOf(root);
+        new Rec("a1", log).SubnodeOf(a);
+        new Rec("a2", log).SubnodeOf(a);
+        new Rec("b", log).SubnodeOf(root);
+        return (root, log);
+    }
+
+    [Fact]
+    public void InitAndUpdateVisitParentsFirstInOrderOfAddition()
+    {
+        var (root, log) = Tree();
+        root.Init();
+        root.Update(0.1f);
+
+        Assert.Equal(["init root", "init a", "init a1", "init a2", "init b",
+                      "update root", "update a", "update a1", "update a2", "update b"], log);
+    }
+
+    [Fact]
+    public void DisposeRunsChildrenFirstInReverseOrder()
+    {
+        var (root, log) = Tree();
+        root.Dispose();
+
+        Assert.Equal(["dispose b", "dispose a2", "dispose a1", "dispose a", "dispose root"], log);
+    }
+
+    [Fact]
+    public void ChildRemovingItselfDuringDisposeDoesNotSkipSiblings()
+    {
+        var (root, log) = Tree();
+        foreach (var n in root.RecurseNodes())
+            ((Rec)n).removeOnDispose = true;
+
+        root.Dispose();
+
+        Assert.Equal(5, log.Count);
+        Assert.Empty(root.Nodes);
+    }
+
+    [Fact]
+    public void FindRootReturnsNearestAncestorOfTheType()
+    {
+        var (root, _) = Tree();
+        var a1 = root.Nodes[0].Nodes[0];
+
+        Assert.Same(root.Nodes[0], a1.FindRoot<BFNode>());
+        Assert.Same(root, root.Nodes[1].Root);
+        Assert.Null(root.FindRoot<BFNode>());
+    }
+}
+
+public class FrustumTests
+{
+    // 90 degree field of view, square, near 1, far 101, looking down -Z.
+    private static readonly Frustum frustum =
+        Frustum.FromMatrix(ReverseDepthBufferUtils.CreatePerspectiveFieldOfViewReverseZ(MathF.PI / 2, 1f, 1f, 101f));
+
+    [Theory]
+    [InlineData(0, 0, -10, true)]
+    [InlineData(9, -9, -10, true)]
+    [InlineData(0, 0, 10, false)]    // behind the camera
+    [InlineData(20, 0, -10, false)]  // right of the view
+    [InlineData(0, -20, -10, false)] // below the view
+    [InlineData(0, 0, -0.5, false)]  // nearer than the near plane
+    public void PointInFrustum(float x, float y, float z, bool inside)
+        => Assert.Equal(inside, frustum.PointInFrustum(new float3(x, y, z)));
+
+    [Theory]
+    [InlineData(2f, true)]    // reaches back into the view
+    [InlineData(0.5f, false)] // wholly outside the right plane (distance 0.707)
+    public void SphereOutsideIsCulledOnlyWhenWhollyBehindAPlane(float radius, bool inside)
+        => Assert.Equal(inside, frustum.SphereInFrustum(new float3(11, 0, -10), radius));
+}
