@@ -46,8 +46,7 @@ public sealed class CharacterVisuals : IDisposable
         ViewSlot = viewSlot;
         // Built at alpha 1, the current tick, until the first Sync eases it.
         bodyTrf = new Transform(BodyPose(1f));
-        // advanceTime is false, so the controller doesn't move its own clock here.
-        anim = new AnimationController(model, advanceTime: false);
+        anim = new AnimationController(model);
         assets.Host.stdSkinnedMeshRdr.AddInstance(bodyTrf, model, anim, ObjectView.Mesh | ViewLayers.Body(viewSlot), material);
         Play(character.Definition.IdleClip);
         // The shield's bubble: always in the scene, scaled to nothing while the guard is down.
@@ -177,7 +176,7 @@ public sealed class CharacterVisuals : IDisposable
         assets.RemoveInstance(shieldTrf);
         // stdSkinnedMeshRdr may be null at teardown, hence the null check; the model itself stays
         // with the renderer for other characters.
-        assets.Host.stdSkinnedMeshRdr?.RemoveInstance(bodyTrf, destroy: false);
+        assets.Host.stdSkinnedMeshRdr?.RemoveInstance(bodyTrf);
         anim.Dispose();
     }
 }
