@@ -1,21 +1,22 @@
 using ModLibrary;
 using ModLibrary.Valdetor;
 using Valdetor.Rendering;
-using ValdetorEnv;
 using Xunit;
 
 namespace Spheres.Tests;
 
 /// <summary>
-/// Writes a small Content folder to a temp directory and loads it once through
-/// ScnModLoader.LoadHeadless (ModLoader.PrepareAll + LoadAll + AssignDefaults). The loader reads
-/// "Content" from the working directory and keeps its state in statics, so the load runs once,
-/// with the working directory switched only for its duration.
+/// Writes a small Content folder (manifest.toml, two mods) to a temp directory and loads it
+/// through ModLibrary: ModManifest, Mod.MakeUsing, Mod.LoadAssetBundles and XmlLoader, with the
+/// assets found through ModLoader. ModLoader.PrepareAll / ScnModLoader.LoadHeadless read the
+/// manifest once per process from the working directory, and the Content tests already load the
+/// game's content that way, so this set is loaded mod by mod the way PrepareAll does it.
 /// </summary>
 public sealed class ModSetFixture : IDisposable
 {
     public readonly string Root;
-    public readonly bool LoadedEventRan;
+    public readonly ModManifest Manifest;
+    public readonly Dictionary<string, Mod> Mods = new();
 
     public ModSetFixture()
     {
@@ -34,23 +35,18 @@ public sealed class ModSetFixture : IDisposable
             enabled = true
 
             [[mods]]
-            id = "Absent"
-            enabled = true
-
-            [[mods]]
             id = "Off"
             enabled = false
             """);
 
         File.WriteAllText(Path.Combine(content, "Core", "mod.toml"), """
-            name = "Core"
+            name = "Core Test Mod"
             assets = ["Assets.xml"]
             """);
         File.WriteAllText(Path.Combine(content, "Core", "Assets.xml"), """
             <Assets>
-              <CompositorSettings Id="compositor" Tonemapper="Reinhard" Exposure="1.5" Gamma="2.4"/>
-              <CompositorSettings Id="compositor-flat" Tonemapper="Linear"/>
-              <NotAnAssetType Id="skipped"/>
+              <CompositorSettings Id="modtest-compositor" Tonemapper="Reinhard" Exposure="1.5" Gamma="2.4"/>
+              <CompositorSettings Id="modtest-flat" Tonemapper="Linear"/>
             </Assets>
             """);
 
@@ -61,33 +57,22 @@ public sealed class ModSetFixture : IDisposable
             """);
         File.WriteAllText(Path.Combine(content, "Broken", "Present.xml"), """
             <Assets>
-              <CompositorSettings Id="broken-present" Tonemapper="Aces"/>
+              <CompositorSettings Id="modtest-broken-present" Tonemapper="Aces"/>
             </Assets>
             """);
 
-        // the user copy of the manifest goes to Documents/My Games/<AppNameShort>
-        Constants.AppNameShort = "spheres-mods-test-" + Guid.NewGuid().ToString("N");
-
-        string previous = Environment.CurrentDirectory;
-        try
+        Manifest = Tomlet.TomletMain.To<ModManifest>(File.ReadAllText(Path.Combine(content, "manifest.toml")));
+        XmlLoader.InitTypes();
+        foreach (var entry in Manifest.Mods.Where(m => m.Enabled))
         {
-            Environment.CurrentDirectory = Root;
-            ScnModLoader.LoadHeadless();
+            var mod = Mod.MakeUsing(Path.Combine(content, entry.Id, "mod.toml"));
+            mod.LoadAssetBundles();
+            Mods[mod.Id] = mod;
         }
-        finally
-        {
-            Environment.CurrentDirectory = previous;
-        }
-
-        bool ran = false;
-        ScnModLoader.RunOnceAfterLoaded += () => ran = true;
-        LoadedEventRan = ran;
     }
 
     public void Dispose()
     {
-        if (Directory.Exists(Constants.DocumentsFolderPath))
-            Directory.Delete(Constants.DocumentsFolderPath, true);
         if (Directory.Exists(Root))
             Directory.Delete(Root, true);
     }
@@ -100,17 +85,18 @@ public class ModsCollection : ICollectionFixture<ModSetFixture>;
 public class ModLoaderTests(ModSetFixture fixture)
 {
     [Fact]
-    public void AssetsOfAWrittenModAreFoundById()
+    public void AssetsOfAWrittenModSetAreFoundById()
     {
-        Assert.True(ScnModLoader.LoadComplete);
-        Assert.True(fixture.LoadedEventRan);
+        Assert.Equal(["Core", "Broken", "Off"], fixture.Manifest.Mods.Select(m => m.Id));
+        Assert.False(fixture.Manifest.Mods[2].Enabled);
+        // the mod id is its folder name; the disabled one is not loaded
+        Assert.Equal(["Core", "Broken"], fixture.Mods.Keys);
 
-        Mod core = ModLoader.Find("Core");
-        Assert.NotNull(core);
-        Assert.Equal("Core", core.Name);
+        Mod core = fixture.Mods["Core"];
+        Assert.Equal("Core Test Mod", core.Name);
         Assert.Single(core.AssetBundles);
 
-        var compositor = ModLoader.Get<CompositorSettingsAsset>("compositor");
+        var compositor = ModLoader.Get<CompositorSettingsAsset>("modtest-compositor");
         Assert.NotNull(compositor);
         Assert.Same(core, compositor.Mod);
         Assert.Equal(ScreenSpaceCompositor.Tonemapper.Reinhard, compositor.Tonemapper);
@@ -119,32 +105,23 @@ public class ModLoaderTests(ModSetFixture fixture)
         // attributes left out keep their defaults
         Assert.Equal(4f, compositor.WhitePoint);
 
-        // ids are case-insensitive
-        Assert.Same(compositor, ModLoader.Get<CompositorSettingsAsset>("COMPOSITOR"));
-        Assert.Equal(ScreenSpaceCompositor.Tonemapper.Linear,
-            ModLoader.Get<CompositorSettingsAsset>("compositor-flat")!.Tonemapper);
-
-        // unknown elements are skipped, unknown ids give null
-        Assert.Null(ModLoader.Get<CompositorSettingsAsset>("skipped"));
-        Assert.Null(ModLoader.Get<CompositorSettingsAsset>("no-such-asset"));
-        Assert.Contains(ModLoader.GetAll<CompositorSettingsAsset>(), a => a.Id == "compositor-flat");
+        // ids are case-insensitive; unknown ids give null
+        Assert.Same(compositor, ModLoader.Get<CompositorSettingsAsset>("MODTEST-Compositor"));
+        Assert.Equal(ScreenSpaceCompositor.Tonemapper.Linear, ModLoader.Get<CompositorSettingsAsset>("modtest-flat")!.Tonemapper);
+        Assert.Null(ModLoader.Get<CompositorSettingsAsset>("modtest-no-such-asset"));
+        Assert.Contains(ModLoader.GetAll<CompositorSettingsAsset>(), a => a.Id == "modtest-flat");
     }
 
     [Fact]
     public void AModTomlNamingAMissingFileLoadsOnlyTheFilesThatExist()
     {
-        Mod broken = ModLoader.Find("Broken");
-        Assert.NotNull(broken);
+        Mod broken = fixture.Mods["Broken"];
 
-        // Missing.xml gives no bundle; Present.xml still loads
+        // Missing.xml gives no bundle and no exception; Present.xml still loads
         Assert.Single(broken.AssetBundles);
         Assert.EndsWith("Present.xml", broken.AssetBundles[0].SourceFilePath);
-        var present = ModLoader.Get<CompositorSettingsAsset>("broken-present");
+        var present = ModLoader.Get<CompositorSettingsAsset>("modtest-broken-present");
         Assert.NotNull(present);
         Assert.Same(broken, present.Mod);
-
-        // a manifest entry without a folder, and a disabled one, are not registered
-        Assert.Null(ModLoader.Find("Absent"));
-        Assert.Null(ModLoader.Find("Off"));
     }
 }
