@@ -171,7 +171,7 @@ public partial class MenuFlow : SubNode<ScnEnv>
         if (game.IsRunning && Current is not (MenuScreen.InGame or MenuScreen.Paused or MenuScreen.ModifierPick or MenuScreen.MatchResults))
             Current = MenuScreen.InGame;
         // Only the game screen hands the controls to the players.
-        game.inputEnabled = Current == MenuScreen.InGame;
+        game.inputEnabled = Current is MenuScreen.InGame or MenuScreen.ModifierPick;
     }
 
     private void AutoStart()
