@@ -2,6 +2,8 @@
 # Builds everything (the native stand-ins in stubs/, then the solution) and runs the tests.
 set -euo pipefail
 cd "$(dirname "$0")"
+# runs and tests stay on this machine: LAN queries go to loopback only; no sound card: OpenAL's null output
+export SPHERES_LAN_LOOPBACK=1 ALSOFT_DRIVERS=null
 for b in stubs/*/build.sh; do
   [ -f "$b" ] && bash "$b"
 done
