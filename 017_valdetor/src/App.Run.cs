@@ -381,8 +381,8 @@ public partial class App
         if (mainWindow)
         {
             sunShadowPass.UploadUBOs();
-            if (!Skip("shadow")) sunShadowPass.Render(cmd, camera);
-            if (!Skip("gb")) gbuffer.Render(camera, receiver);
+            sunShadowPass.Render(cmd, camera);
+            gbuffer.Render(camera, receiver);
             ParticleRdr.Upload(Particles, VectorMath.AsFloat3(camera.GetCameraState().l2w.W.XYZ));
         }
 
@@ -390,15 +390,15 @@ public partial class App
         // shadow pass leaves its own map size set.
         var extent = mainPassRenderTarget.Extent;
         cmd.SetViewportSize(new int2(extent.Width, extent.Height));
-        if (!Skip("mb")) mbuffer.Render(cmd, camera, receiver);
+        mbuffer.Render(cmd, camera, receiver);
 
         for (var i = 0; i < mainPassRenderers.Count; i++)
-            if (!Skip("pre" + i)) mainPassRenderers[i].OnPreRenderMain(cmd, camera);
+            mainPassRenderers[i].OnPreRenderMain(cmd, camera);
 
         BeginMainPass(cmd);
         Sky.Render(cmd, camera.CameraUBODescriptorSet);
         for (var i = 0; i < mainPassRenderers.Count; i++)
-            if (!Skip("main" + i)) mainPassRenderers[i].RenderMain(cmd, camera, receiver);
+            mainPassRenderers[i].RenderMain(cmd, camera, receiver);
         Water.Render(cmd, camera);
         root.Render(cmd, camera);
         ParticleRdr.Render(cmd, camera.CameraUBODescriptorSet);
@@ -408,8 +408,6 @@ public partial class App
 
         root.BeforeComposite(cmd, camera);
     }
-
-    static bool Skip(string what) => (Environment.GetEnvironmentVariable("APP_SKIP") ?? "").Split(',').Contains(what);
 
     private unsafe void BeginMainPass(CommandBuffer cmd)
     {
@@ -497,6 +495,8 @@ public partial class App
         GlfwImGuiBackend.Dispose();
         ImGui.DestroyContext(imguiContext);
 
+        if (!Renderer.FallbackSampler.IsNull())
+            Renderer.Device.DestroySampler(Renderer.FallbackSampler);
         var window = Renderer.Window;
         Renderer.Dispose();
         window.Dispose();

@@ -26,6 +26,9 @@ public class TextureSet : IDisposable, Rendering.IDscSet
 
     public unsafe TextureSet(int imgPoolSize, int samplerPoolSize = DefaultSamplerCount, string name = null)
     {
+        // Without descriptor indexing the device takes far fewer descriptors per stage.
+        imgPoolSize = BVR.Renderer.FitDescriptorCount(VkDescriptorType.SampledImage, imgPoolSize);
+        samplerPoolSize = BVR.Renderer.FitDescriptorCount(VkDescriptorType.Sampler, samplerPoolSize);
         // Sets the pool sizes for the two descriptor types, and they must agree with the
         // descriptor counts in the layout.
         VkDescriptorPoolSize* poolSizes = stackalloc VkDescriptorPoolSize[]
@@ -47,12 +50,12 @@ public class TextureSet : IDisposable, Rendering.IDscSet
         dscpool = Device.CreateDescriptorPool(
                       new() {
                          MaxSets = imgPoolSize + samplerPoolSize, PoolSizes =  new(poolSizes, 2),
-                           Flags = VkDescriptorPoolCreateFlags.FreeDescriptorSet | VkDescriptorPoolCreateFlags.UpdateAfterBind
+                           Flags = VkDescriptorPoolCreateFlags.FreeDescriptorSet | BVR.Renderer.UpdateAfterBindPoolFlags
                       }, VkAllocator.Null);
 
         // One flag per binding, in binding order, so that slots can be rewritten while the set is
         // bound.
-        Span<VkDescriptorBindingFlags> bindingFlags = [VkDescriptorBindingFlags.UpdateAfterBind, VkDescriptorBindingFlags.UpdateAfterBind];
+        Span<VkDescriptorBindingFlags> bindingFlags = [BVR.Renderer.UpdateAfterBindBindingFlags, BVR.Renderer.UpdateAfterBindBindingFlags];
         var ext = new VkDescriptorSetLayoutBindingFlagsCreateInfo() {
           BindingFlags = MemUtil.SPtr(bindingFlags), BindingCount = bindingFlags.Length
         };
@@ -67,12 +70,13 @@ public class TextureSet : IDisposable, Rendering.IDscSet
                     Binding = 1, DescriptorType = VkDescriptorType.Sampler,
                     DescriptorCount = samplerPoolSize, StageFlags = VkShaderStageFlags.Vertex | VkShaderStageFlags.Fragment | VkShaderStageFlags.Compute,
                 }
-            ],  Flags = VkDescriptorSetLayoutCreateFlags.UpdateAfterBindPool,
+            ],  Flags = BVR.Renderer.UpdateAfterBindLayoutFlags,
             Next = &ext
 
         }, VkAllocator.Null);
 
         dscTextures = Device.AllocateDescriptorSet(dscpool, dslTextures);
+        BVR.Renderer.FillSamplerSlots(dscTextures, 1, samplerPoolSize);
         name.NotNullOrEmpty();
     }
 

@@ -123,6 +123,12 @@ public partial class VulkanRenderer
 
         window.OnSize += OnResize;
         window.OnClose += OnWindowClose;
+
+        if (!DescriptorIndexing)
+        {
+            var samplerInfo = Presets.Sampler.SamplerLinearClamped;
+            FallbackSampler = Device.CreateSampler(ref samplerInfo, VkAllocator.Null);
+        }
     }
 
     /// <summary>
@@ -130,6 +136,76 @@ public partial class VulkanRenderer
     /// bindings) that large texture and material sets use.
     /// </summary>
     public bool DescriptorIndexing { get; }
+
+    /// <summary>
+    /// Without descriptor indexing, the sampler written into every sampler slot of a set before
+    /// the real ones (a slot never written breaks the draw on such devices). Null otherwise.
+    /// </summary>
+    public VkSampler FallbackSampler { get; }
+
+    // Descriptor set flags that need descriptor indexing; none without it.
+    public VkDescriptorPoolCreateFlags UpdateAfterBindPoolFlags => DescriptorIndexing ? VkDescriptorPoolCreateFlags.UpdateAfterBind : 0;
+    public VkDescriptorSetLayoutCreateFlags UpdateAfterBindLayoutFlags => DescriptorIndexing ? VkDescriptorSetLayoutCreateFlags.UpdateAfterBindPool : 0;
+    public VkDescriptorBindingFlags UpdateAfterBindBindingFlags => DescriptorIndexing ? VkDescriptorBindingFlags.UpdateAfterBind : 0;
+    public VkDescriptorBindingFlags PartiallyBoundBindingFlags => DescriptorIndexing ? VkDescriptorBindingFlags.PartiallyBound : 0;
+
+    /// <summary>
+    /// The descriptor count a set binding may ask for. With descriptor indexing, what was asked;
+    /// without it, at most half the device's per-stage limit for the type, since a pipeline binds
+    /// the set together with others (lavapipe: 64 sampled images, 16 samplers, 16 storage buffers).
+    /// </summary>
+    public int FitDescriptorCount(VkDescriptorType type, int requested)
+    {
+        if (DescriptorIndexing)
+            return requested;
+        var limits = PhysicalDevice.GetProperties().Limits;
+        var perStage = type switch
+        {
+            VkDescriptorType.SampledImage => limits.MaxPerStageDescriptorSampledImages,
+            VkDescriptorType.Sampler => limits.MaxPerStageDescriptorSamplers,
+            VkDescriptorType.StorageBuffer => limits.MaxPerStageDescriptorStorageBuffers,
+            _ => 2 * requested,
+        };
+        return Math.Min(requested, perStage / 2);
+    }
+
+    /// <summary>
+    /// The highest colour sample count up to the requested one that the device's framebuffers
+    /// take (lavapipe: 4 of 8).
+    /// </summary>
+    public VkSampleCountFlags FitSampleCount(VkSampleCountFlags requested)
+    {
+        var supported = PhysicalDevice.GetProperties().Limits.FramebufferColorSampleCounts;
+        var count = (int)requested;
+        while (count > 1 && ((int)supported & count) == 0)
+            count >>= 1;
+        return (VkSampleCountFlags)Math.Max(count, 1);
+    }
+
+    /// <summary>
+    /// Without descriptor indexing, writes FallbackSampler into sampler slots 0..count-1 of the
+    /// binding; does nothing with it.
+    /// </summary>
+    public unsafe void FillSamplerSlots(VkDescriptorSet set, int binding, int count)
+    {
+        if (DescriptorIndexing)
+            return;
+        var infos = new VkDescriptorImageInfo[count];
+        for (var i = 0; i < count; i++)
+            infos[i] = new VkDescriptorImageInfo { Sampler = FallbackSampler };
+        fixed (VkDescriptorImageInfo* pInfos = infos)
+        {
+            Device.UpdateDescriptorSets([new VkWriteDescriptorSet
+            {
+                DstSet = set,
+                DstBinding = binding,
+                DstArrayElement = 0,
+                DescriptorType = VkDescriptorType.Sampler,
+                DescriptorCount = count,
+                ImageInfo = pInfos,
+            }], []);
+        }
+    }
 
     private static unsafe bool IsInstanceExtensionAvailable(string name)
     {

@@ -798,10 +798,12 @@ API void PopItemWidth() { ImGui::PopItemWidth(); }
 API void SetNextItemWidth(float w) { ImGui::SetNextItemWidth(w); }
 API void PushTextWrapPos(float x) { ImGui::PushTextWrapPos(x); }
 API void PopTextWrapPos() { ImGui::PopTextWrapPos(); }
+API ImFont* GetFont() { return ImGui::GetFont(); }
 API float GetFontSize() { return ImGui::GetFontSize(); }
 API ImU32 GetColorU32_0(int idx, float alpha_mul) { int i = MapCol(idx); return ImGui::GetColorU32(i >= 0 ? i : ImGuiCol_Text, alpha_mul); }
 API ImU32 GetColorU32_1(const ImVec4* col) { return ImGui::GetColorU32(*col); }
 API void PushID_1(const char* begin, const char* end) { ImGui::PushID(begin, end); }
+API void PushID_3(int id) { ImGui::PushID(id); }
 API void PopID() { ImGui::PopID(); }
 
 // ---- layout -----------------------------------------------------------------------------------------
@@ -827,6 +829,7 @@ API void TextDisabled(const char* fmt) { ImGui::TextDisabled("%s", fmt); }
 API void BulletText(const char* fmt) { ImGui::BulletText("%s", fmt); }
 API void LabelText(const char* label, const char* fmt) { ImGui::LabelText(label, "%s", fmt); }
 API B8 Button(const char* label, const ImVec2* size) { return ImGui::Button(label, size ? *size : ImVec2()); }
+API B8 SmallButton(const char* label) { return ImGui::SmallButton(label); }
 API B8 InvisibleButton(const char* id, const ImVec2* size, int flags) { return ImGui::InvisibleButton(id, *size, FLAGS(ButtonFlags, flags)); }
 API B8 Checkbox(const char* label, bool* v) { return ImGui::Checkbox(label, v); }
 API B8 RadioButton_0(const char* label, B8 active) { return ImGui::RadioButton(label, active != 0); }
@@ -877,8 +880,18 @@ API B8 SliderAngle(const char* label, float* v_rad, float deg_min, float deg_max
 }
 API B8 ColorEdit3(const char* label, float* col, int flags) { return ImGui::ColorEdit3(label, col, FLAGS(ColorEditFlags, flags)); }
 API B8 ColorEdit4(const char* label, float* col, int flags) { return ImGui::ColorEdit4(label, col, FLAGS(ColorEditFlags, flags)); }
+// The 1.92 callback data layout is not served: the text is edited with no callback (the program passes none).
+API B8 InputText(const char* label, char* buf, size_t buf_size, int flags, void*, void*)
+{
+    return ImGui::InputText(label, buf, buf_size, FLAGS(InputTextFlags, flags));
+}
+API B8 InputInt(const char* label, int* v, int step, int step_fast, int flags)
+{
+    return ImGui::InputInt(label, v, step, step_fast, FLAGS(InputTextFlags, flags));
+}
 API B8 TreeNode_0(const char* label) { return ImGui::TreeNode(label); }
 API B8 TreeNodeEx_0(const char* label, int flags) { return ImGui::TreeNodeEx(label, FLAGS(TreeNodeFlags, flags)); }
+API void SetNextItemOpen(B8 is_open, int cond) { ImGui::SetNextItemOpen(is_open != 0, cond); }
 API void TreePop() { ImGui::TreePop(); }
 API B8 CollapsingHeader_0(const char* label, int flags) { return ImGui::CollapsingHeader(label, FLAGS(TreeNodeFlags, flags)); }
 API B8 BeginTabItem(const char* label, bool* p_open, int flags) { return ImGui::BeginTabItem(label, p_open, FLAGS(TabItemFlags, flags)); }

@@ -21,7 +21,7 @@ public class GBuffer : IDisposable
 	/// Sample count for the highlight subpass; the render pass and highlight pipelines both read
 	/// it, so changing it needs a rebuild of both.
 	/// </summary>
-	public VkSampleCountFlags HlMsaa { get; private set; } = VkSampleCountFlags.Count8;
+	public VkSampleCountFlags HlMsaa { get; private set; } = BVR.Renderer.FitSampleCount(VkSampleCountFlags.Count8);
 
 	protected VkCommandPool cmdPool;
 	protected CommandBuffer cmd;

@@ -341,6 +341,9 @@ namespace Valdetor.Rendering.Std
         /// </summary>
         public const int MaxExtTables = 64;
 
+        /// <summary>MaxExtTables, or fewer where the device takes fewer storage buffers per stage.</summary>
+        public static int ExtTableLimit => BVR.Renderer.FitDescriptorCount(VkDescriptorType.StorageBuffer, MaxExtTables);
+
         protected string name;
         protected int capacity;
         protected bool[] slotsAvailability;
@@ -366,8 +369,8 @@ namespace Valdetor.Rendering.Std
         /// </summary>
         public int AddExtTable(StdExtBlockLayout layout)
         {
-            if (ExtTableCount >= MaxExtTables)
-                throw new InvalidOperationException($"MaterialSet '{name}': all {MaxExtTables} extension tables are in use (MaterialSet.MaxExtTables).");
+            if (ExtTableCount >= ExtTableLimit)
+                throw new InvalidOperationException($"MaterialSet '{name}': all {ExtTableLimit} extension tables are in use (MaterialSet.MaxExtTables).");
             if (layout.Stride <= 0) throw new ArgumentException("extension blocks need a positive stride.", nameof(layout));
 
             int t = ExtTableCount;
@@ -448,12 +451,12 @@ namespace Valdetor.Rendering.Std
             dscPool = Device.CreateDescriptorPool(new()
             {
                 MaxSets = 1,
-                PoolSizes = [new VkDescriptorPoolSize() { DescriptorCount = 1 + MaxExtTables, Type = VkDescriptorType.StorageBuffer }],
-                Flags = VkDescriptorPoolCreateFlags.UpdateAfterBind,
+                PoolSizes = [new VkDescriptorPoolSize() { DescriptorCount = 1 + ExtTableLimit, Type = VkDescriptorType.StorageBuffer }],
+                Flags = BVR.Renderer.UpdateAfterBindPoolFlags,
             });
 
             // Binding 0: material buffer. Bindings 1..64: extension tables, allocated on demand.
-            const int bindingCount = 1 + MaxExtTables;
+            int bindingCount = 1 + ExtTableLimit;
             var bindings = new VkDescriptorSetLayoutBinding[bindingCount];
             var bindingFlags = new VkDescriptorBindingFlags[bindingCount];
 
@@ -469,7 +472,7 @@ namespace Valdetor.Rendering.Std
                 // Binding 0 gets no flags, so the material buffer must be written before the set
                 // is bound; only the extension bindings may be filled or updated later.
                 if (i > 0)
-                    bindingFlags[i] = VkDescriptorBindingFlags.UpdateAfterBind | VkDescriptorBindingFlags.PartiallyBound;
+                    bindingFlags[i] = BVR.Renderer.UpdateAfterBindBindingFlags | BVR.Renderer.PartiallyBoundBindingFlags;
             }
 
             // The flags array is pinned because the create info keeps a raw pointer to it through
@@ -485,7 +488,7 @@ namespace Valdetor.Rendering.Std
                 dsl = Device.CreateDescriptorSetLayout(new()
                 {
                     Bindings = bindings,
-                    Flags = VkDescriptorSetLayoutCreateFlags.UpdateAfterBindPool,
+                    Flags = BVR.Renderer.UpdateAfterBindLayoutFlags,
                     Next = &bindingFlagsInfo
                 });
             }
