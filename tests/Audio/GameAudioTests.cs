@@ -99,8 +99,10 @@ public partial class GameAudioTests : IDisposable
         var others = Enumerable.Range(0, 3).Select(_ => Play(5)).ToList();
         Assert.Equal(4, audio.BusyVoices);
 
-        // Full: an equal priority gets nothing, a higher one takes the lowest voice from its channel.
-        Assert.Null(audio.AcquireVoice(5));
+        // Full: nothing plays below priority 1, so it gets nothing; a higher priority takes the
+        // lowest voice from its channel.
+        Assert.Null(audio.AcquireVoice(1));
+        Assert.Equal(0, low.StopCount);
         var stolen = audio.AcquireVoice(9);
         Assert.NotNull(stolen);
         Assert.Equal(1, low.StopCount);
