@@ -249,11 +249,14 @@ public partial class App
 
     private void Frame()
     {
+        // The frame is counted as it starts (frame 1 is the first), as BVR.StartFrame does for the
+        // loading screen's frames: the renderers' once-a-frame stamps start at 0 and record their
+        // compute only for a count past it.
+        BVR.StartFrame();
         var stats = new FrameTimeStats();
         stats.Reset(BVR.frameCount);
         var dt = (float)frameClock.Elapsed.TotalSeconds;
         frameClock.Restart();
-        BVR.FrameSw.Restart();
         stats.dt = TimeSpan.FromSeconds(dt);
 
         BVR.RenderContext.PollEvents();
@@ -362,14 +365,13 @@ public partial class App
         stats.frameProcessTime = BVR.FrameSw.Elapsed;
         BVR.FrameTimingLast = stats;
         BVR.FrameTimingSmooth = FrameTimeStats.Lerp(BVR.FrameTimingSmooth, stats, 0.1);
-        BVR.frameCount++;
     }
 
     private void DrawImGui(CommandBuffer cmd) => VulkanImGuiBackend.RenderDrawData(ImGui.GetDrawData(), cmd);
 
     /// <summary>
     /// Records one view of the scene into the main pass target: the node tree's BeforeRender, then
-    /// (main window only) the sun shadows and the g-buffer, the M-buffer (which also lays down the
+    /// (main window only) the g-buffer and the sun shadows, the M-buffer (which also lays down the
     /// depth), and the main pass with the sky, the registered renderers, water, the node tree,
     /// particles and SDF lines. Leaves the main colour in colour attachment layout.
     /// </summary>
@@ -380,9 +382,13 @@ public partial class App
         var receiver = sunShadowPass.Receiver;
         if (mainWindow)
         {
+            // The g-buffer records and submits its own command buffer here, ahead of this one: its
+            // pre-render hook is the first of the frame, so the renderers' once-a-frame compute
+            // (the indirect draw commands) goes into that earlier submission and the shadow and
+            // main passes recorded below read what it wrote.
             sunShadowPass.UploadUBOs();
-            sunShadowPass.Render(cmd, camera);
             gbuffer.Render(camera, receiver);
+            sunShadowPass.Render(cmd, camera);
             ParticleRdr.Upload(Particles, VectorMath.AsFloat3(camera.GetCameraState().l2w.W.XYZ));
         }
 

@@ -117,8 +117,9 @@ public class GBRenderPass : IDisposable
 
         Span<VkAttachmentDescription2> attachmentDescriptions = stackalloc VkAttachmentDescription2[6];
         // Each attachment starts Undefined, which drops its earlier contents. That is harmless
-        // only because every LoadOp is Clear. Each ends ShaderReadOnlyOptimal, so the layers can
-        // be sampled after the pass without an extra layout transition.
+        // only because every LoadOp is Clear. Each ends in a read-only layout (the depth in
+        // DepthStencilReadOnlyOptimal, the layout Framebuffer binds depth images with), so the
+        // layers can be sampled after the pass without an extra layout transition.
         attachmentDescriptions[0] = new VkAttachmentDescription2()
         {
             Format = framebuffer.Attachments[0].Format,
@@ -128,7 +129,7 @@ public class GBRenderPass : IDisposable
             StencilLoadOp = VkAttachmentLoadOp.Clear,
             StencilStoreOp = VkAttachmentStoreOp.Store,
             InitialLayout = VkImageLayout.Undefined,
-            FinalLayout = VkImageLayout.ShaderReadOnlyOptimal,
+            FinalLayout = VkImageLayout.DepthStencilReadOnlyOptimal,
         };
         attachmentDescriptions[1] = new VkAttachmentDescription2()
         {

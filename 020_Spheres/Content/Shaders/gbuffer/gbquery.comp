@@ -1,10 +1,11 @@
 #version 450
 // GBQueryPipes (017 GBuffer/GBQueryPipes.cs): reads the g-buffer at the query's start point.
-// Set 0 is the g-buffer TextureSet (slot 1 object id, 2 normals, 3 depth, 5 resolved
-// highlight), set 1 the query's Output, push constant the two points in g-buffer pixels.
+// Set 0 is the g-buffer TextureSet (slot 0 depth, 1 object id, 2 normals, 3 encoded depth; 4 the
+// multisampled highlight, 5 its resolve, 6-7 never bound: the array stops at 3), set 1
+// the query's Output, push constant the two points in g-buffer pixels.
 
 #define TEXTURESET_SET 0
-#define TEXTURESET_IMAGES 8
+#define TEXTURESET_IMAGES 4
 #include "textureset.glsl"
 #include "gbuffer/gbencode.glsl"
 
