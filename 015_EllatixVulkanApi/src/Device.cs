@@ -92,9 +92,28 @@ public class Device : VulkanHandleWrapper<VkDevice, VkDevice.FunctionTable>, IDi
     /// A wrapper for the queue at the given family and index, which the device must have been
     /// created with.
     /// </summary>
-    public Queue GetQueue(int family, int index) => new Queue(this, family, index);
+    public Queue GetQueue(int family, int index)
+    {
+        var queue = new Queue(this, family, index);
+        lock (_queues) _queues.Add(queue);
+        return queue;
+    }
 
-    public void WaitIdle() => VkDeviceExtensions.WaitIdle(this);
+    private readonly List<Queue> _queues = new();
+
+    /// <summary>
+    /// vkDeviceWaitIdle needs every queue of the device externally synchronized, so it holds the
+    /// submit lock of each queue wrapper handed out.
+    /// </summary>
+    public void WaitIdle()
+    {
+        lock (_queues)
+        {
+            foreach (var queue in _queues) queue._lock.Enter();
+            try { VkDeviceExtensions.WaitIdle(this); }
+            finally { foreach (var queue in _queues) queue._lock.Exit(); }
+        }
+    }
 
     /// <summary>
     /// vkUpdateDescriptorSets with writes only.

@@ -27,7 +27,7 @@ public class Queue : VulkanHandleWrapper<VkQueue, VkDevice.FunctionTable>
     /// The lock belongs to this wrapper. A second Queue object for the same family and index would
     /// not share it.
     /// </summary>
-    private readonly Lock _lock = new();
+    internal readonly Lock _lock = new();
     
     internal Queue(Device device, int family, int index)
     {

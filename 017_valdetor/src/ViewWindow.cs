@@ -85,6 +85,38 @@ public class ViewWindow : IDisposable
          dt,
          (float)fb.X / fb.Y
       );
+      if (OnGui != null)
+         UpdateGui(dt, fb);
+   }
+
+   /// <summary>
+   /// This window's own ImGui frame, drawn by <see cref="OnGui"/> and rendered in <see cref="DrawGui"/>. The context
+   /// shares the main window's font atlas, and is made current only for the frame.
+   /// </summary>
+   private unsafe void UpdateGui(float dt, int2 fb)
+   {
+      var prevGui = ImGui.GetCurrentContext();
+      if (!hasGuiContext)
+      {
+         guiContext = ImGui.CreateContext(ImGui.GetIO().Ptr->Fonts);
+         hasGuiContext = true;
+         ImGui.SetCurrentContext(guiContext);
+         guiRenderer = new VulkanBackend(BVR.Device, BVR.Renderer.Queues.Graphics.Queue, BVR.CompositingPass,
+            BVR.Renderer.SampleCountFlags, context.FramesInFlight);
+      }
+      ImGui.SetCurrentContext(guiContext);
+      try
+      {
+         ImGuiIO* io = ImGui.GetIO().Ptr;
+         io->DisplaySize = new float2(fb.X, fb.Y);
+         io->DeltaTime = dt > 0 ? dt : 1f / 60f;
+         guiRenderer.NewFrame();
+         ImGui.NewFrame();
+         OnGui?.Invoke(this);
+         ImGui.Render();
+         hasGuiFrame = true;
+      }
+      finally { ImGui.SetCurrentContext(prevGui); }
    }
 
    internal void RenderFrame(App app, int index)

@@ -36,6 +36,8 @@ public class ScnLocalGame : SubNode<ScnEnv>, IServedGame
     /// </summary>
     public bool selfTest;
     private SelfTest? selfTestRun;
+    /// <summary>The simulation tick the self test has been stepped up to.</summary>
+    private uint selfTestTick;
 
     /// <summary>Runs a scripted match self-test between the first two players.</summary>
     public bool matchSelfTest;
@@ -175,6 +177,7 @@ public class ScnLocalGame : SubNode<ScnEnv>, IServedGame
         {
             // Every character after this client's own players is handed to the test as the others.
             selfTestRun = new SelfTest(Sim, World, players[0].Character, Sim.Characters.Skip(players.Count).Select(c => c.Id).ToList());
+            selfTestTick = Sim.Tick;
         }
 
         Log.Info("ScnLocalGame: started with " + string.Join(", ", players.Select(p => $"{p.Name} ({p.Device}, {p.View})")));
@@ -940,7 +943,13 @@ public class ScnLocalGame : SubNode<ScnEnv>, IServedGame
             {
                 if (lp.Slot == 0 && selfTestRun != null)
                 {
-                    selfTestRun.Update(dt);
+                    // The test runs on simulated time, one step per tick run since the last frame,
+                    // so a slow frame neither skips its short input windows nor outruns the ticks
+                    // the simulation dropped.
+                    for (; selfTestTick < Sim.Tick; selfTestTick++)
+                    {
+                        selfTestRun.Update(GameSimulation.TickDuration);
+                    }
                 }
                 else
                 {

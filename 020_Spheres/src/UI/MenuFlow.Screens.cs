@@ -581,6 +581,8 @@ public partial class MenuFlow
             return;
 
         int columns = ScnLocalGame.CardColumns(offer.Length);
+        // A row of cards narrows to fit the region, so split-screen halves don't overlap.
+        float cardWidth = System.Math.Min(240f, (regionSize.X - 32f) / columns - 8f);
         ImGui.SetNextWindowPos(regionPos + regionSize * 0.5f, ImGuiCond.Always, new float2(0.5f, 0.5f));
         ImGui.Begin($"##cards-{lp.Slot}", CardFlags);
         UiTheme.Heading(character.State.OfferKind switch
@@ -595,13 +597,13 @@ public partial class MenuFlow
         {
             if (i % columns != 0)
                 ImGui.SameLine();
-            Card(game, lp, character, i, offer[i]);
+            Card(game, lp, character, i, offer[i], cardWidth);
         }
         UiTheme.Dim("Click a card, or move to one and confirm.");
         ImGui.End();
     }
 
-    private static void Card(ScnLocalGame game, LocalPlayer lp, Character character, int index, string id)
+    private static void Card(ScnLocalGame game, LocalPlayer lp, Character character, int index, string id, float width)
     {
         string title, text;
         float4 color;
@@ -622,7 +624,7 @@ public partial class MenuFlow
             color = modifier != null ? UiTheme.TierColor(modifier.Tier) : UiTheme.TextBright;
         }
 
-        var size = new float2(240f, 160f);
+        var size = new float2(width, 160f);
         var pad = new float2(12f, 10f);
         ImGui.PushID(index);
         float2 min = ImGui.GetCursorScreenPos(), max = min + size;

@@ -28,7 +28,8 @@ public sealed class LevelColliders : IDisposable
   private readonly Dictionary<string, uint[]> pieceBodies = [];
 
   /// <summary>
-  /// Builds every registered level's static geometry and pieces, once each.
+  /// Builds every registered level's static geometry and pieces, once each, all switched off
+  /// until their level is activated.
   /// </summary>
   public void LoadAll()
   {
@@ -44,8 +45,8 @@ public sealed class LevelColliders : IDisposable
       // sizes are full extents, so they are halved for the physics calls.
       pieceBodies[level.Id] = [.. level.Pieces.Select(p => p.Dynamic
           ? world.AddDynamicBox(p.Box.Position, p.Box.Size * 0.5f, p.Box.Rotation, p.Density,
-              new LevelPieceOwner(level.Id, p.Index), prop: p.Prop)
-          : world.AddStaticBox(p.Box.Position, p.Box.Size * 0.5f, p.Box.Rotation, new LevelPieceOwner(level.Id, p.Index)))];
+              new LevelPieceOwner(level.Id, p.Index), enabled: false, prop: p.Prop)
+          : world.AddStaticBox(p.Box.Position, p.Box.Size * 0.5f, p.Box.Rotation, new LevelPieceOwner(level.Id, p.Index), enabled: false))];
     }
 
     IsLoaded = true;
@@ -63,7 +64,7 @@ public sealed class LevelColliders : IDisposable
     foreach (LevelBox box in level.Solids)
     {
       if (box.Collision)
-        bodies.Add(world.AddStaticBox(box.Position, box.Size * 0.5f, box.Rotation, owner));
+        bodies.Add(world.AddStaticBox(box.Position, box.Size * 0.5f, box.Rotation, owner, enabled: false));
     }
 
     foreach (LevelModel model in level.Models)
@@ -89,15 +90,15 @@ public sealed class LevelColliders : IDisposable
           float3 max = verts.Aggregate(float3.Max);
           // The bounds centre is in model space, so it is rotated and then offset by the model
           // position.
-          bodies.Add(world.AddStaticBox(model.Position + float3.Transform((min + max) * 0.5f, model.Rotation), (max - min) * 0.5f, model.Rotation, owner));
+          bodies.Add(world.AddStaticBox(model.Position + float3.Transform((min + max) * 0.5f, model.Rotation), (max - min) * 0.5f, model.Rotation, owner, enabled: false));
           break;
 
         case LevelCollision.Hull:
-          bodies.Add(world.AddStaticHull([.. verts], model.Position, model.Rotation, owner));
+          bodies.Add(world.AddStaticHull([.. verts], model.Position, model.Rotation, owner, enabled: false));
           break;
 
         case LevelCollision.Mesh:
-          bodies.Add(world.AddStaticMesh([.. verts], [.. indices], model.Position, model.Rotation, owner));
+          bodies.Add(world.AddStaticMesh([.. verts], [.. indices], model.Position, model.Rotation, owner, enabled: false));
           break;
       }
     }
