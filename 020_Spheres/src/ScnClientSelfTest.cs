@@ -125,6 +125,12 @@ public class ScnClientSelfTest : SubNode<ScnEnv>
                     client.SendChoice("default", true);
                     Next();
                 }
+                // The matchmaker or the server said no: the run ends with the reason the menus show.
+                else if (client is null && menus.NetError != "")
+                {
+                    Check(false, $"joined ({menus.NetError})");
+                    Finish();
+                }
                 break;
             case 1:
                 if (client is { Status: GameClient.ClientStatus.InMatch } && game.IsClientOfServer)

@@ -255,8 +255,9 @@ public class ScnNetSelfTest : SubNode<ScnEnv>
                 Next();
                 break;
             // The other character is whichever one is not ours; with none found it is NetId.None
-            // and the capsule check below fails.
-            case 2 when Sim.Levels.InPlay && Sim.GetCharacter(me) is { IsAlive: true } m:
+            // and the capsule check below fails. Like the host, it waits for round 1: the level
+            // is already in play while the weapons are chosen, and is built again before the round.
+            case 2 when roundsStarted >= 1 && Sim.Levels.InPlay && Sim.GetCharacter(me) is { IsAlive: true } m:
                 other = Sim.Characters.FirstOrDefault(c => c.Id != me)?.Id ?? NetId.None;
                 roundStartPosition = m.State.Position;
                 // the world is there: the level's colliders loaded and the capsule stands on them

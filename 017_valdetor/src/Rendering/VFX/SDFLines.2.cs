@@ -4,6 +4,6 @@ public partial class SdfLines
 {
     // The two indirect draws Render writes into indirectDraws: the live range, and its wrapped
     // start.
-    private VkDrawIndirectCommand idw0;
-    private VkDrawIndirectCommand idw1;
+    private ref VkDrawIndirectCommand idw0 => ref indirectDrawsMap.AsSpan<VkDrawIndirectCommand>()[0];
+    private ref VkDrawIndirectCommand idw1 => ref indirectDrawsMap.AsSpan<VkDrawIndirectCommand>()[1];
 }
