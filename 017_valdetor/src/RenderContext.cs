@@ -147,10 +147,9 @@ public abstract class RenderContext : IRenderContext
         // CreateSyncObjects output. With an empty array the modulo throws DivideByZeroException.
         SyncObjectsIndex = (SyncObjectsIndex + 1) % AllSyncObjects.Length;
         var fence = SyncObjects.Fence;
-        // Wait until the GPU has finished the work last submitted with this slot, then reset the
-        // fence so the next submit can signal it again. The wait has no timeout (-1). Fences start
-        // signalled, so the first pass through each slot does not block.
-        var device = Device; device.WaitForFences(new ReadOnlySpan<VkFence>(in fence), true, -1); device.ResetFences(new ReadOnlySpan<VkFence>(in fence));
+        // Wait until the GPU has finished the work last submitted with this slot. The wait has no
+        // timeout (-1). Fences start signalled, so the first pass through each slot does not block.
+        var device = Device; device.WaitForFences(new ReadOnlySpan<VkFence>(in fence), true, -1);
         var result = VkResult.Success;
         // The subclass picks the image index. FrameIndex stays -1 until the first acquire, and
         // after a failed acquire it holds whatever the subclass returned.
@@ -158,6 +157,9 @@ public abstract class RenderContext : IRenderContext
 
         if (result is VkResult.Success)
         {
+            // Reset only for a frame that will be submitted: a skipped frame leaves the fence
+            // signalled, so the next wait on this slot does not block forever.
+            device.ResetFences(new ReadOnlySpan<VkFence>(in fence));
             return new FrameAcquireResult()
             {
                 Result = FrameResult.Success,

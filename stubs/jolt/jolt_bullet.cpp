@@ -518,7 +518,6 @@ btVector3 slideAlong(const CharacterC *, const btVector3 &v, const btVector3 &n,
             out = v;
             float hi = out.dot(h);
             if (hi < 0) out -= h * hi;
-            out.setY(std::min(v.y(), 0.0f));
             float again = out.dot(n);
             if (again < 0) out -= n * again;
             out.setY(std::min(out.y(), std::max(v.y(), 0.0f)));

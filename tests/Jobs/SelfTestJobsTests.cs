@@ -99,7 +99,7 @@ public sealed class SelfTestJobsTests
         return float.Parse(m.Groups[1].Value, CultureInfo.InvariantCulture);
     }
 
-    [Fact(Skip = "stage 24 'climbed out' fails: the physics stand-in's character stops dead against the ledge wall under water (stubs/jolt moveAndSlide), so the jump can't reach the ledge")]
+    [Fact]
     public void SelfTestEndsDoneWithEachFactAsExpected()
     {
         using var run = new Run("--selftest");
@@ -206,8 +206,7 @@ public sealed class SelfTestJobsTests
         try
         {
             using var run = new Run("--level", "lvl-ziggurat", "--weapon", "railgun", "--mods", "mod-vampire,mod-bogus", "--offer",
-                "--hold", "fire,focus", "--volume", "30", "--fx-showcase", "--no-splash",
-                "--capture", capture, "--capture-from", "0,10,20", "--capture-delay", "3");
+                "--no-splash", "--capture", capture, "--capture-from", "0,10,20", "--capture-delay", "3");
             string output = run.ToExit(90);
             Assert.Contains("level lvl-ziggurat: Playing", output);
             // --mods gives the known one and warns about the unknown one only
@@ -215,6 +214,38 @@ public sealed class SelfTestJobsTests
             Assert.DoesNotContain("--mods: couldn't give 'mod-vampire'", output);
             Assert.Contains("FrameCapture: saved", output);
             Assert.True(new FileInfo(capture).Length > 54, "no capture written");
+        }
+        finally
+        {
+            File.Delete(capture);
+        }
+    }
+
+    [Fact]
+    public void HoldVolumeAndShowcaseTakeEffect()
+    {
+        string capture = TempFile("hold");
+        try
+        {
+            using var run = new Run("--level", "lvl-ziggurat", "--weapon", "blaster", "--hold", "fire", "--volume", "30", "--fx-showcase",
+                "--capture", capture, "--capture-delay", "3");
+            string output = run.ToExit(90);
+            Assert.Contains("AudioSettings: master bus at 0.30", output);
+            Assert.Matches(@"Effects: showcase of [1-9]\d* one-shot effects and [1-9]\d* streams", output);
+
+            // the held trigger keeps the bolts' yellow impact glow in the middle of the view, where nothing else is yellow
+            byte[] bmp = File.ReadAllBytes(capture);
+            int offset = BitConverter.ToInt32(bmp, 10), width = BitConverter.ToInt32(bmp, 18), height = Math.Abs(BitConverter.ToInt32(bmp, 22));
+            int bytes = BitConverter.ToInt16(bmp, 28) / 8, stride = (width * bytes + 3) & ~3, glow = 0;
+            for (int y = height / 2 - 100; y < height / 2 + 100; y++)
+                for (int x = width / 2 - 100; x < width / 2 + 100; x++)
+                {
+                    int o = offset + y * stride + x * bytes;
+                    byte b = bmp[o], g = bmp[o + 1], r = bmp[o + 2];
+                    if (r > 180 && g > 150 && b < 170 && r - b > 50)
+                        glow++;
+                }
+            Assert.True(glow > 20, $"{glow} glowing pixels in the middle of the view");
         }
         finally
         {

@@ -98,4 +98,17 @@ public sealed class PhysicsTests : IDisposable
         Assert.Equal((x - 2) * MathF.Tan(slope), character.Position.Y, 0.08f);
         Assert.True(character.IsGrounded);
     }
+    [Fact]
+    public void Character_SwimmingIntoWall_StillRises()
+    {
+        // A 5 m deep wall face at x = 12.5; under water the character is pushed into it and lifted.
+        world.AddStaticBox(new float3(8.25f, -1.6f, 6), new float3(4.25f, 2.4f, 4), floatQuat.Identity);
+        var character = world.AddCharacter(new float3(13.4f, -1.8f, 6.25f), 0.35f, 1.8f, "player");
+        character.Submersion = 1;
+        character.MoveVelocity = new float3(-3.6f, 0, 0);
+        Run(1);
+
+        Assert.InRange(character.Position.X, 12.5f + 0.35f, 12.5f + 0.35f + 0.05f);
+        Assert.True(character.Position.Y > -1.2f, $"still at y {character.Position.Y}");
+    }
 }

@@ -17,7 +17,10 @@ public static class AudioSettings
         if (audio is null) return;
         // Only the first call installs the provider; it reads the static fields each time, so
         // later changes to them take effect on the next Apply.
+        bool first = audio.VolumeSettingsProvider is null;
         audio.VolumeSettingsProvider ??= () => (Master, Effects, Interface, Music);
         audio.ApplySettings();
+        if (first)
+            Valdetor.App.Log.Info($"AudioSettings: master bus at {audio.GetChannelGroup(ChannelGroupType.Master).Volume:0.00}");
     }
 }

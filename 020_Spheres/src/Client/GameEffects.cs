@@ -435,6 +435,10 @@ public class GameEffects : SubNode<ScnEnv> {
         showcaseTimer -= dt;
         if (showcaseTimer <= 0f) {
             showcaseTimer = 2.2f;
+            if (!showcaseShown) {
+                showcaseShown = true;
+                Log.Info($"Effects: showcase of {oneShots.Count} one-shot effects and {streams.Count} streams");
+            }
             // This is half the count, rounded up, and it is the length of the top row. With 7
             // one-shots it is 4: indices 0..3 go to row 0 and 4..6 to row 1.
             int firstRank = (oneShots.Count + 1) / 2;
@@ -491,6 +495,7 @@ public class GameEffects : SubNode<ScnEnv> {
     }
 
     private float showcaseTimer, showcaseTime;
+    private bool showcaseShown;
     private string debugEffect = "fx-explosion";
     private Dictionary<string, ParticleTrail> showcaseTrails = new();
 
