@@ -1,6 +1,7 @@
 using System.Collections.Concurrent;
 using System.Diagnostics;
 using System.Globalization;
+using System.Runtime.InteropServices;
 using System.Text.RegularExpressions;
 using Xunit;
 
@@ -71,6 +72,19 @@ public sealed class SelfTestJobsTests
             Assert.True(exited, $"still running after {seconds} s; got:\n{output}");
             Assert.True(process.ExitCode == 0, $"exit code {process.ExitCode}; got:\n{output}");
             return output;
+        }
+
+        /// <summary>Reads lines until one contains <paramref name="text"/>, which must come within <paramref name="seconds"/>.</summary>
+        public void WaitFor(string text, int seconds)
+        {
+            DateTime until = DateTime.UtcNow.AddSeconds(seconds);
+            while (lines.TryTake(out string? line, Math.Max(0, (int)(until - DateTime.UtcNow).TotalMilliseconds)))
+            {
+                seen.Add(line);
+                if (line.Contains(text))
+                    return;
+            }
+            Assert.Fail($"no '{text}' within {seconds} s; got:\n{string.Join("\n", seen)}");
         }
 
         public void Dispose()
@@ -246,6 +260,67 @@ public sealed class SelfTestJobsTests
                         glow++;
                 }
             Assert.True(glow > 20, $"{glow} glowing pixels in the middle of the view");
+        }
+        finally
+        {
+            File.Delete(capture);
+        }
+    }
+
+    [DllImport("libX11.so.6")] private static extern nint XOpenDisplay(string? name);
+    [DllImport("libX11.so.6")] private static extern nint XDefaultRootWindow(nint display);
+    [DllImport("libX11.so.6")] private static extern int XQueryTree(nint display, nint window, out nint root, out nint parent, out nint children, out uint count);
+    [DllImport("libX11.so.6")] private static extern int XFetchName(nint display, nint window, out nint name);
+    [DllImport("libX11.so.6")] private static extern int XResizeWindow(nint display, nint window, uint width, uint height);
+    [DllImport("libX11.so.6")] private static extern int XFlush(nint display);
+    [DllImport("libX11.so.6")] private static extern int XFree(nint data);
+    [DllImport("libX11.so.6")] private static extern int XCloseDisplay(nint display);
+
+    /// <summary>The top-level windows (or their children, under a window manager's frames) titled <paramref name="title"/>.</summary>
+    private static List<nint> WindowsTitled(nint display, nint window, string title, int depth)
+    {
+        var found = new List<nint>();
+        if (XQueryTree(display, window, out _, out _, out nint children, out uint count) == 0 || children == 0)
+            return found;
+        for (int i = 0; i < count; i++)
+        {
+            nint child = Marshal.ReadIntPtr(children, i * IntPtr.Size);
+            if (XFetchName(display, child, out nint name) != 0 && name != 0)
+            {
+                if (Marshal.PtrToStringUTF8(name) == title)
+                    found.Add(child);
+                XFree(name);
+            }
+            else if (depth > 0)
+                found.AddRange(WindowsTitled(display, child, title, depth - 1));
+        }
+        XFree(children);
+        return found;
+    }
+
+    [Fact]
+    public void ResizedWindowGoesOnDrawing()
+    {
+        string capture = TempFile("resize");
+        try
+        {
+            using var run = new Run("--level", "lvl-ziggurat", "--capture", capture, "--capture-delay", "4");
+            run.WaitFor("level lvl-ziggurat: Playing", 60);
+            // the program's window is on this process's display (the tests run under xvfb-run)
+            nint display = XOpenDisplay(null);
+            Assert.True(display != 0, "no X display");
+            List<nint> windows = WindowsTitled(display, XDefaultRootWindow(display), "Spheres", 1);
+            Assert.NotEmpty(windows);
+            foreach (var (width, height) in new (uint, uint)[] { (900, 500), (1000, 600), (800, 450), (1100, 620), (960, 540), (1280, 720) })
+            {
+                foreach (nint window in windows)
+                    XResizeWindow(display, window, width, height);
+                XFlush(display);
+                Thread.Sleep(300);
+            }
+            XCloseDisplay(display);
+
+            Assert.Contains("FrameCapture: saved", run.ToExit(90));
         }
         finally
         {
