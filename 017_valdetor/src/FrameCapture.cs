@@ -122,9 +122,10 @@ public static class FrameCapture
             {
                 var w        = rb.Extent.Width;
                 var h        = rb.Extent.Height;
-                // The channel order is inferred from the enum name. Any format whose name doesn't
-                // start with B8G8R8 is treated as R,G,B order.
-                var bgra     = rb.Format.ToString().StartsWith("B8G8R8", StringComparison.OrdinalIgnoreCase);
+                // The channel order comes from the format: the B8G8R8A8 ones are B,G,R and any
+                // other is treated as R,G,B order. (Its name can't tell: B8G8R8A8Unorm is also
+                // Bgra8Unorm.)
+                var bgra     = rb.Format is >= VkFormat.B8G8R8A8Unorm and <= VkFormat.B8G8R8A8Srgb;
                 // GetFullPath makes sure a bare file name still has a directory to create.
                 Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(rb.Path))!);
                 using (var map = rb.Buffer.Map())

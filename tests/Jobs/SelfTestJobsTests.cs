@@ -206,6 +206,17 @@ public sealed class SelfTestJobsTests
             int offset = BitConverter.ToInt32(bmp, 10);
             Assert.True(bmp.Length >= offset + width * height * 3, $"{bmp.Length} bytes for {width}x{height}");
             Assert.True(bmp.Skip(offset).Distinct().Take(2).Count() > 1, "the image is one flat colour");
+
+            // the menu's title in the top quarter is the theme's orange accent, so red stays red and blue blue
+            int stride = (width * 3 + 3) & ~3, orange = 0, blue = 0;
+            for (int y = height * 3 / 4; y < height; y++)
+                for (int x = width / 3; x < width * 2 / 3; x++)
+                {
+                    int o = offset + y * stride + x * 3;
+                    orange += bmp[o + 2] > bmp[o] + 100 ? 1 : 0;
+                    blue += bmp[o] > bmp[o + 2] + 100 ? 1 : 0;
+                }
+            Assert.True(orange > 500 && blue < orange / 10, $"title pixels: {orange} orange, {blue} blue");
         }
         finally
         {
@@ -247,7 +258,7 @@ public sealed class SelfTestJobsTests
             Assert.Contains("AudioSettings: master bus at 0.30", output);
             Assert.Matches(@"Effects: showcase of [1-9]\d* one-shot effects and [1-9]\d* streams", output);
 
-            // the held trigger keeps the bolts' yellow impact glow in the middle of the view, where nothing else is yellow
+            // the held trigger keeps the blaster bolts' blue glow in the middle of the view, where the level is sand and stone
             byte[] bmp = File.ReadAllBytes(capture);
             int offset = BitConverter.ToInt32(bmp, 10), width = BitConverter.ToInt32(bmp, 18), height = Math.Abs(BitConverter.ToInt32(bmp, 22));
             int bytes = BitConverter.ToInt16(bmp, 28) / 8, stride = (width * bytes + 3) & ~3, glow = 0;
@@ -256,7 +267,7 @@ public sealed class SelfTestJobsTests
                 {
                     int o = offset + y * stride + x * bytes;
                     byte b = bmp[o], g = bmp[o + 1], r = bmp[o + 2];
-                    if (r > 180 && g > 150 && b < 170 && r - b > 50)
+                    if (b > 180 && g > 150 && r < 170 && b - r > 50)
                         glow++;
                 }
             Assert.True(glow > 20, $"{glow} glowing pixels in the middle of the view");
