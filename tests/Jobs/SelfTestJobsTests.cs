@@ -184,6 +184,47 @@ public sealed class SelfTestJobsTests
         Assert.Contains("level lvl-spires: Playing", output);
     }
 
+    /// <summary>Pixels of a captured BMP passing <paramref name="test"/> (r, g, b) within the fractions of its width and height given, from the top left.</summary>
+    private static int Pixels(byte[] bmp, float left, float right, float top, float bottom, Func<int, int, int, bool> test)
+    {
+        int offset = BitConverter.ToInt32(bmp, 10), width = BitConverter.ToInt32(bmp, 18), height = Math.Abs(BitConverter.ToInt32(bmp, 22));
+        int stride = (width * 3 + 3) & ~3, count = 0;
+        // bottom-up rows
+        for (int y = (int)(height * (1 - bottom)); y < (int)(height * (1 - top)); y++)
+            for (int x = (int)(width * left); x < (int)(width * right); x++)
+            {
+                int o = offset + y * stride + x * 3;
+                count += test(bmp[o + 2], bmp[o + 1], bmp[o]) ? 1 : 0;
+            }
+        return count;
+    }
+
+    /// <summary>The menu's title in the top quarter is the theme's orange accent.</summary>
+    private static int OrangeTitle(byte[] bmp) => Pixels(bmp, 1 / 3f, 2 / 3f, 0, 0.25f, (r, g, b) => r > b + 100);
+
+    [Fact]
+    public void WindowedStartShowsTheSplashThenTheMenu()
+    {
+        string capture = TempFile("start");
+        try
+        {
+            // just after loading the splash's logo covers the menu, unless --no-splash; a few seconds on, the menu's title shows
+            foreach (var (args, logo, title) in new[] { (new[] { "--capture-delay", "0" }, true, false),
+                         (new[] { "--capture-delay", "4" }, false, true), (new[] { "--capture-delay", "0", "--no-splash" }, false, false) })
+            {
+                using var run = new Run([.. args, "--capture", capture]);
+                Assert.Contains("FrameCapture: saved", run.ToExit(90));
+                byte[] bmp = File.ReadAllBytes(capture);
+                Assert.Equal(logo, Pixels(bmp, 0.4f, 0.6f, 0.47f, 0.53f, (r, g, b) => r > 240 && g > 240 && b > 240) > 5000);
+                Assert.Equal(title, OrangeTitle(bmp) > 500);
+            }
+        }
+        finally
+        {
+            File.Delete(capture);
+        }
+    }
+
     [Fact]
     public void CaptureWritesAnImageOfTheWindow()
     {
@@ -207,15 +248,8 @@ public sealed class SelfTestJobsTests
             Assert.True(bmp.Length >= offset + width * height * 3, $"{bmp.Length} bytes for {width}x{height}");
             Assert.True(bmp.Skip(offset).Distinct().Take(2).Count() > 1, "the image is one flat colour");
 
-            // the menu's title in the top quarter is the theme's orange accent, so red stays red and blue blue
-            int stride = (width * 3 + 3) & ~3, orange = 0, blue = 0;
-            for (int y = height * 3 / 4; y < height; y++)
-                for (int x = width / 3; x < width * 2 / 3; x++)
-                {
-                    int o = offset + y * stride + x * 3;
-                    orange += bmp[o + 2] > bmp[o] + 100 ? 1 : 0;
-                    blue += bmp[o] > bmp[o + 2] + 100 ? 1 : 0;
-                }
+            // the menu's orange title stays orange, not blue: red and blue keep their places
+            int orange = OrangeTitle(bmp), blue = Pixels(bmp, 1 / 3f, 2 / 3f, 0, 0.25f, (r, g, b) => b > r + 100);
             Assert.True(orange > 500 && blue < orange / 10, $"title pixels: {orange} orange, {blue} blue");
         }
         finally
@@ -259,17 +293,7 @@ public sealed class SelfTestJobsTests
             Assert.Matches(@"Effects: showcase of [1-9]\d* one-shot effects and [1-9]\d* streams", output);
 
             // the held trigger keeps the blaster bolts' blue glow in the middle of the view, where the level is sand and stone
-            byte[] bmp = File.ReadAllBytes(capture);
-            int offset = BitConverter.ToInt32(bmp, 10), width = BitConverter.ToInt32(bmp, 18), height = Math.Abs(BitConverter.ToInt32(bmp, 22));
-            int bytes = BitConverter.ToInt16(bmp, 28) / 8, stride = (width * bytes + 3) & ~3, glow = 0;
-            for (int y = height / 2 - 100; y < height / 2 + 100; y++)
-                for (int x = width / 2 - 100; x < width / 2 + 100; x++)
-                {
-                    int o = offset + y * stride + x * bytes;
-                    byte b = bmp[o], g = bmp[o + 1], r = bmp[o + 2];
-                    if (b > 180 && g > 150 && r < 170 && b - r > 50)
-                        glow++;
-                }
+            int glow = Pixels(File.ReadAllBytes(capture), 0.42f, 0.58f, 0.36f, 0.64f, (r, g, b) => b > 180 && g > 150 && r < 170 && b - r > 50);
             Assert.True(glow > 20, $"{glow} glowing pixels in the middle of the view");
         }
         finally
