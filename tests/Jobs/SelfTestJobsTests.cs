@@ -308,6 +308,8 @@ public sealed class SelfTestJobsTests
     [DllImport("libX11.so.6")] private static extern int XFetchName(nint display, nint window, out nint name);
     [DllImport("libX11.so.6")] private static extern int XResizeWindow(nint display, nint window, uint width, uint height);
     [DllImport("libX11.so.6")] private static extern int XFlush(nint display);
+    [DllImport("libX11.so.6")] private static extern int XWarpPointer(nint display, nint from, nint to, int fromX, int fromY, uint fromWidth, uint fromHeight, int x, int y);
+    [DllImport("libX11.so.6")] private static extern int XSendEvent(nint display, nint window, bool propagate, nint mask, byte[] xevent);
     [DllImport("libX11.so.6")] private static extern int XFree(nint data);
     [DllImport("libX11.so.6")] private static extern int XCloseDisplay(nint display);
 
@@ -361,6 +363,47 @@ public sealed class SelfTestJobsTests
         {
             File.Delete(capture);
         }
+    }
+
+    /// <summary>Moves the pointer onto (x, y) of the window and clicks the left button there.</summary>
+    private static void Click(nint display, nint window, int x, int y)
+    {
+        XWarpPointer(display, 0, window, 0, 0, 0, 0, x, y);
+        XFlush(display);
+        Thread.Sleep(300);
+        // an XButtonEvent: type, send_event, window, x, y, button, same_screen
+        foreach (var (type, mask) in new[] { (4, 1 << 2), (5, 1 << 3) })
+        {
+            byte[] xevent = new byte[192];
+            BitConverter.TryWriteBytes(xevent.AsSpan(0), type);
+            BitConverter.TryWriteBytes(xevent.AsSpan(16), 1);
+            BitConverter.TryWriteBytes(xevent.AsSpan(32), (long)window);
+            BitConverter.TryWriteBytes(xevent.AsSpan(64), x);
+            BitConverter.TryWriteBytes(xevent.AsSpan(68), y);
+            BitConverter.TryWriteBytes(xevent.AsSpan(84), 1);
+            BitConverter.TryWriteBytes(xevent.AsSpan(88), 1);
+            XSendEvent(display, window, false, mask, xevent);
+            XFlush(display);
+            Thread.Sleep(100);
+        }
+        Thread.Sleep(800);
+    }
+
+    [Fact]
+    public void MenusLeadFromTheMainMenuToADemoLevel()
+    {
+        using var run = new Run("--no-splash");
+        run.WaitFor("Mod Loading Complete", 60);
+        Thread.Sleep(2500);
+        nint display = XOpenDisplay(null);
+        Assert.True(display != 0, "no X display");
+        nint window = Assert.Single(WindowsTitled(display, XDefaultRootWindow(display), "Spheres", 1));
+        // DEMO LEVELS on the main menu, then the first level of its list, the ziggurat
+        Click(display, window, 640, 330);
+        Click(display, window, 640, 171);
+        XCloseDisplay(display);
+        run.WaitFor("ScnLocalGame: started with Player", 30);
+        run.WaitFor("level lvl-ziggurat: Playing", 30);
     }
 
     [Fact]
