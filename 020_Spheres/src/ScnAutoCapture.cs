@@ -8,7 +8,7 @@ namespace Spheres;
 
 /// <summary>
 /// Fires a frame capture a while after the world has loaded, for headless renders in scripts.
-/// `--capture &lt;dir&gt;` writes into &lt;dir&gt;; `--capture-from "x,y,z"` parks the main view there first.
+/// `--capture &lt;dir&gt;` writes into &lt;dir&gt; (a path that is no folder is the file); `--capture-from "x,y,z"` parks the main view there first.
 /// The window closes half a second later so the script sees the file and moves on.
 /// </summary>
 public class ScnAutoCapture : SubNode<ScnEnv>
@@ -51,7 +51,9 @@ public class ScnAutoCapture : SubNode<ScnEnv>
         timer += dt;
         if (!requested && timer >= delay)
         {
-            FrameCapture.Request(path);
+            // A folder gets the default file name (frame-<timestamp>.bmp) inside it; any other
+            // path is the file itself.
+            FrameCapture.Request(Directory.Exists(path) ? Path.Combine(path, Path.GetFileName(FrameCapture.DefaultPath())) : path);
             requested = true;
         }
         else if (requested && timer >= delay + 0.5f)

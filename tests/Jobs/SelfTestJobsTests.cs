@@ -228,14 +228,17 @@ public sealed class SelfTestJobsTests
     [Fact]
     public void CaptureWritesAnImageOfTheWindow()
     {
-        string capture = TempFile("capture");
+        string dir = Directory.CreateTempSubdirectory("spheres-capture-").FullName;
         try
         {
-            using var run = new Run("--no-splash", "--capture", capture, "--capture-delay", "2");
+            // a folder gets one frame-<timestamp>.bmp inside it
+            using var run = new Run("--no-splash", "--capture", dir, "--capture-delay", "2");
             string output = run.ToExit(90);
             Match saved = Regex.Match(output, @"FrameCapture: saved (\d+)x(\d+) frame to (.+)$", RegexOptions.Multiline);
             Assert.True(saved.Success, output);
+            string capture = Assert.Single(Directory.GetFiles(dir));
             Assert.Equal(capture, saved.Groups[3].Value.Trim());
+            Assert.Matches(@"^frame-\d{8}-\d{6}\.bmp$", Path.GetFileName(capture));
 
             // a BMP of the window's size, not one flat colour
             byte[] bmp = File.ReadAllBytes(capture);
@@ -254,7 +257,7 @@ public sealed class SelfTestJobsTests
         }
         finally
         {
-            File.Delete(capture);
+            Directory.Delete(dir, true);
         }
     }
 
