@@ -2,6 +2,7 @@ using System.Collections.Concurrent;
 using System.Diagnostics;
 using System.Net;
 using System.Net.Sockets;
+using System.Runtime.InteropServices;
 using System.Text.RegularExpressions;
 using Spheres.Client;
 using Spheres.Network;
@@ -94,6 +95,8 @@ public sealed class GameTests
             return process.ExitCode;
         }
 
+        public int Id => process.Id;
+
         public void Dispose()
         {
             if (!process.HasExited)
@@ -162,6 +165,19 @@ public sealed class GameTests
         game.WaitFor("^@status 0 0$");
         Assert.Equal(0, game.Exit(30));
         Assert.Contains(game.Seen, l => l.Contains($"GameServer: listening on port {port} (dedicated)"));
+        Assert.Contains(game.Seen, l => l.Contains("HeadlessServer: stopped"));
+    }
+
+    [DllImport("libc")] private static extern int kill(int pid, int signal);
+
+    [Fact]
+    public void HeadlessServerStopsOnSigterm()
+    {
+        int port = FreePort();
+        using var game = new Game("--headless", "--port", port.ToString());
+        game.WaitFor($"^@ready {port}$");
+        Assert.Equal(0, kill(game.Id, 15));
+        Assert.Equal(0, game.Exit(30));
         Assert.Contains(game.Seen, l => l.Contains("HeadlessServer: stopped"));
     }
 
