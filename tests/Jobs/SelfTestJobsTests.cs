@@ -178,10 +178,14 @@ public sealed class SelfTestJobsTests
         string capture = TempFile("level");
         using var run = new Run("--level", "lvl-spires", "--capture", capture, "--capture-delay", "2");
         string output = run.ToExit(90);
+        byte[] bmp = File.ReadAllBytes(capture);
         File.Delete(capture);
         Assert.Matches(@"ScnLocalGame: started with Player \(KeyboardMouse, ", output);
         Assert.Contains("level lvl-spires: Entering", output);
         Assert.Contains("level lvl-spires: Playing", output);
+        // the dummy at the left edge of the view is the character model, a light grey box, whole
+        int dummy = Pixels(bmp, 0.06f, 0.10f, 0.52f, 0.58f, (r, g, b) => r > 185 && Math.Abs(b - r) < 8 && Math.Abs(g - r) < 6);
+        Assert.True(dummy > 1000, $"{dummy} light grey pixels where the dummy stands");
     }
 
     /// <summary>Pixels of a captured BMP passing <paramref name="test"/> (r, g, b) within the fractions of its width and height given, from the top left.</summary>

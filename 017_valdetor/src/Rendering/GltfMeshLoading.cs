@@ -682,7 +682,9 @@ public class GltfMeshLoading(GltfLoader _loader)
                     CheckRange(buffIdx, idxView.ByteOffset + idxAcc.ByteOffset, idxAcc.Count,
                         sizeof(ushort), sizeof(ushort), idxAcc.Count, "Index");
                     using var map = mesh.indexBuffer.Map();
-                    MemUtil.CopyAdv(pIdx, map.MapPtr, idxAcc.Count, ByteSize.Of<ushort>(), 0, ByteSize.Of<ushort>(), 0, ByteSize.Of<uint>());
+                    var dst = (uint*)map.MapPtr;
+                    for (var i = 0; i < idxAcc.Count; i++)
+                        dst[i] = ((ushort*)pIdx)[i];
                     
                     go(map.MapPtr, idxAcc.Count);
                 }

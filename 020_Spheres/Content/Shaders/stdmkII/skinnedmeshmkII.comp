@@ -1,7 +1,7 @@
 #version 450
 // Skinned mesh draw update (017 Std/SkinnedMeshRenderer.cs DispatchDrawUpdate): one indexed
 // indirect draw per instance slot, no culling. Set 1: binding 0 model infos, 1 instances,
-// 2 indirect draws, 3 stats. The stored indices already include each model's vertex start.
+// 2 indirect draws, 3 stats. The stored indices are relative to each model's vertex start (v0).
 
 layout(local_size_x = 16) in;
 
@@ -76,7 +76,7 @@ void main()
     draws.draws[i].indexCount = uint(model.nindices);
     draws.draws[i].instanceCount = visible ? 1u : 0u;
     draws.draws[i].firstIndex = uint(model.i0);
-    draws.draws[i].vertexOffset = 0;
+    draws.draws[i].vertexOffset = model.v0;
     draws.draws[i].firstInstance = i;
 
     if (visible)
