@@ -176,6 +176,8 @@ public sealed class GameTests
         int port = FreePort();
         using var game = new Game("--headless", "--port", port.ToString());
         game.WaitFor($"^@ready {port}$");
+        // the first status line comes from the serving loop, once the signal is taken
+        game.WaitFor("^@status 0 0$");
         Assert.Equal(0, kill(game.Id, 15));
         Assert.Equal(0, game.Exit(30));
         Assert.Contains(game.Seen, l => l.Contains("HeadlessServer: stopped"));
