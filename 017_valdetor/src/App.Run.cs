@@ -259,6 +259,9 @@ public partial class App
         frameClock.Restart();
         stats.dt = TimeSpan.FromSeconds(dt);
 
+        // The input frame starts before the events are polled, so they are stamped with this
+        // frame's time and their Down and Up edges show in this frame's update.
+        Inputflow.NewFrame();
         BVR.RenderContext.PollEvents();
 
         // A minimised window has no surface area to render into.
@@ -275,7 +278,6 @@ public partial class App
             OnRebuildFrameResources();
 
         Profiler.NewFrameGate();
-        Inputflow.NewFrame();
 
         // Work other threads handed back to the main thread (mod loading rejoins here).
         MainThread.Drain();

@@ -317,6 +317,7 @@ public sealed class SelfTestJobsTests
     [DllImport("libX11.so.6")] private static extern int XFlush(nint display);
     [DllImport("libX11.so.6")] private static extern int XWarpPointer(nint display, nint from, nint to, int fromX, int fromY, uint fromWidth, uint fromHeight, int x, int y);
     [DllImport("libX11.so.6")] private static extern int XSendEvent(nint display, nint window, bool propagate, nint mask, byte[] xevent);
+    [DllImport("libX11.so.6")] private static extern byte XKeysymToKeycode(nint display, nint keysym);
     [DllImport("libX11.so.6")] private static extern int XFree(nint data);
     [DllImport("libX11.so.6")] private static extern int XCloseDisplay(nint display);
 
@@ -372,14 +373,11 @@ public sealed class SelfTestJobsTests
         }
     }
 
-    /// <summary>Moves the pointer onto (x, y) of the window and clicks the left button there.</summary>
-    private static void Click(nint display, nint window, int x, int y)
+    /// <summary>A press and, <paramref name="held"/> ms later, a release of a button or key, sent to the window:
+    /// an XButtonEvent or XKeyEvent with its type, send_event, window, x, y, button or keycode and same_screen.</summary>
+    private static void PressAndRelease(nint display, nint window, int pressType, int detail, int x, int y, int held)
     {
-        XWarpPointer(display, 0, window, 0, 0, 0, 0, x, y);
-        XFlush(display);
-        Thread.Sleep(300);
-        // an XButtonEvent: type, send_event, window, x, y, button, same_screen
-        foreach (var (type, mask) in new[] { (4, 1 << 2), (5, 1 << 3) })
+        foreach (int type in new[] { pressType, pressType + 1 })
         {
             byte[] xevent = new byte[192];
             BitConverter.TryWriteBytes(xevent.AsSpan(0), type);
@@ -387,12 +385,22 @@ public sealed class SelfTestJobsTests
             BitConverter.TryWriteBytes(xevent.AsSpan(32), (long)window);
             BitConverter.TryWriteBytes(xevent.AsSpan(64), x);
             BitConverter.TryWriteBytes(xevent.AsSpan(68), y);
-            BitConverter.TryWriteBytes(xevent.AsSpan(84), 1);
+            BitConverter.TryWriteBytes(xevent.AsSpan(84), detail);
             BitConverter.TryWriteBytes(xevent.AsSpan(88), 1);
-            XSendEvent(display, window, false, mask, xevent);
+            // the event mask that selects this type: KeyPress 2 -> 1 << 0, ButtonPress 4 -> 1 << 2, and the releases after them
+            XSendEvent(display, window, false, 1 << (type - 2), xevent);
             XFlush(display);
-            Thread.Sleep(100);
+            Thread.Sleep(held);
         }
+    }
+
+    /// <summary>Moves the pointer onto (x, y) of the window and clicks the left button there.</summary>
+    private static void Click(nint display, nint window, int x, int y)
+    {
+        XWarpPointer(display, 0, window, 0, 0, 0, 0, x, y);
+        XFlush(display);
+        Thread.Sleep(300);
+        PressAndRelease(display, window, 4, 1, x, y, 100);
         Thread.Sleep(800);
     }
 
@@ -411,6 +419,33 @@ public sealed class SelfTestJobsTests
         XCloseDisplay(display);
         run.WaitFor("ScnLocalGame: started with Player", 30);
         run.WaitFor("level lvl-ziggurat: Playing", 30);
+    }
+
+    [Fact]
+    public void EscapePausesTheLevel()
+    {
+        string capture = TempFile("pause");
+        try
+        {
+            using var run = new Run("--level", "lvl-ziggurat", "--weapon", "blaster", "--capture", capture, "--capture-delay", "6");
+            run.WaitFor("level lvl-ziggurat: Playing", 60);
+            nint display = XOpenDisplay(null);
+            Assert.True(display != 0, "no X display");
+            nint window = Assert.Single(WindowsTitled(display, XDefaultRootWindow(display), "Spheres", 1));
+            // Escape (keysym 0xff1b), held half a second as a hand does
+            PressAndRelease(display, window, 2, XKeysymToKeycode(display, 0xff1b), 0, 0, 500);
+            XCloseDisplay(display);
+            run.WaitFor("ScnLocalGame: mouse released", 10);
+            run.ToExit(90);
+
+            // the PAUSED title, orange, in the middle of the view a third of the way down
+            int title = Pixels(File.ReadAllBytes(capture), 0.42f, 0.58f, 0.28f, 0.35f, (r, g, b) => r > b + 100);
+            Assert.True(title > 500, $"{title} orange pixels where PAUSED stands");
+        }
+        finally
+        {
+            File.Delete(capture);
+        }
     }
 
     [Fact]
