@@ -1,5 +1,3 @@
-using System.Collections.Concurrent;
-using System.Diagnostics;
 using System.Net;
 using System.Net.Sockets;
 using System.Runtime.InteropServices;
@@ -17,94 +15,6 @@ namespace Spheres.Tests;
 /// </summary>
 public sealed class GameTests
 {
-    /// <summary>A running Spheres process with its output lines collected as they come.</summary>
-    private sealed class Game : IDisposable
-    {
-        private readonly Process process;
-        private readonly BlockingCollection<string> lines = new();
-        public readonly List<string> Seen = [];
-
-        public Game(params string[] args)
-        {
-            string program = typeof(Spheres.Program).Assembly.Location;
-            string dir = Path.GetDirectoryName(program)!;
-            var start = new ProcessStartInfo(Environment.GetEnvironmentVariable("DOTNET_HOST_PATH") ?? "dotnet")
-            {
-                WorkingDirectory = dir,
-                RedirectStandardOutput = true,
-                RedirectStandardError = true,
-                UseShellExecute = false,
-            };
-            // The program's own runtime settings when its build put them beside it, else the ones
-            // of this test assembly, whose dependencies include the program's.
-            if (File.Exists(Path.ChangeExtension(program, ".runtimeconfig.json")))
-                start.ArgumentList.Add(program);
-            else
-            {
-                string tests = typeof(GameTests).Assembly.Location;
-                foreach (string a in new[] { "exec", "--runtimeconfig", Path.ChangeExtension(tests, ".runtimeconfig.json"),
-                             "--depsfile", Path.ChangeExtension(tests, ".deps.json"), program })
-                    start.ArgumentList.Add(a);
-            }
-            foreach (string a in args)
-                start.ArgumentList.Add(a);
-            // The native stand-ins sit beside the program.
-            start.Environment["LD_LIBRARY_PATH"] = dir + ":" + Environment.GetEnvironmentVariable("LD_LIBRARY_PATH");
-
-            process = new Process { StartInfo = start };
-            process.OutputDataReceived += (_, e) => { if (e.Data != null) lines.Add(e.Data); };
-            process.ErrorDataReceived += (_, e) => { if (e.Data != null) lines.Add(e.Data); };
-            process.Start();
-            process.BeginOutputReadLine();
-            process.BeginErrorReadLine();
-        }
-
-        /// <summary>The first line from now on matching <paramref name="pattern"/>; fails after the timeout.</summary>
-        public Match WaitFor(string pattern, int seconds = 60)
-        {
-            var deadline = DateTime.UtcNow.AddSeconds(seconds);
-            while (DateTime.UtcNow < deadline)
-            {
-                if (lines.TryTake(out string? line, 100))
-                {
-                    Seen.Add(line);
-                    Match m = Regex.Match(line, pattern);
-                    if (m.Success)
-                        return m;
-                }
-            }
-            Assert.Fail($"no line matching '{pattern}' in {seconds} s; got:\n{string.Join("\n", Seen)}");
-            return null!;
-        }
-
-        /// <summary>Every line so far, for a failure message; waits a moment for the last ones.</summary>
-        public string Output()
-        {
-            while (lines.TryTake(out string? line, 500))
-                Seen.Add(line);
-            return string.Join("\n", Seen);
-        }
-
-        /// <summary>The exit code, once the process ends within the timeout.</summary>
-        public int Exit(int seconds)
-        {
-            Assert.True(process.WaitForExit(seconds * 1000), $"still running after {seconds} s; got:\n{string.Join("\n", Seen)}");
-            process.WaitForExit();
-            while (lines.TryTake(out string? line))
-                Seen.Add(line);
-            return process.ExitCode;
-        }
-
-        public int Id => process.Id;
-
-        public void Dispose()
-        {
-            if (!process.HasExited)
-                process.Kill(true);
-            process.Dispose();
-        }
-    }
-
     private const string BuildLine = @"^@build (\d+) (\S+) ([0-9a-f]{12}) ([0-9a-f]{12})$";
 
     private static int FreePort()
@@ -119,7 +29,7 @@ public sealed class GameTests
     [Fact]
     public void BuildInfoPrintsTheBuildAndExits()
     {
-        using var game = new Game("--build-info");
+        using var game = new ProgramRun(false, "--build-info");
         Match build = game.WaitFor(BuildLine);
         Assert.Equal(0, game.Exit(30));
 
@@ -138,7 +48,7 @@ public sealed class GameTests
     public void HeadlessServerTakesAClientAndStopsWhenIdle()
     {
         int port = FreePort();
-        using var game = new Game("--headless", "--port", port.ToString(), "--idle-exit", "2");
+        using var game = new ProgramRun(false, "--headless", "--port", port.ToString(), "--idle-exit", "2");
         Match build = game.WaitFor(BuildLine);
         game.WaitFor($"^@ready {port}$");
         game.WaitFor("^@status 0 0$");
@@ -174,7 +84,7 @@ public sealed class GameTests
     public void HeadlessServerStopsOnSigterm()
     {
         int port = FreePort();
-        using var game = new Game("--headless", "--port", port.ToString());
+        using var game = new ProgramRun(false, "--headless", "--port", port.ToString());
         game.WaitFor($"^@ready {port}$");
         // the first status line comes from the serving loop, once the signal is taken
         game.WaitFor("^@status 0 0$");
@@ -191,7 +101,7 @@ public sealed class GameTests
         try
         {
             int port = ((IPEndPoint)taken.LocalEndpoint).Port;
-            using var game = new Game("--headless", "--port", port.ToString());
+            using var game = new ProgramRun(false, "--headless", "--port", port.ToString());
             Assert.Equal(1, game.Exit(60));
             Assert.Contains(game.Seen, l => l.Contains($"HeadlessServer: can't listen on port {port}"));
             Assert.DoesNotContain(game.Seen, l => l.StartsWith("@ready"));

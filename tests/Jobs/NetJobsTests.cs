@@ -1,5 +1,3 @@
-using System.Collections.Concurrent;
-using System.Diagnostics;
 using System.Net;
 using System.Net.Sockets;
 using System.Text.RegularExpressions;
@@ -18,97 +16,12 @@ namespace Spheres.Tests;
 /// </summary>
 public sealed class NetJobsTests
 {
-    /// <summary>The program with its output lines collected as they come; a windowed one under
-    /// xvfb-run when no display is set.</summary>
-    private sealed class Run : IDisposable
-    {
-        private readonly Process process;
-        private readonly BlockingCollection<string> lines = new();
-        private readonly List<string> seen = [];
-
-        public Run(bool window, params string[] args)
-        {
-            string program = typeof(Spheres.Program).Assembly.Location;
-            string dir = Path.GetDirectoryName(program)!;
-            string dotnet = Environment.GetEnvironmentVariable("DOTNET_HOST_PATH") ?? "dotnet";
-            bool xvfb = window && string.IsNullOrEmpty(Environment.GetEnvironmentVariable("DISPLAY"));
-            var start = new ProcessStartInfo(xvfb ? "xvfb-run" : dotnet)
-            {
-                WorkingDirectory = dir,
-                RedirectStandardOutput = true,
-                RedirectStandardError = true,
-                UseShellExecute = false,
-            };
-            if (xvfb)
-                foreach (string a in new[] { "-a", "-s", "-screen 0 1280x720x24", dotnet })
-                    start.ArgumentList.Add(a);
-            // The program's own runtime settings when its build put them beside it, else the test assembly's.
-            if (!File.Exists(Path.ChangeExtension(program, ".runtimeconfig.json")))
-            {
-                string tests = typeof(NetJobsTests).Assembly.Location;
-                foreach (string a in new[] { "exec", "--runtimeconfig", Path.ChangeExtension(tests, ".runtimeconfig.json"),
-                             "--depsfile", Path.ChangeExtension(tests, ".deps.json") })
-                    start.ArgumentList.Add(a);
-            }
-            start.ArgumentList.Add(program);
-            foreach (string a in args)
-                start.ArgumentList.Add(a);
-            start.Environment["LD_LIBRARY_PATH"] = dir + ":" + Environment.GetEnvironmentVariable("LD_LIBRARY_PATH");
-            // no sound card, and LAN queries stay on this machine
-            start.Environment["ALSOFT_DRIVERS"] = "null";
-            start.Environment["SPHERES_LAN_LOOPBACK"] = "1";
-
-            process = new Process { StartInfo = start };
-            process.OutputDataReceived += (_, e) => { if (e.Data != null) lines.Add(e.Data); };
-            process.ErrorDataReceived += (_, e) => { if (e.Data != null) lines.Add(e.Data); };
-            process.Start();
-            process.BeginOutputReadLine();
-            process.BeginErrorReadLine();
-        }
-
-        /// <summary>The first line from now on matching <paramref name="pattern"/>; fails after the timeout.</summary>
-        public Match WaitFor(string pattern, int seconds)
-        {
-            var deadline = DateTime.UtcNow.AddSeconds(seconds);
-            while (DateTime.UtcNow < deadline)
-                if (lines.TryTake(out string? line, 100))
-                {
-                    seen.Add(line);
-                    Match m = Regex.Match(line, pattern);
-                    if (m.Success)
-                        return m;
-                }
-            Assert.Fail($"no line matching '{pattern}' in {seconds} s; got:\n{string.Join("\n", seen)}");
-            return null!;
-        }
-
-        /// <summary>Every line up to the program's exit, which must come within <paramref name="seconds"/>.</summary>
-        public string ToExit(int seconds)
-        {
-            bool exited = process.WaitForExit(seconds * 1000);
-            if (exited)
-                process.WaitForExit();
-            while (lines.TryTake(out string? line, exited ? 0 : 100))
-                seen.Add(line);
-            string output = string.Join("\n", seen);
-            Assert.True(exited, $"still running after {seconds} s; got:\n{output}");
-            return output;
-        }
-
-        public void Dispose()
-        {
-            if (!process.HasExited)
-                process.Kill(true);
-            process.Dispose();
-        }
-    }
-
     /// <summary>
     /// A headless server on <paramref name="port"/> with a second player already seated and ready
     /// (a server starts its match at two), which takes the first card it is offered. Returns the
     /// server's "@build" line.
     /// </summary>
-    private static string StartServerWithAPlayer(Run server, int port, out NetConnection player)
+    private static string StartServerWithAPlayer(ProgramRun server, int port, out NetConnection player)
     {
         string build = server.WaitFor(@"^@build \d+ \S+ [0-9a-f]{12} [0-9a-f]{12}$", 60).Value;
         server.WaitFor($"^@ready {port}$", 60);
@@ -134,9 +47,9 @@ public sealed class NetJobsTests
     [Fact]
     public void NetSelfTestHostAndJoinPass()
     {
-        using var host = new Run(true, "--net-selftest", "host", "--port", "27440");
+        using var host = new ProgramRun(true, "--net-selftest", "host", "--port", "27440");
         host.WaitFor("GameServer: listening on port 27440, hosted by Host", 60);
-        using var join = new Run(true, "--net-selftest", "join", "--port", "27440");
+        using var join = new ProgramRun(true, "--net-selftest", "join", "--port", "27440");
 
         string joined = join.ToExit(90);
         string hosted = host.ToExit(30);
@@ -147,11 +60,11 @@ public sealed class NetJobsTests
     [Fact]
     public void ClientSelfTestPassesAgainstAHeadlessServer()
     {
-        using var server = new Run(false, "--headless", "--port", "27441");
+        using var server = new ProgramRun(false, "--headless", "--port", "27441");
         StartServerWithAPlayer(server, 27441, out NetConnection player);
         using (player)
         {
-            using var client = new Run(true, "--client-selftest", "127.0.0.1", "--port", "27441");
+            using var client = new ProgramRun(true, "--client-selftest", "127.0.0.1", "--port", "27441");
             string output = client.ToExit(90);
             Assert.True(output.Contains("clienttest: ok   joined 127.0.0.1:27441, seat 2 of 2"), output);
             Assert.True(output.Contains("clienttest: PASS"), output);
@@ -161,13 +74,13 @@ public sealed class NetJobsTests
     [Fact]
     public void ClientSelfTestQuickPlayJoinsThroughTheMatchmaker()
     {
-        using var server = new Run(false, "--headless", "--port", "27442");
+        using var server = new ProgramRun(false, "--headless", "--port", "27442");
         string build = StartServerWithAPlayer(server, 27442, out NetConnection player);
         using var matchmaker = new MatchmakerService("127.0.0.1", 27442, MatchmakerService.ParseBuild(build));
         matchmaker.Start(27443);
         using (player)
         {
-            using var client = new Run(true, "--client-selftest", "quickplay", "--matchmaker", matchmaker.Url);
+            using var client = new ProgramRun(true, "--client-selftest", "quickplay", "--matchmaker", matchmaker.Url);
             string output = client.ToExit(90);
             Assert.True(Regex.IsMatch(output, @"clienttest: code [A-Z]{5}"), output);
             Assert.True(output.Contains("clienttest: ok   joined 127.0.0.1:27442, seat 2 of 2"), output);
@@ -180,7 +93,7 @@ public sealed class NetJobsTests
     {
         using var matchmaker = new MatchmakerService("127.0.0.1", 27015, null);
         matchmaker.Start(27444);
-        using var client = new Run(true, "--client-selftest", "code:XYZ", "--matchmaker", matchmaker.Url);
+        using var client = new ProgramRun(true, "--client-selftest", "code:XYZ", "--matchmaker", matchmaker.Url);
         string output = client.ToExit(60);
         Assert.True(output.Contains("clienttest: FAIL (1): joined (There is no match with the code XYZ."), output);
         Assert.DoesNotContain("GameClient: connecting", output);
@@ -193,7 +106,7 @@ public sealed class NetJobsTests
         string image = Path.Combine(dir, "server.bmp");
         try
         {
-            using var server = new Run(true, "--server", "--port", "27445", "--capture", image, "--capture-delay", "5");
+            using var server = new ProgramRun(true, "--server", "--port", "27445", "--capture", image, "--capture-delay", "5");
             server.WaitFor("GameServer: listening on port 27445 \\(dedicated\\)", 60);
 
             // A LAN query on loopback finds it, with its port and nobody seated.

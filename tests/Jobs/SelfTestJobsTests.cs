@@ -1,5 +1,3 @@
-using System.Collections.Concurrent;
-using System.Diagnostics;
 using System.Globalization;
 using System.Runtime.InteropServices;
 using System.Text.RegularExpressions;
@@ -13,88 +11,6 @@ namespace Spheres.Tests;
 /// </summary>
 public sealed class SelfTestJobsTests
 {
-    /// <summary>The program with its output lines collected; under xvfb-run when no display is set.</summary>
-    private sealed class Run : IDisposable
-    {
-        private readonly Process process;
-        private readonly BlockingCollection<string> lines = new();
-        private readonly List<string> seen = [];
-
-        public Run(params string[] args)
-        {
-            string program = typeof(Spheres.Program).Assembly.Location;
-            string dir = Path.GetDirectoryName(program)!;
-            string dotnet = Environment.GetEnvironmentVariable("DOTNET_HOST_PATH") ?? "dotnet";
-            bool display = !string.IsNullOrEmpty(Environment.GetEnvironmentVariable("DISPLAY"));
-            var start = new ProcessStartInfo(display ? dotnet : "xvfb-run")
-            {
-                WorkingDirectory = dir,
-                RedirectStandardOutput = true,
-                RedirectStandardError = true,
-                UseShellExecute = false,
-            };
-            if (!display)
-                foreach (string a in new[] { "-a", "-s", "-screen 0 1280x720x24", dotnet })
-                    start.ArgumentList.Add(a);
-            // The program's own runtime settings when its build put them beside it, else the test assembly's.
-            if (!File.Exists(Path.ChangeExtension(program, ".runtimeconfig.json")))
-            {
-                string tests = typeof(SelfTestJobsTests).Assembly.Location;
-                foreach (string a in new[] { "exec", "--runtimeconfig", Path.ChangeExtension(tests, ".runtimeconfig.json"),
-                             "--depsfile", Path.ChangeExtension(tests, ".deps.json") })
-                    start.ArgumentList.Add(a);
-            }
-            start.ArgumentList.Add(program);
-            foreach (string a in args)
-                start.ArgumentList.Add(a);
-            start.Environment["LD_LIBRARY_PATH"] = dir + ":" + Environment.GetEnvironmentVariable("LD_LIBRARY_PATH");
-            // no sound card and no LAN here
-            start.Environment["ALSOFT_DRIVERS"] = "null";
-            start.Environment["SPHERES_LAN_LOOPBACK"] = "1";
-
-            process = new Process { StartInfo = start };
-            process.OutputDataReceived += (_, e) => { if (e.Data != null) lines.Add(e.Data); };
-            process.ErrorDataReceived += (_, e) => { if (e.Data != null) lines.Add(e.Data); };
-            process.Start();
-            process.BeginOutputReadLine();
-            process.BeginErrorReadLine();
-        }
-
-        /// <summary>Every line up to the program's exit, which must come within <paramref name="seconds"/> and be 0.</summary>
-        public string ToExit(int seconds)
-        {
-            bool exited = process.WaitForExit(seconds * 1000);
-            if (exited)
-                process.WaitForExit();
-            while (lines.TryTake(out string? line, exited ? 0 : 100))
-                seen.Add(line);
-            string output = string.Join("\n", seen);
-            Assert.True(exited, $"still running after {seconds} s; got:\n{output}");
-            Assert.True(process.ExitCode == 0, $"exit code {process.ExitCode}; got:\n{output}");
-            return output;
-        }
-
-        /// <summary>Reads lines until one contains <paramref name="text"/>, which must come within <paramref name="seconds"/>.</summary>
-        public void WaitFor(string text, int seconds)
-        {
-            DateTime until = DateTime.UtcNow.AddSeconds(seconds);
-            while (lines.TryTake(out string? line, Math.Max(0, (int)(until - DateTime.UtcNow).TotalMilliseconds)))
-            {
-                seen.Add(line);
-                if (line.Contains(text))
-                    return;
-            }
-            Assert.Fail($"no '{text}' within {seconds} s; got:\n{string.Join("\n", seen)}");
-        }
-
-        public void Dispose()
-        {
-            if (!process.HasExited)
-                process.Kill(true);
-            process.Dispose();
-        }
-    }
-
     private static string TempFile(string name) =>
         Path.Combine(Path.GetTempPath(), $"spheres-{name}-{Environment.ProcessId}-{Guid.NewGuid():N}.bmp");
 
@@ -116,7 +32,7 @@ public sealed class SelfTestJobsTests
     [Fact]
     public void SelfTestEndsDoneWithEachFactAsExpected()
     {
-        using var run = new Run("--selftest");
+        using var run = new ProgramRun(true, "--selftest");
         string output = run.ToExit(90);
         Assert.Contains("selftest: done", output);
 
@@ -176,7 +92,7 @@ public sealed class SelfTestJobsTests
     public void LevelStartsTheDemoOnThatLevel()
     {
         string capture = TempFile("level");
-        using var run = new Run("--level", "lvl-spires", "--capture", capture, "--capture-delay", "2");
+        using var run = new ProgramRun(true, "--level", "lvl-spires", "--capture", capture, "--capture-delay", "2");
         string output = run.ToExit(90);
         byte[] bmp = File.ReadAllBytes(capture);
         File.Delete(capture);
@@ -216,7 +132,7 @@ public sealed class SelfTestJobsTests
             foreach (var (args, logo, title) in new[] { (new[] { "--capture-delay", "0" }, true, false),
                          (new[] { "--capture-delay", "4" }, false, true), (new[] { "--capture-delay", "0", "--no-splash" }, false, false) })
             {
-                using var run = new Run([.. args, "--capture", capture]);
+                using var run = new ProgramRun(true, [.. args, "--capture", capture]);
                 Assert.Contains("FrameCapture: saved", run.ToExit(90));
                 byte[] bmp = File.ReadAllBytes(capture);
                 Assert.Equal(logo, Pixels(bmp, 0.4f, 0.6f, 0.47f, 0.53f, (r, g, b) => r > 240 && g > 240 && b > 240) > 5000);
@@ -236,7 +152,7 @@ public sealed class SelfTestJobsTests
         try
         {
             // a folder gets one frame-<timestamp>.bmp inside it
-            using var run = new Run("--no-splash", "--capture", dir, "--capture-delay", "2");
+            using var run = new ProgramRun(true, "--no-splash", "--capture", dir, "--capture-delay", "2");
             string output = run.ToExit(90);
             Match saved = Regex.Match(output, @"FrameCapture: saved (\d+)x(\d+) frame to (.+)$", RegexOptions.Multiline);
             Assert.True(saved.Success, output);
@@ -271,7 +187,7 @@ public sealed class SelfTestJobsTests
         string capture = TempFile("devflags");
         try
         {
-            using var run = new Run("--level", "lvl-ziggurat", "--weapon", "railgun", "--mods", "mod-vampire,mod-bogus", "--offer",
+            using var run = new ProgramRun(true, "--level", "lvl-ziggurat", "--weapon", "railgun", "--mods", "mod-vampire,mod-bogus", "--offer",
                 "--no-splash", "--capture", capture, "--capture-from", "0,10,20", "--capture-delay", "3");
             string output = run.ToExit(90);
             Assert.Contains("level lvl-ziggurat: Playing", output);
@@ -293,7 +209,7 @@ public sealed class SelfTestJobsTests
         string capture = TempFile("hold");
         try
         {
-            using var run = new Run("--level", "lvl-ziggurat", "--weapon", "blaster", "--hold", "fire", "--volume", "30", "--fx-showcase",
+            using var run = new ProgramRun(true, "--level", "lvl-ziggurat", "--weapon", "blaster", "--hold", "fire", "--volume", "30", "--fx-showcase",
                 "--capture", capture, "--capture-delay", "3");
             string output = run.ToExit(90);
             Assert.Contains("AudioSettings: master bus at 0.30", output);
@@ -349,7 +265,7 @@ public sealed class SelfTestJobsTests
         string capture = TempFile("resize");
         try
         {
-            using var run = new Run("--level", "lvl-ziggurat", "--capture", capture, "--capture-delay", "4");
+            using var run = new ProgramRun(true, "--level", "lvl-ziggurat", "--capture", capture, "--capture-delay", "4");
             run.WaitFor("level lvl-ziggurat: Playing", 60);
             // the program's window is on this process's display (the tests run under xvfb-run)
             nint display = XOpenDisplay(null);
@@ -407,7 +323,7 @@ public sealed class SelfTestJobsTests
     [Fact]
     public void MenusLeadFromTheMainMenuToADemoLevel()
     {
-        using var run = new Run("--no-splash");
+        using var run = new ProgramRun(true, "--no-splash");
         run.WaitFor("Mod Loading Complete", 60);
         Thread.Sleep(2500);
         nint display = XOpenDisplay(null);
@@ -427,7 +343,7 @@ public sealed class SelfTestJobsTests
         string capture = TempFile("pause");
         try
         {
-            using var run = new Run("--level", "lvl-ziggurat", "--weapon", "blaster", "--capture", capture, "--capture-delay", "6");
+            using var run = new ProgramRun(true, "--level", "lvl-ziggurat", "--weapon", "blaster", "--capture", capture, "--capture-delay", "6");
             run.WaitFor("level lvl-ziggurat: Playing", 60);
             nint display = XOpenDisplay(null);
             Assert.True(display != 0, "no X display");
@@ -452,7 +368,7 @@ public sealed class SelfTestJobsTests
     public void SandboxOpensWithoutStartingAGame()
     {
         string capture = TempFile("sandbox");
-        using var run = new Run("--sandbox", "--capture", capture, "--capture-delay", "2");
+        using var run = new ProgramRun(true, "--sandbox", "--capture", capture, "--capture-delay", "2");
         string output = run.ToExit(90);
         File.Delete(capture);
         Assert.Contains("FrameCapture: saved", output);
