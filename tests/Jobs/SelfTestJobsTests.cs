@@ -88,6 +88,8 @@ public sealed class SelfTestJobsTests
         Assert.True(Number(bridge, @"now (\d+) % under") > 0f, bridge);
     }
 
+    /// <summary>The level's first frames draw the renderers' indirect commands, which their compute pass must have
+    /// written before any pass reads them, or the device never finishes the frame and no capture comes.</summary>
     [Fact]
     public void LevelStartsTheDemoOnThatLevel()
     {
