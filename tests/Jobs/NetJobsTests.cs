@@ -51,7 +51,9 @@ public sealed class NetJobsTests
         host.WaitFor("GameServer: listening on port 27440, hosted by Host", 60);
         using var join = new ProgramRun(true, "--net-selftest", "join", "--port", "27440");
 
-        string joined = join.ToExit(90);
+        // Longer than the script's own 90 s timeout, which counts from the end of mod loading, so a
+        // stuck script ends in its own "FAIL ... (stuck at step N)" line before it is killed.
+        string joined = join.ToExit(150);
         string hosted = host.ToExit(30);
         Assert.True(hosted.Contains("nettest: PASS"), hosted);
         Assert.True(joined.Contains("nettest: PASS"), joined);
