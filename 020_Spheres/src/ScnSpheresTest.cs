@@ -153,7 +153,7 @@ public class ScnSpheresTest : SubNode<ScnEnv>
         var tr = new Valdetor.Transform(l2w);
         instances.Add(tr);
 
-        Host.stdMeshRdrII.AddInstance(mesh, tr, meshNo: 1, matIdx);
+        Host.stdMeshRdrII.AddInstance(mesh, tr, instFlags: 1, matIdx);
         if (selectable)
         {
             var obj = new SelectableObject(name).For(tr);

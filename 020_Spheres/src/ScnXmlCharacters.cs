@@ -109,7 +109,7 @@ public class ScnXmlCharacters : SubNode<ValdetorEnv.ScnEnv>
         {
             name = "character (" + clipId + ")",
             trf = new Transform(l2w),
-            anim = new AnimationController(model!, isShared: false),
+            anim = new AnimationController(model!),
             clipIdx = Math.Max(0, Array.IndexOf(clipIds, clipId)),
         };
         // The instance must be registered before Play so that the controller being driven is the
@@ -134,7 +134,7 @@ public class ScnXmlCharacters : SubNode<ValdetorEnv.ScnEnv>
             return;
         var anim = ModLoader.Get<AnimationAsset>(clipIds[actor.clipIdx])?.Animation;
         if (anim != null)
-            actor.anim.SetAnimation(anim, actor.speed, looping: true, blendTime: blendTime);
+            actor.anim.SetAnimation(anim, actor.speed, _looping: true, _blendTime: blendTime);
     }
 
     double4x4 WalkerPose()
