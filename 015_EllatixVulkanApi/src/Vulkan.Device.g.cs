@@ -718,5 +718,9 @@ public readonly struct VkDevice : IVulkanHandle, INullable
         public VkGetMemoryMetalHandlePropertiesEXT vkGetMemoryMetalHandlePropertiesEXT;
         public VkGetAndroidHardwareBufferPropertiesANDROID vkGetAndroidHardwareBufferPropertiesANDROID;
         public VkGetMemoryAndroidHardwareBufferANDROID vkGetMemoryAndroidHardwareBufferANDROID;
+        public VxDestroyImages vxDestroyImages;
+        public VxDestroyImageViews vxDestroyImageViews;
+        public VxDestroyBuffers vxDestroyBuffers;
+        public VxDestroyBufferViews vxDestroyBufferViews;
     }
 }

@@ -1,0 +1,14 @@
+using Ellatix.VulkanApi.Metal;
+using Ellatix.VulkanApi.Android;
+using Ellatix.VulkanApi.Win32;
+using Ellatix.VulkanApi.Xlib;
+using Ellatix.VulkanApi.Xcb;
+using Ellatix.VulkanApi.Wayland;
+
+namespace Ellatix.VulkanApi;
+
+public readonly unsafe struct VxDestroyImageViews(delegate* unmanaged[Cdecl]<VkDevice, uint, VkImageView*, VkAllocationCallbacks*, void> handle)
+{
+   public readonly delegate* unmanaged[Cdecl]<VkDevice, uint, VkImageView*, VkAllocationCallbacks*, void> Invoke = handle;
+   public static explicit operator VxDestroyImageViews(PfnVkVoidFunction func) => new((delegate* unmanaged[Cdecl]<VkDevice, uint, VkImageView*, VkAllocationCallbacks*, void>) func.Invoke);
+}

@@ -1,0 +1,14 @@
+using Ellatix.VulkanApi.Metal;
+using Ellatix.VulkanApi.Android;
+using Ellatix.VulkanApi.Win32;
+using Ellatix.VulkanApi.Xlib;
+using Ellatix.VulkanApi.Xcb;
+using Ellatix.VulkanApi.Wayland;
+
+namespace Ellatix.VulkanApi;
+
+public readonly unsafe struct VxDestroyImages(delegate* unmanaged[Cdecl]<VkDevice, uint, VkImage*, VkAllocationCallbacks*, void> handle)
+{
+   public readonly delegate* unmanaged[Cdecl]<VkDevice, uint, VkImage*, VkAllocationCallbacks*, void> Invoke = handle;
+   public static explicit operator VxDestroyImages(PfnVkVoidFunction func) => new((delegate* unmanaged[Cdecl]<VkDevice, uint, VkImage*, VkAllocationCallbacks*, void>) func.Invoke);
+}
