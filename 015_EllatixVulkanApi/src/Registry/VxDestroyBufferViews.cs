@@ -7,8 +7,8 @@ using Ellatix.VulkanApi.Wayland;
 
 namespace Ellatix.VulkanApi;
 
-public readonly unsafe struct VxDestroyBufferViews(delegate* unmanaged[Cdecl]<VkDevice, uint, VkBufferView*, VkAllocationCallbacks*, void> handle)
+public readonly unsafe struct VxDestroyBufferViews(delegate* unmanaged[Cdecl]<VkDevice, int, VkBufferView*, VkAllocationCallbacks*, void> handle)
 {
-   public readonly delegate* unmanaged[Cdecl]<VkDevice, uint, VkBufferView*, VkAllocationCallbacks*, void> Invoke = handle;
-   public static explicit operator VxDestroyBufferViews(PfnVkVoidFunction func) => new((delegate* unmanaged[Cdecl]<VkDevice, uint, VkBufferView*, VkAllocationCallbacks*, void>) func.Invoke);
+   public readonly delegate* unmanaged[Cdecl]<VkDevice, int, VkBufferView*, VkAllocationCallbacks*, void> Invoke = handle;
+   public static explicit operator VxDestroyBufferViews(PfnVkVoidFunction func) => new((delegate* unmanaged[Cdecl]<VkDevice, int, VkBufferView*, VkAllocationCallbacks*, void>) func.Invoke);
 }

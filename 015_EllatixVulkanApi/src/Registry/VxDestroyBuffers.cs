@@ -7,8 +7,8 @@ using Ellatix.VulkanApi.Wayland;
 
 namespace Ellatix.VulkanApi;
 
-public readonly unsafe struct VxDestroyBuffers(delegate* unmanaged[Cdecl]<VkDevice, uint, VkBuffer*, VkAllocationCallbacks*, void> handle)
+public readonly unsafe struct VxDestroyBuffers(delegate* unmanaged[Cdecl]<VkDevice, int, VkBuffer*, VkAllocationCallbacks*, void> handle)
 {
-   public readonly delegate* unmanaged[Cdecl]<VkDevice, uint, VkBuffer*, VkAllocationCallbacks*, void> Invoke = handle;
-   public static explicit operator VxDestroyBuffers(PfnVkVoidFunction func) => new((delegate* unmanaged[Cdecl]<VkDevice, uint, VkBuffer*, VkAllocationCallbacks*, void>) func.Invoke);
+   public readonly delegate* unmanaged[Cdecl]<VkDevice, int, VkBuffer*, VkAllocationCallbacks*, void> Invoke = handle;
+   public static explicit operator VxDestroyBuffers(PfnVkVoidFunction func) => new((delegate* unmanaged[Cdecl]<VkDevice, int, VkBuffer*, VkAllocationCallbacks*, void>) func.Invoke);
 }

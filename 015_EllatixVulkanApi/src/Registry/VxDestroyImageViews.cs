@@ -7,8 +7,8 @@ using Ellatix.VulkanApi.Wayland;
 
 namespace Ellatix.VulkanApi;
 
-public readonly unsafe struct VxDestroyImageViews(delegate* unmanaged[Cdecl]<VkDevice, uint, VkImageView*, VkAllocationCallbacks*, void> handle)
+public readonly unsafe struct VxDestroyImageViews(delegate* unmanaged[Cdecl]<VkDevice, int, VkImageView*, VkAllocationCallbacks*, void> handle)
 {
-   public readonly delegate* unmanaged[Cdecl]<VkDevice, uint, VkImageView*, VkAllocationCallbacks*, void> Invoke = handle;
-   public static explicit operator VxDestroyImageViews(PfnVkVoidFunction func) => new((delegate* unmanaged[Cdecl]<VkDevice, uint, VkImageView*, VkAllocationCallbacks*, void>) func.Invoke);
+   public readonly delegate* unmanaged[Cdecl]<VkDevice, int, VkImageView*, VkAllocationCallbacks*, void> Invoke = handle;
+   public static explicit operator VxDestroyImageViews(PfnVkVoidFunction func) => new((delegate* unmanaged[Cdecl]<VkDevice, int, VkImageView*, VkAllocationCallbacks*, void>) func.Invoke);
 }

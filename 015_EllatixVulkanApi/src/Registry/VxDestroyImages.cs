@@ -7,8 +7,8 @@ using Ellatix.VulkanApi.Wayland;
 
 namespace Ellatix.VulkanApi;
 
-public readonly unsafe struct VxDestroyImages(delegate* unmanaged[Cdecl]<VkDevice, uint, VkImage*, VkAllocationCallbacks*, void> handle)
+public readonly unsafe struct VxDestroyImages(delegate* unmanaged[Cdecl]<VkDevice, int, VkImage*, VkAllocationCallbacks*, void> handle)
 {
-   public readonly delegate* unmanaged[Cdecl]<VkDevice, uint, VkImage*, VkAllocationCallbacks*, void> Invoke = handle;
-   public static explicit operator VxDestroyImages(PfnVkVoidFunction func) => new((delegate* unmanaged[Cdecl]<VkDevice, uint, VkImage*, VkAllocationCallbacks*, void>) func.Invoke);
+   public readonly delegate* unmanaged[Cdecl]<VkDevice, int, VkImage*, VkAllocationCallbacks*, void> Invoke = handle;
+   public static explicit operator VxDestroyImages(PfnVkVoidFunction func) => new((delegate* unmanaged[Cdecl]<VkDevice, int, VkImage*, VkAllocationCallbacks*, void>) func.Invoke);
 }
