@@ -4,7 +4,7 @@
 # the glslang and SPIRV-Tools symbols undefined, so it cannot be loaded on its own.
 set -euo pipefail
 cd "$(dirname "$0")"
-L=/usr/lib/x86_64-linux-gnu
+L=/usr/lib/$(gcc -dumpmachine)
 work=$(mktemp -d)
 trap 'rm -rf "$work"' EXIT
 # The C API object comes out of the archive with hidden symbols; make them visible.
