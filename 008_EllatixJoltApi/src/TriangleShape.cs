@@ -406,11 +406,11 @@ public readonly partial struct TriangleShape : IDisposable, IInteropHandle<Trian
 	}
 	#endregion
 
-    public record struct Handle(nint Value);
+	public record struct Handle(nint Value);
 
-    public required Handle Pointer { get; init; }
+	public required Handle Pointer { get; init; }
 
-    public bool IsNull() => Pointer.Value == 0;
+	public bool IsNull() => Pointer.Value == 0;
 
-    public static unsafe implicit operator TriangleShape(void* ptr) => new TriangleShape { Pointer = new Handle((nint)ptr) };
+	public static unsafe implicit operator TriangleShape(void* ptr) => new TriangleShape { Pointer = new Handle((nint)ptr) };
 }

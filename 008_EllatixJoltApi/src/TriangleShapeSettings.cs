@@ -170,11 +170,11 @@ public readonly partial struct TriangleShapeSettings : IDisposable, IInteropHand
 	#endregion
 	#endregion
 
-    public record struct Handle(nint Value);
+	public record struct Handle(nint Value);
 
-    public required Handle Pointer { get; init; }
+	public required Handle Pointer { get; init; }
 
-    public bool IsNull() => Pointer.Value == 0;
+	public bool IsNull() => Pointer.Value == 0;
 
-    public static unsafe implicit operator TriangleShapeSettings(void* ptr) => new TriangleShapeSettings { Pointer = new Handle((nint)ptr) };
+	public static unsafe implicit operator TriangleShapeSettings(void* ptr) => new TriangleShapeSettings { Pointer = new Handle((nint)ptr) };
 }

@@ -106,11 +106,11 @@ public readonly partial struct TriangleSplitter : IInteropHandle<TriangleSplitte
 	}
 	#endregion
 
-    public record struct Handle(nint Value);
+	public record struct Handle(nint Value);
 
-    public required Handle Pointer { get; init; }
+	public required Handle Pointer { get; init; }
 
-    public bool IsNull() => Pointer.Value == 0;
+	public bool IsNull() => Pointer.Value == 0;
 
-    public static unsafe implicit operator TriangleSplitter(void* ptr) => new TriangleSplitter { Pointer = new Handle((nint)ptr) };
+	public static unsafe implicit operator TriangleSplitter(void* ptr) => new TriangleSplitter { Pointer = new Handle((nint)ptr) };
 }
