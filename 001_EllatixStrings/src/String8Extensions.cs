@@ -7,10 +7,10 @@ public static class String8Extensions
     public static int Compare<TString8>(this TString8 strA, ReadOnlySpan<byte> strB)
         where TString8 : IString8, allows ref struct
     {
-        // The empty strA check comes first, so it returns -1 even when strB is also empty.
+        // The empty strA check comes first; two empty strings compare as equal.
         if (strA.IsEmpty)
         {
-            return -1;
+            return strB.IsEmpty ? 0 : -1;
         }
 
         if (strB.IsEmpty)
@@ -28,6 +28,9 @@ public static class String8Extensions
         // validation, so bad indexes are not reported when either side is empty.
         if (strA.IsEmpty | strB.IsEmpty)
         {
+            if (strA.IsEmpty == strB.IsEmpty || length == 0)
+                return 0;
+
             if (!strA.IsEmpty)
                 return 1;
 
