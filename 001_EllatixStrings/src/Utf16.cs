@@ -67,9 +67,9 @@ public static class Utf16
     else if (typeof(T).IsEnum)
       return EnumUtf8Ex.TryFormatUnconstrained(value, destination, out elementsWritten, format);
     else if (typeof(T) == typeof(bool))
-      return TryFormat(Unsafe.As<T, bool>(ref value), destination, out elementsWritten, format, provider);
+      return TryFormat(Unsafe.As<T, bool>(ref value), destination, out elementsWritten, format.AsSpan(), provider);
     else if (typeof(T) == typeof(char))
-      return TryFormat(Unsafe.As<T, char>(ref value), destination, out elementsWritten, format, provider);
+      return TryFormat(Unsafe.As<T, char>(ref value), destination, out elementsWritten, format.AsSpan(), provider);
     else if (typeof(T) == typeof(byte))
       return Unsafe.As<T, byte>(ref value).TryFormat(destination, out elementsWritten, format, provider);
     else if (typeof(T) == typeof(sbyte))
