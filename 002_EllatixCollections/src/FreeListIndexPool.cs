@@ -51,7 +51,19 @@ public class FreeListIndexPool : IFreeListIndexPool
 
     public bool IsEmpty(int index)
     {
-        return _list[index] == OCCUPIED;
+        if (_list[index] != OCCUPIED)
+        {
+            return true;
+        }
+        // A freed slot at the end of the chain also holds -1, so look for it in the chain.
+        for (var i = _firstFree; i != -1; i = _list[i])
+        {
+            if (i == index)
+            {
+                return true;
+            }
+        }
+        return false;
     }
 
     /// <summary>
