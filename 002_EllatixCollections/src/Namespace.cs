@@ -1,4 +1,5 @@
 using CommunityToolkit.HighPerformance.Buffers;
+using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
 using System.Threading;
 
@@ -18,6 +19,10 @@ public class Namespace<T>
     /// Per-namespace pool. Separate instances never share entries, which is what isolates names.
     /// </summary>
     private readonly StringPool _pool = new();
+    /// <summary>
+    /// Every instance handed out, so equal text keeps one instance after the pool evicts it.
+    /// </summary>
+    private readonly HashSet<string> _names = new();
 
     /// <summary>
     /// The lock makes lookup-or-insert atomic, so concurrent callers get the same instance for
@@ -27,7 +32,15 @@ public class Namespace<T>
     {
         using (_lock.EnterScope())
         {
-            return _pool.GetOrAdd(id);
+            var lookup = _names.GetAlternateLookup<ReadOnlySpan<char>>();
+            if (lookup.TryGetValue(id, out var known))
+            {
+                return known;
+            }
+
+            var value = _pool.GetOrAdd(id);
+            _names.Add(value);
+            return value;
         }
     }
 
@@ -35,7 +48,7 @@ public class Namespace<T>
     {
         using (_lock.EnterScope())
         {
-            if (_pool.TryGet(id, out var value))
+            if (_names.GetAlternateLookup<ReadOnlySpan<char>>().TryGetValue(id, out var value))
             {
                 // The Name constructor enters the same lock again. Lock allows recursive entry on
                 // the same thread.
@@ -52,7 +65,7 @@ public class Namespace<T>
     {
         using (_lock.EnterScope())
         {
-            return _pool.TryGet(id, out _);
+            return _names.GetAlternateLookup<ReadOnlySpan<char>>().Contains(id);
         }
     }
 
