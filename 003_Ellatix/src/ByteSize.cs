@@ -477,11 +477,11 @@ public readonly record struct ByteSize(nuint Value)
         => Of<T>(ElementCount.One);
 
     /// <summary>
-    /// The size product is formed in int before it is widened.
+    /// The size product is formed in long before it is converted to nuint.
     /// </summary>
     public static ByteSize Of<T>(ElementCount count)
         where T : unmanaged
-        => Of(Unsafe.SizeOf<T>() * count.Value);
+        => Of((long)Unsafe.SizeOf<T>() * count.Value);
 
     public static ByteSize Of<T>(T[] span)
         where T : unmanaged
