@@ -625,6 +625,7 @@ namespace Ellatix.GliApi
         }
 
         [CustomMarshaller(typeof(Texture), MarshalMode.Default, typeof(NativeTextureMarshaller))]
+        [CustomMarshaller(typeof(Texture), MarshalMode.ManagedToUnmanagedIn, typeof(ManagedToUnmanagedIn))]
         internal static class NativeTextureMarshaller
         {
             /// <summary>
@@ -637,6 +638,19 @@ namespace Ellatix.GliApi
             /// when it is disposed or finalized.
             /// </summary>
             internal static Texture? ConvertToManaged(IntPtr unmanaged) => new(unmanaged);
+
+            /// <summary>
+            /// A Texture passed in is held until the native call returns, so its finalizer can't
+            /// release the handle while native code is still using it.
+            /// </summary>
+            internal struct ManagedToUnmanagedIn
+            {
+                private Texture? _managed;
+                public void FromManaged(Texture? managed) => _managed = managed;
+                public IntPtr ToUnmanaged() => ConvertToUnmanaged(_managed);
+                public void OnInvoked() => GC.KeepAlive(_managed);
+                public void Free() { }
+            }
         }
     }
 }
