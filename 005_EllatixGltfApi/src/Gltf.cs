@@ -521,7 +521,7 @@ namespace Ellatix.GltfApi {
         /// The factors for the base color of the material.
         /// 
         /// </summary>
-        public float4 BaseColorFactor { get; set; }
+        public float4 BaseColorFactor { get; set; } = new float4(1);
 
         /// <summary>
         /// The base color texture. This texture contains RGB(A) components in sRGB color space. The first three components (RGB) specify the base color of the material. If the fourth component (A) is present, it represents the linear alpha coverage of the material. Otherwise, an alpha of 1.0 is assumed. The `alphaMode` property specifies how alpha is interpreted. The stored texels **MUST NOT** be premultiplied. When undefined, the texture **MUST** be sampled as having `1.0` in all components.
