@@ -180,13 +180,13 @@ public abstract unsafe partial class ImGui
     }
     /// <summary>
     /// The getter is converted to a function pointer for this call only. ImGui invokes it while the
-    /// call runs, and the getter argument keeps the delegate reachable until then.
+    /// call runs, and GC.KeepAlive after the call keeps the delegate reachable until then.
     /// </summary>
     public static bool Combo(ImString label, ref int currentItem, ComboGetter getter, nint userData, int itemsCount, int popupMaxHeightInItems = -1)
     {
         fixed (int* ptr_125 = &currentItem)
         {
-            fixed (byte* ptr_124 = &label.GetPinnableReference()) { return (bool)PInvoke.Combo_2(ptr_124, ptr_125, Marshal.GetFunctionPointerForDelegate(getter), (void*)userData, itemsCount, popupMaxHeightInItems); }
+            fixed (byte* ptr_124 = &label.GetPinnableReference()) { var __result = (bool)PInvoke.Combo_2(ptr_124, ptr_125, Marshal.GetFunctionPointerForDelegate(getter), (void*)userData, itemsCount, popupMaxHeightInItems); GC.KeepAlive(getter); return __result; }
         }
     }
     /// <summary>
@@ -227,14 +227,14 @@ public abstract unsafe partial class ImGui
         }
     }
     /// <summary>
-    /// The getter delegate stays reachable through the argument for the duration of the native
-    /// call, which is when ImGui invokes it.
+    /// GC.KeepAlive after the call keeps the getter delegate reachable for the duration of the
+    /// native call, which is when ImGui invokes it.
     /// </summary>
     public static bool ListBox(ImString label, ref int currentItem, ListBoxGetter getter, nint userData, int itemsCount, int heightInItems = -1)
     {
         fixed (int* ptr_127 = &currentItem)
         {
-            fixed (byte* ptr_126 = &label.GetPinnableReference()) { return (bool)PInvoke.ListBox_1(ptr_126, ptr_127, Marshal.GetFunctionPointerForDelegate(getter), (void*)userData, itemsCount, heightInItems); }
+            fixed (byte* ptr_126 = &label.GetPinnableReference()) { var __result = (bool)PInvoke.ListBox_1(ptr_126, ptr_127, Marshal.GetFunctionPointerForDelegate(getter), (void*)userData, itemsCount, heightInItems); GC.KeepAlive(getter); return __result; }
         }
     }
     /// <summary>
@@ -249,7 +249,7 @@ public abstract unsafe partial class ImGui
         float2 defaultGraphSize6 = graphSize ?? new float2(0.0f, 0.0f);
         fixed (byte* ptr_128 = &overlayText.GetPinnableReference())
         {
-            fixed (byte* ptr_129 = &label.GetPinnableReference()) { PInvoke.PlotLines_1(ptr_129, Marshal.GetFunctionPointerForDelegate(valuesGetter), (void*)data, valuesCount, valuesOffset, ptr_128, scaleMin, scaleMax, defaultGraphSize6); }
+            fixed (byte* ptr_129 = &label.GetPinnableReference()) { PInvoke.PlotLines_1(ptr_129, Marshal.GetFunctionPointerForDelegate(valuesGetter), (void*)data, valuesCount, valuesOffset, ptr_128, scaleMin, scaleMax, defaultGraphSize6); GC.KeepAlive(valuesGetter); }
         }
     }
     /// <summary>
@@ -262,7 +262,7 @@ public abstract unsafe partial class ImGui
         float2 defaultGraphSize7 = graphSize ?? new float2(0.0f, 0.0f);
         fixed (byte* ptr_130 = &overlayText.GetPinnableReference())
         {
-            fixed (byte* ptr_131 = &label.GetPinnableReference()) { PInvoke.PlotHistogram_1(ptr_131, Marshal.GetFunctionPointerForDelegate(valuesGetter), (void*)data, valuesCount, valuesOffset, ptr_130, scaleMin, scaleMax, defaultGraphSize7); }
+            fixed (byte* ptr_131 = &label.GetPinnableReference()) { PInvoke.PlotHistogram_1(ptr_131, Marshal.GetFunctionPointerForDelegate(valuesGetter), (void*)data, valuesCount, valuesOffset, ptr_130, scaleMin, scaleMax, defaultGraphSize7); GC.KeepAlive(valuesGetter); }
         }
     }
     #endregion
