@@ -82,9 +82,9 @@ namespace Ellatix.ImGuiApi
                 {
                     Span<byte> inputBufSpan = new Span<byte>(inputBuf, InputBufSize);
                     ReadOnlySpan<byte> defaultFilterSpan = defaultFilter;
-                    // Longer input is cut to the 256-byte buffer rather than rejected.
-                    if (defaultFilterSpan.Length > InputBufSize)
-                        defaultFilterSpan = defaultFilterSpan.Slice(0, InputBufSize);
+                    // Longer input is cut to fit the 256-byte buffer with its terminator rather than rejected.
+                    if (defaultFilterSpan.Length > InputBufSize - 1)
+                        defaultFilterSpan = defaultFilterSpan.Slice(0, InputBufSize - 1);
                     defaultFilterSpan.CopyTo(inputBufSpan);
 
                     this.Build();
@@ -630,8 +630,29 @@ namespace Ellatix.ImGuiApi
                     result = Utf8.GetString(bytes);
                     _utf8ToString.Add(hashThingy, result);
                 }
+                else if (!Matches(result, bytes))
+                {
+                    result = Utf8.GetString(bytes);
+                }
 
                 return result;
+            }
+
+            private static bool Matches(string text, ReadOnlySpan<byte> bytes)
+            {
+                if (Encoding.UTF8.GetByteCount(text) != bytes.Length)
+                    return false;
+
+                var buffer = ArrayPool<byte>.Shared.Rent(bytes.Length);
+                try
+                {
+                    var written = Encoding.UTF8.GetBytes(text.AsSpan(), buffer.AsSpan());
+                    return buffer.AsSpan(0, written).SequenceEqual(bytes);
+                }
+                finally
+                {
+                    ArrayPool<byte>.Shared.Return(buffer);
+                }
             }
         }
     }
