@@ -1013,10 +1013,10 @@ public partial struct double4x4 : IFormattable
 	/// </summary>
 	public static double4 Multiply(double4x4 matrix, double4 vector)
 		=> new double4(
-			double4.Dot(matrix.X, vector),
-			double4.Dot(matrix.Y, vector),
-			double4.Dot(matrix.Z, vector),
-			double4.Dot(matrix.W, vector)
+			vector.X * matrix.X.X + vector.Y * matrix.Y.X + vector.Z * matrix.Z.X + vector.W * matrix.W.X,
+			vector.X * matrix.X.Y + vector.Y * matrix.Y.Y + vector.Z * matrix.Z.Y + vector.W * matrix.W.Y,
+			vector.X * matrix.X.Z + vector.Y * matrix.Y.Z + vector.Z * matrix.Z.Z + vector.W * matrix.W.Z,
+			vector.X * matrix.X.W + vector.Y * matrix.Y.W + vector.Z * matrix.Z.W + vector.W * matrix.W.W
 		);
 
 	/// <summary>
