@@ -1270,7 +1270,7 @@ public partial struct float4x4 : IFormattable
     /// <param name="matrix">The matrix to transform by.</param>
     /// <param name="vector">The vector to transform.</param>
     /// <returns>The transformed vector.</returns>
-    public static float4 Transform(float4x4 matrix, float4 vector) => Multiply(matrix, vector);
+    public static float4 Transform(float4x4 matrix, float4 vector) => Multiply(Transpose(matrix), vector);
 
     /// <summary>
     /// Gets a value denoting the determinant of this instance.
