@@ -221,9 +221,16 @@ public static class AlDebug
 
     public static unsafe ReadOnlySpan<byte> GetObjectLabel(AlObjectLabelIdentifier identifier, uint name)
     {
-        var arena = EnsureArena();
-
         var labelLength = 0;
+        // With a null label pointer the native side reports only the label length.
+        Al.PInvoke.GetObjectLabelEXT(identifier, name, 0, &labelLength, null);
+
+        var arena = EnsureArena();
+        if (arena.Length < labelLength + 1)
+        {
+            arena = _arena = new byte[labelLength + 1];
+        }
+
         fixed (byte* labelPtr = arena)
         {
             // The native side writes at most arena.Length bytes and reports the label length
@@ -260,8 +267,8 @@ public static class AlDebug
                 return [];
             }
 
-            // Once allocated, the arena is never resized or shared per thread; every caller reuses
-            // the same buffer.
+            // Once allocated, the arena is not shared per thread; every caller reuses the same
+            // buffer, which GetObjectLabel replaces with a larger one for a longer label.
             _arena = new byte[arenaSize];
         }
 
