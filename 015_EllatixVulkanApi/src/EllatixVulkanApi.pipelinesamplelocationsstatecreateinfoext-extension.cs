@@ -27,9 +27,9 @@ public struct VkPipelineSampleLocationsStateCreateInfoEXT
     {
         Next = default(void*);
         SampleLocationsEnable = default(Bool32);
-        // SampleLocationsInfo is held inline at offset 24, not through a pointer, so zeroing it
-        // here clears the whole nested record, including that record's own tag.
-        SampleLocationsInfo = default(VkSampleLocationsInfoEXT);
+        // SampleLocationsInfo is held inline at offset 24, not through a pointer, so it is built
+        // here with new() to carry that record's own tag.
+        SampleLocationsInfo = new VkSampleLocationsInfoEXT();
         sType = VkStructureType.PipelineSampleLocationsStateCreateInfoEXT;
     }
 }
