@@ -62,23 +62,23 @@ public readonly struct VkDebugReportMessageEXT
    /// <summary>
    /// No documentation.
    /// </summary>
-   public readonly unsafe delegate* unmanaged[Cdecl]<VkInstance, VkDebugReportFlagsEXT, VkDebugReportObjectTypeEXT, nint, nuint, int, byte*, byte*, void> Invoke;
+   public readonly unsafe delegate* unmanaged[Cdecl]<VkInstance, VkDebugReportFlagsEXT, VkDebugReportObjectTypeEXT, ulong, nuint, int, byte*, byte*, void> Invoke;
 
    /// <summary>
    /// Creates <see cref="VkDebugReportMessageEXT" /> from native function handle.
    /// </summary>
-   public unsafe VkDebugReportMessageEXT(delegate* unmanaged[Cdecl]<VkInstance, VkDebugReportFlagsEXT, VkDebugReportObjectTypeEXT, nint, nuint, int, byte*, byte*, void> handle)
+   public unsafe VkDebugReportMessageEXT(delegate* unmanaged[Cdecl]<VkInstance, VkDebugReportFlagsEXT, VkDebugReportObjectTypeEXT, ulong, nuint, int, byte*, byte*, void> handle)
    {
       // The two byte pointers are native strings, the layer prefix and then the message. They must
       // be null-terminated byte strings, and managed strings have to be converted before the call.
-      // The nint and nuint carry the object and location values by value.
+      // The ulong and nuint carry the object and location values by value.
       Invoke = handle;
    }
 
    /// <summary>
    /// Casts C# function pointer to bindable type.
    /// </summary>
-   public static unsafe explicit operator VkDebugReportMessageEXT(PfnVkVoidFunction func) => new VkDebugReportMessageEXT((delegate* unmanaged[Cdecl]<VkInstance, VkDebugReportFlagsEXT, VkDebugReportObjectTypeEXT, nint, nuint, int, byte*, byte*, void>)func.Invoke);
+   public static unsafe explicit operator VkDebugReportMessageEXT(PfnVkVoidFunction func) => new VkDebugReportMessageEXT((delegate* unmanaged[Cdecl]<VkInstance, VkDebugReportFlagsEXT, VkDebugReportObjectTypeEXT, ulong, nuint, int, byte*, byte*, void>)func.Invoke);
 }
 
 /// <summary>
