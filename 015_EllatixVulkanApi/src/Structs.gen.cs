@@ -372,18 +372,18 @@ namespace Ellatix.VulkanApi
         [FieldOffset(8)]
         public unsafe void* Next;
         /// <summary>
-        /// The nested structure has its own tag. `default(...)` does not run its constructor, so
-        /// that inner tag stays zero unless the caller assigns `new VkPhysicalDeviceProperties2()`
-        /// before use.
+        /// The nested structure has its own tag. The constructor assigns
+        /// `new VkPhysicalDeviceProperties2()` so that inner tag is set; `default(...)` of this
+        /// structure skips that and leaves it zero.
         /// </summary>
         [FieldOffset(16)]
         public VkPhysicalDeviceProperties2 Properties;
         public unsafe VkPhysicalDeviceLayeredApiVulkanPropertiesKHR()
         {
             Next = default(void*);
-            // This line writes the nested structure with `default`, which bypasses its own
+            // This line writes the nested structure with `new()`, which runs its own
             // constructor.
-            Properties = default(VkPhysicalDeviceProperties2);
+            Properties = new VkPhysicalDeviceProperties2();
             sType = VkStructureType.PhysicalDeviceLayeredApiVulkanPropertiesKHR;
         }
     }
