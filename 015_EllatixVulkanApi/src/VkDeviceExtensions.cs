@@ -241,6 +241,10 @@ public static partial class VkDeviceExtensions
         public unsafe VkSparseImageMemoryRequirements2 GetImageSparseMemoryRequirements2KHR(in VkImageSparseMemoryRequirementsInfo2 pInfo, int* pSparseMemoryRequirementCount)
         {
             VkSparseImageMemoryRequirements2 result = new();
+            if (*pSparseMemoryRequirementCount > 1)
+            {
+                *pSparseMemoryRequirementCount = 1;
+            }
             handle.GetImageSparseMemoryRequirements2KHR(in pInfo, pSparseMemoryRequirementCount, ref result);
             return result;
         }
@@ -335,6 +339,10 @@ public static partial class VkDeviceExtensions
         public unsafe VkSparseImageMemoryRequirements2 GetImageSparseMemoryRequirementsKHR(in VkDeviceImageMemoryRequirements pInfo, int* pSparseMemoryRequirementCount)
         {
             VkSparseImageMemoryRequirements2 result = new();
+            if (*pSparseMemoryRequirementCount > 1)
+            {
+                *pSparseMemoryRequirementCount = 1;
+            }
             handle.GetImageSparseMemoryRequirementsKHR(in pInfo, pSparseMemoryRequirementCount, ref result);
             return result;
         }
