@@ -20,5 +20,7 @@ public struct VkGeometryDataNV
 
     public VkGeometryDataNV()
     {
+        Triangles = new VkGeometryTrianglesNV();
+        Aabbs = new VkGeometryAabbNV();
     }
 }
