@@ -51,13 +51,12 @@ public readonly struct PfnVkVoidFunction
 ///     void*                                       pUserData);
 /// </summary>
 public readonly struct PfnVkDebugReportCallbackEXT
-{ public readonly unsafe delegate* unmanaged[Cdecl]<VkDebugReportFlagsEXT, VkDebugReportObjectTypeEXT, nint, nuint, int, byte*, byte*, void*, Bool32> Invoke; public unsafe PfnVkDebugReportCallbackEXT(delegate* unmanaged[Cdecl]<VkDebugReportFlagsEXT, VkDebugReportObjectTypeEXT, nint, nuint, int, byte*, byte*, void*, Bool32> handle) { Invoke = handle; }
+{ public readonly unsafe delegate* unmanaged[Cdecl]<VkDebugReportFlagsEXT, VkDebugReportObjectTypeEXT, ulong, nuint, int, byte*, byte*, void*, Bool32> Invoke; public unsafe PfnVkDebugReportCallbackEXT(delegate* unmanaged[Cdecl]<VkDebugReportFlagsEXT, VkDebugReportObjectTypeEXT, ulong, nuint, int, byte*, byte*, void*, Bool32> handle) { Invoke = handle; }
   /// <summary>
-  /// The object parameter is the C uint64_t but is typed nint here, so it keeps the full 64 bits
-  /// only in a 64-bit process; in a 32-bit process the argument layout would no longer match the
-  /// native signature.
+  /// The object parameter is the C uint64_t and is typed ulong here, so it keeps the full 64 bits
+  /// and the argument layout matches the native signature in both 32-bit and 64-bit processes.
   /// </summary>
-  public static unsafe explicit operator PfnVkDebugReportCallbackEXT(PfnVkVoidFunction func) => new PfnVkDebugReportCallbackEXT((delegate* unmanaged[Cdecl]<VkDebugReportFlagsEXT, VkDebugReportObjectTypeEXT, nint, nuint, int, byte*, byte*, void*, Bool32>) func.Invoke); }
+  public static unsafe explicit operator PfnVkDebugReportCallbackEXT(PfnVkVoidFunction func) => new PfnVkDebugReportCallbackEXT((delegate* unmanaged[Cdecl]<VkDebugReportFlagsEXT, VkDebugReportObjectTypeEXT, ulong, nuint, int, byte*, byte*, void*, Bool32>) func.Invoke); }
 
 /// <summary>
 /// VkBool32 VKAPI_PTR PFN_vkDebugUtilsMessengerCallbackEXT(
