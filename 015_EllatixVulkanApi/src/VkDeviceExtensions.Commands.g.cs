@@ -18,7 +18,7 @@ public static partial class VkDeviceExtensions
         pImageIndex = default;
         fixed (int* pImageIndex_ = &pImageIndex)
         {
-            var result = handle.PInvoke.vkAcquireNextImageKHR.Invoke(handle.Handle, swapchain, timeout, semaphore, fence, pImageIndex_);
+            var result = handle.PInvoke.vkAcquireNextImageKHR.Invoke(handle.Handle, swapchain, (ulong)timeout, semaphore, fence, pImageIndex_);
             if (result < 0) throw new VkResultError(result, "Vulkan call to vkAcquireNextImageKHR failed with error: " + result);
             return result;
         }

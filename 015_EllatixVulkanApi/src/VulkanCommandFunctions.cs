@@ -302,16 +302,16 @@ public readonly struct VkGetSwapchainImagesKHR
 
 public readonly struct VkAcquireNextImageKHR
 {
-    public readonly unsafe delegate* unmanaged[Cdecl]<VkDevice /* device */, VkSwapchainKHR /* swapchain */, nint /* timeout */, VkSemaphore /* semaphore */, VkFence /* fence */, int* /* pImageIndex */, VkResult> Invoke;
+    public readonly unsafe delegate* unmanaged[Cdecl]<VkDevice /* device */, VkSwapchainKHR /* swapchain */, ulong /* timeout */, VkSemaphore /* semaphore */, VkFence /* fence */, int* /* pImageIndex */, VkResult> Invoke;
 
-    public unsafe VkAcquireNextImageKHR(delegate* unmanaged[Cdecl]<VkDevice, VkSwapchainKHR, nint, VkSemaphore, VkFence, int*, VkResult> handle)
+    public unsafe VkAcquireNextImageKHR(delegate* unmanaged[Cdecl]<VkDevice, VkSwapchainKHR, ulong, VkSemaphore, VkFence, int*, VkResult> handle)
     {
         Invoke = handle;
     }
 
     public static unsafe explicit operator VkAcquireNextImageKHR(PfnVkVoidFunction func)
     {
-        return new VkAcquireNextImageKHR((delegate* unmanaged[Cdecl]<VkDevice, VkSwapchainKHR, nint, VkSemaphore, VkFence, int*, VkResult>)func.Invoke);
+        return new VkAcquireNextImageKHR((delegate* unmanaged[Cdecl]<VkDevice, VkSwapchainKHR, ulong, VkSemaphore, VkFence, int*, VkResult>)func.Invoke);
     }
 }
 
