@@ -59,9 +59,11 @@ public readonly partial struct ImageViewEx : IDisposable, INullable, IImageView,
             throw new NullReferenceException(nameof(VkImageView));
         }
 
-        // The partition spans every array layer of the image, starting at layer 0 with a zero
-        // offset.
-        var layerCount = Image.AllocationInfo.ArrayLayers;
+        // The partition spans every array layer of the view, starting at view layer 0 with a zero
+        // offset; the remaining-layers count stands for the layers from the view's base to the end.
+        var layerCount = SubresourceRange.LayerCount == VK.REMAINING_ARRAY_LAYERS
+            ? Image.AllocationInfo.ArrayLayers - SubresourceRange.BaseArrayLayer
+            : SubresourceRange.LayerCount;
         var layerIndex = 0;
         
         return new ImageViewPartitionInfo(
