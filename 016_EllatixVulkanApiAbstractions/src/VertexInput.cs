@@ -203,25 +203,21 @@ public class VertexInput
         /// <summary>
         /// Gets the stride, in bytes, corresponding to the specified behavior mode.
         /// </summary>
-        /// <remarks>If the behavior mode is None, the method returns the full stride as computed for the current
-        /// configuration. Otherwise, it returns a stride corresponding to a single float value.</remarks>
-        /// <param name="mode">The behavior mode that determines which stride to return. If set to anything other than None, the method returns the size of a
-        /// float in bytes; otherwise, it returns the current stride value.</param>
-        /// <returns>The stride, in bytes, for the specified behavior mode. If normalization or scaling is enabled, returns the size of a
-        /// float; otherwise, returns the configured stride.</returns>
+        /// <remarks>The method returns the full stride as computed for the current configuration, whatever the
+        /// behavior mode, since normalizing or scaling does not change the size of the data in the buffer.</remarks>
+        /// <param name="mode">The behavior mode that determines which stride to return; every mode returns the current stride value.</param>
+        /// <returns>The stride, in bytes, for the specified behavior mode, which is the configured stride.</returns>
         public ByteSize GetBehaviourStride(Behavior mode)
         {
-            // Only the None mode keeps the type's own size; Normalize and Scale both step by the
-            // size of a float.
+            // Every mode keeps the type's own size; Normalize and Scale only change the format.
             if (mode == Behavior.None)
             {
                 return Stride;
             }
 
-            // For any mode other than None the step is one float, 4 bytes, whatever the type's own
-            // size; a byte4 that is normalized therefore advances the offset by 4 per location,
-            // not by its own size.
-            return ByteSize.Of<float>();
+            // For any mode other than None the step is also the type's own size; a short4 that is
+            // normalized therefore advances the offset by 8 per location.
+            return Stride;
         }
 
         /// <summary>
@@ -532,7 +528,7 @@ public class VertexInput
         }
 
         // For a struct, the stride is the sum of its fields' sizes under each field's mode, with
-        // no padding between fields. A field tagged for normalizing or scaling counts as 4 bytes
+        // no padding between fields. A field tagged for normalizing or scaling counts its own size
         // per location.
         int stride = 0;
         var layout = GetFieldLayout(typeof(T));
