@@ -22,7 +22,13 @@ public static class MusicPlayer
             return;
         
         PreviousChannel?.Stop(stopImmediate: true);
-        PreviousChannel = CurrentChannel;
+        if (crossfadeSecs > 0)
+            PreviousChannel = CurrentChannel;
+        else
+        {
+            CurrentChannel?.Stop(stopImmediate: true);
+            PreviousChannel = null;
+        }
         CurrentChannel = newChannel;
         _crossfadeTime = crossfadeSecs;
         _crossfadeElapsed = 0.0f;
