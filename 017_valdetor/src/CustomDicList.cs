@@ -459,16 +459,16 @@ public class CustomDictList<TKey, TValue> : IEnumerable<(TKey, TValue)>
         return default;
     }
     /// <summary>
-    /// Red-black tree ordered by hash code; keys with equal hashes all sit on the right branch, so
-    /// Search can reach them all.
+    /// Red-black tree ordered by hash code; keys with equal hashes go right on insert, but rotations
+    /// can move them left, so Search looks on both sides of an equal hash.
     /// </summary>
     class RBT
     {
         DictListNode<TKey, TValue> RBTreeRoot = null;
         int count = 0;
         /// <summary>
-        /// One shared black sentinel for every empty child; its parent field is never written, so
-        /// the delete fixup always reads the real parent through other paths.
+        /// One shared black sentinel for every empty child; its parent field is set during a
+        /// delete so the delete fixup can climb from it.
         /// </summary>
         readonly DictListNode<TKey, TValue> NIL = new DictListNode<TKey, TValue>() { color = DictListNode<TKey, TValue>.RedBlack.black };
         public void Clear()
@@ -503,7 +503,8 @@ public class CustomDictList<TKey, TValue> : IEnumerable<(TKey, TValue)>
         }
 
         /// <summary>
-        /// Sets v's parent only when v is a real node, keeping the shared NIL's parent untouched.
+        /// Sets v's parent whenever v is not null, including the shared NIL, so the delete fixup
+        /// can climb from it.
         /// </summary>
         void Transplant(DictListNode<TKey, TValue> u, DictListNode<TKey, TValue> v)
         {
@@ -514,8 +515,8 @@ public class CustomDictList<TKey, TValue> : IEnumerable<(TKey, TValue)>
             else
                 u.parent.right = v;
 
-            //We can assert that !v==null from the delete operation to ensure that if its not a NIL equivilizer we are not messing up NIL.parent
-            if (!IsNilOrNull(v))
+            //We can assert that !v==null from the delete operation; NIL gets its parent set too so the fixup can climb from it
+            if (v != null)
                 v.parent = u.parent; //Even if v is null this acts as fixup, because prior to calling this method there are checks if it is up to date
         }
         /// <summary>
@@ -529,10 +530,23 @@ public class CustomDictList<TKey, TValue> : IEnumerable<(TKey, TValue)>
             {
                 if (KeyEquals(key, curr.key))
                 { found=true; return curr; }
-                curr = Compare(key, curr.key) < 0 ? curr.left : curr.right;
+                int c = Compare(key, curr.key);
+                if (c == 0) return SearchFrom(curr, key, out found);
+                curr = c < 0 ? curr.left : curr.right;
             }
             found = false;
             return null;
+        }
+
+        DictListNode<TKey, TValue> SearchFrom(DictListNode<TKey, TValue> n, TKey key, out bool found)
+        {
+            found = false;
+            if (IsNilOrNull(n)) return null;
+            if (KeyEquals(key, n.key)) { found = true; return n; }
+            int c = Compare(key, n.key);
+            if (c != 0) return SearchFrom(c < 0 ? n.left : n.right, key, out found);
+            var hit = SearchFrom(n.left, key, out found);
+            return found ? hit : SearchFrom(n.right, key, out found);
         }
 
         /// <summary>
@@ -668,8 +682,8 @@ public class CustomDictList<TKey, TValue> : IEnumerable<(TKey, TValue)>
             //move y down the tree to its spot while the movement is happening we need to make sure we inherit all the parent childs
             if (IsNilOrNull(z.left))
             {
-                // x may be NIL; Transplant leaves NIL's parent alone, so the fixup below may stop
-                // early on the parent == null check.
+                // x may be NIL; Transplant sets NIL's parent as well, so the fixup below can climb
+                // from it.
                 x = IsNilOrNull(z.right) ? NIL : z.right;
                 Transplant(z, x);
             }
@@ -718,8 +732,7 @@ public class CustomDictList<TKey, TValue> : IEnumerable<(TKey, TValue)>
         {
             while (!ReferenceEquals(x, RBTreeRoot) && IsBlack(x))
             {
-                // x reached here with no parent, which happens when NIL's parent was never set;
-                // the loop stops to avoid a null dereference.
+                // x reached here with no parent; the loop stops to avoid a null dereference.
                 if (x.parent == null) break; // safety
 
                 if (ReferenceEquals(x, x.parent?.left ?? NIL))
