@@ -14,7 +14,7 @@ namespace Valdetor
         /// <summary>
         /// Current colour, applied to every point and line added after SetColor.
         /// </summary>
-        private static byte4 _color = new(1, 1, 1, 1);
+        private static byte4 _color = new(255, 255, 255, 255);
 
         /// <summary>
         /// Per-draw-call constants passed to the renderer.
