@@ -499,6 +499,9 @@ public class CfgListField : ICfgField
         if (!saveContext.Includes(context))
             return;
 
+        if (skipIfNull && values is null)
+            return;
+
         if (mode == CfgMode.ConfigNodeAdv)
         {
             // An empty node list still writes an empty parent node, whereas an empty value list
@@ -550,6 +553,12 @@ public class CfgListField : ICfgField
 
         // The list is cleared before the lookup, so a missing key leaves it empty instead of
         // keeping its old contents.
+        if (values is null)
+        {
+            values = (IEnumerable)Activator.CreateInstance(containerType)!;
+            field.SetValue(host, values);
+        }
+
         containerType.GetMethod("Clear").Invoke(values, null);
         var meth = containerType.GetMethod("Add");
 
