@@ -113,6 +113,8 @@ public static class Inputflow {
         scrollDelta += xyoffset;
     }
     public static void OnMouseButtonEvt(GlfwWindow window, GlfwMouseButton button, GlfwButtonAction action, GlfwModifier mods) {
+        if ((int)button < 0 || (int)button >= tMouseButtonPressed.Length)
+            return;
         if (action == GlfwButtonAction.Press) {
             // Records the press time as the start of the current frame, not the actual event time.
             tMouseButtonPressed[(int)button] = nowMs;
