@@ -120,19 +120,19 @@ namespace KSA
                 color_attachment_flags_final |= VkImageUsageFlags.StorageBit;
 
             if (ColorAttachmentIndex != -1) {
-                CreateAttachment(0, ColorFormat, color_attachment_flags_storage, VkSampleCountFlags.Count1, 1, name + " color");
+                CreateAttachment(ColorAttachmentIndex, ColorFormat, color_attachment_flags_storage, VkSampleCountFlags.Count1, 1, name + " color");
             }
 
             if (DepthAttachmentIndex != -1) {
-                CreateAttachment(1, DepthFormat, VkImageUsageFlags.DepthStencilAttachmentBit, VkSampleCountFlags.Count1, 1, name + " depth");
+                CreateAttachment(DepthAttachmentIndex, DepthFormat, VkImageUsageFlags.DepthStencilAttachmentBit, VkSampleCountFlags.Count1, 1, name + " depth");
             }
 
             if (MultisampleColorAttachmentIndex != -1) {
-                CreateAttachment(2, ColorFormat, color_attachment_flags_final, SampleCount, 1, name + " multisample color");
+                CreateAttachment(MultisampleColorAttachmentIndex, ColorFormat, color_attachment_flags_final, SampleCount, 1, name + " multisample color");
             }
 
             if (MultisampleDepthAttachmentIndex != -1) {
-                CreateAttachment(3, DepthFormat, VkImageUsageFlags.DepthStencilAttachmentBit, SampleCount, 1, name + " multisample depth");
+                CreateAttachment(MultisampleDepthAttachmentIndex, DepthFormat, VkImageUsageFlags.DepthStencilAttachmentBit, SampleCount, 1, name + " multisample depth");
             }
         }
 
@@ -206,9 +206,9 @@ namespace KSA
             var subpass = new VkSubpassDescription2
             {
                 PipelineBindPoint = VkPipelineBindPoint.Graphics,
-                ColorAttachmentCount = 1,
-                ColorAttachments = &attachmentRefs[IsMultisampling ? MultisampleColorAttachmentIndex : ColorAttachmentIndex],
-                DepthStencilAttachment = &attachmentRefs[IsMultisampling ? MultisampleDepthAttachmentIndex : DepthAttachmentIndex],
+                ColorAttachmentCount = ColorFormat != 0 ? 1 : 0,
+                ColorAttachments = &attachmentRefs[IsMultisampling ? 2 : 0],
+                DepthStencilAttachment = &attachmentRefs[IsMultisampling ? 3 : 1],
             };
             
             // Depth is resolved by copying sample zero rather than averaging, and stencil is not
@@ -226,8 +226,8 @@ namespace KSA
                 // In the multisampled case the single-sample colour and depth images are the
                 // resolve targets. Their LoadOp is DontCare because every pixel is overwritten by
                 // the resolve.
-                subpass.ResolveAttachments = &attachmentRefs[ColorAttachmentIndex];
-                depthResolveStructure.DepthStencilResolveAttachment = &attachmentRefs[DepthAttachmentIndex];
+                subpass.ResolveAttachments = &attachmentRefs[0];
+                depthResolveStructure.DepthStencilResolveAttachment = &attachmentRefs[1];
                 subpass.Next = &depthResolveStructure;
             }
             
@@ -262,12 +262,16 @@ namespace KSA
             };
             
             // The descriptions array always holds four entries in the order colour, depth,
-            // multisample colour, multisample depth. Without multisampling only the first two are
-            // passed to Vulkan.
+            // multisample colour, multisample depth. Only those that exist are passed to Vulkan,
+            // each placed at its attachment index.
+            var slotIndices = stackalloc int[4] { ColorAttachmentIndex, DepthAttachmentIndex, MultisampleColorAttachmentIndex, MultisampleDepthAttachmentIndex };
+            var usedAttachments = stackalloc VkAttachmentDescription2[4];
+            for (int i = 0; i < 4; ++i)
+                if (slotIndices[i] != -1) usedAttachments[slotIndices[i]] = attachments[i];
             var renderPassInfo = new VkRenderPassCreateInfo2
             {
-                AttachmentCount = IsMultisampling ? Attachments.Length : 2,
-                Attachments = attachments,
+                AttachmentCount = Attachments.Length,
+                Attachments = usedAttachments,
                 SubpassCount = 1,
                 Subpasses = subpasses,
                 DependencyCount = 2,
