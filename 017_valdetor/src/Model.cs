@@ -228,7 +228,7 @@ namespace Valdetor
             // re-assert this node's l2w into its mesh if the transform changed since last push.
             public void Sync()
             {
-                if (mesh == null) return;
+                if (mesh == null) { foreach (var child in children) child.Sync(); return; }
                 // Pushes only when the node changed after the mesh's last update; the recursive
                 // push also refreshes children.
                 if (fUpdated > mesh.fUpdated)
