@@ -35,9 +35,9 @@ public class CpuFrame
     }
 
     /// <summary>
-    /// Full once every slot of the rented array is used; no further sample can be added.
+    /// Full once every usable slot of the rented array (at most MAX_SIZE) is used; no further sample can be added.
     /// </summary>
-    public bool FrameSizeTooSmall => (_samples is not null) && !(_pos < _samples.Length);
+    public bool FrameSizeTooSmall => (_samples is not null) && !(_pos < Math.Min(_samples.Length, MAX_SIZE));
     /// <summary>
     /// A frame that filled up counts as invalid and is skipped by the window.
     /// </summary>
