@@ -172,7 +172,7 @@ public class RWUtil
             return float2.Zero;
         }
 
-        return new float2(float.Parse(split[0]), float.Parse(split[1]));
+        return new float2(float.Parse(split[0], CultureInfo.InvariantCulture), float.Parse(split[1], CultureInfo.InvariantCulture));
     }
     public static float2 ParseFloat2(string x, string y)
     {
@@ -190,7 +190,7 @@ public class RWUtil
             return float3.Zero;
         }
 
-        return new float3(float.Parse(split[0]), float.Parse(split[1]), float.Parse(split[2]));
+        return new float3(float.Parse(split[0], CultureInfo.InvariantCulture), float.Parse(split[1], CultureInfo.InvariantCulture), float.Parse(split[2], CultureInfo.InvariantCulture));
     }
     public static float3 ParseFloat3(string x, string y, string z)
     {
@@ -210,7 +210,7 @@ public class RWUtil
             return double3.Zero;
         }
 
-        return new double3(double.Parse(split[0]), double.Parse(split[1]), double.Parse(split[2]));
+        return new double3(double.Parse(split[0], CultureInfo.InvariantCulture), double.Parse(split[1], CultureInfo.InvariantCulture), double.Parse(split[2], CultureInfo.InvariantCulture));
     }
     public static double3 ParseDouble3(string x, string y, string z)
     {
@@ -230,7 +230,7 @@ public class RWUtil
             return float4.Zero;
         }
 
-        return new float4(float.Parse(split[0]), float.Parse(split[1]), float.Parse(split[2]), float.Parse(split[3]));
+        return new float4(float.Parse(split[0], CultureInfo.InvariantCulture), float.Parse(split[1], CultureInfo.InvariantCulture), float.Parse(split[2], CultureInfo.InvariantCulture), float.Parse(split[3], CultureInfo.InvariantCulture));
     }
     public static float4 ParseFloat4(string x, string y, string z, string w)
     {
@@ -252,7 +252,7 @@ public class RWUtil
             return floatQuat.Identity;
         }
 
-        return new floatQuat(float.Parse(split[0]), float.Parse(split[1]), float.Parse(split[2]), float.Parse(split[3]));
+        return new floatQuat(float.Parse(split[0], CultureInfo.InvariantCulture), float.Parse(split[1], CultureInfo.InvariantCulture), float.Parse(split[2], CultureInfo.InvariantCulture), float.Parse(split[3], CultureInfo.InvariantCulture));
     }
     public static floatQuat ParseFloatQuat(string x, string y, string z, string w)
     {
@@ -270,7 +270,7 @@ public class RWUtil
             return doubleQuat.Identity;
         }
 
-        return new doubleQuat(double.Parse(split[0]), double.Parse(split[1]), double.Parse(split[2]), double.Parse(split[3]));
+        return new doubleQuat(double.Parse(split[0], CultureInfo.InvariantCulture), double.Parse(split[1], CultureInfo.InvariantCulture), double.Parse(split[2], CultureInfo.InvariantCulture), double.Parse(split[3], CultureInfo.InvariantCulture));
     }
     public static doubleQuat ParseDoubleQuat(string x, string y, string z, string w)
     {
@@ -328,8 +328,8 @@ public class RWUtil
         }
 
         if (split.Length == 3)
-            return new Color(float.Parse(split[0]), float.Parse(split[1]), float.Parse(split[2]));
-        return new Color(float.Parse(split[0]), float.Parse(split[1]), float.Parse(split[2]), float.Parse(split[3]));
+            return new Color(float.Parse(split[0], CultureInfo.InvariantCulture), float.Parse(split[1], CultureInfo.InvariantCulture), float.Parse(split[2], CultureInfo.InvariantCulture));
+        return new Color(float.Parse(split[0], CultureInfo.InvariantCulture), float.Parse(split[1], CultureInfo.InvariantCulture), float.Parse(split[2], CultureInfo.InvariantCulture), float.Parse(split[3], CultureInfo.InvariantCulture));
     }
 
     public static System.Enum ParseEnum(System.Type enumType, string vectorString)
@@ -361,9 +361,9 @@ public class RWUtil
             case TypeCode.UInt32: return uint.TryParse(value, out uint uintVal) ? uintVal : null;
             case TypeCode.Int64: return long.TryParse(value, out long longVal) ? longVal : null;
             case TypeCode.UInt64: return ulong.TryParse(value, out ulong ulongVal) ? ulongVal : null;
-            case TypeCode.Single: return float.TryParse(value, out float floatVal) ? floatVal : null;
-            case TypeCode.Double: return double.TryParse(value, out double doubleVal) ? doubleVal : null;
-            case TypeCode.Decimal: return decimal.TryParse(value, out decimal decimalVal) ? decimalVal : null;
+            case TypeCode.Single: return float.TryParse(value, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out float floatVal) ? floatVal : null;
+            case TypeCode.Double: return double.TryParse(value, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out double doubleVal) ? doubleVal : null;
+            case TypeCode.Decimal: return decimal.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out decimal decimalVal) ? decimalVal : null;
             case TypeCode.DateTime: return DateTime.TryParse(value, out DateTime dateVal) ? dateVal : null;
             // The string is returned as-is, including null.
             case TypeCode.String: return value;
