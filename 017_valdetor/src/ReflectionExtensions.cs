@@ -39,6 +39,7 @@ public static class ReflectionExtensions
             return false;
 
         if (ft.GetGenericTypeDefinition() == typeof(List<>) ||
+            ft.GetGenericTypeDefinition() == typeof(IList<>) ||
             ft.GetInterfaces().Any(i => i.IsGenericType && i.GetGenericTypeDefinition() == typeof(IList<>)))
         {
             elementType = ft.GetGenericArguments()[0];
