@@ -193,7 +193,7 @@ public static class ReflectionUtil
 
         /// <summary>
         /// Methods are read from typeof(T), not from the runtime type of hostObj, and hostObj is
-        /// not stored.
+        /// stored in each entry.
         /// </summary>
         public static List<AttributedMethodInfo<Tatt, T>> GetAttributedMethodsInType<T, Tatt>(BindingFlags bindingFlags, T hostObj = null) where Tatt : Attribute where T : class
     {
@@ -205,7 +205,7 @@ public static class ReflectionUtil
             var attribs = (Tatt[])m.GetCustomAttributes(typeof(Tatt), true);
             if (attribs != null && attribs.Length > 0)
             {
-                var afInfo = new AttributedMethodInfo<Tatt, T>(attribs[0], m, null);
+                var afInfo = new AttributedMethodInfo<Tatt, T>(attribs[0], m, hostObj);
                 ret.Add(afInfo);
             }
         }
