@@ -251,9 +251,9 @@ public static class AnimationUtils {
 		// returning NaN and leaves the mid joint on the line.
 		h = float.Max(h, 0f);
 
-		// The offset runs along cross(direction, pole). If pole is parallel to direction, the
-		// cross is zero and no offset is added.
-		float3 dir = float3.NormalizeOrZero(float3.Cross(direction, pole));
+		// The offset runs along the part of pole perpendicular to direction. If pole is parallel
+		// to direction, that part is zero and no offset is added.
+		float3 dir = float3.NormalizeOrZero(float3.Cross(float3.Cross(direction, pole), direction));
 		E += float.Sqrt(h) * dir;
 
 		return E;
@@ -301,7 +301,7 @@ public static class AnimationUtils {
 	/// <returns>A scaled axis angle.</returns>
 	[MethodImpl(MethodImplOptions.AggressiveInlining)]
 	public static float3 QuatLog(floatQuat q, float eps = 1e-8f) {
-		float m = q.Length();
+		float m = new float3(q.X, q.Y, q.Z).Length();
 		// A near-zero m returns the vector part unchanged to avoid dividing by m.
 		if (m < eps) return new float3(q.X, q.Y, q.Z);
 		float sm = float.Atan2(m, q.W);
@@ -334,7 +334,7 @@ public static class AnimationUtils {
 	public static float3 QuatDiffAngularVelocity(floatQuat prev, floatQuat next, float dt, float eps = 1e-8f) {
 		// Relative rotation from prev to next, forced onto the short arc. Dividing the scaled
 		// axis-angle by dt gives radians per second.
-		floatQuat ab = QuatAbs(floatQuat.Inverse(prev) * next);
+		floatQuat ab = QuatAbs(next * floatQuat.Inverse(prev));
 		return QuatToScaledAxisAngle(ab, eps) / dt;
 	}
 	/// <summary>
@@ -358,7 +358,7 @@ public static class AnimationUtils {
 		float y = HalflifeToDamping(halflife, 1e-5f) / 2f;
 		// Displacement is the rotation from target to current as a scaled axis-angle. That is why
 		// line 312 multiplies target on the left.
-		float3 j0 = QuatToScaledAxisAngle(floatQuat.Inverse(target) * current);
+		float3 j0 = QuatToScaledAxisAngle(QuatAbs(floatQuat.Inverse(target) * current));
 		float3 j1 = velocity + j0 * y;
 		float eydt = FastNegativeExp(y * dt);
 
@@ -462,10 +462,10 @@ public static float4 mat4_svd_dominant_eigen(float4x4 matrix, float4 v0, int ite
 				// accumRotations is only added to, so it must hold the intended starting sums on
 				// entry.
 				accumRotations[j] += new float4x4(
-					sampRot.W*sampRot.W, sampRot.W*sampRot.X, sampRot.W*sampRot.Y, sampRot.W*sampRot.Z,
-					sampRot.X*sampRot.W, sampRot.X*sampRot.X, sampRot.X*sampRot.Y, sampRot.X*sampRot.Z,
-					sampRot.Y*sampRot.W, sampRot.Y*sampRot.X, sampRot.Y*sampRot.Y, sampRot.Y*sampRot.Z,
-					sampRot.Z*sampRot.W, sampRot.Z*sampRot.X, sampRot.Z*sampRot.Y, sampRot.Z*sampRot.Z) * blendWeights[i];
+					sampRot.X*sampRot.X, sampRot.X*sampRot.Y, sampRot.X*sampRot.Z, sampRot.X*sampRot.W,
+					sampRot.Y*sampRot.X, sampRot.Y*sampRot.Y, sampRot.Y*sampRot.Z, sampRot.Y*sampRot.W,
+					sampRot.Z*sampRot.X, sampRot.Z*sampRot.Y, sampRot.Z*sampRot.Z, sampRot.Z*sampRot.W,
+					sampRot.W*sampRot.X, sampRot.W*sampRot.Y, sampRot.W*sampRot.Z, sampRot.W*sampRot.W) * blendWeights[i];
 			}
 		}
 
