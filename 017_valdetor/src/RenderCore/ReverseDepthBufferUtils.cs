@@ -91,7 +91,7 @@ namespace RenderCore {
             // and z = -11 maps to depth 0.
             result.M33 = 1.0f / (farPlaneDistance - nearPlaneDistance);
             result.M41 = (left + right) / (left - right);
-            result.M42 = (top + bottom) / (bottom - top);
+            result.M42 = (top + bottom) / (top - bottom);
             result.M43 = farPlaneDistance / (farPlaneDistance - nearPlaneDistance);
             result.M44 = 1.0f;
             return result;
