@@ -113,7 +113,8 @@ public static class AnimationCompression
 
         // Interpolation factors use value-array indices, so uneven keyframe times are not taken
         // into account.
-        for (uint realFrameIdx = startFrameIdx + 1; realFrameIdx < endFrameIdx; realFrameIdx++)
+        uint frameStep = anim.interpolationType == SkeletalAnimation.InterpolationType.CUBICSPLINE ? 3u : 1u;
+        for (uint realFrameIdx = startFrameIdx + frameStep; realFrameIdx < endFrameIdx; realFrameIdx += frameStep)
         {
             float lerpFactor = (float)(realFrameIdx - startFrameIdx) / (float)(endFrameIdx - startFrameIdx);
 
