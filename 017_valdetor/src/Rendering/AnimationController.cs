@@ -333,9 +333,9 @@ public class AnimationController
     private (float3, floatQuat) UpdateSkinningMatrices_GetLocalTR(SkeletalAnimation.JointAnimationData jad, ref FrameContext ctx)
     {
         float3 localT;
-        // Tracks of one or two keys are treated as constant and use key 0 only; an empty track
+        // Tracks of one key are treated as constant and use key 0 only; an empty track
         // throws.
-        if(jad.translation.Length <= 2)
+        if(jad.translation.Length <= 1)
         {
             tempValidTranslationData = false;
             localT = jad.translation[0];
@@ -347,7 +347,7 @@ public class AnimationController
         }
 
         floatQuat localR;
-        if (jad.rotation.Length <= 2)
+        if (jad.rotation.Length <= 1)
         {
             tempValidRotationData = false;
             localR = jad.rotation[0];
