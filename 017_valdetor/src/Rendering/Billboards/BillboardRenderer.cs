@@ -63,7 +63,7 @@ public class BillboardRenderer(
 
         // The instance buffer is host-visible and coherent, so the mapped writes from
         // WriteInstance need no explicit flush. It is sized for instanceCapacity records, and
-        // AddInstance does not check that limit.
+        // AddInstance refuses instances beyond that limit.
         bfrInstances = Device.CreateBufferView(new BufferEx.CreateInfo() {
             Name = "billboard-instancesSSBO",
             BufferSize = ByteSize.Of<InstanceData>() * instanceCapacity,
@@ -340,6 +340,8 @@ public class BillboardRenderer(
     public void AddInstance(Transform instanceTrf, int texHandle, float2 size, float4 basecolor, BillboardFlags flags = BillboardFlags.Default, int samplerIdx = 0) {
         // The new instance goes at the end, so it is appended after the current last live slot.
         var idx = instances.Count;
+        if (idx >= instanceCapacity)
+            throw new InvalidOperationException("Billboard instance capacity exceeded.");
         
         StdPackedTransform packedTransform = StdPackedTransform.Pack(instanceTrf.l2w);
         InstanceInfo iInfo = new InstanceInfo() {
@@ -378,7 +380,7 @@ public class BillboardRenderer(
         }
 
         // Fix indices across buffer, accounting for the original index change after swap (if one was made)
-        for (int i = 1; i < instances.Values.Count; i++) {
+        for (int i = 1; i < lastIdx; i++) {
             var iInfo = instances.Values[i];
             var iParentIdx = iInfo.instanceData.parentidx;
             // Parent index 0 means "no parent", because slot 0 holds the empty model added in
@@ -412,8 +414,8 @@ public class BillboardRenderer(
     }
 
     private void RebuildInstanceBuffer() {
-        // This runs on a worker thread from Sync. It reads and writes instances and the mapped
-        // buffer while the main thread may also be using them.
+        // This runs on a worker thread from Sync. Sync waits for it to finish, so the main thread
+        // does not use instances or the mapped buffer meanwhile.
         var rebindMap = new int[instances.Count];
         
         // Compact the instances array, rebuilding as we aren't random access tolerant
@@ -591,6 +593,7 @@ public class BillboardRenderer(
                 bufferRebuildTask = Task.Run(() => {
                     RebuildInstanceBuffer();
                 });
+                bufferRebuildTask.Wait();
             }
         }
     }
