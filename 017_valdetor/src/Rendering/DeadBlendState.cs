@@ -123,15 +123,15 @@ public class DeadBlendState
 
         // Velocities need both a previous and a current sample; with fewer the switch is
         // immediate.
-        bool hasEnoughHistory = historyFrames >= 2;
+        bool hasEnoughHistory = historyFrames >= 2 && prevDt > 0f;
         if (hasEnoughHistory)
         {
             for (int i = 0; i < nBones; i++)
             {
                 angularVelocities[i] = AnimationUtils.QuatDiffAngularVelocity(
                     prevLocalRotations[i], currentLocalRotations[i], prevDt);
-                // prevDt of zero, from two ticks at the same game time, would give infinite or NaN
-                // velocities.
+                // prevDt is above zero here; a zero one, from two ticks at the same game time,
+                // makes the switch immediate instead of dividing by zero.
                 linearVelocities[i] = (currentLocalTranslations[i] - prevLocalTranslations[i]) / prevDt;
             }
         }
