@@ -21,6 +21,11 @@ public class Framebuffer(DeviceEx device) : IDisposable
     /// </summary>
     private readonly HashSet<int> adopted = [];
 
+    /// <summary>
+    /// Sampler shared by the ImGui texture bindings of all attachments.
+    /// </summary>
+    private VkSampler imGuiSampler;
+
     public Framebuffer Init(int nAttachments, VkExtent3D inExtent)
     {
         Attachments = new FramebufferAttachment[nAttachments];
@@ -146,7 +151,9 @@ public class Framebuffer(DeviceEx device) : IDisposable
             ref var att = ref Attachments[i];
 
             // Create ImGui Texture
-            att.imGuiPtr = App.Instance.VulkanImGuiBackend.AddTexture(Device.CreateSampler(Sampler.SamplerLinearClamped), imageViews[i]);
+            if (imGuiSampler.IsNull())
+                imGuiSampler = Device.CreateSampler(Sampler.SamplerLinearClamped);
+            att.imGuiPtr = App.Instance.VulkanImGuiBackend.AddTexture(imGuiSampler, imageViews[i]);
 
 
 
@@ -211,6 +218,11 @@ public class Framebuffer(DeviceEx device) : IDisposable
                 ReleaseSlot(i);
             }
             Attachments = null;
+        }
+        if (!imGuiSampler.IsNull())
+        {
+            Device.DestroySampler(imGuiSampler);
+            imGuiSampler = default;
         }
     }
 }
