@@ -14,8 +14,8 @@ public class GltfAnimationLoading(GltfLoader _loader)
     public SkeletalAnimation LoadAnimation(int animationIndex = 0, AnimationCompression.CompressionInfo compressionInfo = default, string? name = null)
     {
         glTFLoader.Schema.Animation gm_animation = loader.modelGltf.Animations[animationIndex];
-        // Always uses the first skin; jointIdx is -1 for nodes not in its joint list.
-        glTFLoader.Schema.Skin gm_skin = loader.modelGltf.Skins[0];
+        // Always uses the first skin, if any; jointIdx is -1 for nodes not in its joint list or when there is no skin.
+        glTFLoader.Schema.Skin? gm_skin = loader.modelGltf.Skins?[0];
 
         SkeletalAnimation anim = new(name ?? gm_animation.Name);
 
@@ -53,7 +53,7 @@ public class GltfAnimationLoading(GltfLoader _loader)
                 // Channels without a target node throw here.
                 int nodeIdx = chan.Target.Node!.Value;
                 AnimationSampler sampler = gm_animation.Samplers[chan.Sampler];
-                int jointIdx = Array.IndexOf(gm_skin.Joints, nodeIdx);
+                int jointIdx = gm_skin != null ? Array.IndexOf(gm_skin.Joints, nodeIdx) : -1;
 
                 switch (chan.Target.Path)
                 {
