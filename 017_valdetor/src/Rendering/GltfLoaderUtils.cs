@@ -65,9 +65,9 @@ public static class GltfLoaderUtils
             for (int i = 0; i < accessor.Count; i++)
             {
                 float* p = (float*)(src + i * stride);
-                // Negating only Z flips the handedness of a position. Example: (1, 2, 3) becomes
-                // (1, 2, -3).
-                result[i] = new(p[0], p[1], -p[2]);  // glTF RH → our LH: negate Z
+                // Components are copied in stored order with no handedness change, like mesh
+                // positions, rotations and inverse bind matrices.
+                result[i] = new(p[0], p[1], p[2]);
             }
         }
         return result;
@@ -92,7 +92,7 @@ public static class GltfLoaderUtils
             for (int i = 0; i < accessor.Count; i++)
             {
                 float* p = (float*)(src + i * stride);
-                // Components are copied in stored order with no handedness change, unlike
+                // Components are copied in stored order with no handedness change, like
                 // ReadVec3Buffer.
                 result[i] = new(p[0], p[1], p[2], p[3]);
             }
