@@ -274,12 +274,13 @@ public class GltfMeshLoading(GltfLoader _loader)
     {
         var mdl = new SkinnedModel(loader.GetAssetName());
 
+        var gltfMeshStart = new int[loader.modelGltf.Meshes.Length];
+
         SkinnedModel.Node BuildMdlHierarchy(int iNode)
         {
             var gltfNode = loader.modelGltf.Nodes[iNode];
-            // No gltfMeshStart is passed, so the raw glTF mesh index selects the skinned mesh.
-            // This only lines up when every glTF mesh has exactly one primitive.
-            var node = LoadNode(gltfNode, iNode, mdl);
+            // gltfMeshStart maps the glTF mesh index to its first primitive's skinned mesh.
+            var node = LoadNode(gltfNode, iNode, mdl, gltfMeshStart);
 
             if (gltfNode.Children.NotNullOrEmpty())
             {
@@ -346,9 +347,9 @@ public class GltfMeshLoading(GltfLoader _loader)
                 for (var iCh = 0; iCh < childCount; iCh++)
                 {
                     boneData.childBoneNames[iCh] = _nodes[node.Children[iCh]].Name;
-                    boneData.boneNodeTranslation = new float3(node.Translation);
-                    boneData.boneNodeRotation = new floatQuat(node.Rotation);
                 }
+                boneData.boneNodeTranslation = new float3(node.Translation);
+                boneData.boneNodeRotation = new floatQuat(node.Rotation);
                 
                 _armature.AddBone(boneData);
             }
@@ -362,8 +363,6 @@ public class GltfMeshLoading(GltfLoader _loader)
         mdl.armature = new Armature(inverseBindMatrices);
 
         BuildBoneTree(mdl.armature, gltfSkin, loader.modelGltf.Nodes);
-
-        var gltfMeshStart = new int[loader.modelGltf.Meshes.Length];
 
         var gltfMeshMultiply = new Dictionary<SkinnedMesh, List<SkinnedMesh>>();
         for (var iGm = 0; iGm < loader.modelGltf.Meshes.Length; iGm++)
@@ -633,7 +632,7 @@ public class GltfMeshLoading(GltfLoader _loader)
             }
 
             if (mx.HasFlag(VertexImportFlags.VertexColors) &&
-                primitive.Attributes.TryGetValue("COLOR", out var iCAcc))
+                primitive.Attributes.TryGetValue("COLOR_0", out var iCAcc))
             {
                 var cAcc = loader.modelGltf.Accessors[iCAcc];
                 var cView = loader.modelGltf.BufferViews[cAcc.BufferView ?? 0];
