@@ -242,8 +242,8 @@ public class MBuffer : IDisposable, IDscSet {
 
 	private unsafe void WriteDescriptorSet() {
 		Span<VkDescriptorImageInfo> imgInfo = [
-			new() { ImageLayout = VkImageLayout.DepthStencilReadOnlyOptimal, ImageView = framebuffer.Attachments[DepthMsAtt].ImageView, Sampler = sampler },
-			new() { ImageLayout = VkImageLayout.ShaderReadOnlyOptimal, ImageView = framebuffer.Attachments[SectionMsAtt].ImageView, Sampler = sampler }
+			new() { ImageLayout = VkImageLayout.DepthStencilReadOnlyOptimal, ImageView = framebuffer.Attachments[DepthSlot].ImageView, Sampler = sampler },
+			new() { ImageLayout = VkImageLayout.ShaderReadOnlyOptimal, ImageView = framebuffer.Attachments[SectionSlot].ImageView, Sampler = sampler }
 		];
 
 		Span<VkWriteDescriptorSet> writes = stackalloc VkWriteDescriptorSet[2] {
@@ -351,12 +351,12 @@ public class MBuffer : IDisposable, IDscSet {
 		DepthStencilState = RenderingPresets.ReverseZDepthStencil.DepthTestWrite,
 		ColorBlendState = new PtrOwner<VkPipelineColorBlendStateCreateInfo>(new() {
 			AttachmentCount = 1,
-			Attachments = new Span<VkPipelineColorBlendAttachmentState>([
+			Attachments = new PtrOwner<VkPipelineColorBlendAttachmentState>(
 				written.HasFlag(MBufferChannels.Section) ? Presets.BlendAttachment.BlendNone.Value : new VkPipelineColorBlendAttachmentState {
 					BlendEnable = false,
 					ColorWriteMask = 0
 				}
-			]).AsPointer()
+			).Ptr
 		}).Ptr
 	};
 
