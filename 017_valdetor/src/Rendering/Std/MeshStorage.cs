@@ -125,7 +125,7 @@ public class MeshStorage(string name, int meshStoreVertsCapacity, int meshStoreI
         
             // meshidx is the row in bfrMeshInfos, so it must stay below meshInstanceCapacity for
             // the mapped write in WriteMesh to land inside the buffer.
-            meshes.Add(mesh, new MeshInfo(){meshidx = meshes.Values.Count, fUpdated = 0 });
+            meshes.Add(mesh, new MeshInfo(){meshidx = NextMeshIdx(), fUpdated = 0 });
             var vHead = 0;
             var iHead = 0;
             if (meshes.Count > 1)
@@ -138,13 +138,24 @@ public class MeshStorage(string name, int meshStoreVertsCapacity, int meshStoreI
                 iHead = last.i0 + last.nindices; 
             }
             
+            if (meshes[mesh].meshidx >= meshInstanceCapacity || vHead + mesh.nverts > meshStoreVertsCapacity ||
+                iHead + mesh.nindices > meshStoreIndicesCapacity)
+            {
+                meshes.Remove(mesh);
+                Log.Error($"Mesh '{mesh.name}' does not fit in the storage. ");
+                return;
+            }
+            
             WriteMesh(iHead, vHead, mesh);
         }
     }
 
     public void UpdateMesh(Mesh mesh)
     {
-        if (mesh == null || !meshes.ContainsKey(mesh)) return;
+        if (mesh == null) return;
+        lock (meshes)
+        {
+        if (!meshes.ContainsKey(mesh)) return;
 
         var info = meshes[mesh];
         var minfo = info.meshData;
@@ -154,10 +165,11 @@ public class MeshStorage(string name, int meshStoreVertsCapacity, int meshStoreI
         {
             // realloc! not great but... 
             var oldMeshIdx = info.meshidx;
-            // Removing and re-adding places the mesh after the current tail with a new meshidx;
-            // its old vertex and index ranges are not reused here.
+            // Removing and re-adding places the mesh after the current tail, possibly with a new
+            // meshidx; its old vertex and index ranges are not reused here.
             RemoveMesh(mesh);
             AddMesh(mesh);
+            if (!meshes.ContainsKey(mesh)) return;
             var newMeshIdx = meshes[mesh].meshidx;
             // Only a changed index is reported; other meshes whose indices shift are not notified.
             if (newMeshIdx != oldMeshIdx)
@@ -165,12 +177,28 @@ public class MeshStorage(string name, int meshStoreVertsCapacity, int meshStoreI
         }
         else
             WriteMesh(minfo.i0, minfo.v0, mesh);
+        }
     }
 
     public void RemoveMesh(Mesh mesh)
     {
-        if (mesh == null || !meshes.ContainsKey(mesh)) return;
-        meshes.Remove(mesh);
+        if (mesh == null) return;
+        lock (meshes)
+        {
+            if (!meshes.ContainsKey(mesh)) return;
+            meshes.Remove(mesh);
+        }
+    }
+
+    private int NextMeshIdx()
+    {
+        for (var idx = 1; ; idx++)
+        {
+            var used = false;
+            foreach (var v in meshes.Values)
+                if (v.meshidx == idx) { used = true; break; }
+            if (!used) return idx;
+        }
     }
     
     /// intended to be called only by the mesh vertex uploader? Because theres no bck/forward indexing to ensure mesh instances remain valid.
@@ -266,7 +294,7 @@ public class MeshStorage(string name, int meshStoreVertsCapacity, int meshStoreI
 
         MeshInfo info = new MeshInfo()
         {
-            meshidx = meshes.Values.Count,
+            meshidx = NextMeshIdx(),
             meshData = new MeshData
             {
                 i0 = iHead,
@@ -276,8 +304,8 @@ public class MeshStorage(string name, int meshStoreVertsCapacity, int meshStoreI
             },
             fUpdated = 0,
         };
-        // The GPU row is written before the mesh is added to the dictionary; meshidx is taken from
-        // the count beforehand so it matches the appended position.
+        // The GPU row is written before the mesh is added to the dictionary; meshidx is the lowest
+        // row not used by another mesh.
         using (var stage = bfrMeshInfos.Map()) 
             stage.Offset(ByteSize.Of<MeshData>((ElementCount)info.meshidx)).As<MeshData>() = info.meshData;
 
