@@ -257,7 +257,7 @@ namespace Valdetor.Rendering.Std
             SkinnedMeshRenderer.InstanceInfo patched;
             // Children of the removed instance fall back to 0, meaning no parent; children of the
             // moved last instance follow it to removeIdx.
-            for (int i = 1; i < instances.Values.Count; ++i)
+            for (int i = 1; i < lastIdx; ++i)
             {
                 current = instances.Values[i];
                 parentIdx = current.instanceData.parentidx;
