@@ -75,8 +75,8 @@ namespace Valdetor.Rendering.Std
                 Device.CreateBufferView(bfrInfo with { BufferSize = ByteSize.Of<float4>() * meshStoreVertsCapacity }).DebugKnownAs(name + "-skinnedMesh-meshJointWeights"), //weights
             ];
 
-            // Capacity is three indices per vertex slot, so a model needing more than that runs
-            // past the buffer.
+            // Capacity is three indices per vertex slot, so a model needing more than that is
+            // not added.
             bfrIndexStorage = Device.CreateBufferView(bfrInfo with
             {
                 BufferUsage = VkBufferUsageFlags.INDEX_BUFFER | VkBufferUsageFlags.STORAGE_BUFFER,
@@ -112,7 +112,8 @@ namespace Valdetor.Rendering.Std
 
         public void AddModel(SkinnedModel? skinnedModel)
         {
-            if (skinnedModel == null || models.ContainsKey(skinnedModel))
+            if (skinnedModel == null || models.ContainsKey(skinnedModel)
+                || models.Count >= meshInstanceCapacity || !FitsStorage(skinnedModel))
                 return;
 
             // modelidx is the count before insertion, which is the model's slot in bfrMeshInfos.
@@ -133,6 +134,21 @@ namespace Valdetor.Rendering.Std
                 i0 = last.i0 + last.nindices;
             }
             WriteModel(i0, v0, skinnedModel);
+        }
+
+        private bool FitsStorage(SkinnedModel model)
+        {
+            var last = models.Values[^1].smData;
+            long nverts = 0, nindices = 0;
+            foreach (SkinnedMesh skinnedMesh in model.skinnedMeshes)
+            {
+                if (skinnedMesh?.mesh == null)
+                    continue;
+                nverts += skinnedMesh.mesh.nverts;
+                nindices += skinnedMesh.mesh.nindices;
+            }
+            return (long)last.v0 + last.nverts + nverts <= meshStoreVertsCapacity
+                && (long)last.i0 + last.nindices + nindices <= 3L * meshStoreVertsCapacity;
         }
 
         /// <summary>
