@@ -154,9 +154,11 @@ namespace Valdetor.Rendering.Std
         public void AddLight(Light light)
         {
             // The new light takes the next index after the current ones; this relies on
-            // RewriteAllLights keeping indices dense from 0 after any removal. Nothing checks the
-            // count against nMaxLights here.
+            // RewriteAllLights keeping indices dense from 0 after any removal. Adding past
+            // nMaxLights throws, since the GPU buffer has no slot for it.
             var lightIndex = lights.Count;
+            if (lightIndex >= nMaxLights)
+                throw new InvalidOperationException("No available light slots in this LightSet.");
             var lgtInfo = new LightInfo() { fUpdated = 0, lgtIndex = lightIndex };
             lights.Add(light, lgtInfo);
 
