@@ -106,7 +106,6 @@ public class StdMeshRendererMkII
     private bool built;
     public bool DynamicViewport = false;
     private VkCullModeFlags mainCullMode = VkCullModeFlags.Back;
-    private Task bufferRebuildTask;
     private bool statsReadRequested = false;
 
     // ---------------------------------------------------------------- Creation
@@ -670,6 +669,8 @@ public class StdMeshRendererMkII
         var meshInfo = meshStorage.meshes[mesh];
         // Add new instance
         int instanceIdx = instances.Count;
+        if (instanceIdx >= instanceCapacity)
+            throw new InvalidOperationException($"instance capacity of {instanceCapacity} reached");
         if (HasInstanceExt)
             WriteInstanceExtBlock(instanceIdx, instExtDefaultBlock);
         var instanceMdlData = StdPackedTransform.Pack(instanceTrf.l2w);
@@ -724,7 +725,7 @@ public class StdMeshRendererMkII
             }
         }
         // Rebind parent to 0-idx instance. Skip i==0 to not bind to previous instance.
-        for(int i = 1; i < instances.Values.Count; i += 1)
+        for(int i = 1; i < lastIdx; i += 1)
         {
             var curInst = instances.Values[i];
             int curParent = curInst.instanceData.parentidx;
@@ -774,6 +775,17 @@ public class StdMeshRendererMkII
         {
             rebindMap[instances.Values[i].instanceIdx] = i;
         });
+        // Extension blocks follow their instances to the new slots; old slots only ever move
+        // down, so a forward sequential copy never overwrites a block still to be moved.
+        if (HasInstanceExt)
+        {
+            for (int i = 0; i < instances.Values.Count; i++)
+            {
+                int oldSlot = instances.Values[i].instanceIdx;
+                if (oldSlot != i)
+                    InstanceExtBlockSpan(oldSlot).CopyTo(InstanceExtBlockSpan(i));
+            }
+        }
         // Starts at 1 so the default instance in slot 0 is neither rewritten nor reparented.
         Parallel.For(1, instances.Values.Count, i =>
         {
@@ -953,7 +965,7 @@ public class StdMeshRendererMkII
         WriteInstance(iInfo);
     }
 
-    /// <summary> Pushes changed transforms to the instance buffer and starts a pending buffer rebuild. </summary>
+    /// <summary> Pushes changed transforms to the instance buffer and runs a pending buffer rebuild. </summary>
     public void Sync()
     {
         for(int i = 0; i < instances.Count; i++)
@@ -968,16 +980,10 @@ public class StdMeshRendererMkII
         }
         if (needBufferRewrite)
         {
-            // At most one rebuild task runs at a time; if one is still running, the request stays
-            // pending until a later Sync.
-            if (bufferRebuildTask?.IsCompleted ?? true)
-            {
-                needBufferRewrite = false;
-                bufferRebuildTask = Task.Run(() =>
-                {
-                    RebuildInstanceBuffer();
-                });
-            }
+            // The rebuild runs here on the calling thread, so it never races the adds, removes
+            // and draws that use the same instances.
+            needBufferRewrite = false;
+            RebuildInstanceBuffer();
         }
     }
 
