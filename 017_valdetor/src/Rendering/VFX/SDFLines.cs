@@ -143,6 +143,7 @@ public partial class SdfLines(DeviceEx device, DescriptorSetLayoutEx dslCamera) 
         indirectDrawsMap.Dispose();
         indirectDraws.Dispose();
         shaders.Dispose();
+        built = false;
     }
 
     public void Dispose()
