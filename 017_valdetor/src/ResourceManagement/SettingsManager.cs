@@ -44,6 +44,18 @@ namespace ResourceManagement
         public void AddSettingsPanel(SettingsPanel settingsPanel)
         {
             panels.Add(settingsPanel);
+            if (File.Exists(SettingsFilePath))
+            {
+                try
+                {
+                    var storedRoot = XDocument.Load(SettingsFilePath).Root;
+                    if (storedRoot != null) settingsPanel.LoadSettingsFromXML(storedRoot);
+                }
+                catch (Exception ex)
+                {
+                    Log.Error($"GameSettings: Failed to load settings: {ex.Message}");
+                }
+            }
             SaveSettingsPanelXML(settingsPanel);
             var displayPanel = settingsPanel.Clone(SettingsFilePath);
             displayPanels.Add(displayPanel);
