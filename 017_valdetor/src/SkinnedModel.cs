@@ -119,10 +119,13 @@ public class SkinnedModel
         /// </summary>
         public void Sync()
         {
-            if (skinnedMesh == null)
-                return;
-            if (fUpdated > skinnedMesh.mesh.fUpdated)
+            if (skinnedMesh != null && fUpdated > skinnedMesh.mesh.fUpdated)
+            {
                 ComputeMeshL2W(true);
+                return;
+            }
+            foreach (var child in children)
+                child.Sync();
         }
 
         public void ComputeMeshL2W(bool recursive)
