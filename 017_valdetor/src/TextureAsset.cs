@@ -356,8 +356,8 @@ public class TextureAsset : IDisposable
 			case VkFormat.A8B8G8R8UnormPack32:
 			    float4 col2 = TextureUtil
 			                .Sample2D_4Ch(Data(), Extent.Width, Extent.Height, uv.X, uv.Y, 1, samplerInfo);
-			    // Packed ABGR is read as four bytes and reversed to RGBA.
-			    return col2.WZYX;
+			    // Packed ABGR is stored little-endian, so its bytes are already in RGBA order.
+			    return col2;
 
 		    case VkFormat.Rgb8Unorm:
 			    float3 rgb = TextureUtil
