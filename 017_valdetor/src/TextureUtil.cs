@@ -32,8 +32,8 @@ public static class TextureUtil
                 return int.Min(int.Max(i, 0), size - 1);
 
             case VkSamplerAddressMode.ClampToBorder:
-                // ClampToBorder can return -1 or size, one past either edge; ReadPixel* gets no
-                // border colour, so those indices land outside the row.
+                // ClampToBorder can return -1 or size, one past either edge; ReadPixel* and
+                // DecodeBc1 read such a texel as transparent black, the default border colour.
                 return int.Min(int.Max(i, -1), size);
 
             case VkSamplerAddressMode.MirrorClampToEdge:
@@ -59,20 +59,15 @@ public static class TextureUtil
 
         x0 = (int)Math.Floor(fu);
         y0 = (int)Math.Floor(fv);
-        // x1 uses the raw x0 and C# %, so it is -1 + 1 = 0 at the left edge and wraps to 0 at the
-        // right edge even before WrapCoord runs.
-        x1 = (x0 + 1) % width;
-        y1 = (y0 + 1) % height;
+        // x1 is the raw neighbour of x0; both stay unwrapped so WrapCoord can apply the sampler's
+        // address mode.
+        x1 = x0 + 1;
+        y1 = y0 + 1;
 
         // Computed from the unwrapped x0, so the weight stays the fractional part; clamping only
         // guards against float rounding.
         tx = Mathflow.Clamped01(fu - x0);
         ty = Mathflow.Clamped01(fv - y0);
-
-        // Adding one width before % makes floor(-0.5) = -1 come out as width-1. This only holds
-        // for x0 >= -width, so u far below zero can still stay negative.
-        x0 = (x0 + width) % width;
-        y0 = (y0 + height) % height;
     }
 
     /// <summary>
@@ -91,8 +86,7 @@ public static class TextureUtil
         var filter = samplerInfo?.MagFilter ?? VkFilter.Linear;
 
         GetTexelCoords(u, v, width, height, out var x0, out var y0, out var x1, out var y1, out var tx, out var ty);
-        // The pair from GetTexelCoords is already repeat-wrapped, so for the other modes this only
-        // remaps indices that are already in range.
+        // The pair from GetTexelCoords is unwrapped, so this applies each axis's address mode.
         x0 = WrapCoord(x0, width, wrapU);
         y0 = WrapCoord(y0, height, wrapV);
         x1 = WrapCoord(x1, width, wrapU);
@@ -125,9 +119,11 @@ public static class TextureUtil
         int width,
         int x, int y, int channelByteSize)
     {
-        // Byte offset of the texel: texel index times 4 channels times bytes per channel. It is
-        // not checked against data.Length.
+        // Byte offset of the texel: texel index times 4 channels times bytes per channel. A texel
+        // outside the row or the data is a border texel.
         int idx = (y * width + x) * 4 * channelByteSize;
+        if ((uint)x >= (uint)width || idx < 0 || idx >= data.Length)
+            return default;
         return new float4(
             ReadPixelData(data, idx, channelByteSize),
             ReadPixelData(data, idx + channelByteSize, channelByteSize),
@@ -177,6 +173,8 @@ public static class TextureUtil
         int x, int y, int channelByteSize)
     {
         int idx = (y * width + x) * 3 * channelByteSize;
+        if ((uint)x >= (uint)width || idx < 0 || idx >= data.Length)
+            return default;
         return new float3(
             ReadPixelData(data, idx, channelByteSize),
             ReadPixelData(data, idx + channelByteSize, channelByteSize),
@@ -228,6 +226,8 @@ public static class TextureUtil
         int x, int y, int channelByteSize)
     {
         int idx = (y * width + x) * 2 * channelByteSize;
+        if ((uint)x >= (uint)width || idx < 0 || idx >= data.Length)
+            return default;
         return new float2(
             ReadPixelData(data, idx, channelByteSize),
             ReadPixelData(data, idx + channelByteSize, channelByteSize)
@@ -276,6 +276,8 @@ public static class TextureUtil
         int x, int y, int channelByteSize)
     {
         int idx = (y * width + x) * 1 * channelByteSize;
+        if ((uint)x >= (uint)width || idx < 0 || idx >= data.Length)
+            return default;
         return ReadPixelData(data, idx, channelByteSize);
     }
 
@@ -344,6 +346,8 @@ public static class TextureUtil
     /// </summary>
     public static float4 DecodeBc1(Span<byte> data, int width, int height, int x, int y)
     {
+        if ((uint)x >= (uint)width || (uint)y >= (uint)height)
+            return default;
         // Rounds up so partial blocks at the right edge count; width 5 gives 2 blocks per row.
         int blocksPerRow = (width + 3) / 4;
 
