@@ -254,10 +254,10 @@ public partial class FontManager
 
     public bool TryGetFont(string fontName, out ImFontPtr font)
     {
-        // The result reports only whether a family is active. An unknown name still returns true
-        // and gives out the fallback font.
+        // The result reports whether the name resolved in the active family. An unknown name
+        // returns false and still gives out the fallback font.
         font = GetFont(fontName);
-        return _activeFamily != null;
+        return Fonts.ContainsKey(fontName);
     }
 
     private void LoadFamilies()
