@@ -250,14 +250,22 @@ namespace Valdetor.UI
             {
                 pendingUIRemovals.TryDequeue(out var path);
 
+                if (rootPanelNode == null) {
+                    continue;
+                }
+
                 if (rootPanelNode.panelInfo.path == path)
                 {
                     //Catch when a console command is iterating through panels so we don't invalidate the iterator
-                    if (panelEnumerator.Current != default && panelEnumerator.Current.path == path)
+                    if (panelEnumerator.Current.path != null && panelEnumerator.Current.path == path)
                     {
                         // Moves the iterator past the root being removed, so an in-progress
                         // enumeration keeps a live node.
                         currentIteratorNode = rootPanelNode.nextPanel;
+                    }
+
+                    if (currentDebugPage == rootPanelNode) {
+                        currentDebugPage = null;
                     }
 
                     rootPanelNode = rootPanelNode.nextPanel;
@@ -296,6 +304,10 @@ namespace Valdetor.UI
                     currentIteratorNode = rootPanelNode.nextPanel;
                 }
 
+
+                if (currentDebugPage == n.nextPanel) {
+                    currentDebugPage = null;
+                }
 
                 panelCount--;
                 n.nextPanel = n.nextPanel?.nextPanel;
