@@ -73,7 +73,7 @@ namespace Valdetor
 
             // Each vertex input must match its shader. Points use location 0 for position, 1 for
             // size and 2 for color. Lines use 0 for position and 1 for color.
-            _pointVertexInput = new VertexInput(1, 2)
+            _pointVertexInput = new VertexInput(1, 3)
                 .AddBindingWithAttributes<PointVertex>(0, 0, VkVertexInputRate.Vertex);
             _pointVertexInput.Test();
             _lineVertexInput = new VertexInput(1, 2)
@@ -179,7 +179,7 @@ namespace Valdetor
             // This order must match the Pipelines enum, because the created handles are written
             // into the span in the same order.
             ReadOnlySpan<VkGraphicsPipelineCreateInfo> createInfos = [pointInfo, lineInfo, wireInfo, fillInfo];
-            Device.CreateGraphicsPipelines(default(VkPipelineCache), createInfos, null, pipelines);
+            Device.CreateGraphicsPipelines(default(VkPipelineCache), createInfos, _allocator, pipelines);
         }
 
         public void Rebuild(VkSampleCountFlags flags)
@@ -314,6 +314,7 @@ namespace Valdetor
             private readonly BufferPartitionInfo[] _partitions;
             private readonly MappedMemory _mappedMemory;
             private readonly int _frameCount;
+            private readonly int _capacity;
             private int _writeOffset;
             private int _frameIndex;
 
@@ -342,13 +343,14 @@ namespace Valdetor
                     _partitions[i] = partitioner.CreatePartition(ref partitionInfo);
                 }
                 _frameCount = frameCount;
+                _capacity = count;
             }
 
             public void Push(Span<T> inData)
             {
                 // Writes go only into the current frame's partition, starting at the current write
                 // offset.
-                Span<T> target = _mappedMemory.Offset(CurrentPartition.PartitionOffset).AsSpan<T>();
+                Span<T> target = _mappedMemory.Offset(CurrentPartition.PartitionOffset).AsSpan<T>().Slice(0, _capacity);
                 int remaining = target.Length - _writeOffset;
                 // Input that does not fit is dropped without any error. Count never grows past the
                 // space available.
