@@ -84,7 +84,14 @@ public abstract class BFNode : IDisposable
 
 
     private BFNode? _root;
-    public BFNode Root => _root ??= FindRoot<BFNode>();
+    public BFNode Root => _root ??= FindTopmost()!;
+    private BFNode? FindTopmost()
+    {
+        var n = this;
+        while (n.parent != null)
+            n = n.parent;
+        return ReferenceEquals(n, this) ? null : n;
+    }
     /// <summary>
     /// Walks up the parents and returns the first ancestor of the type, not the topmost one; the
     /// node itself is never tested. Returns null for a detached node.
