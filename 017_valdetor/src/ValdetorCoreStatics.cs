@@ -442,7 +442,10 @@ public class Camera : Rendering.IDscSet
         p /= p.W;
         // The camera position in floating space is the origin rotated by l2f, which is (0,0,0)
         // here since f2w holds only the translation.
-        var camPos = VectorMath.Multiply(l2f, new float4(0, 0, 0, 1));
+        // In orthographic mode the ray instead starts on the near plane (depth 1) under the cursor.
+        var camPos = Projection == ProjectionMode.Orthographic
+            ? VectorMath.Multiply(invViewProj, new float4(vfPos.X, vfPos.Y, 1f, 1f))
+            : VectorMath.Multiply(l2f, new float4(0, 0, 0, 1));
         var rayDir = new float4(float3.Normalize((p.XYZ - camPos.XYZ)), 0);
         return (camPos, rayDir);
     }
