@@ -6,15 +6,15 @@ namespace Valdetor;
 public static class VectorMath
 {
     /// <summary>
-    /// Takes the floor of |v|. For negative components, v - Floor(|v|) is not in [0, 1); for
-    /// example, -1.25 gives -2.25.
+    /// Takes the floor of v. Each component of v - Floor(v) is in [0, 1), even for negative
+    /// components; for example, -1.25 gives 0.75.
     /// </summary>
-    public static float2 Fract(float2 v) => v - Floor(Abs(v));
-    public static float3 Fract(float3 v) => v - Floor(Abs(v));
-    public static float4 Fract(float4 v) => v - Floor(Abs(v));
-    public static double2 Fract(double2 v) => v - Floor(Abs(v));
-    public static double3 Fract(double3 v) => v - Floor(Abs(v));
-    public static double4 Fract(double4 v) => v - Floor(Abs(v));
+    public static float2 Fract(float2 v) => v - Floor(v);
+    public static float3 Fract(float3 v) => v - Floor(v);
+    public static float4 Fract(float4 v) => v - Floor(v);
+    public static double2 Fract(double2 v) => v - Floor(v);
+    public static double3 Fract(double3 v) => v - Floor(v);
+    public static double4 Fract(double4 v) => v - Floor(v);
 
     /// <summary>
     /// Each component is 0 when v is below edge and 1 otherwise, so equality gives 1.
@@ -272,7 +272,7 @@ public static class VectorMath
         var c1 = invDet * double3.Cross(r2, r0);
         var c2 = invDet * double3.Cross(r0, r1);
 
-        inv = new double3x3(c0, c1, c2);
+        inv = new double3x3(c0, c1, c2).Transpose();
 
         return true;
     }
