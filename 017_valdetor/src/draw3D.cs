@@ -187,8 +187,8 @@ public static class Draw3D {
 		public static void Point(float3 fPos, float size, byte4 color) {
 			var renderer = Gui.ImGuiEx.Draw.Renderer;
 			if (renderer == null) return;
-			// The point vertex gets a fixed color of 1,1,1,1; the color argument is not used here.
-			var vertex = new DrawRenderer.PointVertex { Position = fPos, PointSize = size, Color = new byte4(1, 1, 1, 1) };
+			// The point vertex takes the caller's color.
+			var vertex = new DrawRenderer.PointVertex { Position = fPos, PointSize = size, Color = color };
 			renderer.AddPoints2D(new Span<DrawRenderer.PointVertex>(ref vertex));
 		}
 
