@@ -24,9 +24,9 @@ public abstract class EnumCollection<TEnum, TString> where TEnum : struct, Enum,
         _valuesAsInts = (int[])Enum.GetValues(typeof(TEnum));
         foreach (var mapping in input)
         {
-            // Uses the enum's integer value as an index into Names, so a mapping only lands on the
-            // right name when values run 0, 1, 2 in declaration order.
-            Names[(int)(object)mapping.EnumValue] = mapping.StringValue;
+            // Looks up the mapping's position in Values, so the name lands at the index that Names
+            // shares with that value.
+            Names[Array.IndexOf(Values, mapping.EnumValue)] = mapping.StringValue;
         }
     }
     
