@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Text.RegularExpressions;
 using System.Threading;
 using Ellatix.GlfwApi;
@@ -107,7 +108,7 @@ public static class EnumCollections
 
         // Thousands separators are removed before parsing, so "1,500" reads as 1500.
         var numberString = match.Groups[1].Value.Replace(",", "");
-        var number = double.Parse(numberString);
+        var number = double.Parse(numberString, CultureInfo.InvariantCulture);
         // The number is read as a double first and then converted, so an integer target type gets
         // a rounded value.
         value = (TValue)Convert.ChangeType(number, typeof(TValue));
