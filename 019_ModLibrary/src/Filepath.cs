@@ -20,16 +20,16 @@ public static class Filepath
     /// </summary>
     private static string GetRootDir()
     {
-        var rootDir = AppDomain.CurrentDomain.BaseDirectory;
+        var rootDir = CorrectSeparators(AppDomain.CurrentDomain.BaseDirectory);
 
-        if (!rootDir.Contains("bin"))
+        if (!rootDir.Contains("/bin/"))
         {
             Log.Debug("Could not find the bin directory, this is not a development environment");
         }
         else
         {
-            var index = rootDir.LastIndexOf("bin", StringComparison.Ordinal);
-            rootDir = rootDir[..index];
+            var index = rootDir.LastIndexOf("/bin/", StringComparison.Ordinal);
+            rootDir = rootDir[..(index + 1)];
         }
         
         var binDir = new DirectoryInfo(rootDir);
