@@ -290,7 +290,7 @@ public static partial class ImGuiHelper
         // An empty format is replaced so that SliderInt always receives a format string.
         if (string.IsNullOrEmpty(format))
         {
-            format = "%n";
+            format = "%d";
         }
 
         ImGui.Text(variable);
@@ -324,12 +324,12 @@ public static partial class ImGuiHelper
     }
 
     public static bool DrawSliderFloat(ImString variable, ref float value, bool isChanged, float min = 1f,
-        float max = 100f, string format = "%u", string toolTip = "")
+        float max = 100f, string format = "%.3f", string toolTip = "")
     {
         var valueUpdated = false;
         if (string.IsNullOrEmpty(format))
         {
-            format = "%n";
+            format = "%.3f";
         }
 
         ImGui.Text(variable);
@@ -1066,8 +1066,8 @@ public static partial class ImGuiHelper
     {
         byte4 outlineColor = Color.Black.AsByte4;
         // The black strokes are drawn before the coloured ones so the colour stays on top.
-        drawList.AddLine(impactPoint + new float2(-radius, -radius), impactPoint + new float2(radius, radius), outlineColor, outlineThickness);
-        drawList.AddLine(impactPoint + new float2(radius, -radius), impactPoint + new float2(-radius, radius), outlineColor, outlineThickness);
+        drawList.AddLine(impactPoint + new float2(-radius, -radius), impactPoint + new float2(radius, radius), outlineColor, lineThickness + outlineThickness * 2);
+        drawList.AddLine(impactPoint + new float2(radius, -radius), impactPoint + new float2(-radius, radius), outlineColor, lineThickness + outlineThickness * 2);
         drawList.AddLine(impactPoint + new float2(-radius, -radius), impactPoint + new float2(radius, radius), color, lineThickness);
         drawList.AddLine(impactPoint + new float2(radius, -radius), impactPoint + new float2(-radius, radius), color, lineThickness);
     }
