@@ -46,9 +46,9 @@ public class TableString
         {
             // The title is centred on the divider, and the position is counted two characters left
             // of the name.
-            var pos = divider.Length / 2 - typeName.Length / 2 - 1;
+            var pos = Math.Max(0, divider.Length / 2 - typeName.Length / 2 - 1);
             dividerName = new StringBuilder(divider);
-            dividerName.Remove(pos, typeName.Length + 2);
+            dividerName.Remove(pos, Math.Min(typeName.Length + 2, dividerName.Length - pos));
             dividerName.Insert(pos, " " + typeName.ToUpper() + "S ");
             Log.Debug(dividerName.ToString());
         }
