@@ -202,8 +202,8 @@ public class TextureAsset : IDisposable {
 
 	/// <summary>
 	/// Each BC5 block is 16 bytes holding two BC4 halves, red then green. The sliced 8-byte span is
-	/// passed with the full-image x and y, but the width is still used, so the inner BC4 decode
-	/// computes its own block offset from those coordinates rather than reading at offset zero.
+	/// passed as a single-block image of width 4 with the texel's local x and y, so the inner BC4
+	/// decode reads at offset zero of that slice.
 	/// </summary>
 	public static float2 DecodeBc5UnormSingle(Span<byte> data, int width, int height, int x, int y) {
 		int blocksPerRow = (width + 3) / 4;
@@ -211,8 +211,8 @@ public class TextureAsset : IDisposable {
 		int by = y / 4;
 		int blockIndex = (by * blocksPerRow + bx) * 16;
 
-		float red = DecodeBc4UnormSingle(data.Slice(blockIndex, 8), width, height, x, y);
-		float green = DecodeBc4UnormSingle(data.Slice(blockIndex + 8, 8), width, height, x, y);
+		float red = DecodeBc4UnormSingle(data.Slice(blockIndex, 8), 4, 4, x & 3, y & 3);
+		float green = DecodeBc4UnormSingle(data.Slice(blockIndex + 8, 8), 4, 4, x & 3, y & 3);
 		return new float2(red, green);
 	}
 	static float3 DecodeRgb565(ushort packed) {
