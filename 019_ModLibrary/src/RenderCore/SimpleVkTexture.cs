@@ -314,6 +314,7 @@ public partial class SimpleVkTexture : IDisposable
                 int2 blockExtent = new(Math.Max(1, (int)(texture.Extent.X * scaleFactor + descriptorInfo.BlockWidth - 1) / (int)descriptorInfo.BlockWidth),
                     Math.Max(1, (int)(texture.Extent.Y * scaleFactor + descriptorInfo.BlockHeight - 1) / (int)descriptorInfo.BlockHeight));
                 descriptor.Extent = new VkExtent3D((int)(blockExtent.X * descriptorInfo.BlockWidth), (int)(blockExtent.Y * descriptorInfo.BlockHeight), texture.Depth);
+                descriptor.MipLevels = Math.Min(descriptor.MipLevels, CalculateMaxMipLevels(descriptor.Extent));
             }
 
             break;
@@ -394,9 +395,9 @@ public partial class SimpleVkTexture : IDisposable
             VkUtils.UploadBufferRegionsToImage(commandBuffer, stagingBuffer, in ImageEx.AllocationInfo, stageRegions.CopyToImageRegions);
         }
 
-        // When only level 0 was written and the image holds more levels, the rest are generated
-        // from it by blits, which is why the image needs TransferSrc.
-        if (stageRegions.CopyToImageRegions.Max(region => region.BaseLevel) == 0 && MipMapCount > 1)
+        // When the image holds more levels than were written, the levels are generated
+        // from level 0 by blits, which is why the image needs TransferSrc.
+        if (stageRegions.CopyToImageRegions.Max(region => region.BaseLevel) + 1 < MipMapCount)
             VkUtils.GenerateMipmaps(commandBuffer, in ImageEx.AllocationInfo);
     }
 
