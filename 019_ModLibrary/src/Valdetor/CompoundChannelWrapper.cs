@@ -10,6 +10,7 @@ namespace ModLibrary.Valdetor;
 public class CompoundChannelWrapper : IChannel
 {
     private CompoundSound bj;
+    private bool _stopReleased;
     public readonly ChannelWrapper ChannelStart;
     public readonly ChannelWrapper Channel;
     public readonly ChannelWrapper ChannelStop;
@@ -42,6 +43,7 @@ public class CompoundChannelWrapper : IChannel
         Channel?.Stop(stopImmediate);
         // On a normal stop the pending stop sound is released to play; on an immediate stop it is
         // cut with the others.
+        _stopReleased = true;
         if (stopImmediate)
             ChannelStop?.Stop(stopImmediate: true);
         else
@@ -54,7 +56,8 @@ public class CompoundChannelWrapper : IChannel
     {
         ChannelStart?.SetPaused(isPaused);
         Channel?.SetPaused(isPaused);
-        ChannelStop?.SetPaused(isPaused);
+        if (isPaused || _stopReleased)
+            ChannelStop?.SetPaused(isPaused);
     }
 
     public SpatialAudio SpatialAudio { get; private set; }
@@ -153,7 +156,7 @@ public class CompoundChannelWrapper : IChannel
             if (ChannelStart.IsPaused()) return true;
         if (Channel is not null)
             if (Channel.IsPaused()) return true;
-        if (ChannelStop is not null)
+        if (ChannelStop is not null && _stopReleased)
             if (ChannelStop.IsPaused()) return true;
 
         return false;
