@@ -917,11 +917,11 @@ public static class MathEx
         if (k > 1)
         {
             // For k > 1 the reciprocal-modulus transformation gives sn(u,k) = sn(ku, 1/k)/k. cn
-            // and dn trade places in that identity, but here they are passed through unchanged.
+            // and dn trade places in that identity.
             double scaledu = u * k;
             double kscaled = 1 / k;
             JacobiValues scaledjacobi = SnCnDn(scaledu, kscaled);
-            return new JacobiValues(scaledjacobi.Sn * kscaled, scaledjacobi.Cn, scaledjacobi.Dn);
+            return new JacobiValues(scaledjacobi.Sn * kscaled, scaledjacobi.Dn, scaledjacobi.Cn);
         }
         if (u == 0)
             return new JacobiValues(0, 1, 1);
