@@ -313,7 +313,9 @@ public static class XmlPostLoadBinder
                 return member switch
                 {
                     FieldInfo => true,
-                    PropertyInfo p => p.CanRead && p.CanWrite && p.GetIndexParameters().Length == 0,
+                    PropertyInfo p => p.CanRead
+                        && (p.CanWrite || (!p.PropertyType.IsArray && !p.PropertyType.IsInterface && TryGetCollectionElementType(p.PropertyType, out _)))
+                        && p.GetIndexParameters().Length == 0,
                     _ => false
                 };
             })
@@ -349,12 +351,12 @@ public static class XmlPostLoadBinder
         var isCollection = TryGetCollectionElementType(memberType, out var elementType);
         var itemType = elementType ?? memberType;
 
-        if (attrs.XmlArray != null)
+        if (attrs.XmlArray != null || (isCollection && attrs.XmlElements.Count == 0))
         {
-            var arrayName = string.IsNullOrEmpty(attrs.XmlArray.ElementName) ? member.Name : attrs.XmlArray.ElementName;
+            var arrayName = string.IsNullOrEmpty(attrs.XmlArray?.ElementName) ? member.Name : attrs.XmlArray!.ElementName;
             var arrayWrappers = new List<ElementChoice>
             {
-                new(arrayName, NullIfEmpty(attrs.XmlArray.Namespace))
+                new(arrayName, NullIfEmpty(attrs.XmlArray?.Namespace))
             };
 
             var fromItems = BuildElementChoicesFromArrayItems(attrs.XmlArrayItems.Cast<XmlArrayItemAttribute>(), itemType);
@@ -387,7 +389,7 @@ public static class XmlPostLoadBinder
             // The indexer returns null when no override is registered for this type and member.
             var overrideAttrs = overrides[declaringType, member.Name];
             if (overrideAttrs != null)
-                return MergeAttributes(member, overrideAttrs);
+                return overrideAttrs;
         }
 
         return MergeAttributes(member, overrideAttrs: null);
@@ -438,7 +440,7 @@ public static class XmlPostLoadBinder
         foreach (var element in elements)
         {
             var elementName = string.IsNullOrEmpty(element.ElementName)
-                ? (element.Type ?? defaultType).Name
+                ? (elements.Count() == 1 ? defaultName : (element.Type ?? defaultType).Name)
                 : element.ElementName;
 
             choices.Add(new ElementChoice(elementName, NullIfEmpty(element.Namespace)));
