@@ -151,7 +151,7 @@ public static class LanDiscovery
 				: new BuildInfo(protocol, version, null, null);
 			return new LanGameInfo(instance, build, hostName, port, players, maxPlayers, inMatch);
 		}
-		catch (EndOfStreamException)
+		catch (Exception e) when (e is IOException or FormatException)
 		{
 			return null;
 		}
