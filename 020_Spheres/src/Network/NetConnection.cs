@@ -69,6 +69,7 @@ public sealed class NetConnection : IDisposable
         if (outgoing.Count > MaxQueued)
         {
             Close("not keeping up");
+            tcp.Close(); // the peer isn't reading, so the queue can't drain: drop it now
             return;
         }
 
@@ -83,8 +84,8 @@ public sealed class NetConnection : IDisposable
         // Both threads and the game can call Close; only the first reason is kept.
         if (closeReason != null) return;
         closeReason = reason;
-        outgoing.CompleteAdding(); // the sender drains what is queued, then stops
-        tcp.Close();               // and this unblocks the thread waiting on a dead socket
+        outgoing.CompleteAdding(); // the sender drains what is queued, then closes the socket,
+                                   // which unblocks the thread waiting on it
     }
 
     public void Dispose()
@@ -111,6 +112,11 @@ public sealed class NetConnection : IDisposable
                 // MiB.
                 var body = new byte[size];
                 if (!ReadExactly(body)) break;
+                if (received.Count >= MaxQueued)
+                {
+                    Close("not keeping up");
+                    break;
+                }
                 received.Enqueue(body);
             }
 
@@ -160,6 +166,10 @@ public sealed class NetConnection : IDisposable
         catch (Exception e) when (e is IOException or SocketException or ObjectDisposedException)
         {
             Close("connection lost");
+        }
+        finally
+        {
+            tcp.Close();
         }
     }
 }
