@@ -82,6 +82,16 @@ public class CoreStringTests
     }
 
     [Fact]
+    public void StringBuilder_Utf16_FormatsBoolAndChar()
+    {
+        var sb = new StringBuilder<char>(capacity: 4);
+        sb.Append(true);
+        sb.Append('!');
+
+        Assert.Equal("True!", new string(sb.WrittenSpan));
+    }
+
+    [Fact]
     public void StringBuilder_TryAppendLine_RollsBackWhenItDoesNotFit()
     {
         var sb = new StringBuilder<byte>(capacity: 4, maxCapacity: 4);
@@ -202,6 +212,17 @@ public class CoreCollectionTests
         list.Add(30);
         list.Insert(1, 20);
         Assert.Equal(new[] { 10, 20, 30 }, list.AsSpan().ToArray());
+    }
+
+    [Fact]
+    public void Namespace_EqualTextStaysOneName_AfterManyOthers()
+    {
+        var space = new Namespace<CoreCollectionTests>();
+        var first = new Name<CoreCollectionTests>("name 0", space);
+        for (int i = 1; i < 10000; i++)
+            _ = new Name<CoreCollectionTests>($"name {i}", space);
+
+        Assert.Equal(first, new Name<CoreCollectionTests>("name 0", space));
     }
 }
 
