@@ -147,6 +147,26 @@ public class NumericsTests
     }
 
     [Fact]
+    public void Float4x4TransformOfPointAppliesTranslation()
+    {
+        var m = float4x4.CreateScale(2) * float4x4.CreateTranslation(1, 2, 3);
+        var p = new float4(1, 1, 1, 1);
+
+        Assert.Equal(new float4(3, 4, 5, 1), float4x4.Transform(m, p));
+        Assert.Equal(p * m, float4x4.Transform(m, p));
+    }
+
+    [Fact]
+    public void Double4x4TransformOfPointAppliesTranslation()
+    {
+        var m = double4x4.CreateScale(2) * double4x4.CreateTranslation(1, 2, 3);
+        var p = new double4(1, 1, 1, 1);
+
+        Assert.Equal(new double4(3, 4, 5, 1), double4x4.Transform(m, p));
+        Assert.Equal(p * m, double4x4.Transform(m, p));
+    }
+
+    [Fact]
     public void DecomposeRecoversScaleRotationAndTranslation()
     {
         var rotation = floatQuat.CreateFromAxisAngle(float3.Normalize(new float3(1, 1, 0)), 0.8f);
