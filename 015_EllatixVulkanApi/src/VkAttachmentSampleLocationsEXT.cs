@@ -18,6 +18,6 @@ public struct VkAttachmentSampleLocationsEXT
     public VkAttachmentSampleLocationsEXT()
     {
         AttachmentIndex = 0;
-        SampleLocationsInfo = default(VkSampleLocationsInfoEXT);
+        SampleLocationsInfo = new VkSampleLocationsInfoEXT();
     }
 }
