@@ -25,6 +25,7 @@ public unsafe struct VkGeometryNV
 
     public VkGeometryNV()
     {
+        Geometry = new VkGeometryDataNV();
         sType = VkStructureType.GeometryNV;
     }
 }
