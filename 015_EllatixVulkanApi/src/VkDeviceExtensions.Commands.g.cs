@@ -1412,7 +1412,7 @@ public static partial class VkDeviceExtensions
     {
         fixed (VkFence* pFences_ = &pFences.GetPinnableReference())
         {
-            var result = handle.PInvoke.vkWaitForFences.Invoke(handle.Handle, (int)pFences.Length, pFences_, (Bool32)waitAll, timeout);
+            var result = handle.PInvoke.vkWaitForFences.Invoke(handle.Handle, (int)pFences.Length, pFences_, (Bool32)waitAll, (ulong)timeout);
             if (result < 0) throw new VkResultError(result, "Vulkan call to vkWaitForFences failed with error: " + result);
             return result;
         }
