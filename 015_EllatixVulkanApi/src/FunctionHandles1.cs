@@ -693,22 +693,22 @@ public readonly struct VkGetDeviceFaultReportsKHR
    /// <summary>
    /// No documentation.
    /// </summary>
-   public readonly unsafe delegate* unmanaged[Cdecl]<VkDevice, nint, int*, VkDeviceFaultInfoKHR*, VkResult> Invoke;
+   public readonly unsafe delegate* unmanaged[Cdecl]<VkDevice, ulong, int*, VkDeviceFaultInfoKHR*, VkResult> Invoke;
 
    /// <summary>
    /// Creates <see cref="VkGetDeviceFaultReportsKHR" /> from native function handle.
    /// </summary>
-   public unsafe VkGetDeviceFaultReportsKHR(delegate* unmanaged[Cdecl]<VkDevice, nint, int*, VkDeviceFaultInfoKHR*, VkResult> handle)
+   public unsafe VkGetDeviceFaultReportsKHR(delegate* unmanaged[Cdecl]<VkDevice, ulong, int*, VkDeviceFaultInfoKHR*, VkResult> handle)
    {
-      // The int pointer is an in/out report count using the two-call pattern. The nint is passed
-      // by value ahead of it. The VkResult shows whether every report fitted.
+      // The int pointer is an in/out report count using the two-call pattern. The ulong timeout is
+      // passed by value ahead of it. The VkResult shows whether every report fitted.
       Invoke = handle;
    }
 
    /// <summary>
    /// Casts C# function pointer to bindable type.
    /// </summary>
-   public static unsafe explicit operator VkGetDeviceFaultReportsKHR(PfnVkVoidFunction func) => new VkGetDeviceFaultReportsKHR((delegate* unmanaged[Cdecl]<VkDevice, nint, int*, VkDeviceFaultInfoKHR*, VkResult>)func.Invoke);
+   public static unsafe explicit operator VkGetDeviceFaultReportsKHR(PfnVkVoidFunction func) => new VkGetDeviceFaultReportsKHR((delegate* unmanaged[Cdecl]<VkDevice, ulong, int*, VkDeviceFaultInfoKHR*, VkResult>)func.Invoke);
 }
 
 /// <summary>

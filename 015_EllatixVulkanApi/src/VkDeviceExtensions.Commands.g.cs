@@ -740,7 +740,7 @@ public static partial class VkDeviceExtensions
         fixed (int* pFaultCounts_ = &pFaultCounts)
         fixed (VkDeviceFaultInfoKHR* pFaultInfo_ = &pFaultInfo.GetPinnableReference())
         {
-            var result = handle.PInvoke.vkGetDeviceFaultReportsKHR.Invoke(handle.Handle, timeout, pFaultCounts_, pFaultInfo_);
+            var result = handle.PInvoke.vkGetDeviceFaultReportsKHR.Invoke(handle.Handle, (ulong)timeout, pFaultCounts_, pFaultInfo_);
             if (result < 0) throw new VkResultError(result, "Vulkan call to vkGetDeviceFaultReportsKHR failed with error: " + result);
             return result;
         }
