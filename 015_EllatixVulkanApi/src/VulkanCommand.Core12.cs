@@ -466,17 +466,17 @@ public readonly struct VkGetSemaphoreCounterValue
 }
 
 /// <summary>
-/// The nint argument is the timeout in nanoseconds; a zero timeout only polls the current state.
+/// The ulong argument is the timeout in nanoseconds; a zero timeout only polls the current state.
 /// </summary>
 public readonly struct VkWaitSemaphores
 {
-    public unsafe VkWaitSemaphores(delegate* unmanaged[Cdecl] <VkDevice, VkSemaphoreWaitInfo*, nint, VkResult>
+    public unsafe VkWaitSemaphores(delegate* unmanaged[Cdecl] <VkDevice, VkSemaphoreWaitInfo*, ulong, VkResult>
         handle) { Invoke = handle; }
     
-    public readonly unsafe delegate* unmanaged[Cdecl] <VkDevice, VkSemaphoreWaitInfo*, nint, VkResult> Invoke;
+    public readonly unsafe delegate* unmanaged[Cdecl] <VkDevice, VkSemaphoreWaitInfo*, ulong, VkResult> Invoke;
     
     public static unsafe explicit operator VkWaitSemaphores(PfnVkVoidFunction func) => new(
-        (delegate* unmanaged[Cdecl] <VkDevice, VkSemaphoreWaitInfo*, nint, VkResult>) func.Invoke);
+        (delegate* unmanaged[Cdecl] <VkDevice, VkSemaphoreWaitInfo*, ulong, VkResult>) func.Invoke);
 }
 
 /// <summary>
