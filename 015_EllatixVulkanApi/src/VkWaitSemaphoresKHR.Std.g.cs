@@ -2,12 +2,12 @@ namespace Ellatix.VulkanApi;
 
 public readonly unsafe struct VkWaitSemaphoresKHR
 {
-    public readonly delegate* unmanaged[Cdecl]<VkDevice, VkSemaphoreWaitInfo*, nint, VkResult> Invoke;
+    public readonly delegate* unmanaged[Cdecl]<VkDevice, VkSemaphoreWaitInfo*, ulong, VkResult> Invoke;
 
-    public VkWaitSemaphoresKHR(delegate* unmanaged[Cdecl]<VkDevice, VkSemaphoreWaitInfo*, nint, VkResult> handle)
+    public VkWaitSemaphoresKHR(delegate* unmanaged[Cdecl]<VkDevice, VkSemaphoreWaitInfo*, ulong, VkResult> handle)
     {
         Invoke = handle;
     }
 
-    public static explicit operator VkWaitSemaphoresKHR(PfnVkVoidFunction func) => new((delegate* unmanaged[Cdecl]<VkDevice, VkSemaphoreWaitInfo*, nint, VkResult>)func.Invoke);
+    public static explicit operator VkWaitSemaphoresKHR(PfnVkVoidFunction func) => new((delegate* unmanaged[Cdecl]<VkDevice, VkSemaphoreWaitInfo*, ulong, VkResult>)func.Invoke);
 }
