@@ -1,5 +1,7 @@
 using Ellatix;
+using Ellatix.Numerics;
 using Ellatix.VulkanApi;
+using Ellatix.VulkanApi.Abstractions;
 using Xunit;
 
 namespace Spheres.Tests;
@@ -85,5 +87,21 @@ public class VulkanTests
         device.DestroyBuffer(dst);
         device.FreeMemory(srcMemory);
         device.FreeMemory(dstMemory);
+    }
+
+    struct NormalVertex
+    {
+        public float3 Position;
+        [FixedPointConversion(Behavior.Normalize)]
+        public short4 Normal;
+        public float2 Uv;
+    }
+
+    [Fact]
+    public void NormalizedShort4StepsByItsOwnSize()
+    {
+        var input = VertexInput.For<NormalVertex>();
+        Assert.Equal(28, (int)input.Bindings[0].Stride);
+        Assert.Equal(20, (int)input.Attributes[2].Offset);
     }
 }
