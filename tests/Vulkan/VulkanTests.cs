@@ -104,4 +104,15 @@ public class VulkanTests
         Assert.Equal(28, (int)input.Bindings[0].Stride);
         Assert.Equal(20, (int)input.Attributes[2].Offset);
     }
+
+    [Fact]
+    public void ImageViewPartitionCoversOnlyTheViewLayers()
+    {
+        var image = new ImageEx(new ImageAllocationInfo { ArrayLayers = 6, MipLevels = 1 });
+        ImageViewPartitionInfo Partition(VkImageSubresourceRange range) =>
+            new ImageViewEx(null!, image, new VkImageView(1), VkImageViewType._2dArray, range, null!).AsPartition();
+
+        Assert.Equal(3, Partition(Subresources.Layers(VkImageAspectFlags.Color, 2, 3)).LocalSubresourceRange.LayerCount);
+        Assert.Equal(4, Partition(Subresources.Layers(VkImageAspectFlags.Color, 2, VK.REMAINING_ARRAY_LAYERS)).LocalSubresourceRange.LayerCount);
+    }
 }
