@@ -176,7 +176,7 @@ public class RWUtil
     }
     public static float2 ParseFloat2(string x, string y)
     {
-        return new float2(float.Parse(x), float.Parse(y));
+        return new float2(float.Parse(x, CultureInfo.InvariantCulture), float.Parse(y, CultureInfo.InvariantCulture));
     }
 
     public static float3 ParseFloat3(string vectorString)
@@ -194,7 +194,7 @@ public class RWUtil
     }
     public static float3 ParseFloat3(string x, string y, string z)
     {
-        return new float3(float.Parse(x), float.Parse(y), float.Parse(z));
+        return new float3(float.Parse(x, CultureInfo.InvariantCulture), float.Parse(y, CultureInfo.InvariantCulture), float.Parse(z, CultureInfo.InvariantCulture));
     }
 
 
@@ -214,7 +214,7 @@ public class RWUtil
     }
     public static double3 ParseDouble3(string x, string y, string z)
     {
-        return new double3(double.Parse(x), double.Parse(y), double.Parse(z));
+        return new double3(double.Parse(x, CultureInfo.InvariantCulture), double.Parse(y, CultureInfo.InvariantCulture), double.Parse(z, CultureInfo.InvariantCulture));
     }
 
 
@@ -234,7 +234,7 @@ public class RWUtil
     }
     public static float4 ParseFloat4(string x, string y, string z, string w)
     {
-        return new float4(float.Parse(x), float.Parse(y), float.Parse(z), float.Parse(w));
+        return new float4(float.Parse(x, CultureInfo.InvariantCulture), float.Parse(y, CultureInfo.InvariantCulture), float.Parse(z, CultureInfo.InvariantCulture), float.Parse(w, CultureInfo.InvariantCulture));
     }
 
 
@@ -256,7 +256,7 @@ public class RWUtil
     }
     public static floatQuat ParseFloatQuat(string x, string y, string z, string w)
     {
-        return new floatQuat(float.Parse(x), float.Parse(y), float.Parse(z), float.Parse(w));
+        return new floatQuat(float.Parse(x, CultureInfo.InvariantCulture), float.Parse(y, CultureInfo.InvariantCulture), float.Parse(z, CultureInfo.InvariantCulture), float.Parse(w, CultureInfo.InvariantCulture));
     }
 
     public static doubleQuat ParseDoubleQuat(string quaternionString)
@@ -274,7 +274,7 @@ public class RWUtil
     }
     public static doubleQuat ParseDoubleQuat(string x, string y, string z, string w)
     {
-        return new doubleQuat(double.Parse(x), double.Parse(y), double.Parse(z), double.Parse(w));
+        return new doubleQuat(double.Parse(x, CultureInfo.InvariantCulture), double.Parse(y, CultureInfo.InvariantCulture), double.Parse(z, CultureInfo.InvariantCulture), double.Parse(w, CultureInfo.InvariantCulture));
     }
 
     public static float4x4 ParseFloat4x4(string str)
