@@ -150,7 +150,7 @@ public static class ReflectionUtil
     }
 
     /// <summary>
-    /// hostObj is never used; every entry gets a null host.
+    /// hostObj is stored in each entry.
     /// </summary>
     public static List<AttributedMethodInfo<Tatt, object>> GetAttributedMethodsInType<Tatt>(BindingFlags bindingFlags, Type objType, object hostObj = null) where Tatt : Attribute
     {
@@ -162,7 +162,7 @@ public static class ReflectionUtil
             var attribs = (Tatt[])m.GetCustomAttributes(typeof(Tatt), true);
             if (attribs != null && attribs.Length > 0)
             {
-                var afInfo = new AttributedMethodInfo<Tatt, object>(attribs[0], m, null);
+                var afInfo = new AttributedMethodInfo<Tatt, object>(attribs[0], m, hostObj);
                 ret.Add(afInfo);
             }
         }
@@ -171,7 +171,7 @@ public static class ReflectionUtil
     }
 
     /// <summary>
-    /// hostObj is ignored here too; T only sets the host type of the result entries.
+    /// T sets the host type of the result entries; hostObj is stored in each entry when it is a T.
     /// </summary>
     public static List<AttributedMethodInfo<Tatt, T>> GetAttributedMethodsInType<Tatt, T>(BindingFlags bindingFlags, Type objType, object hostObj = null) where Tatt : Attribute where T : class
     {
@@ -183,7 +183,7 @@ public static class ReflectionUtil
             var attribs = (Tatt[])m.GetCustomAttributes(typeof(Tatt), true);
             if (attribs != null && attribs.Length > 0)
             {
-                var afInfo = new AttributedMethodInfo<Tatt, T>(attribs[0], m, null);
+                var afInfo = new AttributedMethodInfo<Tatt, T>(attribs[0], m, hostObj as T);
                 ret.Add(afInfo);
             }
         }
