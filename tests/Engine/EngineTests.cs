@@ -1,3 +1,4 @@
+using System.Globalization;
 using Ellatix.Configuration;
 using Ellatix.Numerics;
 using RenderCore;
@@ -37,6 +38,28 @@ public class CfgFieldTests
         Assert.Equal(Mode.Fast, loaded.ModeValue);
         Assert.Equal(2.5f, loaded.speed);
         Assert.Equal(0, loaded.notSaved);
+    }
+
+    [Fact]
+    public void SavedNumbersLoadBackUnderACommaDecimalCulture()
+    {
+        var culture = CultureInfo.CurrentCulture;
+        CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+        try
+        {
+            var node = new ConfigNode();
+            CfgFieldUtil.SaveCfgFields(node, new Settings { speed = 2.5f }, CfgContext.All);
+            var loaded = new Settings();
+            CfgFieldUtil.LoadCfgFields(node, loaded, CfgContext.All);
+
+            Assert.Equal(2.5f, loaded.speed);
+            Assert.True(CfgParseUtil.TryParseFloat3("1.5, 2, 3", out var v));
+            Assert.Equal(new float3(1.5f, 2, 3), v);
+        }
+        finally
+        {
+            CultureInfo.CurrentCulture = culture;
+        }
     }
 
     [Fact]
