@@ -1,5 +1,6 @@
 using System.Globalization;
 using Ellatix.Configuration;
+using Ellatix.GlfwApi;
 using Ellatix.Numerics;
 using RenderCore;
 using Valdetor;
@@ -203,4 +204,14 @@ public class FrustumTests
     [InlineData(0.5f, false)] // wholly outside the right plane (distance 0.707)
     public void SphereOutsideIsCulledOnlyWhenWhollyBehindAPlane(float radius, bool inside)
         => Assert.Equal(inside, frustum.SphereInFrustum(new float3(11, 0, -10), radius));
+}
+
+public class InputflowTests
+{
+    [Fact]
+    public void MouseButtonsPastTheFifthAreIgnored()
+    {
+        Inputflow.OnMouseButtonEvt(null!, GlfwMouseButton.Button8, GlfwButtonAction.Press, GlfwModifier.None);
+        Inputflow.OnMouseButtonEvt(null!, GlfwMouseButton.Button8, GlfwButtonAction.Release, GlfwModifier.None);
+    }
 }
