@@ -215,3 +215,20 @@ public class InputflowTests
         Inputflow.OnMouseButtonEvt(null!, GlfwMouseButton.Button8, GlfwButtonAction.Release, GlfwModifier.None);
     }
 }
+
+public class AnimationUtilsTests
+{
+    [Fact]
+    public void IntegratingMeasuredAngularVelocityReachesTheNextRotation()
+    {
+        // A 0.3 rad turn about X on top of a turn about Y, over 0.1 s.
+        var prev = floatQuat.CreateFromAxisAngle(float3.UnitY, 0.5f);
+        var next = floatQuat.CreateFromAxisAngle(float3.UnitX, 0.3f) * prev;
+
+        var velocity = RenderCore.Animation.AnimationUtils.QuatDiffAngularVelocity(prev, next, 0.1f);
+        var reached = RenderCore.Animation.AnimationUtils.QuatIntegrateAngularVelocity(prev, velocity, 0.1f);
+
+        Assert.True(float3.Distance(new float3(3f, 0f, 0f), velocity) < 1e-3f, $"velocity {velocity}");
+        Assert.True(MathF.Abs(floatQuat.Dot(next, reached)) > 0.99999f, $"reached {reached}, next {next}");
+    }
+}
