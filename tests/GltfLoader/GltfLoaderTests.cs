@@ -66,4 +66,44 @@ public class GltfLoaderTests
             File.Delete(path);
         }
     }
+
+    [Fact]
+    public void NodeAnimationLoadsFromAModelWithoutSkins()
+    {
+        float[] data = [0, 1, 0, 0, 0, 0, 2, 0];
+        var json = $$"""
+            {
+              "asset": { "version": "2.0" },
+              "scene": 0,
+              "scenes": [ { "nodes": [0] } ],
+              "nodes": [ { "name": "door" } ],
+              "animations": [ {
+                "name": "open",
+                "channels": [ { "sampler": 0, "target": { "node": 0, "path": "translation" } } ],
+                "samplers": [ { "input": 0, "output": 1 } ]
+              } ],
+              "accessors": [
+                { "bufferView": 0, "componentType": 5126, "count": 2, "type": "SCALAR" },
+                { "bufferView": 0, "byteOffset": 8, "componentType": 5126, "count": 2, "type": "VEC3" }
+              ],
+              "bufferViews": [ { "buffer": 0, "byteOffset": 0, "byteLength": 32 } ],
+              "buffers": [ { "byteLength": 32, "uri": "data:application/octet-stream;base64,{{Convert.ToBase64String(MemoryMarshal.AsBytes(data.AsSpan()))}}" } ]
+            }
+            """;
+        var path = Path.Combine(Path.GetTempPath(), $"door-{Guid.NewGuid():N}.gltf");
+        File.WriteAllText(path, json);
+        try
+        {
+            var anim = new Valdetor.Rendering.GltfLoader(path).Animation.LoadAnimation();
+
+            var door = anim.GetJointAnimationDataByName("door");
+            Assert.Equal(-1, door.jointIdx);
+            Assert.Equal([0f, 1f], anim.keyframeTimes);
+            Assert.Equal(2f, door.translation[1].Y);
+        }
+        finally
+        {
+            File.Delete(path);
+        }
+    }
 }
