@@ -38,7 +38,6 @@ public class SkinnedMeshRenderer : IDisposable, IRenderMainPass, IRenderGBuffer,
     public bool needArmtsBufferRewrite = false;
 
     System.Diagnostics.Stopwatch stopwatch = new();
-    System.Threading.Tasks.Task? bufferRebuildTask = null;
     private DeviceEx Device => BVR.Device;
     bool built = false;
     float animationLoopTime = 0;
@@ -378,14 +377,10 @@ public class SkinnedMeshRenderer : IDisposable, IRenderMainPass, IRenderGBuffer,
         if (needInstBufferRewrite)
         {
             //we may have removed a lot of skinned dynamic entities, we need to rewrite the instance buffer again
-            if (bufferRebuildTask?.IsCompleted ?? true)
-            {
-                // The flag is cleared only when a task is actually started, which keeps the
-                // request pending while an earlier rebuild is still in flight.
-                needInstBufferRewrite = false;
-                bufferRebuildTask =
-                    Task.Run(() => { smInstances.RebuildInstanceBuffer(); }); //offload to another thread    
-            }
+            // The rebuild runs here on the calling thread, so it never races the adds, removes
+            // and draws that use the same instances.
+            needInstBufferRewrite = false;
+            smInstances.RebuildInstanceBuffer();
         }
     }
 
