@@ -189,6 +189,8 @@ namespace Valdetor.Rendering.Std
                 skinnedModel = EmptyMesh;
 
             var modelInfo = meshStorage.models[skinnedModel];
+            if (instances.Count >= instanceCapacity)
+                throw new InvalidOperationException($"instance capacity of {instanceCapacity} reached");
 
             //instance must be in the list before the first Write is called
             if (skinnedModel.armature != null)
