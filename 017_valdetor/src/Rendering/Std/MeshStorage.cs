@@ -304,6 +304,9 @@ public class MeshStorage(string name, int meshStoreVertsCapacity, int meshStoreI
             },
             fUpdated = 0,
         };
+        if (info.meshidx >= meshInstanceCapacity || vHead + nverts > meshStoreVertsCapacity ||
+            iHead + nindices > meshStoreIndicesCapacity)
+            throw new InvalidOperationException($"Mesh '{name}' does not fit in the storage.");
         // The GPU row is written before the mesh is added to the dictionary; meshidx is the lowest
         // row not used by another mesh.
         using (var stage = bfrMeshInfos.Map()) 
