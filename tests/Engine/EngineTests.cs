@@ -232,3 +232,21 @@ public class AnimationUtilsTests
         Assert.True(MathF.Abs(floatQuat.Dot(next, reached)) > 0.99999f, $"reached {reached}, next {next}");
     }
 }
+
+public class SkinnedModelTests
+{
+    [Fact]
+    public void ResyncReachesAMeshBelowANodeWithoutOne()
+    {
+        var model = new SkinnedModel("model");
+        var top = new SkinnedModel.Node("top", model);
+        top.SetParent(model.trf);
+        var child = new SkinnedModel.Node("child", model) { skinnedMesh = new SkinnedMesh("mesh") };
+        child.SetParent(top);
+        child.SetL2P(float4x4.CreateTranslation(1, 2, 3));
+
+        model.ForceResyncMeshes();
+
+        Assert.Equal(child.l2w, child.skinnedMesh.mesh.l2w);
+    }
+}
