@@ -128,6 +128,26 @@ public class TextureLoadTests
         => Assert.Equal(expected, TextureLoader.GetFormatType(fileType));
 }
 
+public class TextureSampleTests
+{
+    [Fact]
+    public void ClampToEdgeAtTheLeftEdgeReadsOnlyTheEdgeTexel()
+    {
+        // 2x1 RGBA: red, then blue.
+        byte[] texels = [255, 0, 0, 255, 0, 0, 255, 255];
+        var sampler = new VkSamplerCreateInfo
+        {
+            AddressModeU = VkSamplerAddressMode.ClampToEdge,
+            AddressModeV = VkSamplerAddressMode.ClampToEdge,
+            MagFilter = VkFilter.Linear,
+        };
+
+        var color = Valdetor.TextureUtil.Sample2D_4Ch(texels, 2, 1, 0f, 0.5f, 1, sampler);
+
+        Assert.Equal(new Ellatix.Numerics.float4(1, 0, 0, 1), color);
+    }
+}
+
 public partial class OpenAlTests
 {
     // OpenAL reads the process environment natively; Environment.SetEnvironmentVariable does not
