@@ -181,6 +181,26 @@ public class BFNodeTests
         Assert.Same(root, root.Nodes[1].Root);
         Assert.Null(root.FindRoot<BFNode>());
     }
+
+    [Fact]
+    public void RootOfANestedNodeIsTheTopOfTheTree()
+    {
+        var (root, _) = Tree();
+
+        Assert.Same(root, root.Nodes[0].Nodes[1].Root);
+    }
+}
+
+public class VectorMathTests
+{
+    [Fact]
+    public void InverseOfAShearUndoesIt()
+    {
+        var shear = new double3x3(new double3(1, 2, 0), new double3(0, 1, 0), new double3(0, 0, 1));
+        var v = new double3(3, 4, 5);
+
+        Assert.Equal(v, VectorMath.Multiply(VectorMath.Inverse(shear), VectorMath.Multiply(shear, v)));
+    }
 }
 
 public class FrustumTests
