@@ -1,3 +1,5 @@
+using System.Xml.Linq;
+using System.Xml.Serialization;
 using ModLibrary;
 using ModLibrary.Valdetor;
 using Valdetor.Rendering;
@@ -123,5 +125,30 @@ public class ModLoaderTests(ModSetFixture fixture)
         var present = ModLoader.Get<CompositorSettingsAsset>("modtest-broken-present");
         Assert.NotNull(present);
         Assert.Same(broken, present.Mod);
+    }
+}
+
+public class XmlPostLoadBinderTests
+{
+    public class Node : IXmlPostLoad
+    {
+        [XmlIgnore] public XmlNodeMeta? Meta;
+        public void OnXmlLoaded(XmlLoadContext context, XmlNodeMeta meta) => Meta = meta;
+    }
+
+    public class Holder
+    {
+        public List<Node> Nodes = [];
+    }
+
+    [Fact]
+    public void EveryItemOfAPlainListGetsItsOwnElement()
+    {
+        var doc = XDocument.Parse("<Holder><Nodes><Node/><Node/></Nodes></Holder>");
+        var holder = (Holder)new XmlSerializer(typeof(Holder)).Deserialize(doc.CreateReader())!;
+
+        XmlPostLoadBinder.Bind(holder, XmlPostLoadBinder.ReadMetadata(doc), "holder.xml");
+
+        Assert.Equal(["/Holder[0]/Nodes[0]/Node[0]", "/Holder[0]/Nodes[0]/Node[1]"], holder.Nodes.Select(n => n.Meta?.Path));
     }
 }
