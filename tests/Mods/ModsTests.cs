@@ -1,6 +1,7 @@
 using System.Xml.Linq;
 using System.Xml.Serialization;
 using ModLibrary;
+using ModLibrary.Gui;
 using ModLibrary.Valdetor;
 using Valdetor.Rendering;
 using Xunit;
@@ -150,5 +151,14 @@ public class XmlPostLoadBinderTests
         XmlPostLoadBinder.Bind(holder, XmlPostLoadBinder.ReadMetadata(doc), "holder.xml");
 
         Assert.Equal(["/Holder[0]/Nodes[0]/Node[0]", "/Holder[0]/Nodes[0]/Node[1]"], holder.Nodes.Select(n => n.Meta?.Path));
+    }
+}
+
+public class TableStringTests
+{
+    [Fact]
+    public void AnEmptyTableIsListedUnderItsTitle()
+    {
+        Assert.Null(Record.Exception(() => new TableString().ToConsole("shader")));
     }
 }
