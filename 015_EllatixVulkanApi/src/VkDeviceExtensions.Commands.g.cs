@@ -18,7 +18,7 @@ public static partial class VkDeviceExtensions
         pImageIndex = default;
         fixed (int* pImageIndex_ = &pImageIndex)
         {
-            var result = handle.PInvoke.vkAcquireNextImageKHR.Invoke(handle.Handle, swapchain, timeout, semaphore, fence, pImageIndex_);
+            var result = handle.PInvoke.vkAcquireNextImageKHR.Invoke(handle.Handle, swapchain, (ulong)timeout, semaphore, fence, pImageIndex_);
             if (result < 0) throw new VkResultError(result, "Vulkan call to vkAcquireNextImageKHR failed with error: " + result);
             return result;
         }
@@ -740,7 +740,7 @@ public static partial class VkDeviceExtensions
         fixed (int* pFaultCounts_ = &pFaultCounts)
         fixed (VkDeviceFaultInfoKHR* pFaultInfo_ = &pFaultInfo.GetPinnableReference())
         {
-            var result = handle.PInvoke.vkGetDeviceFaultReportsKHR.Invoke(handle.Handle, timeout, pFaultCounts_, pFaultInfo_);
+            var result = handle.PInvoke.vkGetDeviceFaultReportsKHR.Invoke(handle.Handle, (ulong)timeout, pFaultCounts_, pFaultInfo_);
             if (result < 0) throw new VkResultError(result, "Vulkan call to vkGetDeviceFaultReportsKHR failed with error: " + result);
             return result;
         }
@@ -1412,7 +1412,7 @@ public static partial class VkDeviceExtensions
     {
         fixed (VkFence* pFences_ = &pFences.GetPinnableReference())
         {
-            var result = handle.PInvoke.vkWaitForFences.Invoke(handle.Handle, (int)pFences.Length, pFences_, (Bool32)waitAll, timeout);
+            var result = handle.PInvoke.vkWaitForFences.Invoke(handle.Handle, (int)pFences.Length, pFences_, (Bool32)waitAll, (ulong)timeout);
             if (result < 0) throw new VkResultError(result, "Vulkan call to vkWaitForFences failed with error: " + result);
             return result;
         }

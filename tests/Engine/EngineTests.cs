@@ -1,4 +1,6 @@
+using System.Globalization;
 using Ellatix.Configuration;
+using Ellatix.GlfwApi;
 using Ellatix.Numerics;
 using RenderCore;
 using Valdetor;
@@ -37,6 +39,28 @@ public class CfgFieldTests
         Assert.Equal(Mode.Fast, loaded.ModeValue);
         Assert.Equal(2.5f, loaded.speed);
         Assert.Equal(0, loaded.notSaved);
+    }
+
+    [Fact]
+    public void SavedNumbersLoadBackUnderACommaDecimalCulture()
+    {
+        var culture = CultureInfo.CurrentCulture;
+        CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+        try
+        {
+            var node = new ConfigNode();
+            CfgFieldUtil.SaveCfgFields(node, new Settings { speed = 2.5f }, CfgContext.All);
+            var loaded = new Settings();
+            CfgFieldUtil.LoadCfgFields(node, loaded, CfgContext.All);
+
+            Assert.Equal(2.5f, loaded.speed);
+            Assert.True(CfgParseUtil.TryParseFloat3("1.5, 2, 3", out var v));
+            Assert.Equal(new float3(1.5f, 2, 3), v);
+        }
+        finally
+        {
+            CultureInfo.CurrentCulture = culture;
+        }
     }
 
     [Fact]
@@ -157,6 +181,26 @@ public class BFNodeTests
         Assert.Same(root, root.Nodes[1].Root);
         Assert.Null(root.FindRoot<BFNode>());
     }
+
+    [Fact]
+    public void RootOfANestedNodeIsTheTopOfTheTree()
+    {
+        var (root, _) = Tree();
+
+        Assert.Same(root, root.Nodes[0].Nodes[1].Root);
+    }
+}
+
+public class VectorMathTests
+{
+    [Fact]
+    public void InverseOfAShearUndoesIt()
+    {
+        var shear = new double3x3(new double3(1, 2, 0), new double3(0, 1, 0), new double3(0, 0, 1));
+        var v = new double3(3, 4, 5);
+
+        Assert.Equal(v, VectorMath.Multiply(VectorMath.Inverse(shear), VectorMath.Multiply(shear, v)));
+    }
 }
 
 public class FrustumTests
@@ -180,4 +224,49 @@ public class FrustumTests
     [InlineData(0.5f, false)] // wholly outside the right plane (distance 0.707)
     public void SphereOutsideIsCulledOnlyWhenWhollyBehindAPlane(float radius, bool inside)
         => Assert.Equal(inside, frustum.SphereInFrustum(new float3(11, 0, -10), radius));
+}
+
+public class InputflowTests
+{
+    [Fact]
+    public void MouseButtonsPastTheFifthAreIgnored()
+    {
+        Inputflow.OnMouseButtonEvt(null!, GlfwMouseButton.Button8, GlfwButtonAction.Press, GlfwModifier.None);
+        Inputflow.OnMouseButtonEvt(null!, GlfwMouseButton.Button8, GlfwButtonAction.Release, GlfwModifier.None);
+    }
+}
+
+public class AnimationUtilsTests
+{
+    [Fact]
+    public void IntegratingMeasuredAngularVelocityReachesTheNextRotation()
+    {
+        // A 0.3 rad turn about X on top of a turn about Y, over 0.1 s.
+        var prev = floatQuat.CreateFromAxisAngle(float3.UnitY, 0.5f);
+        var next = floatQuat.CreateFromAxisAngle(float3.UnitX, 0.3f) * prev;
+
+        var velocity = RenderCore.Animation.AnimationUtils.QuatDiffAngularVelocity(prev, next, 0.1f);
+        var reached = RenderCore.Animation.AnimationUtils.QuatIntegrateAngularVelocity(prev, velocity, 0.1f);
+
+        Assert.True(float3.Distance(new float3(3f, 0f, 0f), velocity) < 1e-3f, $"velocity {velocity}");
+        Assert.True(MathF.Abs(floatQuat.Dot(next, reached)) > 0.99999f, $"reached {reached}, next {next}");
+    }
+}
+
+public class SkinnedModelTests
+{
+    [Fact]
+    public void ResyncReachesAMeshBelowANodeWithoutOne()
+    {
+        var model = new SkinnedModel("model");
+        var top = new SkinnedModel.Node("top", model);
+        top.SetParent(model.trf);
+        var child = new SkinnedModel.Node("child", model) { skinnedMesh = new SkinnedMesh("mesh") };
+        child.SetParent(top);
+        child.SetL2P(float4x4.CreateTranslation(1, 2, 3));
+
+        model.ForceResyncMeshes();
+
+        Assert.Equal(child.l2w, child.skinnedMesh.mesh.l2w);
+    }
 }

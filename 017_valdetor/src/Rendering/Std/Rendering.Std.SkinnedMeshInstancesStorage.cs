@@ -189,6 +189,8 @@ namespace Valdetor.Rendering.Std
                 skinnedModel = EmptyMesh;
 
             var modelInfo = meshStorage.models[skinnedModel];
+            if (instances.Count >= instanceCapacity)
+                throw new InvalidOperationException($"instance capacity of {instanceCapacity} reached");
 
             //instance must be in the list before the first Write is called
             if (skinnedModel.armature != null)
@@ -257,7 +259,7 @@ namespace Valdetor.Rendering.Std
             SkinnedMeshRenderer.InstanceInfo patched;
             // Children of the removed instance fall back to 0, meaning no parent; children of the
             // moved last instance follow it to removeIdx.
-            for (int i = 1; i < instances.Values.Count; ++i)
+            for (int i = 1; i < lastIdx; ++i)
             {
                 current = instances.Values[i];
                 parentIdx = current.instanceData.parentidx;
