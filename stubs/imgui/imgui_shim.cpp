@@ -1,5 +1,5 @@
 // libimgui.so stand-in: our own extern "C" shim over Debian's Dear ImGui 1.86 (libimgui-dev, linked in
-// statically). The C# bindings (006_EllatixImGuiApi) import a native library "imgui" with flat export
+// statically). The C# bindings (Ellatix.ImGuiApi) import a native library "imgui" with flat export
 // names and the Dear ImGui 1.92.2 (docking) struct layouts; no package serves that ABI. This file exports
 // only the entries the program reaches, each handing on to the 1.86 function doing the work. The structs
 // the C# side reads (ImGuiIO, ImGuiStyle, ImGuiViewport, ImGuiPlatformIO, ImDrawData/ImDrawList/ImDrawCmd,

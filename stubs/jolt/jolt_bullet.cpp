@@ -1,6 +1,6 @@
-// Our own stand-in for the native "jolt" library that the C# binding in 008_EllatixJoltApi
+// Our own stand-in for the native "jolt" library that the C# binding in Ellatix.JoltApi
 // imports. It is not Jolt: it exports, as extern "C", only the entries that
-// 020_Spheres/src/Physics/*.cs reaches through that binding, with the binding's names and
+// Spheres/src/Physics/*.cs reaches through that binding, with the binding's names and
 // parameter lists, and does the work with Debian's Bullet (libbullet-dev): a
 // btDiscreteDynamicsWorld for the physics system, Bullet shapes, convex sweeps for shape casts,
 // and a kinematic collide-and-slide character for CharacterVirtual.

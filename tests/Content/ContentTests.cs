@@ -16,7 +16,7 @@ using Xunit;
 namespace Spheres.Tests;
 
 /// <summary>
-/// Loads 020_Spheres/Content once, headless, through ScnModLoader.LoadHeadless, with the warnings and
+/// Loads Spheres/Content once, headless, through ScnModLoader.LoadHeadless, with the warnings and
 /// errors of the load recorded. The loader keeps its state in statics, so every content test shares
 /// this one load.
 /// </summary>
@@ -31,11 +31,11 @@ public sealed class ContentFixture : IDisposable
         // build copied it there, else the game's own folder.
         string? root = AppContext.BaseDirectory;
         while (root != null && !File.Exists(Path.Combine(root, "Content", "manifest.toml"))
-               && !File.Exists(Path.Combine(root, "020_Spheres", "Content", "manifest.toml")))
+               && !File.Exists(Path.Combine(root, "Spheres", "Content", "manifest.toml")))
             root = Path.GetDirectoryName(root);
         Assert.NotNull(root);
         if (!File.Exists(Path.Combine(root!, "Content", "manifest.toml")))
-            root = Path.Combine(root!, "020_Spheres");
+            root = Path.Combine(root!, "Spheres");
         Directory.SetCurrentDirectory(root!);
 
         // A folder of its own for the user copy of the manifest, so an older copy can't change the mods.

@@ -5,7 +5,7 @@ using Xunit;
 namespace Spheres.Tests;
 
 /// <summary>
-/// The GLSL under 020_Spheres/Content/Shaders, compiled the way the engine does at run time:
+/// The GLSL under Spheres/Content/Shaders, compiled the way the engine does at run time:
 /// Vulkan target, default include callbacks (the including file's folder, then Content/Shaders
 /// from the working directory), the file's path as its source name.
 /// </summary>
@@ -23,8 +23,8 @@ public class ShaderContentTests
             {
                 if (Directory.Exists(Path.Combine(root, "Content", "Shaders")))
                     return root;
-                if (Directory.Exists(Path.Combine(root, "020_Spheres", "Content", "Shaders")))
-                    return Path.Combine(root, "020_Spheres");
+                if (Directory.Exists(Path.Combine(root, "Spheres", "Content", "Shaders")))
+                    return Path.Combine(root, "Spheres");
             }
         }
         throw new DirectoryNotFoundException("Content/Shaders not found");
