@@ -72,7 +72,7 @@ public class DrawSdf<T> where T : IDrawSdf
             // t runs from 0 to (segments + 1) / segments, so the last sample goes one step past
             // degTo. With segments = 4 over 0..360 the angles are 0, 90, 180, 270, 360 and 450,
             // and the curve overlaps its start by one segment.
-            var t = (double)i / (double)segments;
+            var t = (double)i / segments;
             var angleRadians = double.DegreesToRadians(double.Lerp(degFrom, degTo, t));
             // wMaj and wMin act as the semi-axes, so they are expected to be perpendicular; their
             // lengths times scale set the radii. Arc passes unit vectors, so there scale is the
@@ -326,8 +326,8 @@ public class DrawSdf<T> where T : IDrawSdf
         {
             // fup is normalized, but fnormal is not, so fright has unit length only when fnormal
             // is perpendicular to fup. A normal parallel to up gives a zero cross product.
-            fup = (float3)VectorMath.Normalized(fup);
-            var fright = (float3)VectorMath.Normalized(float3.Cross(fnormal, fup));
+            fup = VectorMath.Normalized(fup);
+            var fright = VectorMath.Normalized(float3.Cross(fnormal, fup));
 
             var fbl = fpos - fup * size.Y * .5f - fright * size.X * .5f;
             var ftl = fpos + fup * size.Y * .5f - fright * size.X * .5f;

@@ -351,7 +351,7 @@ public abstract class RenderContext : IRenderContext
     protected unsafe void InitializeFrameResources(VkCommandPool commandPool)
     {
         //Prepare Command Buffer
-        var commandBuffer = (CommandBuffer)Device.AllocateCommandBuffer(new VkCommandBufferAllocateInfo
+        var commandBuffer = Device.AllocateCommandBuffer(new VkCommandBufferAllocateInfo
         {
             CommandPool = commandPool,
             Level = VkCommandBufferLevel.Primary

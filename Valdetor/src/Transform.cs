@@ -310,14 +310,14 @@ public abstract class Transform<Tself> : Transform where Tself : Transform<Tself
     {
         if (includeSelf) yield return (this as Tself)!;
         foreach (var child in children)
-            foreach (var m in ((Transform<Tself>)child).RecurseChildward(true))
+            foreach (var m in child.RecurseChildward(true))
                 yield return m;
     }
     new public IEnumerable<Tself> RecurseParentward(bool includeSelf = true)
     {
         if (includeSelf) yield return (this as Tself)!;
         if (parent != null)
-            foreach (var m in ((Transform<Tself>)parent).RecurseParentward(true))
+            foreach (var m in parent.RecurseParentward(true))
                 yield return m;
     }
 }

@@ -104,7 +104,7 @@ public abstract class BFNode : IDisposable
             n = n.parent;
             // Stops at the nearest match, so with nested roots of the same type the innermost one
             // wins.
-            if (n is TScn scn) return scn as TScn;
+            if (n is TScn scn) return scn;
         }
         return null;
     }

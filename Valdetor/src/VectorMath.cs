@@ -295,13 +295,13 @@ public static class VectorMath
         );
     }
 
-    public static doubleQuat AsDoubleQuat(this floatQuat v) => new((double)v.X, v.Y, v.Z, v.W);
+    public static doubleQuat AsDoubleQuat(this floatQuat v) => new(v.X, v.Y, v.Z, v.W);
     public static floatQuat AsFloatQuat(this doubleQuat v) => new((float)v.X, (float)v.Y, (float)v.Z, (float)v.W);
-    public static double4 AsDouble4(this float4 v) => new((double)v.X, v.Y, v.Z, v.W);
+    public static double4 AsDouble4(this float4 v) => new(v.X, v.Y, v.Z, v.W);
     public static float4 AsFloat4(this double4 v) => new((float)v.X, (float)v.Y, (float)v.Z, (float)v.W);
-    public static double3 AsDouble3(this float3 v) => new((double)v.X, v.Y, v.Z);
+    public static double3 AsDouble3(this float3 v) => new(v.X, v.Y, v.Z);
     public static float3 AsFloat3(this double3 v) => new((float)v.X, (float)v.Y, (float)v.Z);
-    public static double2 AsDouble2(this float2 v) => new((double)v.X, v.Y);
+    public static double2 AsDouble2(this float2 v) => new(v.X, v.Y);
     public static float2 AsFloat2(this double2 v) => new((float)v.X, (float)v.Y);
     public static double3x3 AsDouble3x3(this float3x3 v) => new(v.X.AsDouble3(), v.Y.AsDouble3(), v.Z.AsDouble3());
 

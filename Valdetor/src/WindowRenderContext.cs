@@ -343,11 +343,11 @@ public class WindowRenderContext : RenderContext
             {
                 Span<ByteSize64> heapUsages = budgetProps.HeapUsage.AsSpan();
                 Span<VkMemoryType> memoryTypes = memProps.MemoryProperties.MemoryTypes.AsSpan();
-                usage = heapUsages[(int)memoryTypes[i].HeapIndex];
+                usage = heapUsages[memoryTypes[i].HeapIndex];
 
                 Span<ByteSize64> heapBudgets = budgetProps.HeapBudget.AsSpan();
                 Span<VkMemoryType> memoryTypes2 = memProps.MemoryProperties.MemoryTypes.AsSpan();
-                budget = heapBudgets[(int)memoryTypes2[i].HeapIndex];
+                budget = heapBudgets[memoryTypes2[i].HeapIndex];
 
                 // The first matching type decides the heap; later types on other heaps are
                 // ignored.

@@ -59,7 +59,7 @@ public static class Draw3D {
 		// segments+1 samples give exactly segments lines; with 12 segments over 360 degrees each
 		// line spans 30 degrees and the last sample closes onto the first.
 		for (int i = 0; i <= segments; i++) {
-			float f = (float)i / (float)segments;
+			float f = (float)i / segments;
 			float degrees = float.Lerp(degFrom, degTo, f);
 			float radians = float.DegreesToRadians(degrees);
 			double3 point = (wMaj * float.Cos(radians) + wMin * float.Sin(radians)) * scale;

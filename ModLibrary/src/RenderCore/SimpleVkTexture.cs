@@ -311,9 +311,9 @@ public partial class SimpleVkTexture : IDisposable
 
                 // Rounds each scaled side up to whole blocks, at least one block; with 4x4 blocks
                 // a scaled width of 10 becomes 3 blocks, 12 texels.
-                int2 blockExtent = new(Math.Max(1, (int)(texture.Extent.X * scaleFactor + descriptorInfo.BlockWidth - 1) / (int)descriptorInfo.BlockWidth),
-                    Math.Max(1, (int)(texture.Extent.Y * scaleFactor + descriptorInfo.BlockHeight - 1) / (int)descriptorInfo.BlockHeight));
-                descriptor.Extent = new VkExtent3D((int)(blockExtent.X * descriptorInfo.BlockWidth), (int)(blockExtent.Y * descriptorInfo.BlockHeight), texture.Depth);
+                int2 blockExtent = new(Math.Max(1, (int)(texture.Extent.X * scaleFactor + descriptorInfo.BlockWidth - 1) / descriptorInfo.BlockWidth),
+                    Math.Max(1, (int)(texture.Extent.Y * scaleFactor + descriptorInfo.BlockHeight - 1) / descriptorInfo.BlockHeight));
+                descriptor.Extent = new VkExtent3D(blockExtent.X * descriptorInfo.BlockWidth, blockExtent.Y * descriptorInfo.BlockHeight, texture.Depth);
                 descriptor.MipLevels = Math.Min(descriptor.MipLevels, CalculateMaxMipLevels(descriptor.Extent));
             }
 

@@ -273,7 +273,7 @@ public class MaterialAsset : ModAsset, IModAssetLinker, IReloadable
     /// values.
     /// </summary>
     private StdExtBlock Block
-        => ((MaterialSet)ModLoader.MaterialSet).MaterialExt(ExtDef.MaterialExtTable, matIndex);
+        => ModLoader.MaterialSet.MaterialExt(ExtDef.MaterialExtTable, matIndex);
 
     private void SetValue(StdExtValue value)
     {
@@ -347,7 +347,7 @@ public class MaterialAsset : ModAsset, IModAssetLinker, IReloadable
         // The renderer key is not adopted, because the extension layout and table are tied to the
         // renderer bound at link time.
         if (m.RendererKey != RendererKey)
-            Ellatix.Logging.Log.Warning((string)$"[Reload] material '{Id}': Renderer changed "
+            Ellatix.Logging.Log.Warning($"[Reload] material '{Id}': Renderer changed "
                                + $"to '{m.RendererId}'; kept '{RendererId}' (needs a full reload).");
 
         // Only scalar values are adopted into an existing block. A block is taken whole only when

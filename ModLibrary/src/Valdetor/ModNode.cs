@@ -28,7 +28,7 @@ public abstract class ModNode : ModAsset, IModValue
         if (!IsValid())
         {
             // Logged as critical, but loading continues.
-            Log.Critical((string)$"No Id for {GetType().Name} in {meta.Path}\n({context.FilePath} Line {meta.LineNumber}). ModNodes must have valid, unique IDs");
+            Log.Critical($"No Id for {GetType().Name} in {meta.Path}\n({context.FilePath} Line {meta.LineNumber}). ModNodes must have valid, unique IDs");
             return;
         }
 

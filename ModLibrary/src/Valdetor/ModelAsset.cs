@@ -158,7 +158,7 @@ public class ModelAsset : FileValue, IDisposable, IModAssetBinder, IModAssetLink
             if (node.mesh == null) continue;
             if (!loaded.nodes.TryGetValue(id, out var fresh_node) || fresh_node.mesh == null)
             {
-                Log.Warning((string)$"[Reload] node '{id}' absent in reloaded '{Id}', keeping its old geometry");
+                Log.Warning($"[Reload] node '{id}' absent in reloaded '{Id}', keeping its old geometry");
                 continue;
             }
 

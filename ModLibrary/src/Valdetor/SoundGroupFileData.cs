@@ -24,7 +24,7 @@ public class SoundGroupAsset : ModAsset
         base.OnDataLoad(mod);
 
         // When MaxChannels or Behavior is missing, the value passed is 0 or the zero enum value.
-        SoundGroup = new AudioSoundGroup(Id, MaxChannels?.Value ?? 0, (SoundGroupBehavior?)BehaviorData?.Value ?? 0, MuteFadeSpeed);
+        SoundGroup = new AudioSoundGroup(Id, MaxChannels?.Value ?? 0, BehaviorData?.Value ?? 0, MuteFadeSpeed);
     }
 
     #region Display

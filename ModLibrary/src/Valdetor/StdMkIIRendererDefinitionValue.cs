@@ -147,7 +147,7 @@ public class StdMkIIRendererDefinitionValue : ModAsset, IKeyed
             value.Write(block.AsSpan(field.Offset, field.Size), field);
         }
 
-        ((global::Valdetor.Rendering.Std.MaterialSet)ModLoader.MaterialSet)
+        ModLoader.MaterialSet
             .WriteExtBlock(MaterialExtTable, matIndex, block);
     }
 

@@ -293,7 +293,7 @@ public static unsafe partial class ImGuiEx
             // threshold. With a threshold of 6 this allows about 2.45 pixels of travel, not 6.
             if (ImGui.GetIO().MouseDragMaxDistanceSqr[button] < ImGui.GetIO().MouseDragThreshold)
             {
-                return (!MouseButtonUsed[(int)button]) | bypassUsedFlag;
+                return (!MouseButtonUsed[button]) | bypassUsedFlag;
             }
         }
         return false;
@@ -305,7 +305,7 @@ public static unsafe partial class ImGuiEx
         {
             if (ImGui.GetIO().MouseDragMaxDistanceSqr[button] < ImGui.GetIO().MouseDragThreshold)
             {
-                return (!MouseButtonUsed[(int)button]) | bypassUsedFlag;
+                return (!MouseButtonUsed[button]) | bypassUsedFlag;
             }
         }
         return false;
@@ -724,7 +724,7 @@ public static unsafe partial class ImGuiEx
         byte a = (byte)((col >> 24) & 0xFF);
 
         // Only alpha is scaled; the colour channels are kept as they are.
-        return ((uint)(byte)Math.Clamp((int)(a * mul), 0, 255) << 24) | ((uint)b << 16) | ((uint)g << 8) | ((uint)r);
+        return ((uint)(byte)Math.Clamp((int)(a * mul), 0, 255) << 24) | ((uint)b << 16) | ((uint)g << 8) | r;
     }
 }
 public static bool RotarySelector<T>(ref T current, ReadOnlySpan<T> options, Func<T, string> labelOf, float diameter = 64f, string? id = null, bool disabled = false, float2? fromToDegs = null, bool wrapAround = true, bool scrollwheelInvert = false)

@@ -165,7 +165,7 @@ namespace KSA
                 subpassDescription.ColorAttachmentCount = 1;
                 // These pointers refer to stack memory and stay valid only until this method
                 // returns.
-                subpassDescription.ColorAttachments = (VkAttachmentReference*)(&vkAttachmentReferencePtr[ColorAttachmentIndex]);
+                subpassDescription.ColorAttachments = &vkAttachmentReferencePtr[ColorAttachmentIndex];
             }
             if (DepthAttachmentIndex != -1)
             {
@@ -175,7 +175,7 @@ namespace KSA
                     Attachment = this.DepthAttachmentIndex,
                     Layout = VkImageLayout.DepthStencilAttachmentOptimal
                 };
-                subpassDescription.DepthStencilAttachment = (VkAttachmentReference*)(&vkAttachmentReferencePtr[DepthAttachmentIndex]);
+                subpassDescription.DepthStencilAttachment = &vkAttachmentReferencePtr[DepthAttachmentIndex];
             }
             // -1 is the external subpass. Depth writes from earlier work must finish before early
             // fragment tests and fragment shader reads in subpass 0.

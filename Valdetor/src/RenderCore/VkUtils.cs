@@ -221,8 +221,8 @@ public static class VkUtils
         foreach (var stagingRegion in regionsToStage)
         {
             Mem.Copy(
-                (Ptr)(void*)(sourceData + stagingRegion.SourceStartOffset),
-                (Ptr)(void*)(bufferStart + stagingRegion.DestinationOffset),
+                (Ptr)(sourceData + stagingRegion.SourceStartOffset),
+                (Ptr)(bufferStart + stagingRegion.DestinationOffset),
                 stagingRegion.SizeInBytes);
         }
     }

@@ -116,7 +116,7 @@ public static class AnimationCompression
         uint frameStep = anim.interpolationType == SkeletalAnimation.InterpolationType.CUBICSPLINE ? 3u : 1u;
         for (uint realFrameIdx = startFrameIdx + frameStep; realFrameIdx < endFrameIdx; realFrameIdx += frameStep)
         {
-            float lerpFactor = (float)(realFrameIdx - startFrameIdx) / (float)(endFrameIdx - startFrameIdx);
+            float lerpFactor = (float)(realFrameIdx - startFrameIdx) / (endFrameIdx - startFrameIdx);
 
             // iterate all the bones
             foreach (var kvp in anim.jointAnimData)

@@ -64,7 +64,7 @@ public abstract class FlObjectPipeline<TFlobj, TobjPars>(DeviceEx device)
             DescriptorType = VkDescriptorType.UniformBuffer,
             DstSet = ubo.dsUbo,
             DstBinding = 0,
-            BufferInfo = (VkDescriptorBufferInfo*)stackalloc[]{
+            BufferInfo = stackalloc[]{
                 new VkDescriptorBufferInfo() {
                     Buffer = ubo.uniformBuffer.VkBuffer,
                     Range = ubo.uniformBuffer.BufferSize,

@@ -57,12 +57,12 @@ public static partial class SingleToMultisamplePass
         // Create descriptor pool
         DescriptorPoolEx.CreateInfo poolInfo = new()
         {
-            MaxSets = (int)ViewportCount,
+            MaxSets = ViewportCount,
             PoolSizes =
             [
                 new VkDescriptorPoolSize
                 {
-                    DescriptorCount = (int)ViewportCount,
+                    DescriptorCount = ViewportCount,
                     Type = VkDescriptorType.CombinedImageSampler
                 }
             ]
@@ -213,12 +213,12 @@ public static partial class SingleToMultisamplePass
             Flags = VkRenderingFlags.None,
             RenderArea = new VkRect2D
             {
-                Extent = new VkExtent2D((int)viewport.Size.X, (int)viewport.Size.Y)
+                Extent = new VkExtent2D(viewport.Size.X, viewport.Size.Y)
             },
             LayerCount = 1,
             ViewMask = 0,
             ColorAttachmentCount = 1,
-            ColorAttachments = ((Span<VkRenderingAttachmentInfo>)stackalloc VkRenderingAttachmentInfo[]
+            ColorAttachments = (stackalloc VkRenderingAttachmentInfo[]
             {
                 new VkRenderingAttachmentInfo
                 {

@@ -98,7 +98,7 @@ namespace ResourceManagement
             SLink? pNode = poHead;
             poHead = poHead.pNext;
             pNode.Detach();
-            return (NodeBase)pNode;
+            return pNode;
         }
 
         /// <summary>

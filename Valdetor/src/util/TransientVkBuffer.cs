@@ -94,6 +94,6 @@ public static class TransientBufferEx
     {
         Buffer = buffer.Buffer,
         Offset = (ByteSize64)ByteSize.Zero,
-        Range = (ByteSize64)((IFixedAllocator)buffer).GetAlignedSize<T>()
+        Range = (ByteSize64)buffer.GetAlignedSize<T>()
     };
 }

@@ -627,7 +627,7 @@ public class BillboardRenderer(
                 Mem.Fill(
                     counterMapping.MapPtr,
                     counterMapping.Region.Size,
-                    (byte) 0
+                    0
                 );
             }
         }

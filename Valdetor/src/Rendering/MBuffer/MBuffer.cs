@@ -229,7 +229,7 @@ public class MBuffer : IDisposable, IDscSet {
 		};
 
 		var rpInfo = new VkRenderPassCreateInfo2 {
-			AttachmentCount = (int)AttachmentCount,
+			AttachmentCount = AttachmentCount,
 			Attachments = attachments.AsPointer(),
 			SubpassCount = 1,
 			Subpasses = &subpass,
@@ -303,7 +303,7 @@ public class MBuffer : IDisposable, IDscSet {
 			RenderPass = renderPass,
 			Framebuffer = framebuffer.FrameBuffer,
 			RenderArea = new VkRect2D(framebuffer.Extent.Width, framebuffer.Extent.Height),
-			ClearValueCount = (int)AttachmentCount,
+			ClearValueCount = AttachmentCount,
 			ClearValues = clearValues.AsPointer()
 		};
 

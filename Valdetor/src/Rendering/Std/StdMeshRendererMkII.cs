@@ -541,7 +541,7 @@ public class StdMeshRendererMkII
                 VertexInputState = vtxInput,
             });
         // Shadows
-        shRenderShadow.sourceFiles ??= new("Content/Shaders/stdmkII/shadow/stdmkIIsm.vert", (string)null);
+        shRenderShadow.sourceFiles ??= new("Content/Shaders/stdmkII/shadow/stdmkIIsm.vert", null);
         shRenderShadow.shaderStages = Device.CreateShaderStages(shRenderShadow.sourceFiles.Vert);
         shRenderShadow.Pipeline = Device.CreateGraphicsPipeline(
             default(VkPipelineCache),
@@ -763,7 +763,7 @@ public class StdMeshRendererMkII
         // Walks from the end so that RemoveAt does not shift indices that are still to be visited.
         for (var i = instances.Values.Count - 1; i >= 0; i--)
         {
-            if ((int)instances.Values[i].instanceIdx == -1)
+            if (instances.Values[i].instanceIdx == -1)
             {
                 rebindMap[i] = 0;
                 instances.RemoveAt(i);
@@ -1029,7 +1029,7 @@ public class StdMeshRendererMkII
                 drawStats = bfrStats.As<ComputeStats>();
                 // Zeroing the counters lets the next compute pass accumulate from 0 instead of
                 // adding onto the last frame's totals.
-                Mem.Fill((Ptr)(void*)bfrStats.MapPtr, bfrStats.Region.Size, (byte)0);
+                Mem.Fill((Ptr)(void*)bfrStats.MapPtr, bfrStats.Region.Size, 0);
             }
         }
 

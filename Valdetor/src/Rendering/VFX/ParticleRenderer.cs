@@ -106,7 +106,7 @@ public class ParticleRenderer : IDisposable
         region = (region + 1) % Regions;
         // Region r starts at instance r * Capacity, so the span covers exactly Capacity instances
         // and never spills into the next region.
-        var into = new Span<ParticleInstance>((void*)((ParticleInstance*)instancesMap.MapPtr + region * Capacity), Capacity);
+        var into = new Span<ParticleInstance>((ParticleInstance*)instancesMap.MapPtr + region * Capacity, Capacity);
         // When disabled the region still advances, but nothing is drawn.
         drawCount = Enabled ? system.Write(into, eye) : 0;
     }
