@@ -81,7 +81,7 @@ public static class Program
                 autoOpenSandbox = args.Contains("--sandbox"),
                 autoStartLocal = matchSelfTest || args.Contains("--local") || args.Contains("--local-window"),
                 autoStartLocalWindow = args.Contains("--local-window"),
-                autoServerPort = args.Contains("--server") ? port > 0 ? port : 27015 : 0,
+                autoServerPort = args.Contains("--server") ? port > 0 ? port : NetProtocol.DefaultPort : 0,
             };
 
             // The order is the order of the nodes; physics and the simulation come before the
@@ -123,7 +123,7 @@ public static class Program
                     {
                         name = "Client Self Test",
                         address = clientSelfTest,
-                        port = port > 0 ? port : 27015,
+                        port = port > 0 ? port : NetProtocol.DefaultPort,
                         menus = menus,
                         game = game,
                     },

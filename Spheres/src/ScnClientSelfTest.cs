@@ -37,7 +37,7 @@ public class ScnClientSelfTest : SubNode<ScnEnv>
     public ScnLocalGame game = null!;
 
     [NodeValue]
-    public int port = 27015;
+    public int port = NetProtocol.DefaultPort;
 
     [NodeValue]
     public float timeout = 90f;

@@ -35,8 +35,8 @@ public class ChannelWrapper : IChannel
     /// Filter cutoffs start at the open extremes (18000 Hz low-pass, 10 Hz high-pass), which give a
     /// normalized gain of 1.
     /// </summary>
-    private float _lpfValue = 18000f;
-    private float _hpfValue = 10f;
+    private float _lpfValue = MAX_FREQUENCY;
+    private float _hpfValue = MIN_FREQUENCY;
     private bool _paused;
     private bool _pitchDirty = true;
     private bool _pending;

@@ -85,7 +85,7 @@ public sealed class LocalPlayer(int slot, string name, InputDevice device)
     /// The clamp keeps aiming about five degrees short of straight up or down, where the look
     /// direction would stop defining a right axis.
     /// </summary>
-    public float AimPitch => float.Clamp(CameraPitch + RecoilPitch, -1.4835298f, 1.4835298f);
+    public float AimPitch => float.Clamp(CameraPitch + RecoilPitch, -Gameplay.Character.MaxPitch, Gameplay.Character.MaxPitch);
 
     /// <summary>How many pixels an angle spans from the camera, so something can
     /// be put where a ray lands rather than under it.</summary>

@@ -653,7 +653,7 @@ public class GameSimulation : SubNode<ScnEnv> {
         s.Yaw = cmd.AimYaw;
         // Limits pitch to plus or minus about 85 degrees, so the aim never points straight up or
         // straight down.
-        s.Pitch = Math.Clamp(cmd.AimPitch, -1.4835298f, 1.4835298f);
+        s.Pitch = Math.Clamp(cmd.AimPitch, -Character.MaxPitch, Character.MaxPitch);
 
         if (newlyPressed.HasFlag(InputButtons.Jump)) {
             // In water a jump is a kick: a full jump near the surface, a swim stroke when deeper down.

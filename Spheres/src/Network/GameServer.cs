@@ -264,8 +264,8 @@ public sealed class GameServer : IDisposable
     {
         // A Left seat is not counted in the listing.
         string host = seats.FirstOrDefault(s => s.IsLocal)?.Name ?? Environment.MachineName;
-        // The 0 and the 4 are passed as given; 4 matches the seat cap in Greet.
-        announcer?.Set(new LanGameInfo(0, GameVersion.Local, host, Port, seats.Count(s => !s.Left), 4, InMatch));
+        // The 0 is passed as given; MaxPlayers is the seat cap in Greet.
+        announcer?.Set(new LanGameInfo(0, GameVersion.Local, host, Port, seats.Count(s => !s.Left), NetProtocol.MaxPlayers, InMatch));
     }
 
     /// <summary>Accepts, answers, and runs the current round or, for a dedicated server, the
@@ -329,7 +329,7 @@ public sealed class GameServer : IDisposable
                 refusal = GameVersion.Incompatibility(GameVersion.Local, theirs);
                 if (refusal is null)
                     refusal = InMatch ? "A match is under way: wait for it to finish."
-                        : seats.Count >= 4 ? "The game is full (4 players)."
+                        : seats.Count >= NetProtocol.MaxPlayers ? "The game is full (4 players)."
                         : null;
             }
 

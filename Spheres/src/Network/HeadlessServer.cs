@@ -36,7 +36,7 @@ public static class HeadlessServer
         StartLogging();
 
         // A missing, non-numeric or non-positive port falls back to 27015.
-        int port = int.TryParse(Program.ArgValue(args, "--port"), out int p) && p > 0 ? p : 27015;
+        int port = int.TryParse(Program.ArgValue(args, "--port"), out int p) && p > 0 ? p : NetProtocol.DefaultPort;
         // Parsed invariantly, so "30.5" means 30.5 seconds in every locale; a missing or bad value
         // is 0, which turns off idle exit.
         float idleExit = float.TryParse(Program.ArgValue(args, "--idle-exit"),

@@ -150,7 +150,7 @@ public static class NetProtocol
 
 		var yaw = r.ReadSingle();
 		// 1.4835298 radians is 85°, keeping aim short of straight up or down.
-		var pitch = System.Math.Clamp(r.ReadSingle(), -1.4835298f, 1.4835298f);
+		var pitch = System.Math.Clamp(r.ReadSingle(), -Character.MaxPitch, Character.MaxPitch);
 		var buttons = (InputButtons)r.ReadByte();
 		var picked = r.ReadByte();
 

@@ -81,7 +81,7 @@ public abstract class GameSession
 /// <summary>A session whose seats come from a networked lobby.</summary>
 public abstract class NetworkSession : GameSession
 {
-    public override int MaxPlayers => 4;
+    public override int MaxPlayers => NetProtocol.MaxPlayers;
     public bool InMatch => Status == SessionStatus.InMatch;
 
     protected void ShowSeats(IReadOnlyList<LobbySeat> seats, int mine)
