@@ -42,8 +42,7 @@ public class Mod : ILibraryData, IListable
     public static Mod MakeUsing(string manifestPath)
     {
         Mod content = To<Mod>(File.ReadAllText(manifestPath));
-        string identifier = ModLoader.GetModName(manifestPath);
-        content.Id = identifier;
+        content.Id = ModLoader.GetModName(manifestPath);
         content.DirectoryPath = Path.GetDirectoryName(manifestPath) ?? "";
         content.DirectoryPath = Filepath.CorrectSeparators(content.DirectoryPath);
         // Hash depends on Id, so it must be computed after Id is assigned above.

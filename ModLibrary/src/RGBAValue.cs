@@ -52,20 +52,17 @@ public class RGBAValue : IModValue
     /// </summary>
     public virtual void OnDataLoad(Mod mod)
     {
-        float4 color = new float4(R, G, B, A);
-        Value = color;
+        Value = new float4(R, G, B, A);
     }
 
     public static implicit operator float4(RGBAValue c)
     {
-        Preset value = c.Value;
-        return value;
+        return c.Value;
     }
 
     public static implicit operator byte4(RGBAValue c)
     {
-        Preset value = c.Value;
-        return value;
+        return c.Value;
     }
 
     public bool IsValid()

@@ -40,20 +40,17 @@ public class RGBValue : IModValue
     /// </summary>
     public virtual void OnDataLoad(Mod mod)
     {
-        float3 color = new float3(R, G, B);
-        Value = color;
+        Value = new float3(R, G, B);
     }
 
     public static implicit operator float3(RGBValue c)
     {
-        Preset value = c.Value;
-        return value;
+        return c.Value;
     }
 
     public static implicit operator byte3(RGBValue c)
     {
-        Preset value = c.Value;
-        return value;
+        return c.Value;
     }
 
     public bool IsValid()

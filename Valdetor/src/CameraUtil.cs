@@ -43,8 +43,7 @@ public static class CameraUtil{//Camera debugging to debug distance and scale (n
             float ratio=vpYPixels/fov; // If < 1, fits 1/FOV* of objdiam (if ~= Fov) else FOV/Actual * objDiam
             // Same as the fractional version but without the clamp, so it can be negative when
             // distance is negative.
-            double size = anglewFov * ratio;
-            return size;
+            return anglewFov * ratio;
         }
 }
 }

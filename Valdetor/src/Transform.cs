@@ -169,8 +169,7 @@ public class Transform
         float4x4.Decompose(l2p, out scale, out rot, out pos);
         // Decompose gives scale first; only the rotation is kept and turned into XZY angles in
         // radians.
-        float3 euler = VectorMath.ToXzyRadians(rot);
-        return euler;
+        return VectorMath.ToXzyRadians(rot);
     }
 
     public void SetLocalRotation(float4x4 rotation)

@@ -346,8 +346,7 @@ public class WindowRenderContext : RenderContext
                 usage = heapUsages[memoryTypes[i].HeapIndex];
 
                 Span<ByteSize64> heapBudgets = budgetProps.HeapBudget.AsSpan();
-                Span<VkMemoryType> memoryTypes2 = memProps.MemoryProperties.MemoryTypes.AsSpan();
-                budget = heapBudgets[memoryTypes2[i].HeapIndex];
+                budget = heapBudgets[memoryTypes[i].HeapIndex];
 
                 // The first matching type decides the heap; later types on other heaps are
                 // ignored.

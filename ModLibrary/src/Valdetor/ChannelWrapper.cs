@@ -420,8 +420,7 @@ public class ChannelWrapper : IChannel
             var distanceRollOffHighFrequency = float.Lerp(MAX_FREQUENCY, DISTANCE_ROLL_OFF_HIGH_FREQUENCY, float.Clamp(dist / ROLL_OFF_DISTANCE, 0f, 1f));
             var distanceRollOffLowFrequency = float.Lerp(MIN_FREQUENCY, DISTANCE_ROLL_OFF_LOW_FREQUENCY, float.Clamp(dist / ROLL_OFF_DISTANCE, 0f, 1f));
             atmosphereRollOff = float.Min(distanceRollOffHighFrequency, atmosphereRollOff);
-            var distanceRollOff = distanceRollOffLowFrequency;
-            HpfValue = Math.Max(distanceRollOff, HpfValue);
+            HpfValue = Math.Max(distanceRollOffLowFrequency, HpfValue);
         }
 
         LpfValue = Math.Min(atmosphereRollOff, LpfValue);

@@ -24,8 +24,7 @@ public class ModelReference : AssetReference<ModelAsset>
         if (!IsValid()) return null;
 
         // An alias's asset takes precedence over the directly referenced asset.
-        Model model = this.Alias?.Asset?.Model ?? Asset?.Model;
-        return model;
+        return this.Alias?.Asset?.Model ?? Asset?.Model;
     }
 
     public ModelAppearanceValue GetAppearanceValue()

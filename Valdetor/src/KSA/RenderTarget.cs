@@ -202,8 +202,7 @@ namespace KSA
                 Dependencies = subpassDependencyPtr
             };
             // Each call creates a new render pass, and the caller owns the result.
-            VkRenderPass vkRenderPass = this.Device.CreateRenderPass(ref pCreateInfo, null);
-            return vkRenderPass;
+            return this.Device.CreateRenderPass(ref pCreateInfo, null);
         }
     }
 }

@@ -88,8 +88,7 @@ public class GltfAnimationLoading(GltfLoader _loader)
             sw.Start();
             AnimationCompression.Compress(anim, compressionInfo.tolerance);
             sw.Stop();
-            TextWriter errWriter = Console.Out;
-            errWriter.WriteLine($"{anim.name} compressed in {sw.Elapsed.TotalMilliseconds}ms.");
+            Console.Out.WriteLine($"{anim.name} compressed in {sw.Elapsed.TotalMilliseconds}ms.");
         }
 
         return anim;

@@ -35,8 +35,7 @@ public static class OwnedModifiers
 		
 		// Counts raw picks with no StackLimit cap, so the result can go above the limit. A null
 		// list counts as zero.
-		int stacks = (pickedIds ?? Array.Empty<string>()).Count(id => id == modifierId);
-		return stacks;
+		return (pickedIds ?? Array.Empty<string>()).Count(id => id == modifierId);
 	}
 }
 
