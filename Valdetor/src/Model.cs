@@ -96,12 +96,12 @@ namespace Valdetor
             instance.nodes.Foreach(kvp =>
             {
                 var (path, n) = kvp;
-                var citation = srcModel.nodes[path];
+                var nSrc = srcModel.nodes[path];
                 // Source nodes without a Node parent hang directly under the new model's root
                 // transform.
-                if (citation.parent != null)
+                if (nSrc.parent != null)
                 {
-                    var ppath = citation.parent.GetTrfPath();
+                    var ppath = nSrc.parent.GetTrfPath();
                     // Throws KeyNotFoundException if the source parent's path is not a key of
                     // srcModel.nodes.
                     n.SetParent(instance.nodes[ppath]);
@@ -113,7 +113,7 @@ namespace Valdetor
 
                 // Local-to-parent is copied after parenting so the node sits at the same offset
                 // under its new parent.
-                n.SetL2P(citation.l2p);
+                n.SetL2P(nSrc.l2p);
             });
 
             instance.appearance = appearance ?? srcModel.appearance;

@@ -228,8 +228,8 @@ public static class MathEx
                 sum += power4 * diff * diff;
             }
 
-            double eggQuotient = Math.PI / (a + b);
-            return ((an + 3 * bn) / (4 * z * (an + bn)) - sum / (z * (y - z))) * eggQuotient * 3.0;
+            double piOverTwoAgm = Math.PI / (a + b);
+            return ((an + 3 * bn) / (4 * z * (an + bn)) - sum / (z * (y - z))) * piOverTwoAgm * 3.0;
         }
         else
         {
@@ -510,9 +510,9 @@ public static class MathEx
                     sum += power4 * diff * diff;
                 }
 
-                double eggquotient = Math.PI / (a + b);
+                double piOverTwoAgm = Math.PI / (a + b);
                 double avec = half * (an + bn);
-                return (avec * avec - sum) * eggquotient * half;
+                return (avec * avec - sum) * piOverTwoAgm * half;
             }
         }
 
@@ -823,18 +823,18 @@ public static class MathEx
         double sd = Math.Cos(phi);
         double cf = sd * sd;
         double s2 = s * s;
-        double temp1 = 1 - k * k * s2;
-        double temp2 = 1;
-        double temp3;
+        double y = 1 - k * k * s2;
+        double z = 1;
+        double p;
         // For n·sin²φ ≥ 0.5, the value 1 - n·sin²φ is rebuilt as cos²φ + (1 - n)·sin²φ. This uses
         // the separately supplied oneMinusN, which avoids cancellation near the pole.
         if (n * s2 < 0.5)
-            temp3 = 1 - n * s2;
+            p = 1 - n * s2;
         else
-            temp3 = cf + oneMinusN * s2;
+            p = cf + oneMinusN * s2;
         // This is Π = sinφ·[RF(cos²φ, 1 - k²sin²φ, 1) + n·sin²φ·RJ(…, 1 - n·sin²φ)/3].
-        theResult = s * (EllipRf(cf, temp1, temp2)
-                         + n * s2 * EllipRj(cf, temp1, temp2, temp3) / 3);
+        theResult = s * (EllipRf(cf, y, z)
+                         + n * s2 * EllipRj(cf, y, z, p) / 3);
         return theResult;
     }
 

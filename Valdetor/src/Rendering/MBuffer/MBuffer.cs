@@ -363,13 +363,13 @@ public class MBuffer : IDisposable, IDscSet {
 
 	private void OnImGui() {
 		if (!built) return;
-		ImString gibberish = new(3, 3);
-		gibberish.AppendFormatted(framebuffer.Extent.Width);
-		gibberish.AppendLiteral("x"u8);
-		gibberish.AppendFormatted(framebuffer.Extent.Height);
-		gibberish.AppendLiteral(", "u8);
-		gibberish.AppendFormatted(SampleCount);
-		ImGui.Text(gibberish);
+		ImString sizeText = new(3, 3);
+		sizeText.AppendFormatted(framebuffer.Extent.Width);
+		sizeText.AppendLiteral("x"u8);
+		sizeText.AppendFormatted(framebuffer.Extent.Height);
+		sizeText.AppendLiteral(", "u8);
+		sizeText.AppendFormatted(SampleCount);
+		ImGui.Text(sizeText);
 		if(ImGui.BeginCombo("Layer display"u8, layerNames[iDisplayLayer])) {
 			for (var i = 0; i < layerNames.Length; i++) {
 				if (ImGui.Selectable(layerNames[i], i == iDisplayLayer)) {

@@ -253,7 +253,7 @@ namespace Valdetor.Rendering.Std
 
             int nverts = 0;
             int nindices = 0;
-            ulong uppd = 0;
+            ulong newestUpdate = 0;
 
             foreach (SkinnedMesh skinnedMesh in model.skinnedMeshes)
             {
@@ -269,11 +269,11 @@ namespace Valdetor.Rendering.Std
                 iIndx += skinnedMesh.mesh.nindices;
 
                 // The model's update stamp is the newest stamp among its meshes.
-                uppd = Math.Max(uppd, skinnedMesh.mesh.fUpdated);
+                newestUpdate = Math.Max(newestUpdate, skinnedMesh.mesh.fUpdated);
             }
 
             var iModel = models[model];
-            iModel.fUpdated = uppd;
+            iModel.fUpdated = newestUpdate;
             iModel.smData = new SkinnedModelData
             {
                 i0 = iHead,

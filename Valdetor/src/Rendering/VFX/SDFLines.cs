@@ -189,8 +189,8 @@ public partial class SdfLines(DeviceEx device, DescriptorSetLayoutEx dslCamera) 
         // Transform point from world space to local space.
         if (w2f != null)
         {
-            float3 airetPosLocal = w2f.Value.MultiplyPoint(pt.xyzw0.XYZ);
-            pt.xyzw0 = new float4(airetPosLocal, pt.xyzw0.W);
+            float3 localPos = w2f.Value.MultiplyPoint(pt.xyzw0.XYZ);
+            pt.xyzw0 = new float4(localPos, pt.xyzw0.W);
         }
         // Every lone point takes a one-slot spline of its own, so concurrent callers never share a
         // write position.
