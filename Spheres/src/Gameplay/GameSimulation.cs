@@ -1086,12 +1086,12 @@ public class GameSimulation : SubNode<ScnEnv> {
                 // The streak power fixed at launch is multiplied by the long-shot bonus for the
                 // distance flown; the product also goes into the impact hooks as the damage
                 // factor.
-                var range = p.Power * DistancePowerOf(shooterCharacter, p.Travelled);
-                var damage = p.Damage * range;
+                var power = p.Power * DistancePowerOf(shooterCharacter, p.Travelled);
+                var damage = p.Damage * power;
 
-                var target2 = GetCharacter(owner);
-                var critical = target2 != null &&
-                               hit.Point.Y - target2.State.Position.Y >= target2.Definition.HeadHeight;
+                var targetCharacter = GetCharacter(owner);
+                var critical = targetCharacter != null &&
+                               hit.Point.Y - targetCharacter.State.Position.Y >= targetCharacter.Definition.HeadHeight;
 
                 if (critical) {
                     damage *= p.CritMultiplier;
@@ -1108,7 +1108,7 @@ public class GameSimulation : SubNode<ScnEnv> {
                 // Here rather than in the expiry path: a bullet that expires was never a hit.
                 if (shooterCharacter is not null) {
                     var impact = new ProjectileImpact(p.Id, owner, hit.Point, hit.Normal, damage,
-                        p.Generation, false, range);
+                        p.Generation, false, power);
                     RunHooks(shooterCharacter, (b, ctx) => b.OnProjectileImpact(ctx, impact));
                 }
 

@@ -48,9 +48,9 @@ public sealed class LocalSession : GameSession
             return "Each player needs their own device.";
 
         // Checked after the device rules so a shared device is reported before a disconnected one.
-        LobbySlot cable = players.FirstOrDefault(s => !PlayerInput.IsConnected(s.Device));
-        if (cable != null)
-            return $"{cable.PlayerName}'s gamepad isn't connected.";
+        LobbySlot unplugged = players.FirstOrDefault(s => !PlayerInput.IsConnected(s.Device));
+        if (unplugged != null)
+            return $"{unplugged.PlayerName}'s gamepad isn't connected.";
 
         // Readiness is checked last, so the message names a device problem first even when nobody
         // is ready.
