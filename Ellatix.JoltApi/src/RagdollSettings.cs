@@ -157,10 +157,10 @@ public readonly struct RagdollSettings : IDisposable, IInteropHandle<RagdollSett
     /// <exception cref="ArgumentOutOfRangeException">Expected an index below the number of bodies.</exception>
     public int GetConstraintIndexForBodyIndex(int bodyIndex)
     {
-        var result = Jolt.PInvoke.RagdollSettings_GetConstraintIndexForBodyIndex(this, bodyIndex, out var error);
+        var result = Jolt.PInvoke.RagdollSettings_GetConstraintIndexForBodyIndex(this, bodyIndex, out var inRange);
         // Here the error flag is inverted compared with other calls: 0 means failure (index out of
         // range) and any nonzero value means the result is valid.
-        if (error == 0)
+        if (inRange == 0)
         {
             throw new ArgumentOutOfRangeException(nameof(bodyIndex), bodyIndex, "Expected an index below the number of bodies.");
         }
@@ -197,9 +197,9 @@ public readonly struct RagdollSettings : IDisposable, IInteropHandle<RagdollSett
     /// <exception cref="ArgumentOutOfRangeException">Expected an index below the number of constraints.</exception>
     public int2 GetBodyIndicesForConstraintIndex(int constraintIndex)
     {
-        var result = Jolt.PInvoke.RagdollSettings_GetBodyIndicesForConstraintIndex(this, constraintIndex, out var error);
+        var result = Jolt.PInvoke.RagdollSettings_GetBodyIndicesForConstraintIndex(this, constraintIndex, out var inRange);
         // A zero flag signals an out-of-range index; nonzero means success.
-        if (error == 0)
+        if (inRange == 0)
         {
             throw new ArgumentOutOfRangeException(nameof(constraintIndex), constraintIndex, "Expected an index below the number of constraints.");
         }

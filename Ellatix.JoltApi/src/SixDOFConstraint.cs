@@ -96,9 +96,9 @@ public readonly partial struct SixDOFConstraint : IDisposable, IInteropHandle<Si
         // The native call reports axis validity through the out flag rather than failing, so zero
         // means the axis was not a valid index and the returned value is not meaningful; the flag
         // is checked before the result is handed back.
-        var result = Jolt.PInvoke.SixDOFConstraint_GetLimitsMin(this, axis, out var invalidAxis);
+        var result = Jolt.PInvoke.SixDOFConstraint_GetLimitsMin(this, axis, out var inRange);
 
-        if (invalidAxis == 0)
+        if (inRange == 0)
         {
             throw new ArgumentOutOfRangeException(nameof(axis), axis, "Expected an index below the number of axes.");
         }
@@ -108,9 +108,9 @@ public readonly partial struct SixDOFConstraint : IDisposable, IInteropHandle<Si
 
     public float GetLimitsMax(SixDOFConstraintSettings.Axis axis)
     {
-        var result = Jolt.PInvoke.SixDOFConstraint_GetLimitsMax(this, axis, out var invalidAxis);
+        var result = Jolt.PInvoke.SixDOFConstraint_GetLimitsMax(this, axis, out var inRange);
 
-        if (invalidAxis == 0)
+        if (inRange == 0)
         {
             throw new ArgumentOutOfRangeException(nameof(axis), axis, "Expected an index below the number of axes.");
         }
@@ -142,9 +142,9 @@ public readonly partial struct SixDOFConstraint : IDisposable, IInteropHandle<Si
     {
         // The native result is converted to bool only after the axis has been confirmed valid,
         // since an invalid axis leaves the result undefined.
-        var result = Jolt.PInvoke.SixDOFConstraint_IsFixedAxis(this, axis, out var invalidAxis);
+        var result = Jolt.PInvoke.SixDOFConstraint_IsFixedAxis(this, axis, out var inRange);
 
-        if (invalidAxis == 0)
+        if (inRange == 0)
         {
             throw new ArgumentOutOfRangeException(nameof(axis), axis, "Expected an index below the number of axes.");
         }
@@ -154,9 +154,9 @@ public readonly partial struct SixDOFConstraint : IDisposable, IInteropHandle<Si
 
     public bool IsFreeAxis(SixDOFConstraintSettings.Axis axis)
     {
-        var result = Jolt.PInvoke.SixDOFConstraint_IsFreeAxis(this, axis, out var invalidAxis);
+        var result = Jolt.PInvoke.SixDOFConstraint_IsFreeAxis(this, axis, out var inRange);
 
-        if (invalidAxis == 0)
+        if (inRange == 0)
         {
             throw new ArgumentOutOfRangeException(nameof(axis), axis, "Expected an index below the number of axes.");
         }
@@ -168,9 +168,9 @@ public readonly partial struct SixDOFConstraint : IDisposable, IInteropHandle<Si
     {
         // Only translation axes carry limit springs, so an axis of RotationX or above is rejected
         // here even though it is a valid member of Axis.
-        var result = Jolt.PInvoke.SixDOFConstraint_GetLimitsSpringSettings(this, axis, out var invalidAxis);
+        var result = Jolt.PInvoke.SixDOFConstraint_GetLimitsSpringSettings(this, axis, out var inRange);
 
-        if (invalidAxis == 0)
+        if (inRange == 0)
         {
             throw new ArgumentOutOfRangeException(nameof(axis), axis,
                 "Expected an index below the number of translation axes.");
@@ -183,9 +183,9 @@ public readonly partial struct SixDOFConstraint : IDisposable, IInteropHandle<Si
     {
         // The setter is applied natively before the flag is read; when the flag is zero nothing
         // useful was stored and the exception is the only signal to the caller.
-        Jolt.PInvoke.SixDOFConstraint_SetLimitsSpringSettings(this, axis, limitsSpringSettings, out var invalidAxis);
+        Jolt.PInvoke.SixDOFConstraint_SetLimitsSpringSettings(this, axis, limitsSpringSettings, out var inRange);
 
-        if (invalidAxis == 0)
+        if (inRange == 0)
         {
             throw new ArgumentOutOfRangeException(nameof(axis), axis,
                 "Expected an index below the number of translation axes.");
@@ -198,9 +198,9 @@ public readonly partial struct SixDOFConstraint : IDisposable, IInteropHandle<Si
     /// </summary>
     public void SetMaxFriction(SixDOFConstraintSettings.Axis axis, float friction)
     {
-        Jolt.PInvoke.SixDOFConstraint_SetMaxFriction(this, axis, friction, out var invalidAxis);
+        Jolt.PInvoke.SixDOFConstraint_SetMaxFriction(this, axis, friction, out var inRange);
 
-        if (invalidAxis == 0)
+        if (inRange == 0)
         {
             throw new ArgumentOutOfRangeException(nameof(axis), axis, "Expected an index below the number of axes.");
         }
@@ -208,9 +208,9 @@ public readonly partial struct SixDOFConstraint : IDisposable, IInteropHandle<Si
 
     public float GetMaxFriction(SixDOFConstraintSettings.Axis axis)
     {
-        var result = Jolt.PInvoke.SixDOFConstraint_GetMaxFriction(this, axis, out var invalidAxis);
+        var result = Jolt.PInvoke.SixDOFConstraint_GetMaxFriction(this, axis, out var inRange);
 
-        if (invalidAxis == 0)
+        if (inRange == 0)
         {
             throw new ArgumentOutOfRangeException(nameof(axis), axis, "Expected an index below the number of axes.");
         }
@@ -225,9 +225,9 @@ public readonly partial struct SixDOFConstraint : IDisposable, IInteropHandle<Si
 
     public MotorSettings GetMotorSettings(SixDOFConstraintSettings.Axis axis)
     {
-        var result = Jolt.PInvoke.SixDOFConstraint_GetMotorSettings(this, axis, out var invalidAxis);
+        var result = Jolt.PInvoke.SixDOFConstraint_GetMotorSettings(this, axis, out var inRange);
 
-        if (invalidAxis == 0)
+        if (inRange == 0)
         {
             throw new ArgumentOutOfRangeException(nameof(axis), axis, "Expected an index below the number of axes.");
         }
@@ -241,9 +241,9 @@ public readonly partial struct SixDOFConstraint : IDisposable, IInteropHandle<Si
     /// </summary>
     public void SetMotorState(SixDOFConstraintSettings.Axis axis, MotorState state)
     {
-        Jolt.PInvoke.SixDOFConstraint_SetMotorState(this, axis, state, out var invalidAxis);
+        Jolt.PInvoke.SixDOFConstraint_SetMotorState(this, axis, state, out var inRange);
 
-        if (invalidAxis == 0)
+        if (inRange == 0)
         {
             throw new ArgumentOutOfRangeException(nameof(axis), axis, "Expected an index below the number of axes.");
         }
@@ -251,9 +251,9 @@ public readonly partial struct SixDOFConstraint : IDisposable, IInteropHandle<Si
 
     public MotorState GetMotorState(SixDOFConstraintSettings.Axis axis)
     {
-        var result = Jolt.PInvoke.SixDOFConstraint_GetMotorState(this, axis, out var invalidAxis);
+        var result = Jolt.PInvoke.SixDOFConstraint_GetMotorState(this, axis, out var inRange);
 
-        if (invalidAxis == 0)
+        if (inRange == 0)
         {
             throw new ArgumentOutOfRangeException(nameof(axis), axis, "Expected an index below the number of axes.");
         }

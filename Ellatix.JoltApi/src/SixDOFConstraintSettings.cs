@@ -65,9 +65,9 @@ public readonly partial struct SixDOFConstraintSettings : IDisposable, IInteropH
     {
         // The out flag is zero when the axis index is not below the number of axes, and the
         // exception follows the native call.
-        Jolt.PInvoke.SixDOFConstraintSettings_MakeFreeAxis(this, axis, out var indexAboveNumOfAxes);
+        Jolt.PInvoke.SixDOFConstraintSettings_MakeFreeAxis(this, axis, out var inRange);
 
-        if (indexAboveNumOfAxes == 0)
+        if (inRange == 0)
         {
             throw new ArgumentOutOfRangeException(nameof(axis), axis, "Expected an index below the number of axes.");
         }
@@ -75,9 +75,9 @@ public readonly partial struct SixDOFConstraintSettings : IDisposable, IInteropH
 
     public bool IsFreeAxis(Axis axis)
     {
-        var result = Jolt.PInvoke.SixDOFConstraintSettings_IsFreeAxis(this, axis, out var invalidAxis);
+        var result = Jolt.PInvoke.SixDOFConstraintSettings_IsFreeAxis(this, axis, out var inRange);
 
-        if (invalidAxis == 0)
+        if (inRange == 0)
         {
             throw new ArgumentOutOfRangeException(nameof(axis), axis, "Expected an index below the number of axes.");
         }
@@ -87,9 +87,9 @@ public readonly partial struct SixDOFConstraintSettings : IDisposable, IInteropH
 
     public void MakeFixedAxis(Axis axis)
     {
-        Jolt.PInvoke.SixDOFConstraintSettings_MakeFixedAxis(this, axis, out var invalidAxis);
+        Jolt.PInvoke.SixDOFConstraintSettings_MakeFixedAxis(this, axis, out var inRange);
 
-        if (invalidAxis == 0)
+        if (inRange == 0)
         {
             throw new ArgumentOutOfRangeException(nameof(axis), axis, "Expected an index below the number of axes.");
         }
@@ -97,9 +97,9 @@ public readonly partial struct SixDOFConstraintSettings : IDisposable, IInteropH
 
     public bool IsFixedAxis(Axis axis)
     {
-        var result = Jolt.PInvoke.SixDOFConstraintSettings_IsFixedAxis(this, axis, out var invalidAxis);
+        var result = Jolt.PInvoke.SixDOFConstraintSettings_IsFixedAxis(this, axis, out var inRange);
 
-        if (invalidAxis == 0)
+        if (inRange == 0)
         {
             throw new ArgumentOutOfRangeException(nameof(axis), axis, "Expected an index below the number of axes.");
         }
@@ -113,9 +113,9 @@ public readonly partial struct SixDOFConstraintSettings : IDisposable, IInteropH
     /// </summary>
     public void SetLimitedAxis(Axis axis, float min, float max)
     {
-        Jolt.PInvoke.SixDOFConstraintSettings_SetLimitedAxis(this, axis, min, max, out var invalidAxis);
+        Jolt.PInvoke.SixDOFConstraintSettings_SetLimitedAxis(this, axis, min, max, out var inRange);
 
-        if (invalidAxis == 0)
+        if (inRange == 0)
         {
             throw new ArgumentOutOfRangeException(nameof(axis), axis, "Expected an index below the number of axes.");
         }

@@ -30,12 +30,12 @@ public readonly struct VehicleCollisionTester : IDisposable, IInteropHandle<Vehi
     /// </summary>
     public bool Collide(PhysicsSystem physicsSystem, VehicleConstraint vehicleConstraint, uint wheelIndex, float3 origin, float3 direction, uint vehicleBodyID, out Body body, out uint subShapeID, out float3 contactPosition, out float3 contactNormal, out float suspensionLength)
     {
-        // The native call reports its wheel index check through outOfRange. The out parameters are
+        // The native call reports its wheel index check through inRange. The out parameters are
         // written before that check is read.
-        bool result = PInvoke.VehicleCollisionTester_Collide(this, physicsSystem, vehicleConstraint, wheelIndex, origin, direction, vehicleBodyID, out body, out subShapeID, out contactPosition, out contactNormal, out suspensionLength, out uint outOfRange);
-        // A value of 0 in outOfRange turns into an exception, so the bool result is returned only
+        bool result = PInvoke.VehicleCollisionTester_Collide(this, physicsSystem, vehicleConstraint, wheelIndex, origin, direction, vehicleBodyID, out body, out subShapeID, out contactPosition, out contactNormal, out suspensionLength, out uint inRange);
+        // A value of 0 in inRange turns into an exception, so the bool result is returned only
         // when the flag is nonzero.
-        if (outOfRange == 0)
+        if (inRange == 0)
         {
             throw new ArgumentOutOfRangeException(nameof(wheelIndex), wheelIndex, "Expected an index below the number of wheels.");
         }
@@ -49,8 +49,8 @@ public readonly struct VehicleCollisionTester : IDisposable, IInteropHandle<Vehi
     public void PredictContactProperties(PhysicsSystem physicsSystem, VehicleConstraint vehicleConstraint, uint wheelIndex, float3 origin, float3 direction, uint vehicleBodyID, ref Body body, ref uint subShapeID, ref float3 contactPosition, ref float3 contactNormal, ref float suspensionLength)
     {
         // The wheel index check works the same as in Collide, but there is no result to return.
-        PInvoke.VehicleCollisionTester_PredictContactProperties(this, physicsSystem, vehicleConstraint, wheelIndex, origin, direction, vehicleBodyID, ref body, ref subShapeID, ref contactPosition, ref contactNormal, ref suspensionLength, out uint outOfRange);
-        if (outOfRange == 0)
+        PInvoke.VehicleCollisionTester_PredictContactProperties(this, physicsSystem, vehicleConstraint, wheelIndex, origin, direction, vehicleBodyID, ref body, ref subShapeID, ref contactPosition, ref contactNormal, ref suspensionLength, out uint inRange);
+        if (inRange == 0)
         {
             throw new ArgumentOutOfRangeException(nameof(wheelIndex), wheelIndex, "Expected an index below the number of wheels.");
         }
