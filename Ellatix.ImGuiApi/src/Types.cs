@@ -623,12 +623,12 @@ namespace Ellatix.ImGuiApi
             {
                 var hashCode = new HashCode();
                 hashCode.AddBytes(bytes);
-                var hashThingy = hashCode.ToHashCode();
+                var hash = hashCode.ToHashCode();
 
-                if (!_utf8ToString.TryGetValue(hashThingy, out var result))
+                if (!_utf8ToString.TryGetValue(hash, out var result))
                 {
                     result = Utf8.GetString(bytes);
-                    _utf8ToString.Add(hashThingy, result);
+                    _utf8ToString.Add(hash, result);
                 }
                 else if (!Matches(result, bytes))
                 {
