@@ -42,7 +42,7 @@ public sealed unsafe partial class NativeList : INativeList
             if ((ulong)value > (ulong)Capacity)
                 GrowInternal(value);
             if ((ulong)value > (ulong)Size)
-                Mem.Fill(Ptr.Offset(Size), value - Size, (byte)0);
+                Mem.Fill(Ptr.Offset(Size), value - Size, 0);
 
             _byteSize = value;
         }
@@ -145,7 +145,7 @@ public sealed unsafe partial class NativeList : INativeList
         {
             _byteCapacity = ByteSize.Of(initialData.Length);
             _byteSize = ByteSize.Of(initialData.Length);
-            Ptr = (Ptr)(void*)Mem.AllocAndCopy(initialData).AsPointer();
+            Ptr = (Ptr)Mem.AllocAndCopy(initialData).AsPointer();
         }
     }
 

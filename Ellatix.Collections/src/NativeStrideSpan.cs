@@ -52,10 +52,10 @@ public readonly ref struct NativeStrideSpan(Ptr inData, ElementCount inLength, B
     /// The span must stay pinned while the view is used, because only its address is kept.
     /// </summary>
     public static unsafe NativeStrideSpan FromSpan<T>([Fixed] ReadOnlySpan<T> span) where T : unmanaged =>
-        new((Ptr)(void*)span.AsPointer(), (ElementCount)span.Length, ByteSize.Of<T>());
+        new((Ptr)span.AsPointer(), (ElementCount)span.Length, ByteSize.Of<T>());
     
     public static unsafe NativeStrideSpan FromSpan<T>([Fixed] Span<T> span) where T : unmanaged =>
-        new((Ptr)(void*)span.AsPointer(), (ElementCount)span.Length, ByteSize.Of<T>());
+        new((Ptr)span.AsPointer(), (ElementCount)span.Length, ByteSize.Of<T>());
 
     /// <summary>
     /// The end is exclusive.

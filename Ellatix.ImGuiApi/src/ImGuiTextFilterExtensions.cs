@@ -8,7 +8,7 @@ public static unsafe class ImGuiTextFilterExtensions
 	/// <summary>
 	/// Helper calling InputText+Build
 	/// </summary>
-	public static bool Draw(this ref ImGuiTextFilter target, [System.ComponentModel.DefaultValue((string)"Filter (inc,-exc)")] ImString label = default, float width = 0.0f)
+	public static bool Draw(this ref ImGuiTextFilter target, [System.ComponentModel.DefaultValue("Filter (inc,-exc)")] ImString label = default, float width = 0.0f)
 	{
 		// An unset label is swapped for the default here, because an attribute default cannot hold
 		// a UTF-8 literal.

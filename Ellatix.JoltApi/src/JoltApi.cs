@@ -453,7 +453,7 @@ public readonly partial struct PhysicsMaterial : global::System.IDisposable, glo
                 // A zero return from the native save is treated as failure, so an object stream
                 // can never report zero bytes written; a buffer too small for the output ends here
                 // as a JoltException instead of a truncated count.
-                if ((nint)result == 0)
+                if (result == 0)
                     throw JoltException.FromLastError();
                 return (ByteSize)result;
             }
@@ -850,7 +850,7 @@ public readonly partial struct PhysicsScene : global::System.IDisposable, global
                     throw new ArgumentOutOfRangeException(nameof(streamType), streamType, "Not an object stream format.");
                 var result =
                     PInvoke.PhysicsScene_SaveObjectStream(this, bufferPtr, (nuint)buffer.Length, streamType);
-                if ((nint)result == 0)
+                if (result == 0)
                     throw JoltException.FromLastError();
                 return (ByteSize)result;
             }

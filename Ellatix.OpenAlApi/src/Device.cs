@@ -262,7 +262,7 @@ public sealed class Device : IDisposable, INullable
       {
          long time = 0;
          // One 64-bit value is written, and the result stays 0 if the native call writes nothing.
-         Alc.PInvoke.GetInteger64vSOFT(CheckedHandle, (int)AlcInteger64.DeviceClock, 1, &time);
+         Alc.PInvoke.GetInteger64vSOFT(CheckedHandle, AlcInteger64.DeviceClock, 1, &time);
          return time;
       }
    }
@@ -275,7 +275,7 @@ public sealed class Device : IDisposable, INullable
       get
       {
          long latency = 0;
-         Alc.PInvoke.GetInteger64vSOFT(CheckedHandle, (int)AlcInteger64.DeviceLatency, 1, &latency);
+         Alc.PInvoke.GetInteger64vSOFT(CheckedHandle, AlcInteger64.DeviceLatency, 1, &latency);
          return latency;
       }
    }
@@ -290,7 +290,7 @@ public sealed class Device : IDisposable, INullable
          long* values = stackalloc long[2];
          // A single query returns clock and latency sampled together, so the two values are
          // consistent with each other.
-         Alc.PInvoke.GetInteger64vSOFT(CheckedHandle, (int)AlcInteger64.DeviceClockLatency, 2, values);
+         Alc.PInvoke.GetInteger64vSOFT(CheckedHandle, AlcInteger64.DeviceClockLatency, 2, values);
          return new AlcClockLatency(values[0], values[1]);
       }
    }
@@ -316,7 +316,7 @@ public sealed class Device : IDisposable, INullable
             string[] specifiers = new string[count];
             for (int i = 0; i < count; i++)
             {
-               byte* ptr = Alc.PInvoke.GetStringiSOFT(Handle, (int)AlcString.Hrtf, i);
+               byte* ptr = Alc.PInvoke.GetStringiSOFT(Handle, AlcString.Hrtf, i);
                specifiers[i] = StringUtils.Utf8ToString(ptr) ?? string.Empty;
             }
             _hrtfSpecifiers = Array.AsReadOnly(specifiers);

@@ -35,7 +35,7 @@ public class Atlas2DPartitioner : IRecycleImageViewPartitioner, ISize2D
     {
         BackingPartition = backingPartition;
 
-        AtlasSize = (int) backingPartition.Image.Extent.Width;
+        AtlasSize = backingPartition.Image.Extent.Width;
         RemainingSpace = AtlasSize;
     }
 
@@ -141,7 +141,7 @@ public class Atlas2DPartitioner : IRecycleImageViewPartitioner, ISize2D
     {
         BackingPartition = info;
 
-        AtlasSize = (int) info.Image.Extent.Width;
+        AtlasSize = info.Image.Extent.Width;
         RemainingSpace = AtlasSize;
 
         // Every slot handed out earlier counts as free after this; no row survives.

@@ -232,7 +232,7 @@ public class VertexInput
         {
             // Example: float4x4 has Num 4 and a row stride of 16 bytes, so with None it takes 4 ×
             // 16 = 64 bytes.
-            return GetBehaviourStride(mode) * (int)Num;
+            return GetBehaviourStride(mode) * Num;
         }
 
         /// <summary>

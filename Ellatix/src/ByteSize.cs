@@ -121,7 +121,7 @@ public readonly record struct ElementCount : IEquatable<ElementCount>
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public static ElementCount Of(byte numElements)
-        => (int)numElements;
+        => numElements;
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public static ElementCount Of(int numElements)
@@ -228,7 +228,7 @@ public readonly record struct ByteSize(nuint Value)
         => byteSize.Bytes;
 
     public static explicit operator float(ByteSize byteSize)
-        => (float)byteSize.Bytes;
+        => byteSize.Bytes;
 
     public static explicit operator double(ByteSize byteSize)
         => byteSize.Bytes;

@@ -23,7 +23,7 @@ public sealed unsafe class GliTexture(GliApi.Gli.Texture texture) : ITexture, ID
     {
         int faces = (int)Texture.Faces;
         byte* image = Texture.ImageData(level, layer / faces, layer % faces);
-        return ((ByteSize)(long)(image - Texture.Data), (ByteSize)Texture.ImageSize(level));
+        return ((ByteSize)(image - Texture.Data), (ByteSize)Texture.ImageSize(level));
     }
 
     public void Dispose() => Texture.Dispose();

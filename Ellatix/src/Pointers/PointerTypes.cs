@@ -111,10 +111,10 @@ namespace Ellatix.Pointers
 
         [return: Fixed]
         public Span<TValueType> AsSpan(ElementCount length)
-            => new((void*)Pointer, length);
+            => new(Pointer, length);
 
         public Ptr AsPtr()
-            => new((void*)Pointer);
+            => new(Pointer);
 
         public Ptr<TCastType> Cast<TCastType>()
             where TCastType : unmanaged
@@ -139,7 +139,7 @@ namespace Ellatix.Pointers
             => ptr.Pointer;
 
         public static implicit operator void*(Ptr<TValueType> ptr)
-            => (void*)ptr.Pointer;
+            => ptr.Pointer;
 
         /// <summary>
         /// Takes the address of the first element without pinning. The pointer stays valid only
@@ -174,11 +174,11 @@ namespace Ellatix.Pointers
         /// </summary>
         [return: Fixed]
         public Span<Ptr> AsSpan(ElementCount length)
-            => new((void*)Pointer, length);
+            => new(Pointer, length);
 
         public Span<Ptr<T>> AsSpan<T>(ElementCount length)
             where T : unmanaged
-            => new((void*)Pointer, length);
+            => new(Pointer, length);
 
         #region INullable
 
@@ -220,7 +220,7 @@ namespace Ellatix.Pointers
             => address;
 
         public Span<Ptr<TValueType>> AsSpan(ElementCount length)
-            => new((void*)Pointer, length);
+            => new(Pointer, length);
 
         #region INullable
 
