@@ -210,13 +210,7 @@ public class VertexInput
         public ByteSize GetBehaviourStride(Behavior mode)
         {
             // Every mode keeps the type's own size; Normalize and Scale only change the format.
-            if (mode == Behavior.None)
-            {
-                return Stride;
-            }
-
-            // For any mode other than None the step is also the type's own size; a short4 that is
-            // normalized therefore advances the offset by 8 per location.
+            // A short4 that is normalized therefore advances the offset by 8 per location.
             return Stride;
         }
 
