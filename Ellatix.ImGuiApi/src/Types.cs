@@ -443,8 +443,7 @@ namespace Ellatix.ImGuiApi
         public ImString(ReadOnlySpan<byte> value, bool copy)
         {
             // With copy false the ImString only views the caller's memory, which must outlive it.
-            var bytes = copy ? SharedStorage.Append(value) : value;
-            _bytes = bytes;
+            _bytes = copy ? SharedStorage.Append(value) : value;
         }
 
         public ImString(ReadOnlySpan<char> value)

@@ -799,8 +799,7 @@ public partial struct bool4
     // bool4(true, false, true, false) with the invariant culture gives "<True, False, True,
     // False>". Each separator is followed by one space and the whole string is wrapped in angle
     // brackets.
-    string a = $"<{X.ToString()}{numberGroupSeparator} {Y.ToString()}{numberGroupSeparator} {Z.ToString()}{numberGroupSeparator} {W.ToString()}>";
-    return a;
+    return $"<{X.ToString()}{numberGroupSeparator} {Y.ToString()}{numberGroupSeparator} {Z.ToString()}{numberGroupSeparator} {W.ToString()}>";
   }
 
   /// <inheritdoc cref="ISpanFormattable.TryFormat(Span{char}, out int, ReadOnlySpan{char}, IFormatProvider?)"/>

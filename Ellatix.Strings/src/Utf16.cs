@@ -25,8 +25,7 @@ public static class Utf16
 
   public static unsafe ReadOnlySpan<char> GetNullTerminatedSpan(Ptr<char> chars)
   {
-    var span = MemoryMarshal.CreateReadOnlySpanFromNullTerminated((char*)chars);
-    return span;
+    return MemoryMarshal.CreateReadOnlySpanFromNullTerminated((char*)chars);
   }
 
   //

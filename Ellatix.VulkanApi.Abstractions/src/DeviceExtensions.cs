@@ -345,8 +345,7 @@ namespace Ellatix.VulkanApi.Abstractions
             {
                 throw new ArgumentOutOfRangeException(nameof(MapRegion.Size), "The size of the memory region must be greater than zero, or VK.WHOLE_SIZE.");
             }
-            void* mappedData = inDevice.MapMemory(mapInfo.Memory, mapInfo.Region.Offset, mapInfo.Region.Size, mapInfo.Flags);
-            return mappedData;
+            return inDevice.MapMemory(mapInfo.Memory, mapInfo.Region.Offset, mapInfo.Region.Size, mapInfo.Flags);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.AggressiveInlining)]
