@@ -121,13 +121,13 @@ public partial class GlfwBackend : IPlatformBackend, IDisposable
         if (utf16 == null)
             return null;
 
-        int utf8Byte = Utf8.GetByteCount(utf16);
+        int utf8ByteCount = Utf8.GetByteCount(utf16);
 
         // The buffer is one byte longer than the UTF-8 text to hold the terminator ImGui expects.
-        _cachedClipboardText.Count = utf8Byte + 1;
+        _cachedClipboardText.Count = utf8ByteCount + 1;
         Utf8.FromUtf16(utf16, _cachedClipboardText.AsSpan(), out _, out _);
 
-        _cachedClipboardText[utf8Byte] = 0;
+        _cachedClipboardText[utf8ByteCount] = 0;
         
         // The pointer stays valid only until the next call, which resizes and rewrites the same
         // buffer.

@@ -279,15 +279,15 @@ public partial class OpenGlBackend : IRendererBackend, IDisposable
 
         private static GlProgram BuildProgram()
         {
-            var vertexShader = OpenGl.CreateShader(GlShaderType.VertexShader);
+            var shader = OpenGl.CreateShader(GlShaderType.VertexShader);
             // A shader's SetSource returns the handle to use from then on, so the variable is
             // reassigned.
-            vertexShader = vertexShader.SetSource(ShaderSource.Vert);
-            using var vertex = vertexShader.Compile();
+            shader = shader.SetSource(ShaderSource.Vert);
+            using var vertex = shader.Compile();
 
-            vertexShader = OpenGl.CreateShader(GlShaderType.FragmentShader);
-            vertexShader = vertexShader.SetSource(ShaderSource.Frag);
-            using var fragment = vertexShader.Compile();
+            shader = OpenGl.CreateShader(GlShaderType.FragmentShader);
+            shader = shader.SetSource(ShaderSource.Frag);
+            using var fragment = shader.Compile();
 
             var program = OpenGl.CreateProgram();
             Span<GlShader> shaders =
@@ -310,9 +310,9 @@ public partial class OpenGlBackend : IRendererBackend, IDisposable
     {
         public static unsafe int GetIntegerv(GlEnum name)
         {
-            int temp = 0;
-            OpenGl.GetIntegerv(name, new Span<int>(&temp, 1));
-            return temp;
+            int value = 0;
+            OpenGl.GetIntegerv(name, new Span<int>(&value, 1));
+            return value;
         }
     }
     
