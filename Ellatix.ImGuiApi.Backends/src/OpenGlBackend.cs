@@ -109,8 +109,7 @@ public partial class OpenGlBackend : IRendererBackend, IDisposable
             }
         }
 
-        var va = vertexArrayObject;
-        OpenGl.DeleteVertexArrays(new ReadOnlySpan<GlVertexArray>(in va));
+        OpenGl.DeleteVertexArrays(new ReadOnlySpan<GlVertexArray>(in vertexArrayObject));
     }
 
     private void CreateDeviceObjects(out Shader shader, out GlBuffer vertexBuffer, out GlBuffer indexBuffer)
