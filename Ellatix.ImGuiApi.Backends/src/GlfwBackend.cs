@@ -851,7 +851,7 @@ public partial class GlfwBackend : IPlatformBackend, IDisposable
                 exStyle &= ~WindowsNative.Constants.WS_EX_APPWINDOW;
                 exStyle |= WindowsNative.Constants.WS_EX_TOOLWINDOW;
 
-                int res = WindowsNative.SetWindowLong(hwnd, WindowsNative.Constants.GWL_EXSTYLE, exStyle);
+                WindowsNative.SetWindowLong(hwnd, WindowsNative.Constants.GWL_EXSTYLE, exStyle);
             }
 
             // Win32: store the viewport on the HWND and install a window procedure hook
