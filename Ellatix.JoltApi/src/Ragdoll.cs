@@ -268,9 +268,9 @@ public readonly unsafe partial struct Ragdoll :
     /// </summary>
     public uint GetBodyID(int bodyIndex)
     {
-        var id = PInvoke.Ragdoll_GetBodyID(this, bodyIndex, out var result);
+        var id = PInvoke.Ragdoll_GetBodyID(this, bodyIndex, out var inRange);
 
-        if (result == 0)
+        if (inRange == 0)
         {
             throw new ArgumentOutOfRangeException
                 (nameof(bodyIndex), bodyIndex, "Expected an index below the number of bodies.");

@@ -86,10 +86,10 @@ namespace Ellatix.JoltApi
         /// </summary>
         public void SetJoint(int joint, in SkeletalAnimation.JointState value)
         {
-            // The native call reports a bad index through result rather than failing itself. A
-            // result of zero means the index was not below the joint count.
-            Jolt.PInvoke.SkeletonPose_SetJoint(this, joint, value, out var result);
-            if (result == 0)
+            // The native call reports a bad index through inRange rather than failing itself. A
+            // value of zero means the index was not below the joint count.
+            Jolt.PInvoke.SkeletonPose_SetJoint(this, joint, value, out var inRange);
+            if (inRange == 0)
                 throw new ArgumentOutOfRangeException(nameof(joint), joint, "Expected an index below the number of joints in the pose.");
         }
 
@@ -109,10 +109,10 @@ namespace Ellatix.JoltApi
 
         public float4x4 GetJointMatrix(int joint)
         {
-            // When result is zero the returned matrix is not a real joint matrix, so it is dropped
+            // When inRange is zero the returned matrix is not a real joint matrix, so it is dropped
             // and never returned.
-            var matrix = Jolt.PInvoke.SkeletonPose_GetJointMatrix(this, joint, out var result);
-            if (result == 0)
+            var matrix = Jolt.PInvoke.SkeletonPose_GetJointMatrix(this, joint, out var inRange);
+            if (inRange == 0)
                 throw new ArgumentOutOfRangeException(nameof(joint), joint, "Expected an index below the number of joint matrices.");
             return matrix;
         }
