@@ -58,7 +58,7 @@ namespace Ellatix.ImGuiApi
     public struct ImGuiTextFilter
     {
         [FieldOffset(0)]
-        public unsafe fixed byte InputBuf[256];
+        public unsafe fixed byte InputBuf[InputBufSize];
 
         [FieldOffset(256)]
         public ImVector<ImGuiTextFilter.ImGuiTextRange> Filters;
@@ -66,7 +66,7 @@ namespace Ellatix.ImGuiApi
         [FieldOffset(272)]
         public int CountGrep;
 
-        private static int InputBufSize => 256;
+        private const int InputBufSize = 256;
 
         public unsafe ImGuiTextFilter(ImString defaultFilter = default)
         {
