@@ -140,7 +140,7 @@ namespace Ellatix.VulkanApi.Abstractions
             {
                 dep = new VkSubpassDependency
                 {
-                    SrcSubpass = -1,
+                    SrcSubpass = VK.SUBPASS_EXTERNAL,
                     DstSubpass = 0,
                     SrcStageMask = VkPipelineStageFlags.ColorAttachmentOutputBIT,
                     DstStageMask = VkPipelineStageFlags.ColorAttachmentOutputBIT,
@@ -151,7 +151,7 @@ namespace Ellatix.VulkanApi.Abstractions
 
                 externalDep = new VkSubpassDependency
                 {
-                    SrcSubpass = -1,
+                    SrcSubpass = VK.SUBPASS_EXTERNAL,
                     DstSubpass = 0,
                     SrcStageMask = VkPipelineStageFlags.EarlyFragmentTestsBIT | VkPipelineStageFlags.LateFragmentTestsBIT,
                     DstStageMask = VkPipelineStageFlags.EarlyFragmentTestsBIT | VkPipelineStageFlags.LateFragmentTestsBIT,
@@ -164,7 +164,7 @@ namespace Ellatix.VulkanApi.Abstractions
             {
                 dep = new VkSubpassDependency
                 {
-                    SrcSubpass = -1,
+                    SrcSubpass = VK.SUBPASS_EXTERNAL,
                     DstSubpass = 0,
                     SrcStageMask = VkPipelineStageFlags.ColorAttachmentOutputBIT | VkPipelineStageFlags.LateFragmentTestsBIT,
                     DstStageMask = VkPipelineStageFlags.ColorAttachmentOutputBIT | VkPipelineStageFlags.EarlyFragmentTestsBIT,

@@ -12,9 +12,9 @@ public static class Subresources
         {
             AspectMask = aspectMask,
             BaseMipLevel = 0,
-            LevelCount = -1,
+            LevelCount = VK.REMAINING_MIP_LEVELS,
             BaseArrayLayer = 0,
-            LayerCount = -1,
+            LayerCount = VK.REMAINING_ARRAY_LAYERS,
         };
     }
 
