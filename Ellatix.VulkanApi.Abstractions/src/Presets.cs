@@ -77,7 +77,7 @@ public static class Presets
             CompareEnable = false,
             CompareOp = VkCompareOp.NEVER,
             MinLod = 0f,
-            MaxLod = 1000f,
+            MaxLod = VK.LOD_CLAMP_NONE,
             BorderColor = VkBorderColor.FLOAT_OPAQUE_BLACK,
             UnnormalizedCoordinates = false,
         };
@@ -96,7 +96,7 @@ public static class Presets
             CompareEnable = false,
             CompareOp = VkCompareOp.NEVER,
             MinLod = 0f,
-            MaxLod = 1000f,
+            MaxLod = VK.LOD_CLAMP_NONE,
             BorderColor = VkBorderColor.FLOAT_OPAQUE_BLACK,
             UnnormalizedCoordinates = false,
         };
@@ -142,7 +142,7 @@ public static class Presets
             CompareEnable = false,
             CompareOp = VkCompareOp.NEVER,
             MinLod = 0f,
-            MaxLod = 1000f,
+            MaxLod = VK.LOD_CLAMP_NONE,
             BorderColor = VkBorderColor.FLOAT_OPAQUE_BLACK,
             UnnormalizedCoordinates = false,
         };
