@@ -2751,10 +2751,10 @@ public static unsafe partial class Jolt
         public static partial Bool8 OrientedBox_Overlaps_2(OrientedBox self, OrientedBox box, float epsilon);
         [LibraryImport("jolt", EntryPoint = "OrientedBox_SetHalfExtents")]
         public static partial void OrientedBox_SetHalfExtents(OrientedBox self, float3 value);
-        [LibraryImport("jolt", EntryPoint = "PathConstraintPathGalretix_AddPoint")]
-        public static partial void PathConstraintPathGalretix_AddPoint(PathConstraintPathGalretix self, float3 position, float3 tangent, float3 normal);
-        [LibraryImport("jolt", EntryPoint = "PathConstraintPathGalretix_Create")]
-        public static partial PathConstraintPathGalretix PathConstraintPathGalretix_Create();
+        [LibraryImport("jolt", EntryPoint = "PathConstraintPathHermite_AddPoint")]
+        public static partial void PathConstraintPathHermite_AddPoint(PathConstraintPathHermite self, float3 position, float3 tangent, float3 normal);
+        [LibraryImport("jolt", EntryPoint = "PathConstraintPathHermite_Create")]
+        public static partial PathConstraintPathHermite PathConstraintPathHermite_Create();
         [LibraryImport("jolt", EntryPoint = "PathConstraintPath_AddRef")]
         public static partial void PathConstraintPath_AddRef(PathConstraintPath self);
         [LibraryImport("jolt", EntryPoint = "PathConstraintPath_CastTo")]

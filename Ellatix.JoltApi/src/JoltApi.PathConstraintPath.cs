@@ -8,7 +8,7 @@ using Ellatix.Strings;
 using static Ellatix.JoltApi.Jolt;
 
 /// <summary>
-/// Base wrapper for native constraint paths, shared by specific path types such as the Galretix
+/// Base wrapper for native constraint paths, shared by specific path types such as the Hermite
 /// path.
 /// </summary>
 [InteropHandle]

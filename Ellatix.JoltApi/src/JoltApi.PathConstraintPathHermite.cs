@@ -9,12 +9,12 @@ using Ellatix.Pointers;
 using static Ellatix.JoltApi.Jolt;
 
 /// <summary>
-/// Galretix-spline path built point by point; casts to PathConstraintPath share the same native
+/// Hermite-spline path built point by point; casts to PathConstraintPath share the same native
 /// handle.
 /// </summary>
 [InteropHandle]
-[NativeMarshalling(typeof(InteropHandleMarshaller<PathConstraintPathGalretix, PathConstraintPathGalretix.Handle>))]
-public readonly struct PathConstraintPathGalretix : IDisposable, IInteropHandle<PathConstraintPathGalretix.Handle, PathConstraintPathGalretix>, INullable
+[NativeMarshalling(typeof(InteropHandleMarshaller<PathConstraintPathHermite, PathConstraintPathHermite.Handle>))]
+public readonly struct PathConstraintPathHermite : IDisposable, IInteropHandle<PathConstraintPathHermite.Handle, PathConstraintPathHermite>, INullable
 {
     /// <summary>
     /// Layout must match the native point: each float3 sits in a 16-byte slot, so three vectors
@@ -33,8 +33,8 @@ public readonly struct PathConstraintPathGalretix : IDisposable, IInteropHandle<
     /// <summary>
     /// Starts with no points; points must be added before the path can serve a constraint.
     /// </summary>
-    public static PathConstraintPathGalretix Create()
-        => PInvoke.PathConstraintPathGalretix_Create();
+    public static PathConstraintPathHermite Create()
+        => PInvoke.PathConstraintPathHermite_Create();
     public RTTI GetRTTI() => ((PathConstraintPath)this).GetRTTI();
     public Ptr CastTo(RTTI rtti) => ((PathConstraintPath)this).CastTo(rtti);
     public float GetPathMaxFraction() => ((PathConstraintPath)this).GetPathMaxFraction();
@@ -45,17 +45,17 @@ public readonly struct PathConstraintPathGalretix : IDisposable, IInteropHandle<
     /// fixes the path's orientation there.
     /// </summary>
     public void AddPoint(float3 position, float3 tangent, float3 normal)
-        => PInvoke.PathConstraintPathGalretix_AddPoint(this, position, tangent, normal);
+        => PInvoke.PathConstraintPathHermite_AddPoint(this, position, tangent, normal);
     public void SaveBinaryState(StreamOut stream) => ((PathConstraintPath)this).SaveBinaryState(stream);
     public void AddRef() => ((PathConstraintPath)this).AddRef();
     public void Release() => ((PathConstraintPath)this).Release();
     public uint GetRefCount() => ((PathConstraintPath)this).GetRefCount();
 
     /// <summary>
-    /// PathConstraintPathGalretix inherits from PathConstraintPath.
+    /// PathConstraintPathHermite inherits from PathConstraintPath.
     /// </summary>
-    public static implicit operator PathConstraintPath(PathConstraintPathGalretix value)
-        => Unsafe.BitCast<PathConstraintPathGalretix, PathConstraintPath>(value);
+    public static implicit operator PathConstraintPath(PathConstraintPathHermite value)
+        => Unsafe.BitCast<PathConstraintPathHermite, PathConstraintPath>(value);
     /// <summary>
     /// Releases one reference unless the handle is null.
     /// </summary>
@@ -75,7 +75,7 @@ public readonly struct PathConstraintPathGalretix : IDisposable, IInteropHandle<
     /// <summary>
     /// Wraps a raw pointer without adding a reference.
     /// </summary>
-    public static unsafe implicit operator PathConstraintPathGalretix(void* ptr) => new() { Pointer = new((nint)ptr) };
+    public static unsafe implicit operator PathConstraintPathHermite(void* ptr) => new() { Pointer = new((nint)ptr) };
 
     public record struct Handle(nint Value);
 }
