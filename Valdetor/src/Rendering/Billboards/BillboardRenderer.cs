@@ -52,7 +52,6 @@ public class BillboardRenderer(
     public VkDescriptorSet dsBillboard;
     
     private bool built = false;
-    private Task? bufferRebuildTask;
     private bool statsReadRequested = false;
 
     public bool needBufferRewrite = false;
@@ -414,8 +413,8 @@ public class BillboardRenderer(
     }
 
     private void RebuildInstanceBuffer() {
-        // This runs on a worker thread from Sync. Sync waits for it to finish, so the main thread
-        // does not use instances or the mapped buffer meanwhile.
+        // This runs from Sync on the calling thread, so nothing else uses instances or the mapped
+        // buffer meanwhile.
         var rebindMap = new int[instances.Count];
         
         // Compact the instances array, rebuilding as we aren't random access tolerant
@@ -586,15 +585,10 @@ public class BillboardRenderer(
         }
 
         if (needBufferRewrite) {
-            // A new rebuild starts only once the previous task has finished. The flag stays set
-            // until then, so the request is retried on later frames rather than dropped.
-            if(bufferRebuildTask?.IsCompleted ?? true) {
-                needBufferRewrite = false;
-                bufferRebuildTask = Task.Run(() => {
-                    RebuildInstanceBuffer();
-                });
-                bufferRebuildTask.Wait();
-            }
+            // The rebuild runs here on the calling thread, so it never races the adds, removes
+            // and draws that use the same instances.
+            needBufferRewrite = false;
+            RebuildInstanceBuffer();
         }
     }
     private static ImString UiHeaderLabel => "BillboardRenderer"u8;
