@@ -138,8 +138,7 @@ public class MeshStorage(string name, int meshStoreVertsCapacity, int meshStoreI
                 iHead = last.i0 + last.nindices; 
             }
             
-            if (meshes[mesh].meshidx >= meshInstanceCapacity || vHead + mesh.nverts > meshStoreVertsCapacity ||
-                iHead + mesh.nindices > meshStoreIndicesCapacity)
+            if (!Fits(meshes[mesh].meshidx, vHead, mesh.nverts, iHead, mesh.nindices))
             {
                 meshes.Remove(mesh);
                 Log.Error($"Mesh '{mesh.name}' does not fit in the storage. ");
@@ -189,6 +188,13 @@ public class MeshStorage(string name, int meshStoreVertsCapacity, int meshStoreI
             meshes.Remove(mesh);
         }
     }
+
+    /// <summary>
+    /// Whether a mesh at row meshidx with these vertex and index ranges stays inside the buffers.
+    /// </summary>
+    private bool Fits(int meshidx, int vHead, int nverts, int iHead, int nindices)
+        => meshidx < meshInstanceCapacity && vHead + nverts <= meshStoreVertsCapacity
+            && iHead + nindices <= meshStoreIndicesCapacity;
 
     private int NextMeshIdx()
     {
@@ -304,8 +310,7 @@ public class MeshStorage(string name, int meshStoreVertsCapacity, int meshStoreI
             },
             fUpdated = 0,
         };
-        if (info.meshidx >= meshInstanceCapacity || vHead + nverts > meshStoreVertsCapacity ||
-            iHead + nindices > meshStoreIndicesCapacity)
+        if (!Fits(info.meshidx, vHead, nverts, iHead, nindices))
             throw new InvalidOperationException($"Mesh '{name}' does not fit in the storage.");
         // The GPU row is written before the mesh is added to the dictionary; meshidx is the lowest
         // row not used by another mesh.
