@@ -392,55 +392,18 @@ public static class XmlPostLoadBinder
                 return overrideAttrs;
         }
 
-        return MergeAttributes(member, overrideAttrs: null);
-    }
-
-    private static XmlAttributes MergeAttributes(MemberInfo member, XmlAttributes? overrideAttrs)
-    {
-        // Overrides are laid over the member's own attributes one field at a time. A non-empty
-        // element or array-item list replaces the whole list and is not appended.
-        var merged = new XmlAttributes(member);
-        if (overrideAttrs == null)
-            return merged;
-
-        // An override can only switch ignoring on; a false value never clears an XmlIgnore
-        // declared on the member.
-        if (overrideAttrs.XmlIgnore)
-            merged.XmlIgnore = true;
-
-        if (overrideAttrs.XmlAttribute != null)
-            merged.XmlAttribute = overrideAttrs.XmlAttribute;
-
-        if (overrideAttrs.XmlText != null)
-            merged.XmlText = overrideAttrs.XmlText;
-
-        if (overrideAttrs.XmlArray != null)
-            merged.XmlArray = overrideAttrs.XmlArray;
-
-        if (overrideAttrs.XmlElements.Count > 0)
-        {
-            merged.XmlElements.Clear();
-            foreach (XmlElementAttribute item in overrideAttrs.XmlElements)
-                merged.XmlElements.Add(item);
-        }
-
-        if (overrideAttrs.XmlArrayItems.Count > 0)
-        {
-            merged.XmlArrayItems.Clear();
-            foreach (XmlArrayItemAttribute item in overrideAttrs.XmlArrayItems)
-                merged.XmlArrayItems.Add(item);
-        }
-
-        return merged;
+        return new XmlAttributes(member);
     }
 
     private static List<ElementChoice> BuildElementChoices(IEnumerable<XmlElementAttribute> elements, Type defaultType, string defaultName)
     {
         var choices = new List<ElementChoice>();
+        // An unnamed element takes the member's name when it stands alone, else its type's name.
+        var single = elements.Count() == 1;
         foreach (var element in elements)
         {
             var elementName = string.IsNullOrEmpty(element.ElementName)
-                ? (elements.Count() == 1 ? defaultName : (element.Type ?? defaultType).Name)
+                ? (single ? defaultName : (element.Type ?? defaultType).Name)
                 : element.ElementName;
 
             choices.Add(new ElementChoice(elementName, NullIfEmpty(element.Namespace)));
