@@ -56,17 +56,17 @@ public static class CfgParseUtil
             return false;
         }
 
-        if (!float.TryParse(parts[0], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out var x))
+        if (!float.TryParse(parts[0], CultureInfo.InvariantCulture, out var x))
         {
             result = float3.Zero;
             return false;
         }
-        if (!float.TryParse(parts[1], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out var y))
+        if (!float.TryParse(parts[1], CultureInfo.InvariantCulture, out var y))
         {
             result = float3.Zero;
             return false;
         }        
-        if (!float.TryParse(parts[2], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out var z))
+        if (!float.TryParse(parts[2], CultureInfo.InvariantCulture, out var z))
         {
             result = float3.Zero;
             return false;
@@ -87,17 +87,17 @@ public static class CfgParseUtil
             return false;
         }
 
-        if (!double.TryParse(parts[0], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out var x))
+        if (!double.TryParse(parts[0], CultureInfo.InvariantCulture, out var x))
         {
             result = double3.Zero;
             return false;
         }
-        if (!double.TryParse(parts[1], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out var y))
+        if (!double.TryParse(parts[1], CultureInfo.InvariantCulture, out var y))
         {
             result = double3.Zero;
             return false;
         }        
-        if (!double.TryParse(parts[2], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out var z))
+        if (!double.TryParse(parts[2], CultureInfo.InvariantCulture, out var z))
         {
             result = double3.Zero;
             return false;
@@ -118,12 +118,12 @@ public static class CfgParseUtil
             return false;
         }
 
-        if (!float.TryParse(parts[0], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out var x))
+        if (!float.TryParse(parts[0], CultureInfo.InvariantCulture, out var x))
         {
             result = float2.Zero;
             return false;
         }
-        if (!float.TryParse(parts[1], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out var y))
+        if (!float.TryParse(parts[1], CultureInfo.InvariantCulture, out var y))
         {
             result = float2.Zero;
             return false;
@@ -145,12 +145,12 @@ public static class CfgParseUtil
             return false;
         }
 
-        if (!double.TryParse(parts[0], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out var x))
+        if (!double.TryParse(parts[0], CultureInfo.InvariantCulture, out var x))
         {
             result = double2.Zero;
             return false;
         }
-        if (!double.TryParse(parts[1], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out var y))
+        if (!double.TryParse(parts[1], CultureInfo.InvariantCulture, out var y))
         {
             result = double2.Zero;
             return false;
@@ -172,22 +172,22 @@ public static class CfgParseUtil
             return false;
         }
 
-        if (!float.TryParse(parts[0], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out var x))
+        if (!float.TryParse(parts[0], CultureInfo.InvariantCulture, out var x))
         {
             result = float4.Zero;
             return false;
         }
-        if (!float.TryParse(parts[1], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out var y))
+        if (!float.TryParse(parts[1], CultureInfo.InvariantCulture, out var y))
         {
             result = float4.Zero;
             return false;
         }
-        if (!float.TryParse(parts[2], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out var z))
+        if (!float.TryParse(parts[2], CultureInfo.InvariantCulture, out var z))
         {
             result = float4.Zero;
             return false;
         }
-        if (!float.TryParse(parts[3], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out var w))
+        if (!float.TryParse(parts[3], CultureInfo.InvariantCulture, out var w))
         {
             result = float4.Zero;
             return false;
@@ -209,22 +209,22 @@ public static class CfgParseUtil
             return false;
         }
 
-        if (!double.TryParse(parts[0], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out var x))
+        if (!double.TryParse(parts[0], CultureInfo.InvariantCulture, out var x))
         {
             result = double4.Zero;
             return false;
         }
-        if (!double.TryParse(parts[1], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out var y))
+        if (!double.TryParse(parts[1], CultureInfo.InvariantCulture, out var y))
         {
             result = double4.Zero;
             return false;
         }
-        if (!double.TryParse(parts[2], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out var z))
+        if (!double.TryParse(parts[2], CultureInfo.InvariantCulture, out var z))
         {
             result = double4.Zero;
             return false;
         }
-        if (!double.TryParse(parts[3], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out var w))
+        if (!double.TryParse(parts[3], CultureInfo.InvariantCulture, out var w))
         {
             result = double4.Zero;
             return false;
@@ -247,22 +247,22 @@ public static class CfgParseUtil
             return false;
         }
 
-        if (!float.TryParse(parts[0], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out var x))
+        if (!float.TryParse(parts[0], CultureInfo.InvariantCulture, out var x))
         {
             result = floatQuat.Identity;
             return false;
         }
-        if (!float.TryParse(parts[1], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out var y))
+        if (!float.TryParse(parts[1], CultureInfo.InvariantCulture, out var y))
         {
             result = floatQuat.Identity;
             return false;
         }
-        if (!float.TryParse(parts[2], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out var z))
+        if (!float.TryParse(parts[2], CultureInfo.InvariantCulture, out var z))
         {
             result = floatQuat.Identity;
             return false;
         }
-        if (!float.TryParse(parts[3], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out var w))
+        if (!float.TryParse(parts[3], CultureInfo.InvariantCulture, out var w))
         {
             result = floatQuat.Identity;
             return false;
@@ -284,22 +284,22 @@ public static class CfgParseUtil
             return false;
         }
 
-        if (!double.TryParse(parts[0], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out var x))
+        if (!double.TryParse(parts[0], CultureInfo.InvariantCulture, out var x))
         {
             result = doubleQuat.Identity;
             return false;
         }
-        if (!double.TryParse(parts[1], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out var y))
+        if (!double.TryParse(parts[1], CultureInfo.InvariantCulture, out var y))
         {
             result = doubleQuat.Identity;
             return false;
         }
-        if (!double.TryParse(parts[2], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out var z))
+        if (!double.TryParse(parts[2], CultureInfo.InvariantCulture, out var z))
         {
             result = doubleQuat.Identity;
             return false;
         }
-        if (!double.TryParse(parts[3], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out var w))
+        if (!double.TryParse(parts[3], CultureInfo.InvariantCulture, out var w))
         {
             result = doubleQuat.Identity;
             return false;
@@ -319,17 +319,17 @@ public static class CfgParseUtil
         var parts = ParseArray(text);
         if (parts.Length == 3)
         {
-            if (!float.TryParse(parts[0], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out var r))
+            if (!float.TryParse(parts[0], CultureInfo.InvariantCulture, out var r))
             {
                 result = Color.White;
                 return false;
             }
-            if (!float.TryParse(parts[1], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out var g))
+            if (!float.TryParse(parts[1], CultureInfo.InvariantCulture, out var g))
             {
                 result = Color.White;
                 return false;
             }
-            if (!float.TryParse(parts[2], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out var b))
+            if (!float.TryParse(parts[2], CultureInfo.InvariantCulture, out var b))
             {
                 result = Color.White;
                 return false;
@@ -340,22 +340,22 @@ public static class CfgParseUtil
         }
         else if (parts.Length == 4)
         {
-            if (!float.TryParse(parts[0], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out var r))
+            if (!float.TryParse(parts[0], CultureInfo.InvariantCulture, out var r))
             {
                 result = Color.White;
                 return false;
             }
-            if (!float.TryParse(parts[1], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out var g))
+            if (!float.TryParse(parts[1], CultureInfo.InvariantCulture, out var g))
             {
                 result = Color.White;
                 return false;
             }
-            if (!float.TryParse(parts[2], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out var b))
+            if (!float.TryParse(parts[2], CultureInfo.InvariantCulture, out var b))
             {
                 result = Color.White;
                 return false;
             }
-            if (!float.TryParse(parts[3], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out var a))
+            if (!float.TryParse(parts[3], CultureInfo.InvariantCulture, out var a))
             {
                 result = Color.White;
                 return false;
