@@ -95,39 +95,38 @@ public class MassValue : AdaptiveUnitValue, INearestString
 
         if (!double.IsNaN(Mg))
         {
-            // Metric prefixes are applied to grams from the megagram up, so 1 Mg is 1e6 kg here
-            // while 1 tonne adds 1000 kg below.
-            _value += Mg * 1E+06;
+            // Metric prefixes are applied to grams, so 1 Mg is 1e3 kg, the same as 1 tonne below.
+            _value += Mg * 1E+03;
         }
 
         if (!double.IsNaN(Gg))
         {
-            _value += Gg * 1E+09;
+            _value += Gg * 1E+06;
         }
 
         if (!double.IsNaN(Tg))
         {
-            _value += Tg * 1E+12;
+            _value += Tg * 1E+09;
         }
 
         if (!double.IsNaN(Pg))
         {
-            _value += Pg * 1E+15;
+            _value += Pg * 1E+12;
         }
 
         if (!double.IsNaN(Eg))
         {
-            _value += Eg * 1E+18;
+            _value += Eg * 1E+15;
         }
 
         if (!double.IsNaN(Zg))
         {
-            _value += Zg * 1E+21;
+            _value += Zg * 1E+18;
         }
 
         if (!double.IsNaN(Yg))
         {
-            _value += Yg * 1E+24;
+            _value += Yg * 1E+21;
         }
 
         if (!double.IsNaN(T))

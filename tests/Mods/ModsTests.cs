@@ -162,3 +162,15 @@ public class TableStringTests
         Assert.Null(Record.Exception(() => new TableString().ToConsole("shader")));
     }
 }
+
+public class MassValueTests
+{
+    [Fact]
+    public void MegagramsAreThousandsOfKilograms()
+    {
+        var mass = (MassValue)new XmlSerializer(typeof(MassValue)).Deserialize(new StringReader("<MassValue Mg=\"2\" />"))!;
+        mass.OnDataLoad(Mod.Empty);
+
+        Assert.Equal(2000.0, (double)mass);
+    }
+}
