@@ -174,3 +174,18 @@ public class MassValueTests
         Assert.Equal(2000.0, (double)mass);
     }
 }
+
+public class TextureAssetTests
+{
+    [Fact]
+    public void Bc1UnormKeepsColourAndTransparentTexels()
+    {
+        // c0 blue <= c1 red: three-colour mode; texel 0 takes c0, texel 1 takes index 3 (transparent black).
+        byte[] block = [0x1F, 0x00, 0x00, 0xF8, 0x0C, 0x00, 0x00, 0x00];
+
+        var rgba = RenderCore.TextureAsset.DecompressToRgba(block, 4, 4, Ellatix.VulkanApi.VkFormat.BC1RgbaUnormBlock);
+
+        Assert.Equal(new Ellatix.Numerics.byte4(0, 0, 255, 255), rgba[0]);
+        Assert.Equal(new Ellatix.Numerics.byte4(0, 0, 0, 0), rgba[1]);
+    }
+}

@@ -307,10 +307,10 @@ public class TextureAsset : IDisposable {
 	}
 
 	/// <summary>
-	/// Returns only the red channel of the decoded BC1 texel as a scalar, ignoring alpha and the
-	/// three-colour transparency.
+	/// Decodes one BC1 texel and returns its RGB plus a 0 or 1 alpha, 0 only for index 3 of a
+	/// three-colour block.
 	/// </summary>
-	public static float DecodeBc1Single(Span<byte> data, int width, int height, int x, int y) {
+	public static float4 DecodeBc1Single(Span<byte> data, int width, int height, int x, int y) {
 		int blocksPerRow = (width + 3) / 4;
 		int bx = x / 4;
 		int by = y / 4;
@@ -328,7 +328,7 @@ public class TextureAsset : IDisposable {
 			palette[3] = (palette[0] + 2f * palette[1]) / 3f;
 		} else {
 			palette[2] = (palette[0] + palette[1]) / 2f;
-			palette[3] = float3.Zero; // transparent, not used
+			palette[3] = float3.Zero; // transparent black
 		}
 
 		// 32 bits of 2-bit indices
@@ -340,8 +340,7 @@ public class TextureAsset : IDisposable {
 		int shift = (localY * 4 + localX) * 2;
 		int idx = (int)((indexBits >> shift) & 3);
 
-		// Return red channel as the scalar
-		return palette[idx].X; // greyscale intensity
+		return new float4(palette[idx], (c0Raw <= c1Raw && idx == 3) ? 0f : 1f);
 	}
 	public static float3 RGB565(ushort v) {
 		int r5 = (v >> 11) & 0x1F;
@@ -371,9 +370,10 @@ public class TextureAsset : IDisposable {
 		for (int y = 0; y < height; y++) {
 			for (int x = 0; x < width; x++) {
 				var v4 = fmt switch {
-					VkFormat.BC1RgbaUnormBlock => new byte4((byte)(DecodeBc1Single(compressedData, width, height, x, y) * 255f),
-					(byte)(DecodeBc1Single(compressedData, width, height, x, y) * 255f),
-					(byte)(DecodeBc1Single(compressedData, width, height, x, y) * 255f), 255),
+					VkFormat.BC1RgbaUnormBlock => new byte4((byte)(DecodeBc1Single(compressedData, width, height, x, y).X * 255f),
+					(byte)(DecodeBc1Single(compressedData, width, height, x, y).Y * 255f),
+					(byte)(DecodeBc1Single(compressedData, width, height, x, y).Z * 255f),
+					(byte)(DecodeBc1Single(compressedData, width, height, x, y).W * 255f)),
 					VkFormat.BC4UnormBlock => new byte4((byte)(DecodeBc4UnormSingle(compressedData, width, height, x, y) * 255f), 0, 0, 255),
 					VkFormat.BC5UnormBlock => new byte4((byte)(DecodeBc5UnormSingle(compressedData, width, height, x, y).X * 255f), (byte)(DecodeBc5UnormSingle(compressedData, width, height, x, y).Y * 255f), 0, 255),
 					VkFormat.BC1RgbaSrgbBlock => new byte4((byte)MathF.Round(DecodeBc1RgbaSrgbSingle(compressedData, width, height, x, y).X * 255f),
