@@ -391,12 +391,12 @@ public partial struct ushort4
             ((double)a.W - b.W) * ((double)a.W - b.W));
 
     /// <summary>
-    /// ushort operands are promoted to int, so a.X − b.X can be negative before squaring. With X 3
-    /// and 5, the term is (−2)² = 4.
+    /// Each component is widened to long before subtracting, so a.X − b.X can be negative before
+    /// squaring. With X 3 and 5, the term is (−2)² = 4, and 65535² does not wrap.
     /// </summary>
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public static int DistanceSquared(ushort4 a, ushort4 b)
-        => (a.X - b.X) * (a.X - b.X) + (a.Y - b.Y) * (a.Y - b.Y) + (a.Z - b.Z) * (a.Z - b.Z) + (a.W - b.W) * (a.W - b.W);
+    public static long DistanceSquared(ushort4 a, ushort4 b)
+        => ((long)a.X - b.X) * ((long)a.X - b.X) + ((long)a.Y - b.Y) * ((long)a.Y - b.Y) + ((long)a.Z - b.Z) * ((long)a.Z - b.Z) + ((long)a.W - b.W) * ((long)a.W - b.W);
 
     /// <summary>
     /// Each product is computed in int after promotion from ushort. For example,

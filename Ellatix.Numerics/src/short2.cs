@@ -214,9 +214,9 @@ public partial struct short2 : IVector2<short2, short>
   /// <param name="b">The second point.</param>
   /// <returns>The distance squared.</returns>
   [MethodImpl(MethodImplOptions.AggressiveInlining)]
-  public static int DistanceSquared(short2 a, short2 b) =>
-    (a.X - b.X) * (a.X - b.X)
-    + (a.Y - b.Y) * (a.Y - b.Y);
+  public static long DistanceSquared(short2 a, short2 b) =>
+    ((long)a.X - b.X) * ((long)a.X - b.X)
+    + ((long)a.Y - b.Y) * ((long)a.Y - b.Y);
 
   /// <summary>Returns the dot product of two vectors.</summary>
   /// <param name="a">The first vector.</param>

@@ -339,8 +339,8 @@ public partial struct short3 : IVector3<short3, short>
 
     /// <see cref="ITotalOrderVector{TSelf}.DistanceSquared"/>
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public static int DistanceSquared(short3 a, short3 b)
-        => (a.X - b.X) * (a.X - b.X) + (a.Y - b.Y) * (a.Y - b.Y) + (a.Z - b.Z) * (a.Z - b.Z);
+    public static long DistanceSquared(short3 a, short3 b)
+        => ((long)a.X - b.X) * ((long)a.X - b.X) + ((long)a.Y - b.Y) * ((long)a.Y - b.Y) + ((long)a.Z - b.Z) * ((long)a.Z - b.Z);
 
     /// <see cref="IVector{TSelf, TComponent}.Dot"/>
     [MethodImpl(MethodImplOptions.AggressiveInlining)]

@@ -363,8 +363,8 @@ public partial struct short4 : IVector4<short4, short>
     /// Returns the squared distance between the supplied positions.
     /// </summary>
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public static int DistanceSquared(short4 a, short4 b)
-        => (int)((a.X - b.X) * (a.X - b.X) + (a.Y - b.Y) * (a.Y - b.Y) + (a.Z - b.Z) * (a.Z - b.Z) + (a.W - b.W) * (a.W - b.W));
+    public static long DistanceSquared(short4 a, short4 b)
+        => ((long)a.X - b.X) * ((long)a.X - b.X) + ((long)a.Y - b.Y) * ((long)a.Y - b.Y) + ((long)a.Z - b.Z) * ((long)a.Z - b.Z) + ((long)a.W - b.W) * ((long)a.W - b.W);
 
     /// <summary>
     /// Returns the dot product of the supplied vectors.

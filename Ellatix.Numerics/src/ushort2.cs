@@ -471,9 +471,9 @@ public partial struct ushort2
     /// Returns the squared distance between the two given points.
     /// </summary>
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public static int DistanceSquared(ushort2 a, ushort2 b) =>
-        (a.X - b.X) * (a.X - b.X) +
-        (a.Y - b.Y) * (a.Y - b.Y);
+    public static long DistanceSquared(ushort2 a, ushort2 b) =>
+        ((long)a.X - b.X) * ((long)a.X - b.X) +
+        ((long)a.Y - b.Y) * ((long)a.Y - b.Y);
 
     /// <summary>
     /// Gets the Dot product of two vectors.

@@ -247,7 +247,7 @@ public partial struct ushort3 : IVector3<ushort3, ushort>, IComponentTuple<ushor
 
     /// <summary>Computes the squared Euclidean distance between the two given points.</summary>
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public static int DistanceSquared(ushort3 a, ushort3 b) => (a.X - b.X) * (a.X - b.X) + (a.Y - b.Y) * (a.Y - b.Y) + (a.Z - b.Z) * (a.Z - b.Z);
+    public static long DistanceSquared(ushort3 a, ushort3 b) => ((long)a.X - b.X) * ((long)a.X - b.X) + ((long)a.Y - b.Y) * ((long)a.Y - b.Y) + ((long)a.Z - b.Z) * ((long)a.Z - b.Z);
 
     /// <summary>Dot product of two vectors.</summary>
     [MethodImpl(MethodImplOptions.AggressiveInlining)]

@@ -107,6 +107,12 @@ public class NumericsTests
     }
 
     [Fact]
+    public void Short2DistanceSquaredOfFarApartPointsDoesNotWrap()
+    {
+        Assert.Equal(60000L * 60000L, short2.DistanceSquared(new short2(30000, 0), new short2(-30000, 0)));
+    }
+
+    [Fact]
     public void Float4x4ProductAppliesLeftMatrixFirst()
     {
         var translate = float4x4.CreateTranslation(1, 2, 3);
