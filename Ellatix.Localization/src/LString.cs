@@ -68,11 +68,21 @@ public partial class LString
     [MemberNotNull(nameof(_localizedString))]
     private void Update(string localizedString)
     {
-        // Replacements are rebuilt against the new text; a count or name mismatch throws after
-        // _localizedString is already replaced.
+        // Replacements are rebuilt against the new text; on a count or name mismatch the previous
+        // text is put back and rebuilt before rethrowing, so formatting goes on as before the call.
+        var previousString = _localizedString;
         _localizedString = localizedString ?? throw new ArgumentNullException(nameof(localizedString));
 
-        BuildReplacements(isInitialBuild: false);
+        try
+        {
+            BuildReplacements(isInitialBuild: false);
+        }
+        catch (ArgumentException)
+        {
+            _localizedString = previousString;
+            BuildReplacements(isInitialBuild: false);
+            throw;
+        }
     }
 
     private void BuildReplacements(bool isInitialBuild)

@@ -412,4 +412,13 @@ public class CoreLocalizationTests
     {
         Assert.Throws(exception, () => ResXFile.Parse(text));
     }
+
+    [Fact]
+    public void LString_FailedLocalizeKeepsFormattingTheTemplate()
+    {
+        var text = new Ellatix.Localization.LString("greet", "Hi {Name}, you have {Count}!");
+
+        Assert.Throws<ArgumentException>(() => text.Localize("Salut {Name}, {Other}!"));
+        Assert.Equal("Hi Ann, you have 3!", text.Format("Ann", 3));
+    }
 }
