@@ -106,4 +106,31 @@ public class GltfLoaderTests
             File.Delete(path);
         }
     }
+
+    [Fact]
+    public void ImageInADataUriLoads()
+    {
+        // A 2x1 RGBA PNG: pixels (10, 20, 30, 255) and (40, 50, 60, 255).
+        const string png = "iVBORw0KGgoAAAANSUhEUgAAAAIAAAABCAYAAAD0In+KAAAAEUlEQVR4nGPgEpH7r2Fk8x8ACUEC0RSI/0oAAAAASUVORK5CYII=";
+        var json = $$"""
+            {
+              "asset": { "version": "2.0" },
+              "images": [ { "name": "tex", "uri": "data:image/png;base64,{{png}}" } ]
+            }
+            """;
+        var path = Path.Combine(Path.GetTempPath(), $"img-{Guid.NewGuid():N}.gltf");
+        File.WriteAllText(path, json);
+        try
+        {
+            var tex = Assert.Single(new Valdetor.Rendering.GltfLoader(path).Texture.LoadTextures());
+
+            Assert.Equal((2, 1), (tex.Width, tex.Height));
+            Assert.Equal(new byte[] { 10, 20, 30, 255, 40, 50, 60, 255 }, tex.Data().ToArray());
+            tex.Dispose();
+        }
+        finally
+        {
+            File.Delete(path);
+        }
+    }
 }

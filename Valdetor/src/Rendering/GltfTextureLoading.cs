@@ -10,8 +10,8 @@ using Ellatix.Logging;
 namespace Valdetor.Rendering;
 
 /// <summary>
-/// Builds one TextureAsset per glTF image, resolving each from a file next to the model or from an
-/// embedded buffer view.
+/// Builds one TextureAsset per glTF image, resolving each from a data URI, a file next to the model
+/// or an embedded buffer view.
 /// </summary>
 public class GltfTextureLoading
 {
@@ -37,7 +37,14 @@ public class GltfTextureLoading
 			
 			string name = string.IsNullOrWhiteSpace(image.Name) ? $"Image_{nImage}" : image.Name;
 
-			if (!string.IsNullOrWhiteSpace(image.Uri))
+			if (image.Uri?.StartsWith("data:", StringComparison.Ordinal) == true)
+			{
+				// An embedded "data:image/png;base64,<data>" URI: its MIME type picks the decoder.
+				byte[] imageData = Convert.FromBase64String(image.Uri[(image.Uri.IndexOf(',') + 1)..]);
+				fixed (byte* imageDataPtr = imageData)
+					textures.Add(new TextureAsset(name).LoadFromMemory((Ptr)imageDataPtr, imageData.Length, image.Uri[5..image.Uri.IndexOf(';')]));
+			}
+			else if (!string.IsNullOrWhiteSpace(image.Uri))
 			{
 				// Relative URIs are resolved against the model file's directory, so "tex/a.png"
 				// beside "/m/model.gltf" becomes "/m/tex/a.png".
