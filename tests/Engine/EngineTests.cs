@@ -251,6 +251,16 @@ public class AnimationUtilsTests
         Assert.True(float3.Distance(new float3(3f, 0f, 0f), velocity) < 1e-3f, $"velocity {velocity}");
         Assert.True(MathF.Abs(floatQuat.Dot(next, reached)) > 0.99999f, $"reached {reached}, next {next}");
     }
+
+    [Fact]
+    public void SamplingAnAnimationBuiltInCodeReadsItsOwnKeyframes()
+    {
+        var anim = new Valdetor.Rendering.SkeletalAnimation("wave") { keyframeTimes = [0f, 1f, 2f] };
+
+        var sample = new Valdetor.Rendering.AnimationClip().Init(anim, 0f).FindSampleTime(0.5f);
+
+        Assert.Equal((0, 1, 0.5f), (sample.keyframeAidx, sample.keyframeBidx, sample.tS));
+    }
 }
 
 public class SkinnedModelTests

@@ -35,9 +35,10 @@ namespace Valdetor.Rendering
         public int KeyframeCount { get { return keyframeTimes.Length; } }
 
         /// <summary>
-        /// The controller always samples linearly whatever this field holds.
+        /// LINEAR unless set: the arrays hold one value per keyframe. CUBICSPLINE marks arrays holding
+        /// in-tangent, value and out-tangent per keyframe, whose values sampling reads at 3k+1.
         /// </summary>
-        public SkeletalAnimation.InterpolationType interpolationType = InterpolationType.CUBICSPLINE;
+        public SkeletalAnimation.InterpolationType interpolationType = InterpolationType.LINEAR;
 
         public SkeletalAnimation.JointAnimationData GetJointAnimationDataByName(string _jointName)
         {
