@@ -95,9 +95,10 @@ public class TextureAsset : IDisposable
 		Extent = new VkExtent3D(ext.X, ext.Y, ext.Z);
 
 		MipLevels   = tx.LevelCount;
-		// Sizes are allocated but left zero here, so per-mip offsets computed from them stay 0
-		// unless a caller fills them.
+		// Bytes of one layer's image at each level; the upload steps its buffer offset by these.
 		MipLevelSizes = new int[MipLevels];
+		for (int mip = 0; mip < MipLevels; mip++)
+			MipLevelSizes[mip] = (int)tx.GetImageRange(mip, 0).Size;
 		ArrayLayers = tx.LayerCount;
 		IsCubeMap   = tx.IsCubemap;
 
