@@ -133,4 +133,25 @@ public class GltfLoaderTests
             File.Delete(path);
         }
     }
+
+    [Fact]
+    public void ImageFileWithASpaceLoadsFromItsPercentEncodedUri()
+    {
+        var dir = Directory.CreateTempSubdirectory("gltf-").FullName;
+        File.WriteAllBytes(Path.Combine(dir, "a b.png"), Convert.FromBase64String(
+            "iVBORw0KGgoAAAANSUhEUgAAAAIAAAABCAYAAAD0In+KAAAAEUlEQVR4nGPgEpH7r2Fk8x8ACUEC0RSI/0oAAAAASUVORK5CYII="));
+        var path = Path.Combine(dir, "model.gltf");
+        File.WriteAllText(path, """{ "asset": { "version": "2.0" }, "images": [ { "uri": "a%20b.png" } ] }""");
+        try
+        {
+            var tex = Assert.Single(new Valdetor.Rendering.GltfLoader(path).Texture.LoadTextures());
+
+            Assert.Equal((2, 1), (tex.Width, tex.Height));
+            tex.Dispose();
+        }
+        finally
+        {
+            Directory.Delete(dir, true);
+        }
+    }
 }

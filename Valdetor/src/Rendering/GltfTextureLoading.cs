@@ -46,9 +46,10 @@ public class GltfTextureLoading
 			}
 			else if (!string.IsNullOrWhiteSpace(image.Uri))
 			{
-				// Relative URIs are resolved against the model file's directory, so "tex/a.png"
-				// beside "/m/model.gltf" becomes "/m/tex/a.png".
-				string uri = Path.IsPathRooted(image.Uri) ? image.Uri : Path.Combine(dir, image.Uri);
+				// URIs are percent-decoded, and relative ones resolved against the model file's
+				// directory, so "tex/a%20b.png" beside "/m/model.gltf" becomes "/m/tex/a b.png".
+				string path = Uri.UnescapeDataString(image.Uri);
+				string uri = Path.IsPathRooted(path) ? path : Path.Combine(dir, path);
 				if (!File.Exists(uri))
 					throw new FileNotFoundException($"Texture file '{uri}' not found");
 				
