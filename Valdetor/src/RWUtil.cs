@@ -179,6 +179,20 @@ public class RWUtil
         return new float2(float.Parse(x, CultureInfo.InvariantCulture), float.Parse(y, CultureInfo.InvariantCulture));
     }
 
+    public static double2 ParseDouble2(string vectorString)
+    {
+        if (string.IsNullOrEmpty(vectorString)) return double2.Zero;
+        string[] split = vectorString.Split(',');
+
+        if (split.Length < 2)
+        {
+            Valdetor.App.Log.Warning("WARNING: double2 entry is nor formatted properly! proper format for double2s is x,y");
+            return double2.Zero;
+        }
+
+        return new double2(double.Parse(split[0], CultureInfo.InvariantCulture), double.Parse(split[1], CultureInfo.InvariantCulture));
+    }
+
     public static float3 ParseFloat3(string vectorString)
     {
         if (string.IsNullOrEmpty(vectorString)) return float3.Zero;
@@ -238,6 +252,20 @@ public class RWUtil
     }
 
 
+
+    public static double4 ParseDouble4(string vectorString)
+    {
+        if (string.IsNullOrEmpty(vectorString)) return double4.Zero;
+        string[] split = vectorString.Split(',');
+
+        if (split.Length < 4)
+        {
+            Valdetor.App.Log.Warning("WARNING: double4 entry is nor formatted properly! proper format for double4s is x,y,z,w");
+            return double4.Zero;
+        }
+
+        return new double4(double.Parse(split[0], CultureInfo.InvariantCulture), double.Parse(split[1], CultureInfo.InvariantCulture), double.Parse(split[2], CultureInfo.InvariantCulture), double.Parse(split[3], CultureInfo.InvariantCulture));
+    }
 
     public static floatQuat ParseFloatQuat(string quaternionString)
     {
@@ -370,11 +398,13 @@ public class RWUtil
             case TypeCode.Object:
             {
                 if (fieldType == typeof(float2)) return RWUtil.ParseFloat2(value);
+                if (fieldType == typeof(double2)) return RWUtil.ParseDouble2(value);
 
                 if (fieldType == typeof(float3)) return RWUtil.ParseFloat3(value);
                 if (fieldType == typeof(double3)) return RWUtil.ParseDouble3(value);
 
                 if (fieldType == typeof(float4)) return RWUtil.ParseFloat4(value);
+                if (fieldType == typeof(double4)) return RWUtil.ParseDouble4(value);
 
                 if (fieldType == typeof(floatQuat)) return RWUtil.ParseFloatQuat(value);
                 if (fieldType == typeof(doubleQuat)) return RWUtil.ParseDoubleQuat(value);

@@ -88,6 +88,25 @@ public class CfgFieldTests
         Assert.False(CfgFieldUtil.TryLoadCfgFields(null!, host, CfgContext.Config));
     }
 
+    private class DoubleVectors
+    {
+        [CfgField] public double2 pair;
+        [CfgField] public double4 quad;
+    }
+
+    [Fact]
+    public void SavedDouble2AndDouble4LoadBack()
+    {
+        var node = new ConfigNode();
+        CfgFieldUtil.SaveCfgFields(node, new DoubleVectors { pair = new double2(1.5, -2), quad = new double4(1, 2, 3, 4.25) }, CfgContext.All);
+
+        var loaded = new DoubleVectors();
+        CfgFieldUtil.LoadCfgFields(node, loaded, CfgContext.All);
+
+        Assert.Equal(new double2(1.5, -2), loaded.pair);
+        Assert.Equal(new double4(1, 2, 3, 4.25), loaded.quad);
+    }
+
     [Theory]
     [InlineData("1, 2, 3", true)]
     [InlineData("1,2", false)]
