@@ -280,6 +280,20 @@ public class AnimationUtilsTests
 
         Assert.Equal((0, 1, 0.5f), (sample.keyframeAidx, sample.keyframeBidx, sample.tS));
     }
+
+    [Fact]
+    public void WeightedAverageRotationLeansToTheHeavierSample()
+    {
+        // 40% no rotation, 60% a 170 degree turn about X: the dominant eigenvector is near 151 degrees about X.
+        var turn = floatQuat.CreateFromAxisAngle(float3.UnitX, 170f * MathF.PI / 180f);
+        var outTransforms = new RenderCore.Animation.TransformTRS[1];
+        var samples = new[] { new[] { new RenderCore.Animation.TransformTRS { Rotation = floatQuat.Identity } }, new[] { new RenderCore.Animation.TransformTRS { Rotation = turn } } };
+
+        RenderCore.Animation.AnimationUtils.weighted_average_rotations(outTransforms, new float4x4[1], samples, new[] { 0.4f, 0.6f });
+
+        var r = outTransforms[0].Rotation;
+        Assert.True(MathF.Abs(r.X - 0.969f) < 2e-3f && MathF.Abs(r.W - 0.247f) < 2e-3f, $"average {r}");
+    }
 }
 
 public class SkinnedModelTests

@@ -371,18 +371,18 @@ public static class AnimationUtils {
 
 #region MatrixFunctions
 /// <summary>
-/// Power iteration. The eigenvalue estimate is the ratio of X components of M·v and v. It stops
+/// Power iteration. The eigenvalue estimate is the Rayleigh quotient v·(M·v) / v·v. It stops
 /// when that estimate changes by less than eps, or after the iteration count.
 /// </summary>
 public static float4 mat4_svd_dominant_eigen(float4x4 matrix, float4 v0, int iterations, float eps) {
 	float4 v = v0;
-	float vdm = (float4x4.Transform(matrix, v) / v).X;
-	// A non-finite first estimate (zero or NaN X component) returns v0 without iterating.
+	float vdm = float4.Dot(v, float4x4.Transform(matrix, v)) / float4.Dot(v, v);
+	// A non-finite first estimate (zero or NaN v0) returns v0 without iterating.
 	if (!float.IsFinite(vdm)) return v;
 
 	for (var i = 0; i < iterations; i++) {
 		float4 v1 = float4.Normalize(float4x4.Transform(matrix, v));
-		float v1d = (float4x4.Transform(matrix, v1)/v1).X;
+		float v1d = float4.Dot(v1, float4x4.Transform(matrix, v1)) / float4.Dot(v1, v1);
 		if (float.Abs(vdm - v1d) < eps) break;
 		v = v1;
 		vdm = v1d;
