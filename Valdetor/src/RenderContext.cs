@@ -391,7 +391,7 @@ public abstract class RenderContext : IRenderContext
                     ArrayLayers = 1,
                     Samples = SampleCount,
                     Tiling = VkImageTiling.Optimal,
-                    Usage = VkImageUsageFlags.Sampled,
+                    Usage = VkImageUsageFlags.ColorAttachment | VkImageUsageFlags.TransferDst,
                     SharingMode = VkSharingMode.Exclusive,
                     InitialLayout = VkImageLayout.Undefined
                 };
