@@ -27,6 +27,7 @@ public static partial class SingleToMultisamplePass
     public static DescriptorSetLayoutEx DescriptorSetLayout;
     public static DescriptorPoolEx DescriptorPool;
     public static VkDescriptorSet[] DescriptorSets;
+    public static VkSampler Sampler;
 
     private static RenderTargetMS GetViewportRT(int viewportIndex)
     {
@@ -77,6 +78,7 @@ public static partial class SingleToMultisamplePass
             DescriptorSets[i] = BVR.Renderer.Device.AllocateDescriptorSet(DescriptorPool, DescriptorSetLayout);
         }
 
+        Sampler = device.CreateSampler(Presets.Sampler.SamplerPointClamped);
         // Must run after the sets are allocated, since it writes into DescriptorSets by viewport
         // index.
         UpdateDescriptorSets();
@@ -127,7 +129,8 @@ public static partial class SingleToMultisamplePass
             var imageInfo = new VkDescriptorImageInfo
             {
                 ImageLayout = VkImageLayout.General,
-                ImageView = GetViewportRT(vp.Index).ColorImage.ImageView
+                ImageView = GetViewportRT(vp.Index).ColorImage.ImageView,
+                Sampler = Sampler
             };
             VkWriteDescriptorSet writeSet = new()
             {
@@ -164,6 +167,7 @@ public static partial class SingleToMultisamplePass
         renderer.Device.DestroyPipelineLayout(PipelineLayout);
         renderer.Device.DestroyDescriptorSetLayout(DescriptorSetLayout);
         renderer.Device.DestroyDescriptorPool(DescriptorPool);
+        renderer.Device.DestroySampler(Sampler);
     }
 
     public static unsafe void Run(CommandBuffer commandBuffer, Viewport viewport, int frameIndex)
