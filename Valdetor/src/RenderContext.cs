@@ -391,7 +391,7 @@ public abstract class RenderContext : IRenderContext
                     ArrayLayers = 1,
                     Samples = SampleCount,
                     Tiling = VkImageTiling.Optimal,
-                    Usage = VkImageUsageFlags.ColorAttachment | VkImageUsageFlags.TransferDst,
+                    Usage = VkImageUsageFlags.Sampled | VkImageUsageFlags.ColorAttachment | VkImageUsageFlags.TransferDst,
                     SharingMode = VkSharingMode.Exclusive,
                     InitialLayout = VkImageLayout.Undefined
                 };
