@@ -1,4 +1,5 @@
 using Ellatix.ImGuiApi;
+using Ellatix.ImGuiApi.Internal;
 using Ellatix.Numerics;
 using Xunit;
 
@@ -97,5 +98,19 @@ public unsafe class ImGuiNativeTests
         {
             ImGui.DestroyContext(ctx);
         }
+    }
+
+    [Fact]
+    public void FontAtlasRectEntry_ReadsAndWritesTheNativeBitFieldsOfOneWord()
+    {
+        ImFontAtlasRectEntry e = default;
+        *(uint*)&e = 5u | (3u << 20) | (1u << 30);   // TargetIndex 5, Generation 3, IsUsed 1, packed as native code does
+
+        Assert.Equal(4, sizeof(ImFontAtlasRectEntry));
+        Assert.Equal(5, e.TargetIndex);
+        Assert.Equal(3, e.Generation);
+        Assert.Equal(1u, e.IsUsed);
+        e.Generation = 4;
+        Assert.Equal(5u | (4u << 20) | (1u << 30), *(uint*)&e);
     }
 }
