@@ -113,4 +113,15 @@ public unsafe class ImGuiNativeTests
         e.Generation = 4;
         Assert.Equal(5u | (4u << 20) | (1u << 30), *(uint*)&e);
     }
+
+    [Fact]
+    public void Window_DockFlagsEachKeepTheirOwnBit()
+    {
+        ImGuiWindow w = default;
+        w.DockTabIsVisible = true;
+
+        Assert.Equal(0b0100, ((byte*)&w)[1165]);
+        Assert.False(w.DockIsActive);
+        Assert.True(w.DockTabIsVisible);
+    }
 }

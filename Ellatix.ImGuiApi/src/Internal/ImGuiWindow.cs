@@ -219,10 +219,15 @@ public struct ImGuiWindow
     /// Bytes 1165 to 1166. DockOrder at 1166 follows as a short.
     /// </summary>
     [FieldOffset(1024 + 140)] public Bool8 MemoryCompacted;                        // Set when window extraneous data have been garbage collected
-    [FieldOffset(1024 + 141)] public Bool8 DockIsActive;                           // When docking artifacts are actually visible. When this is set, DockNode is guaranteed to be != NULL. ~~ (DockNode != NULL) && (DockNode->Windows.Size > 1).
-    [FieldOffset(1024 + 141)] public Bool8 DockNodeIsVisible;
-    [FieldOffset(1024 + 141)] public Bool8 DockTabIsVisible;                       // Is our window visible this frame? ~~ is the corresponding tab selected?
-    [FieldOffset(1024 + 141)] public Bool8 DockTabWantClose;        
+    /// <summary>
+    /// Byte 1165 holds four native one-bit fields: DockIsActive, DockNodeIsVisible, DockTabIsVisible
+    /// and DockTabWantClose in bits 0..3. Each property below reads and writes only its own bit.
+    /// </summary>
+    [FieldOffset(1024 + 141)] private byte _dockBits;
+    public Bool8 DockIsActive { get => GetDockBit(0); set => SetDockBit(0, value); }           // When docking artifacts are actually visible. When this is set, DockNode is guaranteed to be != NULL. ~~ (DockNode != NULL) && (DockNode->Windows.Size > 1).
+    public Bool8 DockNodeIsVisible { get => GetDockBit(1); set => SetDockBit(1, value); }
+    public Bool8 DockTabIsVisible { get => GetDockBit(2); set => SetDockBit(2, value); }       // Is our window visible this frame? ~~ is the corresponding tab selected?
+    public Bool8 DockTabWantClose { get => GetDockBit(3); set => SetDockBit(3, value); }
     [FieldOffset(1024 + 142)] public short DockOrder;                              // Order of the last time the window was visible within its DockNode. This is used to reorder windows that are reappearing on the same frame. Same value between windows that were active and windows that were none are possible.
     /// <summary>
     /// 32-byte block of eight colors, 1168 to 1200.
@@ -234,4 +239,7 @@ public struct ImGuiWindow
     /// Byte 1216. The last 4 bytes up to 1224 are padding.
     /// </summary>
     [FieldOffset(1024 + 192)] public ImGuiID DockId;                                // Backup of last valid DockNode->ID, so single window remember their dock node id even when they are not bound any more
+
+    private bool GetDockBit(int bit) => (_dockBits & (1 << bit)) != 0;
+    private void SetDockBit(int bit, bool value) => _dockBits = (byte)(value ? _dockBits | (1 << bit) : _dockBits & ~(1 << bit));
 }
