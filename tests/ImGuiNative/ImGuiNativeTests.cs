@@ -115,13 +115,19 @@ public unsafe class ImGuiNativeTests
     }
 
     [Fact]
-    public void Window_DockFlagsEachKeepTheirOwnBit()
+    public void Window_BitFieldsEachKeepTheirOwnBits()
     {
         ImGuiWindow w = default;
         w.DockTabIsVisible = true;
+        w.SetWindowPosVal = new float2(100, 100);
+        w.SetWindowSizeAllowFlags = ImGuiCond.Appearing;
+        w.SetWindowDockAllowFlags = ImGuiCond.FirstUseEver;
 
         Assert.Equal(0b0100, ((byte*)&w)[1165]);
         Assert.False(w.DockIsActive);
         Assert.True(w.DockTabIsVisible);
+        Assert.Equal(ImGuiCond.None, w.SetWindowPosAllowFlags);
+        Assert.Equal(ImGuiCond.Appearing, w.SetWindowSizeAllowFlags);
+        Assert.Equal(new float2(100, 100), w.SetWindowPosVal);
     }
 }

@@ -129,12 +129,17 @@ public struct ImGuiWindow
     [FieldOffset(292 + 2)] public sbyte HiddenFramesForRenderOnly;   // Hide the window until frame N at Render() time only
     [FieldOffset(292 + 3)] public sbyte DisableInputsFrames;         // Disable window interactions for N frames
     /// <summary>
-    /// ImGuiCond is one byte here, so four conditions pack into bytes 296 to 300.
+    /// Native code packs the four conditions as 8-bit fields of one int, so each is stored in one
+    /// byte, 296 to 299, and read back as an ImGuiCond.
     /// </summary>
-    [FieldOffset(296)] public ImGuiCond SetWindowPosAllowFlags;      // store allowed conditions for SetNextWindowPos() so two calls to SetNextWindowPos() and SetWindowPos() don't conflict
-    [FieldOffset(296 + 1)] public ImGuiCond SetWindowSizeAllowFlags; // store allowed conditions for SetNextWindowSize() so two calls to SetNextWindowSize() and SetWindowSize() don't conflict
-    [FieldOffset(296 + 2)] public ImGuiCond SetWindowCollapsedAllowFlags; // store allowed conditions for SetNextWindowCollapsed() so two calls to SetNextWindowCollapsed() and SetWindowCollapsed() don't conflict
-    [FieldOffset(296 + 3)] public ImGuiCond SetWindowDockAllowFlags; // store allowed conditions for SetNextWindowDock() so two calls to SetNextWindowDock() don't conflict
+    [FieldOffset(296)] private byte _setWindowPosAllowFlags;
+    [FieldOffset(296 + 1)] private byte _setWindowSizeAllowFlags;
+    [FieldOffset(296 + 2)] private byte _setWindowCollapsedAllowFlags;
+    [FieldOffset(296 + 3)] private byte _setWindowDockAllowFlags;
+    public ImGuiCond SetWindowPosAllowFlags { get => (ImGuiCond)_setWindowPosAllowFlags; set => _setWindowPosAllowFlags = (byte)value; }      // store allowed conditions for SetNextWindowPos() so two calls to SetNextWindowPos() and SetWindowPos() don't conflict
+    public ImGuiCond SetWindowSizeAllowFlags { get => (ImGuiCond)_setWindowSizeAllowFlags; set => _setWindowSizeAllowFlags = (byte)value; } // store allowed conditions for SetNextWindowSize() so two calls to SetNextWindowSize() and SetWindowSize() don't conflict
+    public ImGuiCond SetWindowCollapsedAllowFlags { get => (ImGuiCond)_setWindowCollapsedAllowFlags; set => _setWindowCollapsedAllowFlags = (byte)value; } // store allowed conditions for SetNextWindowCollapsed() so two calls to SetNextWindowCollapsed() and SetWindowCollapsed() don't conflict
+    public ImGuiCond SetWindowDockAllowFlags { get => (ImGuiCond)_setWindowDockAllowFlags; set => _setWindowDockAllowFlags = (byte)value; } // store allowed conditions for SetNextWindowDock() so two calls to SetNextWindowDock() don't conflict
     [FieldOffset(300)] public float2 SetWindowPosVal;                // store window position when using a non-zero Pivot (position set needs to be processed when we know the window size)
     /// <summary>
     /// Example: (0.5, 0.5) with SetWindowPosVal (100, 100) centers the window on (100, 100).
