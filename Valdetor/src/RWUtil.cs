@@ -181,16 +181,9 @@ public class RWUtil
 
     public static double2 ParseDouble2(string vectorString)
     {
-        if (string.IsNullOrEmpty(vectorString)) return double2.Zero;
-        string[] split = vectorString.Split(',');
-
-        if (split.Length < 2)
-        {
-            Valdetor.App.Log.Warning("WARNING: double2 entry is nor formatted properly! proper format for double2s is x,y");
-            return double2.Zero;
-        }
-
-        return new double2(double.Parse(split[0], CultureInfo.InvariantCulture), double.Parse(split[1], CultureInfo.InvariantCulture));
+        // The invariant "x,y" that WriteVector gives; anything else gives double2.Zero.
+        CfgParseUtil.TryParseDouble2(vectorString, out double2 res);
+        return res;
     }
 
     public static float3 ParseFloat3(string vectorString)
@@ -255,16 +248,9 @@ public class RWUtil
 
     public static double4 ParseDouble4(string vectorString)
     {
-        if (string.IsNullOrEmpty(vectorString)) return double4.Zero;
-        string[] split = vectorString.Split(',');
-
-        if (split.Length < 4)
-        {
-            Valdetor.App.Log.Warning("WARNING: double4 entry is nor formatted properly! proper format for double4s is x,y,z,w");
-            return double4.Zero;
-        }
-
-        return new double4(double.Parse(split[0], CultureInfo.InvariantCulture), double.Parse(split[1], CultureInfo.InvariantCulture), double.Parse(split[2], CultureInfo.InvariantCulture), double.Parse(split[3], CultureInfo.InvariantCulture));
+        // The invariant "x,y,z,w" that WriteVector gives; anything else gives double4.Zero.
+        CfgParseUtil.TryParseDouble4(vectorString, out double4 res);
+        return res;
     }
 
     public static floatQuat ParseFloatQuat(string quaternionString)
